@@ -1,0 +1,25 @@
+using DevExpress.Xpo;
+using eEmpresaPyME.entities.orm.empresarial;
+using eEmpresaPyME.utils;
+
+namespace eEmpresaPyME.entities.dao.orm
+{
+    public class DireccionManagementXpo
+    {
+        /// <summary>
+        /// The session is only a local copy, so a replacement session is not kept after
+        /// construction.
+        /// </summary>
+        public DireccionManagementXpo(UnitOfWork session)
+        {
+            if (session == null || !session.IsConnected)
+                session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
+            if (session.Connection != null)
+            {
+                // The connection is closed and reopened on each construction.
+                session.Connection.Close();
+                session.Connection.Open();
+            }
+        }
+    }
+}

@@ -1,0 +1,1166 @@
+#pragma warning disable 1591
+
+namespace ZenmeRex.Reports.XtraReports.Cfdi
+{
+    using DevExpress.XtraReports.UI;
+    using DevExpress.XtraPrinting;
+    
+    public partial class xrFacturaGralCfdi33V2 : DevExpress.XtraReports.UI.XtraReport
+    {
+        private void InitializeComponentPart9()
+        {
+            this.xrTableCell447.Weight = 3;
+            this.xrTableRow158.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell403,
+            this.xrTableCell406,
+            this.xrTableCell404,
+            this.xrTableCell407,
+            this.xrTableCell405});
+            this.xrTableRow158.Name = "xrTableRow158";
+            this.xrTableRow158.Weight = 1;
+            // 
+            // xrTableCell403
+            // 
+            this.xrTableCell403.Name = "xrTableCell403";
+            this.xrTableCell403.Text = "Num. Instrumento Notarial";
+            this.xrTableCell403.Weight = 0.5999996235897973;
+            // 
+            // xrTableCell406
+            // 
+            this.xrTableCell406.Name = "xrTableCell406";
+            this.xrTableCell406.Text = "Fecha Instrumento";
+            this.xrTableCell406.Weight = 0.5999996235897975;
+            // 
+            // xrTableCell404
+            // 
+            this.xrTableCell404.Name = "xrTableCell404";
+            this.xrTableCell404.Text = "Subtotal";
+            this.xrTableCell404.Weight = 0.5999996235897973;
+            // 
+            // xrTableCell407
+            // 
+            this.xrTableCell407.Name = "xrTableCell407";
+            this.xrTableCell407.Text = "IVA";
+            this.xrTableCell407.Weight = 0.5999996235897974;
+            // 
+            // xrTableCell405
+            // 
+            this.xrTableCell405.Name = "xrTableCell405";
+            this.xrTableCell405.Text = "Monto de la operación";
+            this.xrTableCell405.Weight = 0.6000015056408105;
+            // 
+            // DetailReport8
+            // 
+            this.DetailReport8.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail29});
+            this.DetailReport8.DataSource = this.bindingSource1;
+            this.DetailReport8.Level = 3;
+            this.DetailReport8.Name = "DetailReport8";
+            // 
+            // Detail29
+            // 
+            this.Detail29.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable49});
+            this.Detail29.HeightF = 100F;
+            this.Detail29.Name = "Detail29";
+            // 
+            // xrTable49
+            // 
+            this.xrTable49.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable49.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable49.Name = "xrTable49";
+            this.xrTable49.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow164,
+            this.xrTableRow160,
+            this.xrTableRow161,
+            this.xrTableRow163,
+            this.xrTableRow162});
+            this.xrTable49.SizeF = new System.Drawing.SizeF(786.9809F, 100F);
+            this.xrTable49.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow164
+            // 
+            this.xrTableRow164.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell432});
+            this.xrTableRow164.Name = "xrTableRow164";
+            this.xrTableRow164.Weight = 1;
+            // 
+            // xrTableCell432
+            // 
+            this.xrTableCell432.Name = "xrTableCell432";
+            this.xrTableCell432.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell432.Text = "Datos enajenante";
+            this.xrTableCell432.Weight = 4.666702218289018;
+            // 
+            // xrTableRow160
+            // 
+            this.xrTableRow160.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell413,
+            this.xrTableCell414,
+            this.xrTableCell416,
+            this.xrTableCell415});
+            this.xrTableRow160.Name = "xrTableRow160";
+            this.xrTableRow160.Weight = 1;
+            // 
+            // xrTableCell413
+            // 
+            this.xrTableCell413.Name = "xrTableCell413";
+            this.xrTableCell413.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell413.Text = "Nombre";
+            this.xrTableCell413.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell414
+            // 
+            this.xrTableCell414.Name = "xrTableCell414";
+            this.xrTableCell414.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell414.Text = "Apellido paterno";
+            this.xrTableCell414.Weight = 1.1666748305279977;
+
+            // 
+            // xrTableCell416
+            // 
+            this.xrTableCell416.Name = "xrTableCell416";
+            this.xrTableCell416.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell416.Text = "Apellido materno";
+            this.xrTableCell416.Weight = 1.1666747675676274;
+            // 
+            // xrTableCell415
+            // 
+            this.xrTableCell415.Name = "xrTableCell415";
+            this.xrTableCell415.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell415.Text = "R.F.C.";
+            this.xrTableCell415.Weight = 1.1666777896653953;
+            // 
+            // xrTableRow161
+            // 
+            this.xrTableRow161.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell417,
+            this.xrTableCell418,
+            this.xrTableCell419,
+            this.xrTableCell420});
+            this.xrTableRow161.Name = "xrTableRow161";
+            this.xrTableRow161.Weight = 1;
+            // 
+            // xrTableCell417
+            // 
+            this.xrTableCell417.Name = "xrTableCell417";
+            this.xrTableCell417.StylePriority.UseTextAlignment = false;
+            this.xrTableCell417.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell417.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell418
+            // 
+            this.xrTableCell418.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.ApellidoPaterno")});
+            this.xrTableCell418.Name = "xrTableCell418";
+            this.xrTableCell418.StylePriority.UseTextAlignment = false;
+            this.xrTableCell418.Text = "xrTableCell418";
+            this.xrTableCell418.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell418.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell419
+            // 
+            this.xrTableCell419.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.ApellidoMaterno")});
+            this.xrTableCell419.Name = "xrTableCell419";
+            this.xrTableCell419.StylePriority.UseTextAlignment = false;
+            this.xrTableCell419.Text = "xrTableCell419";
+            this.xrTableCell419.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell419.Weight = 1.1666747675676274;
+            // 
+            // xrTableCell420
+            // 
+            this.xrTableCell420.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Rfc")});
+            this.xrTableCell420.Name = "xrTableCell420";
+            this.xrTableCell420.StylePriority.UseTextAlignment = false;
+            this.xrTableCell420.Text = "xrTableCell420";
+            this.xrTableCell420.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell420.Weight = 1.1666777896653953;
+            // 
+            // xrTableRow163
+            // 
+            this.xrTableRow163.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell425,
+            this.xrTableCell426,
+            this.xrTableCell427});
+            this.xrTableRow163.Name = "xrTableRow163";
+            this.xrTableRow163.Weight = 1;
+            // 
+            // xrTableCell425
+            // 
+            this.xrTableCell425.Name = "xrTableCell425";
+            this.xrTableCell425.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell425.Text = "CURP";
+            this.xrTableCell425.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell426
+            // 
+            this.xrTableCell426.Name = "xrTableCell426";
+            this.xrTableCell426.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell426.Text = "Porcentaje";
+            this.xrTableCell426.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell427
+            // 
+            this.xrTableCell427.Multiline = true;
+            this.xrTableCell427.Name = "xrTableCell427";
+            this.xrTableCell427.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell427.Text = "Copropiedad o sociedad conyugal";
+            this.xrTableCell427.Weight = 2.333352557233023;
+            // 
+            // xrTableRow162
+            // 
+            this.xrTableRow162.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell421,
+            this.xrTableCell422,
+            this.xrTableCell423});
+            this.xrTableRow162.Name = "xrTableRow162";
+            this.xrTableRow162.Weight = 1;
+            // 
+            // xrTableCell421
+            // 
+            this.xrTableCell421.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Curp")});
+            this.xrTableCell421.Name = "xrTableCell421";
+            this.xrTableCell421.StylePriority.UseTextAlignment = false;
+            this.xrTableCell421.Text = "xrTableCell421";
+            this.xrTableCell421.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell421.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell422
+            // 
+            this.xrTableCell422.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Porcentaje")});
+            this.xrTableCell422.Name = "xrTableCell422";
+            this.xrTableCell422.StylePriority.UseTextAlignment = false;
+            this.xrTableCell422.Text = "xrTableCell422";
+            this.xrTableCell422.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell422.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell423
+            // 
+            this.xrTableCell423.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.CoproSocConyugalE")});
+            this.xrTableCell423.Name = "xrTableCell423";
+            this.xrTableCell423.StylePriority.UseTextAlignment = false;
+            this.xrTableCell423.Text = "xrTableCell423";
+            this.xrTableCell423.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell423.Weight = 2.333352557233023;
+            // 
+            // DetailReport9
+            // 
+            this.DetailReport9.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail30});
+            this.DetailReport9.DataSource = this.bindingSource1;
+            this.DetailReport9.Level = 4;
+            this.DetailReport9.Name = "DetailReport9";
+            // 
+            // Detail30
+            // 
+            this.Detail30.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable50});
+            this.Detail30.HeightF = 100F;
+            this.Detail30.Name = "Detail30";
+            // 
+            // xrTable50
+            // 
+            this.xrTable50.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable50.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable50.Name = "xrTable50";
+            this.xrTable50.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow165,
+            this.xrTableRow166,
+            this.xrTableRow167,
+            this.xrTableRow168,
+            this.xrTableRow169});
+            this.xrTable50.SizeF = new System.Drawing.SizeF(786.981F, 100F);
+            this.xrTable50.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow165
+            // 
+            this.xrTableRow165.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell424});
+            this.xrTableRow165.Name = "xrTableRow165";
+            this.xrTableRow165.Weight = 1;
+            // 
+            // xrTableCell424
+            // 
+            this.xrTableCell424.Name = "xrTableCell424";
+            this.xrTableCell424.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell424.Text = "Datos adquiriente";
+            this.xrTableCell424.Weight = 4.666702218289018;
+            // 
+            // xrTableRow166
+            // 
+            this.xrTableRow166.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell428,
+            this.xrTableCell429,
+            this.xrTableCell430,
+            this.xrTableCell431});
+            this.xrTableRow166.Name = "xrTableRow166";
+            this.xrTableRow166.Weight = 1;
+            // 
+            // xrTableCell428
+            // 
+            this.xrTableCell428.Name = "xrTableCell428";
+            this.xrTableCell428.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell428.Text = "Nombre";
+            this.xrTableCell428.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell429
+            // 
+            this.xrTableCell429.Name = "xrTableCell429";
+            this.xrTableCell429.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell429.Text = "Apellido paterno";
+            this.xrTableCell429.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell430
+            // 
+            this.xrTableCell430.Name = "xrTableCell430";
+            this.xrTableCell430.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell430.Text = "Apellido materno";
+            this.xrTableCell430.Weight = 1.1666747675676274;
+            // 
+            // xrTableCell431
+            // 
+            this.xrTableCell431.Name = "xrTableCell431";
+            this.xrTableCell431.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell431.Text = "R.F.C.";
+            this.xrTableCell431.Weight = 1.1666777896653953;
+            // 
+            // xrTableRow167
+            // 
+            this.xrTableRow167.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell433,
+            this.xrTableCell434,
+            this.xrTableCell435,
+            this.xrTableCell436});
+            this.xrTableRow167.Name = "xrTableRow167";
+            this.xrTableRow167.Weight = 1;
+            // 
+            // xrTableCell433
+            // 
+            this.xrTableCell433.Name = "xrTableCell433";
+            this.xrTableCell433.StylePriority.UseTextAlignment = false;
+            this.xrTableCell433.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell433.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell434
+            // 
+            this.xrTableCell434.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.ApellidoPaterno")});
+            this.xrTableCell434.Name = "xrTableCell434";
+            this.xrTableCell434.StylePriority.UseTextAlignment = false;
+            this.xrTableCell434.Text = "xrTableCell434";
+            this.xrTableCell434.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell434.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell435
+            // 
+            this.xrTableCell435.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.ApellidoMaterno")});
+            this.xrTableCell435.Name = "xrTableCell435";
+            this.xrTableCell435.StylePriority.UseTextAlignment = false;
+            this.xrTableCell435.Text = "xrTableCell435";
+            this.xrTableCell435.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell435.Weight = 1.1666747675676274;
+            // 
+            // xrTableCell436
+            // 
+            this.xrTableCell436.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Rfc")});
+            this.xrTableCell436.Name = "xrTableCell436";
+            this.xrTableCell436.StylePriority.UseTextAlignment = false;
+            this.xrTableCell436.Text = "xrTableCell436";
+            this.xrTableCell436.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell436.Weight = 1.1666777896653953;
+            // 
+            // xrTableRow168
+            // 
+            this.xrTableRow168.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell437,
+            this.xrTableCell438,
+            this.xrTableCell439});
+            this.xrTableRow168.Name = "xrTableRow168";
+            this.xrTableRow168.Weight = 1;
+            // 
+            // xrTableCell437
+            // 
+            this.xrTableCell437.Name = "xrTableCell437";
+            this.xrTableCell437.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell437.Text = "CURP";
+            this.xrTableCell437.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell438
+            // 
+            this.xrTableCell438.Name = "xrTableCell438";
+            this.xrTableCell438.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell438.Text = "Porcentaje";
+            this.xrTableCell438.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell439
+            // 
+            this.xrTableCell439.Multiline = true;
+            this.xrTableCell439.Name = "xrTableCell439";
+            this.xrTableCell439.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell439.Text = "Copropiedad o sociedad conyugal";
+            this.xrTableCell439.Weight = 2.333352557233023;
+            // 
+            // xrTableRow169
+            // 
+            this.xrTableRow169.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell440,
+            this.xrTableCell441,
+            this.xrTableCell442});
+            this.xrTableRow169.Name = "xrTableRow169";
+            this.xrTableRow169.Weight = 1;
+            // 
+            // xrTableCell440
+            // 
+            this.xrTableCell440.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Curp")});
+            this.xrTableCell440.Name = "xrTableCell440";
+            this.xrTableCell440.StylePriority.UseTextAlignment = false;
+            this.xrTableCell440.Text = "xrTableCell440";
+            this.xrTableCell440.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell440.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell441
+            // 
+            this.xrTableCell441.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Porcentaje")});
+            this.xrTableCell441.Name = "xrTableCell441";
+            this.xrTableCell441.StylePriority.UseTextAlignment = false;
+            this.xrTableCell441.Text = "xrTableCell441";
+            this.xrTableCell441.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell441.Weight = 1.1666748305279977;
+            // 
+            // xrTableCell442
+            // 
+            this.xrTableCell442.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.CoproSocConyugalE")});
+            this.xrTableCell442.Name = "xrTableCell442";
+            this.xrTableCell442.StylePriority.UseTextAlignment = false;
+            this.xrTableCell442.Text = "xrTableCell442";
+            this.xrTableCell442.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell442.Weight = 2.333352557233023;
+            // 
+            // DetailReport10
+            // 
+            this.DetailReport10.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail31,
+            this.GroupHeader13});
+            this.DetailReport10.DataSource = this.bindingSource1;
+            this.DetailReport10.Level = 2;
+            this.DetailReport10.Name = "DetailReport10";
+            // 
+            // Detail31
+            // 
+            this.Detail31.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable46});
+            this.Detail31.HeightF = 120F;
+            this.Detail31.Name = "Detail31";
+            // 
+            // xrTable46
+            // 
+            this.xrTable46.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable46.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable46.Name = "xrTable46";
+            this.xrTable46.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow151,
+            this.xrTableRow153,
+            this.xrTableRow154,
+            this.xrTableRow155,
+            this.xrTableRow156,
+            this.xrTableRow157});
+            this.xrTable46.SizeF = new System.Drawing.SizeF(786.981F, 120F);
+            this.xrTable46.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow151
+            // 
+            this.xrTableRow151.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell369,
+            this.xrTableCell370,
+            this.xrTableCell381,
+            this.xrTableCell371});
+            this.xrTableRow151.Name = "xrTableRow151";
+            this.xrTableRow151.Weight = 1;
+            // 
+            // xrTableCell369
+            // 
+            this.xrTableCell369.Name = "xrTableCell369";
+            this.xrTableCell369.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell369.Text = "Tipo de inmueble";
+            this.xrTableCell369.Weight = 1.8850000223287444;
+            // 
+            // xrTableCell370
+            // 
+            this.xrTableCell370.Name = "xrTableCell370";
+            this.xrTableCell370.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell370.Text = "Calle";
+            this.xrTableCell370.Weight = 1.884999990434399;
+            // 
+            // xrTableCell381
+            // 
+            this.xrTableCell381.Name = "xrTableCell381";
+            this.xrTableCell381.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell381.Text = "Número exterior";
+            this.xrTableCell381.Weight = 1.8849999528700478;
+            // 
+            // xrTableCell371
+            // 
+            this.xrTableCell371.Name = "xrTableCell371";
+            this.xrTableCell371.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell371.Text = "Número interior";
+            this.xrTableCell371.Weight = 1.8849938493544887;
+            // 
+            // xrTableRow153
+            // 
+            this.xrTableRow153.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell382,
+            this.xrTableCell383,
+            this.xrTableCell384,
+            this.xrTableCell386});
+            this.xrTableRow153.Name = "xrTableRow153";
+            this.xrTableRow153.Weight = 1;
+            // 
+            // xrTableCell382
+            // 
+            this.xrTableCell382.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.TipoInmueble")});
+            this.xrTableCell382.Name = "xrTableCell382";
+            this.xrTableCell382.StylePriority.UseTextAlignment = false;
+            this.xrTableCell382.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell382.Weight = 1.8850000223287444;
+            // 
+            // xrTableCell383
+            // 
+            this.xrTableCell383.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Calle")});
+            this.xrTableCell383.Name = "xrTableCell383";
+            this.xrTableCell383.StylePriority.UseTextAlignment = false;
+            this.xrTableCell383.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell383.Weight = 1.884999990434399;
+            // 
+            // xrTableCell384
+            // 
+            this.xrTableCell384.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.NoExterior")});
+            this.xrTableCell384.Name = "xrTableCell384";
+            this.xrTableCell384.StylePriority.UseTextAlignment = false;
+            this.xrTableCell384.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell384.Weight = 1.8849999528700478;
+            // 
+            // xrTableCell386
+            // 
+            this.xrTableCell386.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.NoInterior")});
+            this.xrTableCell386.Name = "xrTableCell386";
+            this.xrTableCell386.StylePriority.UseTextAlignment = false;
+            this.xrTableCell386.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell386.Weight = 1.8849938493544887;
+            // 
+            // xrTableRow154
+            // 
+            this.xrTableRow154.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell387,
+            this.xrTableCell388,
+            this.xrTableCell389,
+            this.xrTableCell390});
+            this.xrTableRow154.Name = "xrTableRow154";
+            this.xrTableRow154.Weight = 1;
+            // 
+            // xrTableCell387
+            // 
+            this.xrTableCell387.Name = "xrTableCell387";
+            this.xrTableCell387.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell387.Text = "Colonia";
+            this.xrTableCell387.Weight = 1.8850000223287444;
+            // 
+            // xrTableCell388
+            // 
+            this.xrTableCell388.Name = "xrTableCell388";
+            this.xrTableCell388.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell388.Text = "Localidad";
+            this.xrTableCell388.Weight = 1.884999990434399;
+            // 
+            // xrTableCell389
+            // 
+            this.xrTableCell389.Name = "xrTableCell389";
+            this.xrTableCell389.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell389.Text = "Referencia";
+            this.xrTableCell389.Weight = 1.8849999528700478;
+            // 
+            // xrTableCell390
+            // 
+            this.xrTableCell390.Name = "xrTableCell390";
+            this.xrTableCell390.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell390.Text = "Municipio";
+            this.xrTableCell390.Weight = 1.8849938493544887;
+            // 
+            // xrTableRow155
+            // 
+            this.xrTableRow155.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell391,
+            this.xrTableCell392,
+            this.xrTableCell393,
+            this.xrTableCell394});
+            this.xrTableRow155.Name = "xrTableRow155";
+            this.xrTableRow155.Weight = 1;
+            // 
+            // xrTableCell391
+            // 
+            this.xrTableCell391.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Colonia")});
+            this.xrTableCell391.Name = "xrTableCell391";
+            this.xrTableCell391.StylePriority.UseTextAlignment = false;
+            this.xrTableCell391.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell391.Weight = 1.8850000223287444;
+            // 
+            // xrTableCell392
+            // 
+            this.xrTableCell392.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Localidad")});
+            this.xrTableCell392.Name = "xrTableCell392";
+            this.xrTableCell392.StylePriority.UseTextAlignment = false;
+            this.xrTableCell392.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell392.Weight = 1.884999990434399;
+            // 
+            // xrTableCell393
+            // 
+            this.xrTableCell393.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Referencia")});
+            this.xrTableCell393.Name = "xrTableCell393";
+            this.xrTableCell393.StylePriority.UseTextAlignment = false;
+            this.xrTableCell393.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell393.Weight = 1.8849999528700478;
+            // 
+            // xrTableCell394
+            // 
+            this.xrTableCell394.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Municipio")});
+            this.xrTableCell394.Name = "xrTableCell394";
+            this.xrTableCell394.StylePriority.UseTextAlignment = false;
+            this.xrTableCell394.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell394.Weight = 1.8849938493544887;
+            // 
+            // xrTableRow156
+            // 
+            this.xrTableRow156.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell395,
+            this.xrTableCell396,
+            this.xrTableCell397,
+            this.xrTableCell398});
+            this.xrTableRow156.Name = "xrTableRow156";
+            this.xrTableRow156.Weight = 1;
+            // 
+            // xrTableCell395
+            // 
+            this.xrTableCell395.Name = "xrTableCell395";
+            this.xrTableCell395.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell395.Text = "Estado";
+            this.xrTableCell395.Weight = 1.8850000223287444;
+            // 
+            // xrTableCell396
+            // 
+            this.xrTableCell396.Name = "xrTableCell396";
+            this.xrTableCell396.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell396.Text = "País";
+            this.xrTableCell396.Weight = 1.884999990434399;
+            // 
+            // xrTableCell397
+            // 
+            this.xrTableCell397.Name = "xrTableCell397";
+            this.xrTableCell397.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell397.Text = "Código Postal";
+            this.xrTableCell397.Weight = 1.8849999528700478;
+            // 
+            // xrTableCell398
+            // 
+            this.xrTableCell398.Name = "xrTableCell398";
+            this.xrTableCell398.Weight = 1.8849938493544887;
+            // 
+            // xrTableRow157
+            // 
+            this.xrTableRow157.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell399,
+            this.xrTableCell400,
+            this.xrTableCell401,
+            this.xrTableCell402});
+            this.xrTableRow157.Name = "xrTableRow157";
+            this.xrTableRow157.Weight = 1;
+            // 
+            // xrTableCell399
+            // 
+            this.xrTableCell399.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Estado")});
+            this.xrTableCell399.Name = "xrTableCell399";
+            this.xrTableCell399.StylePriority.UseTextAlignment = false;
+            this.xrTableCell399.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell399.Weight = 1.8850000223287444;
+            // 
+            // xrTableCell400
+            // 
+            this.xrTableCell400.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.Pais")});
+            this.xrTableCell400.Name = "xrTableCell400";
+            this.xrTableCell400.StylePriority.UseTextAlignment = false;
+            this.xrTableCell400.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell400.Weight = 1.884999990434399;
+            // 
+            // xrTableCell401
+            // 
+            this.xrTableCell401.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotariosPublicos.DescInmuebles.CodigoPostal")});
+            this.xrTableCell401.Name = "xrTableCell401";
+            this.xrTableCell401.StylePriority.UseTextAlignment = false;
+            this.xrTableCell401.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell401.Weight = 1.8849999528700478;
+            // 
+            // xrTableCell402
+            // 
+            this.xrTableCell402.Name = "xrTableCell402";
+            this.xrTableCell402.Weight = 1.8849938493544887;
+            // 
+            // GroupHeader13
+            // 
+            this.GroupHeader13.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable45});
+            this.GroupHeader13.HeightF = 20F;
+            this.GroupHeader13.Name = "GroupHeader13";
+            // 
+            // xrTable45
+            // 
+            this.xrTable45.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable45.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable45.Name = "xrTable45";
+            this.xrTable45.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow152});
+            this.xrTable45.SizeF = new System.Drawing.SizeF(786.981F, 20F);
+            this.xrTable45.StyleName = "xrControlStyleTitulos";
+            this.xrTable45.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow152
+            // 
+            this.xrTableRow152.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell385});
+            this.xrTableRow152.Name = "xrTableRow152";
+            this.xrTableRow152.Weight = 1;
+            // 
+            // xrTableCell385
+            // 
+            this.xrTableCell385.Name = "xrTableCell385";
+            this.xrTableCell385.Text = "Descripción del inmueble";
+            this.xrTableCell385.Weight = 7.540000610351562;
+            // 
+            // xrControlStyle1
+            // 
+            this.xrControlStyle1.Name = "xrControlStyle1";
+            this.xrControlStyle1.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
+            // 
+            // DetailPorCuentaTercero
+            // 
+            this.DetailPorCuentaTercero.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail27,
+            this.DetailReport6,
+            this.DetailReport11,
+            this.DetailReport12,
+            this.DetailReport14,
+            this.DetailReport15});
+            this.DetailPorCuentaTercero.DataSource = this.bindingSource1;
+            this.DetailPorCuentaTercero.Expanded = false;
+            this.DetailPorCuentaTercero.Level = 27;
+            this.DetailPorCuentaTercero.Name = "DetailPorCuentaTercero";
+            this.DetailPorCuentaTercero.ReportPrintOptions.PrintOnEmptyDataSource = false;
+            this.DetailPorCuentaTercero.Visible = false;
+            // 
+            // Detail27
+            // 
+            this.Detail27.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable51,
+            this.xrLabel18});
+            this.Detail27.HeightF = 72.91666F;
+            this.Detail27.Name = "Detail27";
+            // 
+            // xrTable51
+            // 
+            this.xrTable51.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable51.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 23.00008F);
+            this.xrTable51.Name = "xrTable51";
+            this.xrTable51.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow171,
+            this.xrTableRow172});
+            this.xrTable51.SizeF = new System.Drawing.SizeF(786.981F, 40F);
+            this.xrTable51.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow171
+            // 
+            this.xrTableRow171.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell443,
+            this.xrTableCell444,
+            this.xrTableCell445});
+            this.xrTableRow171.Name = "xrTableRow171";
+            this.xrTableRow171.Weight = 1;
+            // 
+            // xrTableCell443
+            // 
+            this.xrTableCell443.Name = "xrTableCell443";
+            this.xrTableCell443.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell443.Text = "R.F.C.";
+            this.xrTableCell443.Weight = 2.513000030517578;
+            // 
+            // xrTableCell444
+            // 
+            this.xrTableCell444.Name = "xrTableCell444";
+            this.xrTableCell444.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell444.Text = "Nombre";
+            this.xrTableCell444.Weight = 2.513000030517578;
+            // 
+            // xrTableCell445
+            // 
+            this.xrTableCell445.Name = "xrTableCell445";
+            this.xrTableCell445.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell445.Text = "Cuenta predial";
+            this.xrTableCell445.Weight = 2.514015197753906;
+            // 
+            // xrTableRow172
+            // 
+            this.xrTableRow172.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell446,
+            this.xrTableCell448,
+            this.xrTableCell449});
+            this.xrTableRow172.Name = "xrTableRow172";
+            this.xrTableRow172.Weight = 1;
+            // 
+            // xrTableCell446
+            // 
+            this.xrTableCell446.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.rfc")});
+            this.xrTableCell446.Name = "xrTableCell446";
+            this.xrTableCell446.StylePriority.UseTextAlignment = false;
+            this.xrTableCell446.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell446.Weight = 2.513000030517578;
+            // 
+            // xrTableCell448
+            // 
+            this.xrTableCell448.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.nombre")});
+            this.xrTableCell448.Name = "xrTableCell448";
+            this.xrTableCell448.StylePriority.UseTextAlignment = false;
+            this.xrTableCell448.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell448.Weight = 2.513000030517578;
+            // 
+            // xrTableCell449
+            // 
+            this.xrTableCell449.Name = "xrTableCell449";
+            this.xrTableCell449.StylePriority.UseTextAlignment = false;
+            this.xrTableCell449.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell449.Weight = 2.514015197753906;
+            // 
+            // xrLabel18
+            // 
+            this.xrLabel18.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
+            this.xrLabel18.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrLabel18.Name = "xrLabel18";
+            this.xrLabel18.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrLabel18.SizeF = new System.Drawing.SizeF(786.981F, 23F);
+            this.xrLabel18.StylePriority.UseFont = false;
+            this.xrLabel18.StylePriority.UseTextAlignment = false;
+            this.xrLabel18.Text = "Complemento concepto para Facturas Electrónicas por orden y cuenta de terceros.";
+            this.xrLabel18.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // DetailReport6
+            // 
+            this.DetailReport6.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail32});
+            this.DetailReport6.DataSource = this.bindingSource1;
+            this.DetailReport6.Level = 0;
+            this.DetailReport6.Name = "DetailReport6";
+            // 
+            // Detail32
+            // 
+            this.Detail32.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable52});
+            this.Detail32.HeightF = 149.375F;
+            this.Detail32.Name = "Detail32";
+            // 
+            // xrTable52
+            // 
+            this.xrTable52.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable52.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable52.Name = "xrTable52";
+            this.xrTable52.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow179,
+            this.xrTableRow173,
+            this.xrTableRow175,
+            this.xrTableRow176,
+            this.xrTableRow177,
+            this.xrTableRow174,
+            this.xrTableRow178});
+            this.xrTable52.SizeF = new System.Drawing.SizeF(786.9809F, 140F);
+            this.xrTable52.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow179
+            // 
+            this.xrTableRow179.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell477});
+            this.xrTableRow179.Name = "xrTableRow179";
+            this.xrTableRow179.Weight = 1;
+            // 
+            // xrTableCell477
+            // 
+            this.xrTableCell477.Name = "xrTableCell477";
+            this.xrTableCell477.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell477.Text = "Información fiscal";
+            this.xrTableCell477.Weight = 7.540015517331057;
+            // 
+            // xrTableRow173
+            // 
+            this.xrTableRow173.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell450,
+            this.xrTableCell451,
+            this.xrTableCell453,
+            this.xrTableCell452});
+            this.xrTableRow173.Name = "xrTableRow173";
+            this.xrTableRow173.Weight = 1;
+            // 
+            // xrTableCell450
+            // 
+            this.xrTableCell450.Name = "xrTableCell450";
+            this.xrTableCell450.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell450.Text = "Calle";
+            this.xrTableCell450.Weight = 1.8850001332140065;
+            // 
+            // xrTableCell451
+            // 
+            this.xrTableCell451.Name = "xrTableCell451";
+            this.xrTableCell451.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell451.Text = "Número exterior";
+            this.xrTableCell451.Weight = 1.8850000303460481;
+            // 
+            // xrTableCell453
+            // 
+            this.xrTableCell453.Name = "xrTableCell453";
+            this.xrTableCell453.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell453.Text = "Número interior";
+            this.xrTableCell453.Weight = 1.8850000474907078;
+            // 
+            // xrTableCell452
+            // 
+            this.xrTableCell452.Name = "xrTableCell452";
+            this.xrTableCell452.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell452.Text = "Colonia";
+            this.xrTableCell452.Weight = 1.8850153062802935;
+            // 
+            // xrTableRow175
+            // 
+            this.xrTableRow175.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell458,
+            this.xrTableCell459,
+            this.xrTableCell460,
+            this.xrTableCell461});
+            this.xrTableRow175.Name = "xrTableRow175";
+            this.xrTableRow175.Weight = 1;
+            // 
+            // xrTableCell458
+            // 
+            this.xrTableCell458.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.calle")});
+            this.xrTableCell458.Name = "xrTableCell458";
+            this.xrTableCell458.StylePriority.UseTextAlignment = false;
+            this.xrTableCell458.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell458.Weight = 1.8850001332140065;
+            // 
+            // xrTableCell459
+            // 
+            this.xrTableCell459.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.noExterior")});
+            this.xrTableCell459.Name = "xrTableCell459";
+            this.xrTableCell459.StylePriority.UseTextAlignment = false;
+            this.xrTableCell459.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell459.Weight = 1.8850000303460481;
+            // 
+            // xrTableCell460
+            // 
+            this.xrTableCell460.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.noInterior")});
+            this.xrTableCell460.Name = "xrTableCell460";
+            this.xrTableCell460.StylePriority.UseTextAlignment = false;
+            this.xrTableCell460.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell460.Weight = 1.8850000474907078;
+            // 
+            // xrTableCell461
+            // 
+            this.xrTableCell461.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.colonia")});
+            this.xrTableCell461.Name = "xrTableCell461";
+            this.xrTableCell461.StylePriority.UseTextAlignment = false;
+            this.xrTableCell461.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell461.Weight = 1.8850153062802935;
+            // 
+            // xrTableRow176
+            // 
+            this.xrTableRow176.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell462,
+            this.xrTableCell463,
+            this.xrTableCell464,
+            this.xrTableCell465});
+            this.xrTableRow176.Name = "xrTableRow176";
+            this.xrTableRow176.Weight = 1;
+            // 
+            // xrTableCell462
+            // 
+            this.xrTableCell462.Name = "xrTableCell462";
+            this.xrTableCell462.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell462.Text = "Localidad";
+            this.xrTableCell462.Weight = 1.8850001332140065;
+            // 
+            // xrTableCell463
+            // 
+            this.xrTableCell463.Name = "xrTableCell463";
+            this.xrTableCell463.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell463.Text = "Referencia";
+            this.xrTableCell463.Weight = 1.8850000303460481;
+            // 
+            // xrTableCell464
+            // 
+            this.xrTableCell464.Name = "xrTableCell464";
+            this.xrTableCell464.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell464.Text = "Municipio";
+            this.xrTableCell464.Weight = 1.8850000474907078;
+            // 
+            // xrTableCell465
+            // 
+            this.xrTableCell465.Name = "xrTableCell465";
+            this.xrTableCell465.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell465.Text = "Estado";
+            this.xrTableCell465.Weight = 1.8850153062802935;
+            // 
+            // xrTableRow177
+            // 
+            this.xrTableRow177.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell466,
+            this.xrTableCell467,
+            this.xrTableCell468,
+            this.xrTableCell469});
+            this.xrTableRow177.Name = "xrTableRow177";
+            this.xrTableRow177.Weight = 1;
+            // 
+            // xrTableCell466
+            // 
+            this.xrTableCell466.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.localidad")});
+            this.xrTableCell466.Name = "xrTableCell466";
+            this.xrTableCell466.StylePriority.UseTextAlignment = false;
+            this.xrTableCell466.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell466.Weight = 1.8850001332140065;
+            // 
+            // xrTableCell467
+            // 
+            this.xrTableCell467.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.referencia")});
+            this.xrTableCell467.Name = "xrTableCell467";
+            this.xrTableCell467.StylePriority.UseTextAlignment = false;
+            this.xrTableCell467.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell467.Weight = 1.8850000303460481;
+            // 
+            // xrTableCell468
+            // 
+            this.xrTableCell468.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.municipio")});
+            this.xrTableCell468.Name = "xrTableCell468";
+            this.xrTableCell468.StylePriority.UseTextAlignment = false;
+            this.xrTableCell468.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell468.Weight = 1.8850000474907078;
+            // 
+            // xrTableCell469
+            // 
+            this.xrTableCell469.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.estado")});
+            this.xrTableCell469.Name = "xrTableCell469";
+            this.xrTableCell469.StylePriority.UseTextAlignment = false;
+            this.xrTableCell469.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell469.Weight = 1.8850153062802935;
+            // 
+            // xrTableRow174
+            // 
+            this.xrTableRow174.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell454,
+            this.xrTableCell455,
+            this.xrTableCell456,
+            this.xrTableCell457});
+            this.xrTableRow174.Name = "xrTableRow174";
+            this.xrTableRow174.Weight = 1;
+            // 
+            // xrTableCell454
+            // 
+            this.xrTableCell454.Name = "xrTableCell454";
+            this.xrTableCell454.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell454.Text = "País";
+            this.xrTableCell454.Weight = 1.8850001332140065;
+            // 
+            // xrTableCell455
+            // 
+            this.xrTableCell455.Name = "xrTableCell455";
+            this.xrTableCell455.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell455.Text = "Código Postal";
+            this.xrTableCell455.Weight = 1.8850000303460481;
+            // 
+            // xrTableCell456
+            // 
+            this.xrTableCell456.Name = "xrTableCell456";
+            this.xrTableCell456.Weight = 1.8850000474907078;
+            // 
+            // xrTableCell457
+            // 
+            this.xrTableCell457.Name = "xrTableCell457";
+            this.xrTableCell457.Weight = 1.8850153062802935;
+            // 
+            // xrTableRow178
+            // 
+            this.xrTableRow178.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell470,
+            this.xrTableCell471,
+            this.xrTableCell472,
+            this.xrTableCell473});
+            this.xrTableRow178.Name = "xrTableRow178";
+            this.xrTableRow178.Weight = 1;
+            // 
+            // xrTableCell470
+            // 
+            this.xrTableCell470.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.pais")});
+            this.xrTableCell470.Name = "xrTableCell470";
+            this.xrTableCell470.StylePriority.UseTextAlignment = false;
+            this.xrTableCell470.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell470.Weight = 1.8850001332140065;
+            // 
+            // xrTableCell471
+            // 
+            this.xrTableCell471.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.InformacionFiscalTercero.codigoPostal")});
+            this.xrTableCell471.Name = "xrTableCell471";
+            this.xrTableCell471.StylePriority.UseTextAlignment = false;
+            this.xrTableCell471.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableCell471.Weight = 1.8850000303460481;
+            // 
+            // xrTableCell472
+            // 
+            this.xrTableCell472.Name = "xrTableCell472";
+            this.xrTableCell472.Weight = 1.8850000474907078;
+            // 
+            // xrTableCell473
+            // 
+            this.xrTableCell473.Name = "xrTableCell473";
+            this.xrTableCell473.Weight = 1.8850153062802935;
+            // 
+            // DetailReport11
+            // 
+            this.DetailReport11.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail33});
+        }
+    }
+}
+
+#pragma warning restore 1591

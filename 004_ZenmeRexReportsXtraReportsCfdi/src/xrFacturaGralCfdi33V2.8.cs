@@ -1,0 +1,1331 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.XtraReports.UI;
+using DrateLin.Cfdi.Facturas;
+using DrateLin.Cfdi.Facturas.FacturaGralCfdi33;
+using System.Xml.Serialization;
+using System.Drawing.Printing;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.BarCode;
+using DrateLin.Cfdi.Nominas.Nomina12;
+using DrateLin.Cfdi;
+using DrateLin.Cfdi.Facturas.FacturaGralCfdi40_M55;
+
+namespace ZenmeRex.Reports.XtraReports.Cfdi
+{
+    public partial class xrFacturaGralCfdi33V2 : DevExpress.XtraReports.UI.XtraReport
+    {
+        /// <summary>
+        /// Lays out third-party and retail bands; Level sets sibling print order, and the retail
+        /// band starts hidden and skips empty data.
+        /// </summary>
+        private void InitializeComponentPart10()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable53)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow180)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell476)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow182)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell481)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell482)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell483)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow181)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell478)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell479)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell480)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable54)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow183)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell484)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow184)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell485)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell486)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell487)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow185)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell488)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell489)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell490)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow186)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell474)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell475)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell491)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow187)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell492)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell493)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell494)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable55)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow188)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell495)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell496)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell497)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow189)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell498)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell499)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell500)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail36)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable57)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow193)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell505)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell506)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupHeader11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable56)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow190)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell503)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow191)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell502)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell504)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable59)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow195)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell501)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell507)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell512)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupHeader14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable58)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow192)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell508)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow194)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell509)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell510)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell511)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailDetallista)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable60)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow196)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell513)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell514)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell516)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell515)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow197)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell517)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell518)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell519)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell520)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow200)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell529)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell530)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell531)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell532)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow198)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell521)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell522)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell523)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell524)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrLabel19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable61)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow204)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell546)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell547)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupHeader15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable62)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow206)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell549)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow205)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell548)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell550)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable64)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow209)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell553)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell555)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupHeader16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable63)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow207)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell545)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow208)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell551)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell552)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable66)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow212)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell559)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupHeader17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable65)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow210)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell554)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow211)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCell556)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailReport19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Detail42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable68)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableRow215)).BeginInit();
+            // 
+            // DetailReport11
+            // 
+            this.DetailReport11.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail33});
+            this.DetailReport11.DataSource = this.bindingSource1;
+            this.DetailReport11.Level = 1;
+            this.DetailReport11.Name = "DetailReport11";
+            // 
+            // Detail33
+            // 
+            this.Detail33.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable53});
+            this.Detail33.HeightF = 68.75F;
+            this.Detail33.Name = "Detail33";
+            // 
+            // xrTable53
+            // 
+            this.xrTable53.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable53.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable53.Name = "xrTable53";
+            this.xrTable53.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow180,
+            this.xrTableRow182,
+            this.xrTableRow181});
+            this.xrTable53.SizeF = new System.Drawing.SizeF(786.981F, 60F);
+            this.xrTable53.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow180
+            // 
+            this.xrTableRow180.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell476});
+            this.xrTableRow180.Name = "xrTableRow180";
+            this.xrTableRow180.Weight = 1D;
+            // 
+            // xrTableCell476
+            // 
+            this.xrTableCell476.Name = "xrTableCell476";
+            this.xrTableCell476.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell476.Text = "Información aduanera";
+            this.xrTableCell476.Weight = 3D;
+            // 
+            // xrTableRow182
+            // 
+            this.xrTableRow182.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell481,
+            this.xrTableCell482,
+            this.xrTableCell483});
+            this.xrTableRow182.Name = "xrTableRow182";
+            this.xrTableRow182.Weight = 1D;
+            // 
+            // xrTableCell481
+            // 
+            this.xrTableCell481.Name = "xrTableCell481";
+            this.xrTableCell481.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell481.Text = "Número";
+            this.xrTableCell481.Weight = 0.9998652817705533D;
+            // 
+            // xrTableCell482
+            // 
+            this.xrTableCell482.Name = "xrTableCell482";
+            this.xrTableCell482.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell482.StylePriority.UseTextAlignment = false;
+            this.xrTableCell482.Text = "Fecha";
+            this.xrTableCell482.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell482.Weight = 0.9998652817705532D;
+            // 
+            // xrTableCell483
+            // 
+            this.xrTableCell483.Name = "xrTableCell483";
+            this.xrTableCell483.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell483.Text = "Aduana";
+            this.xrTableCell483.Weight = 1.0002694364588933D;
+            // 
+            // xrTableRow181
+            // 
+            this.xrTableRow181.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell478,
+            this.xrTableCell479,
+            this.xrTableCell480});
+            this.xrTableRow181.Name = "xrTableRow181";
+            this.xrTableRow181.Weight = 1D;
+            // 
+            // xrTableCell478
+            // 
+            this.xrTableCell478.Name = "xrTableCell478";
+            this.xrTableCell478.StylePriority.UseTextAlignment = false;
+            this.xrTableCell478.Text = "xrTableCell478";
+            this.xrTableCell478.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell478.Weight = 0.9998652817705533D;
+            // 
+            // xrTableCell479
+            // 
+            this.xrTableCell479.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_InformacionAduaneraTerceros.Fecha")});
+            this.xrTableCell479.Name = "xrTableCell479";
+            this.xrTableCell479.StylePriority.UseTextAlignment = false;
+            this.xrTableCell479.Text = "xrTableCell479";
+            this.xrTableCell479.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell479.Weight = 0.9998652817705532D;
+            // 
+            // xrTableCell480
+            // 
+            this.xrTableCell480.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_InformacionAduaneraTerceros.Aduana")});
+            this.xrTableCell480.Name = "xrTableCell480";
+            this.xrTableCell480.StylePriority.UseTextAlignment = false;
+            this.xrTableCell480.Text = "xrTableCell480";
+            this.xrTableCell480.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell480.Weight = 1.0002694364588933D;
+            // 
+            // DetailReport12
+            // 
+            this.DetailReport12.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail34,
+            this.DetailReport13});
+            this.DetailReport12.DataSource = this.bindingSource1;
+            this.DetailReport12.Level = 2;
+            this.DetailReport12.Name = "DetailReport12";
+            // 
+            // Detail34
+            // 
+            this.Detail34.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable54});
+            this.Detail34.HeightF = 100F;
+            this.Detail34.Name = "Detail34";
+            // 
+            // xrTable54
+            // 
+            this.xrTable54.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable54.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable54.Name = "xrTable54";
+            this.xrTable54.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow183,
+            this.xrTableRow184,
+            this.xrTableRow185,
+            this.xrTableRow186,
+            this.xrTableRow187});
+            this.xrTable54.SizeF = new System.Drawing.SizeF(786.981F, 100F);
+            this.xrTable54.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow183
+            // 
+            this.xrTableRow183.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell484});
+            this.xrTableRow183.Name = "xrTableRow183";
+            this.xrTableRow183.Weight = 1D;
+            // 
+            // xrTableCell484
+            // 
+            this.xrTableCell484.Name = "xrTableCell484";
+            this.xrTableCell484.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell484.Text = "Información de las parte o componentes";
+            this.xrTableCell484.Weight = 7.539993286132812D;
+            // 
+            // xrTableRow184
+            // 
+            this.xrTableRow184.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell485,
+            this.xrTableCell486,
+            this.xrTableCell487});
+            this.xrTableRow184.Name = "xrTableRow184";
+            this.xrTableRow184.Weight = 1D;
+            // 
+            // xrTableCell485
+            // 
+            this.xrTableCell485.Name = "xrTableCell485";
+            this.xrTableCell485.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell485.Text = "Cantidad";
+            this.xrTableCell485.Weight = 2.5130000305175777D;
+            // 
+            // xrTableCell486
+            // 
+            this.xrTableCell486.Name = "xrTableCell486";
+            this.xrTableCell486.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell486.Text = "Unidad";
+            this.xrTableCell486.Weight = 2.513000030517578D;
+            // 
+            // xrTableCell487
+            // 
+            this.xrTableCell487.Name = "xrTableCell487";
+            this.xrTableCell487.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell487.Text = "Número de identificación";
+            this.xrTableCell487.Weight = 2.513993225097656D;
+            // 
+            // xrTableRow185
+            // 
+            this.xrTableRow185.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell488,
+            this.xrTableCell489,
+            this.xrTableCell490});
+            this.xrTableRow185.Name = "xrTableRow185";
+            this.xrTableRow185.Weight = 1D;
+            // 
+            // xrTableCell488
+            // 
+            this.xrTableCell488.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.Cantidad")});
+            this.xrTableCell488.Name = "xrTableCell488";
+            this.xrTableCell488.StylePriority.UseTextAlignment = false;
+            this.xrTableCell488.Text = "xrTableCell488";
+            this.xrTableCell488.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell488.Weight = 2.5130000305175777D;
+            // 
+            // xrTableCell489
+            // 
+            this.xrTableCell489.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.Unidad")});
+            this.xrTableCell489.Name = "xrTableCell489";
+            this.xrTableCell489.StylePriority.UseTextAlignment = false;
+            this.xrTableCell489.Text = "xrTableCell489";
+            this.xrTableCell489.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell489.Weight = 2.513000030517578D;
+            // 
+            // xrTableCell490
+            // 
+            this.xrTableCell490.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.NoIdentificacion")});
+            this.xrTableCell490.Name = "xrTableCell490";
+            this.xrTableCell490.StylePriority.UseTextAlignment = false;
+            this.xrTableCell490.Text = "xrTableCell490";
+            this.xrTableCell490.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell490.Weight = 2.513993225097656D;
+            // 
+            // xrTableRow186
+            // 
+            this.xrTableRow186.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell474,
+            this.xrTableCell475,
+            this.xrTableCell491});
+            this.xrTableRow186.Name = "xrTableRow186";
+            this.xrTableRow186.Weight = 1D;
+            // 
+            // xrTableCell474
+            // 
+            this.xrTableCell474.Name = "xrTableCell474";
+            this.xrTableCell474.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell474.Text = "Descripción";
+            this.xrTableCell474.Weight = 2.5130000305175777D;
+            // 
+            // xrTableCell475
+            // 
+            this.xrTableCell475.Name = "xrTableCell475";
+            this.xrTableCell475.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell475.Text = "Valor unitario";
+            this.xrTableCell475.Weight = 2.513000030517578D;
+            // 
+            // xrTableCell491
+            // 
+            this.xrTableCell491.Name = "xrTableCell491";
+            this.xrTableCell491.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell491.Text = "Importe";
+            this.xrTableCell491.Weight = 2.513993225097656D;
+            // 
+            // xrTableRow187
+            // 
+            this.xrTableRow187.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell492,
+            this.xrTableCell493,
+            this.xrTableCell494});
+            this.xrTableRow187.Name = "xrTableRow187";
+            this.xrTableRow187.Weight = 1D;
+            // 
+            // xrTableCell492
+            // 
+            this.xrTableCell492.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.Descripcion")});
+            this.xrTableCell492.Name = "xrTableCell492";
+            this.xrTableCell492.StylePriority.UseTextAlignment = false;
+            this.xrTableCell492.Text = "xrTableCell492";
+            this.xrTableCell492.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell492.Weight = 2.5130000305175777D;
+            // 
+            // xrTableCell493
+            // 
+            this.xrTableCell493.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.ValorUnitario")});
+            this.xrTableCell493.Name = "xrTableCell493";
+            this.xrTableCell493.StylePriority.UseTextAlignment = false;
+            this.xrTableCell493.Text = "xrTableCell493";
+            this.xrTableCell493.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell493.Weight = 2.513000030517578D;
+            // 
+            // xrTableCell494
+            // 
+            this.xrTableCell494.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.Importe")});
+            this.xrTableCell494.Name = "xrTableCell494";
+            this.xrTableCell494.StylePriority.UseTextAlignment = false;
+            this.xrTableCell494.Text = "xrTableCell494";
+            this.xrTableCell494.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell494.Weight = 2.513993225097656D;
+            // 
+            // DetailReport13
+            // 
+            this.DetailReport13.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail35});
+            this.DetailReport13.DataSource = this.bindingSource1;
+            this.DetailReport13.Level = 0;
+            this.DetailReport13.Name = "DetailReport13";
+            // 
+            // Detail35
+            // 
+            this.Detail35.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable55});
+            this.Detail35.HeightF = 47.91667F;
+            this.Detail35.Name = "Detail35";
+            // 
+            // xrTable55
+            // 
+            this.xrTable55.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable55.LocationFloat = new DevExpress.Utils.PointFloat(61.00051F, 0F);
+            this.xrTable55.Name = "xrTable55";
+            this.xrTable55.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow188,
+            this.xrTableRow189});
+            this.xrTable55.SizeF = new System.Drawing.SizeF(732.559F, 40F);
+            this.xrTable55.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow188
+            // 
+            this.xrTableRow188.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell495,
+            this.xrTableCell496,
+            this.xrTableCell497});
+            this.xrTableRow188.Name = "xrTableRow188";
+            this.xrTableRow188.Weight = 1D;
+            // 
+            // xrTableCell495
+            // 
+            this.xrTableCell495.Name = "xrTableCell495";
+            this.xrTableCell495.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell495.Text = "Número";
+            this.xrTableCell495.Weight = 1.5024478123994212D;
+            // 
+            // xrTableCell496
+            // 
+            this.xrTableCell496.Name = "xrTableCell496";
+            this.xrTableCell496.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell496.Text = "Fecha";
+            this.xrTableCell496.Weight = 1.5024478123994212D;
+            // 
+            // xrTableCell497
+            // 
+            this.xrTableCell497.Name = "xrTableCell497";
+            this.xrTableCell497.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell497.Text = "Aduana";
+            this.xrTableCell497.Weight = 1.503091740923814D;
+            // 
+            // xrTableRow189
+            // 
+            this.xrTableRow189.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell498,
+            this.xrTableCell499,
+            this.xrTableCell500});
+            this.xrTableRow189.Name = "xrTableRow189";
+            this.xrTableRow189.Weight = 1D;
+            // 
+            // xrTableCell498
+            // 
+            this.xrTableCell498.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.ParteTercero_ParteTerceroAduana.Numero")});
+            this.xrTableCell498.Name = "xrTableCell498";
+            this.xrTableCell498.StylePriority.UseTextAlignment = false;
+            this.xrTableCell498.Text = "xrTableCell498";
+            this.xrTableCell498.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell498.Weight = 1.5024478123994212D;
+            // 
+            // xrTableCell499
+            // 
+            this.xrTableCell499.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.ParteTercero_ParteTerceroAduana.Fecha")});
+            this.xrTableCell499.Name = "xrTableCell499";
+            this.xrTableCell499.StylePriority.UseTextAlignment = false;
+            this.xrTableCell499.Text = "xrTableCell499";
+            this.xrTableCell499.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell499.Weight = 1.5024478123994212D;
+            // 
+            // xrTableCell500
+            // 
+            this.xrTableCell500.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_ParteTercero.ParteTercero_ParteTerceroAduana.Aduana")});
+            this.xrTableCell500.Name = "xrTableCell500";
+            this.xrTableCell500.StylePriority.UseTextAlignment = false;
+            this.xrTableCell500.Text = "xrTableCell500";
+            this.xrTableCell500.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell500.Weight = 1.503091740923814D;
+            // 
+            // DetailReport14
+            // 
+            this.DetailReport14.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail36,
+            this.GroupHeader11});
+            this.DetailReport14.DataSource = this.bindingSource1;
+            this.DetailReport14.Level = 3;
+            this.DetailReport14.Name = "DetailReport14";
+            // 
+            // Detail36
+            // 
+            this.Detail36.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable57});
+            this.Detail36.HeightF = 20F;
+            this.Detail36.Name = "Detail36";
+            // 
+            // xrTable57
+            // 
+            this.xrTable57.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable57.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable57.Name = "xrTable57";
+            this.xrTable57.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow193});
+            this.xrTable57.SizeF = new System.Drawing.SizeF(786.9809F, 20F);
+            this.xrTable57.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow193
+            // 
+            this.xrTableRow193.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell505,
+            this.xrTableCell506});
+            this.xrTableRow193.Name = "xrTableRow193";
+            this.xrTableRow193.Weight = 1D;
+            // 
+            // xrTableCell505
+            // 
+            this.xrTableCell505.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.Impuestos.Retenciones.impuesto")});
+            this.xrTableCell505.Name = "xrTableCell505";
+            this.xrTableCell505.StylePriority.UseTextAlignment = false;
+            this.xrTableCell505.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell505.Weight = 3.7700002057752005D;
+            // 
+            // xrTableCell506
+            // 
+            this.xrTableCell506.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.Impuestos.Retenciones.importe")});
+            this.xrTableCell506.Name = "xrTableCell506";
+            this.xrTableCell506.StylePriority.UseTextAlignment = false;
+            this.xrTableCell506.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell506.Weight = 3.770033022108965D;
+            // 
+            // GroupHeader11
+            // 
+            this.GroupHeader11.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable56});
+            this.GroupHeader11.HeightF = 40F;
+            this.GroupHeader11.Name = "GroupHeader11";
+            // 
+            // xrTable56
+            // 
+            this.xrTable56.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable56.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable56.Name = "xrTable56";
+            this.xrTable56.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow190,
+            this.xrTableRow191});
+            this.xrTable56.SizeF = new System.Drawing.SizeF(786.981F, 40F);
+            this.xrTable56.StyleName = "xrControlStyleTitulos";
+            this.xrTable56.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow190
+            // 
+            this.xrTableRow190.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell503});
+            this.xrTableRow190.Name = "xrTableRow190";
+            this.xrTableRow190.Weight = 1D;
+            // 
+            // xrTableCell503
+            // 
+            this.xrTableCell503.Name = "xrTableCell503";
+            this.xrTableCell503.Text = "Retenciones";
+            this.xrTableCell503.Weight = 7.540033227884166D;
+            // 
+            // xrTableRow191
+            // 
+            this.xrTableRow191.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell502,
+            this.xrTableCell504});
+            this.xrTableRow191.Name = "xrTableRow191";
+            this.xrTableRow191.Weight = 1D;
+            // 
+            // xrTableCell502
+            // 
+            this.xrTableCell502.Name = "xrTableCell502";
+            this.xrTableCell502.Text = "Impuesto";
+            this.xrTableCell502.Weight = 3.7700002057752005D;
+            // 
+            // xrTableCell504
+            // 
+            this.xrTableCell504.Name = "xrTableCell504";
+            this.xrTableCell504.Text = "Importe";
+            this.xrTableCell504.Weight = 3.770033022108965D;
+            // 
+            // DetailReport15
+            // 
+            this.DetailReport15.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail37,
+            this.GroupHeader14});
+            this.DetailReport15.DataSource = this.bindingSource1;
+            this.DetailReport15.Level = 4;
+            this.DetailReport15.Name = "DetailReport15";
+            // 
+            // Detail37
+            // 
+            this.Detail37.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable59});
+            this.Detail37.HeightF = 20F;
+            this.Detail37.Name = "Detail37";
+            // 
+            // xrTable59
+            // 
+            this.xrTable59.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable59.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable59.Name = "xrTable59";
+            this.xrTable59.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow195});
+            this.xrTable59.SizeF = new System.Drawing.SizeF(786.981F, 20F);
+            this.xrTable59.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow195
+            // 
+            this.xrTableRow195.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell501,
+            this.xrTableCell507,
+            this.xrTableCell512});
+            this.xrTableRow195.Name = "xrTableRow195";
+            this.xrTableRow195.Weight = 1D;
+            // 
+            // xrTableCell501
+            // 
+            this.xrTableCell501.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.Impuestos.Traslados.impuesto")});
+            this.xrTableCell501.Name = "xrTableCell501";
+            this.xrTableCell501.StylePriority.UseTextAlignment = false;
+            this.xrTableCell501.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell501.Weight = 2.513000002290514D;
+            // 
+            // xrTableCell507
+            // 
+            this.xrTableCell507.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.Impuestos.Traslados.tasa")});
+            this.xrTableCell507.Name = "xrTableCell507";
+            this.xrTableCell507.StylePriority.UseTextAlignment = false;
+            this.xrTableCell507.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell507.Weight = 2.513000091755305D;
+            // 
+            // xrTableCell512
+            // 
+            this.xrTableCell512.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentadeTerceros.Impuestos.Traslados.importe")});
+            this.xrTableCell512.Name = "xrTableCell512";
+            this.xrTableCell512.StylePriority.UseTextAlignment = false;
+            this.xrTableCell512.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell512.Weight = 2.5139757970674625D;
+            // 
+            // GroupHeader14
+            // 
+            this.GroupHeader14.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable58});
+            this.GroupHeader14.HeightF = 40.625F;
+            this.GroupHeader14.Name = "GroupHeader14";
+            // 
+            // xrTable58
+            // 
+            this.xrTable58.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable58.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable58.Name = "xrTable58";
+            this.xrTable58.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow192,
+            this.xrTableRow194});
+            this.xrTable58.SizeF = new System.Drawing.SizeF(786.981F, 40F);
+            this.xrTable58.StyleName = "xrControlStyleTitulos";
+            this.xrTable58.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow192
+            // 
+            this.xrTableRow192.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell508});
+            this.xrTableRow192.Name = "xrTableRow192";
+            this.xrTableRow192.Weight = 1D;
+            // 
+            // xrTableCell508
+            // 
+            this.xrTableCell508.Name = "xrTableCell508";
+            this.xrTableCell508.Text = "Traslados";
+            this.xrTableCell508.Weight = 7.540032607723359D;
+            // 
+            // xrTableRow194
+            // 
+            this.xrTableRow194.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell509,
+            this.xrTableCell510,
+            this.xrTableCell511});
+            this.xrTableRow194.Name = "xrTableRow194";
+            this.xrTableRow194.Weight = 1D;
+            // 
+            // xrTableCell509
+            // 
+            this.xrTableCell509.Name = "xrTableCell509";
+            this.xrTableCell509.Text = "Impuesto";
+            this.xrTableCell509.Weight = 2.5130001855932584D;
+            // 
+            // xrTableCell510
+            // 
+            this.xrTableCell510.Name = "xrTableCell510";
+            this.xrTableCell510.Text = "Tasa";
+            this.xrTableCell510.Weight = 2.513000082507276D;
+            // 
+            // xrTableCell511
+            // 
+            this.xrTableCell511.Name = "xrTableCell511";
+            this.xrTableCell511.Text = "Importe";
+            this.xrTableCell511.Weight = 2.5140323396228244D;
+            // 
+            // DetailDetallista
+            // 
+            this.DetailDetallista.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail38,
+            this.DetailReport16,
+            this.DetailReport17,
+            this.DetailReport18,
+            this.DetailReport19,
+            this.DetailReport20,
+            this.DetailReport21,
+            this.DetailReport22,
+            this.DetailReport23,
+            this.DetailReport24,
+            this.DetailReport25,
+            this.DetailReport26,
+            this.DetailReport27,
+            this.DetailReport28,
+            this.DetailReport36});
+            this.DetailDetallista.DataSource = this.bindingSource1;
+            this.DetailDetallista.Expanded = false;
+            this.DetailDetallista.Level = 28;
+            this.DetailDetallista.Name = "DetailDetallista";
+            this.DetailDetallista.ReportPrintOptions.PrintOnEmptyDataSource = false;
+            this.DetailDetallista.Visible = false;
+            // 
+            // Detail38
+            // 
+            this.Detail38.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable60,
+            this.xrLabel19});
+            this.Detail38.HeightF = 103.0001F;
+            this.Detail38.Name = "Detail38";
+            // 
+            // xrTable60
+            // 
+            this.xrTable60.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable60.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 23.00008F);
+            this.xrTable60.Name = "xrTable60";
+            this.xrTable60.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow196,
+            this.xrTableRow197,
+            this.xrTableRow200,
+            this.xrTableRow198});
+            this.xrTable60.SizeF = new System.Drawing.SizeF(786.981F, 79.99999F);
+            this.xrTable60.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow196
+            // 
+            this.xrTableRow196.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell513,
+            this.xrTableCell514,
+            this.xrTableCell516,
+            this.xrTableCell515});
+            this.xrTableRow196.Name = "xrTableRow196";
+            this.xrTableRow196.Weight = 1D;
+            // 
+            // xrTableCell513
+            // 
+            this.xrTableCell513.Name = "xrTableCell513";
+            this.xrTableCell513.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell513.Text = "Tipo";
+            this.xrTableCell513.Weight = 1.885D;
+            // 
+            // xrTableCell514
+            // 
+            this.xrTableCell514.Name = "xrTableCell514";
+            this.xrTableCell514.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell514.Text = "Estatus";
+            this.xrTableCell514.Weight = 1.885D;
+            // 
+            // xrTableCell516
+            // 
+            this.xrTableCell516.Name = "xrTableCell516";
+            this.xrTableCell516.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell516.Text = "Tipo transacción";
+            this.xrTableCell516.Weight = 1.885D;
+            // 
+            // xrTableCell515
+            // 
+            this.xrTableCell515.Name = "xrTableCell515";
+            this.xrTableCell515.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell515.Text = "Embarque";
+            this.xrTableCell515.Weight = 1.8850378417968752D;
+            // 
+            // xrTableRow197
+            // 
+            this.xrTableRow197.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell517,
+            this.xrTableCell518,
+            this.xrTableCell519,
+            this.xrTableCell520});
+            this.xrTableRow197.Name = "xrTableRow197";
+            this.xrTableRow197.Weight = 1D;
+            // 
+            // xrTableCell517
+            // 
+            this.xrTableCell517.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.Type")});
+            this.xrTableCell517.Name = "xrTableCell517";
+            this.xrTableCell517.StylePriority.UseTextAlignment = false;
+            this.xrTableCell517.Text = "xrTableCell517";
+            this.xrTableCell517.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell517.Weight = 1.885D;
+            // 
+            // xrTableCell518
+            // 
+            this.xrTableCell518.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.DocumentStatus")});
+            this.xrTableCell518.Name = "xrTableCell518";
+            this.xrTableCell518.StylePriority.UseTextAlignment = false;
+            this.xrTableCell518.Text = "xrTableCell518";
+            this.xrTableCell518.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell518.Weight = 1.885D;
+            // 
+            // xrTableCell519
+            // 
+            this.xrTableCell519.Name = "xrTableCell519";
+            this.xrTableCell519.StylePriority.UseTextAlignment = false;
+            this.xrTableCell519.Text = "xrTableCell519";
+            this.xrTableCell519.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell519.Weight = 1.885D;
+            // 
+            // xrTableCell520
+            // 
+            this.xrTableCell520.Name = "xrTableCell520";
+            this.xrTableCell520.StylePriority.UseTextAlignment = false;
+            this.xrTableCell520.Text = "xrTableCell520";
+            this.xrTableCell520.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell520.Weight = 1.8850378417968752D;
+            // 
+            // xrTableRow200
+            // 
+            this.xrTableRow200.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell529,
+            this.xrTableCell530,
+            this.xrTableCell531,
+            this.xrTableCell532});
+            this.xrTableRow200.Name = "xrTableRow200";
+            this.xrTableRow200.Weight = 1D;
+            // 
+            // xrTableCell529
+            // 
+            this.xrTableCell529.Name = "xrTableCell529";
+            this.xrTableCell529.StyleName = "xrControlStyleTitulos";
+            this.xrTableCell529.Text = "Monto total";
+            this.xrTableCell529.Weight = 1.885D;
+            // 
+            // xrTableCell530
+            // 
+            this.xrTableCell530.Name = "xrTableCell530";
+            this.xrTableCell530.Weight = 1.885D;
+            // 
+            // xrTableCell531
+            // 
+            this.xrTableCell531.Name = "xrTableCell531";
+            this.xrTableCell531.Weight = 1.885D;
+            // 
+            // xrTableCell532
+            // 
+            this.xrTableCell532.Name = "xrTableCell532";
+            this.xrTableCell532.Weight = 1.8850378417968752D;
+            // 
+            // xrTableRow198
+            // 
+            this.xrTableRow198.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell521,
+            this.xrTableCell522,
+            this.xrTableCell523,
+            this.xrTableCell524});
+            this.xrTableRow198.Name = "xrTableRow198";
+            this.xrTableRow198.Weight = 1D;
+            // 
+            // xrTableCell521
+            // 
+            this.xrTableCell521.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.TotalAmount")});
+            this.xrTableCell521.Name = "xrTableCell521";
+            this.xrTableCell521.StylePriority.UseTextAlignment = false;
+            this.xrTableCell521.Text = "xrTableCell521";
+            this.xrTableCell521.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell521.Weight = 1.885D;
+            // 
+            // xrTableCell522
+            // 
+            this.xrTableCell522.Name = "xrTableCell522";
+            this.xrTableCell522.StylePriority.UseTextAlignment = false;
+            this.xrTableCell522.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell522.Weight = 1.885D;
+            // 
+            // xrTableCell523
+            // 
+            this.xrTableCell523.Name = "xrTableCell523";
+            this.xrTableCell523.StylePriority.UseTextAlignment = false;
+            this.xrTableCell523.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell523.Weight = 1.885D;
+            // 
+            // xrTableCell524
+            // 
+            this.xrTableCell524.Name = "xrTableCell524";
+            this.xrTableCell524.StylePriority.UseTextAlignment = false;
+            this.xrTableCell524.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell524.Weight = 1.8850378417968752D;
+            // 
+            // xrLabel19
+            // 
+            this.xrLabel19.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.xrLabel19.Font = new System.Drawing.Font("Arial", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))));
+            this.xrLabel19.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrLabel19.Name = "xrLabel19";
+            this.xrLabel19.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrLabel19.SizeF = new System.Drawing.SizeF(786.981F, 23F);
+            this.xrLabel19.StylePriority.UseBorders = false;
+            this.xrLabel19.StylePriority.UseFont = false;
+            this.xrLabel19.StylePriority.UseTextAlignment = false;
+            this.xrLabel19.Text = "Complemento concepto para Facturas Electrónicas por orden y cuenta de terceros.";
+            this.xrLabel19.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // DetailReport16
+            // 
+            this.DetailReport16.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail39,
+            this.GroupHeader15});
+            this.DetailReport16.DataSource = this.bindingSource1;
+            this.DetailReport16.Level = 0;
+            this.DetailReport16.Name = "DetailReport16";
+            // 
+            // Detail39
+            // 
+            this.Detail39.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable61});
+            this.Detail39.HeightF = 20F;
+            this.Detail39.Name = "Detail39";
+            // 
+            // xrTable61
+            // 
+            this.xrTable61.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable61.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable61.Name = "xrTable61";
+            this.xrTable61.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow204});
+            this.xrTable61.SizeF = new System.Drawing.SizeF(786.9809F, 20F);
+            this.xrTable61.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow204
+            // 
+            this.xrTableRow204.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell546,
+            this.xrTableCell547});
+            this.xrTableRow204.Name = "xrTableRow204";
+            this.xrTableRow204.Weight = 1D;
+            // 
+            // xrTableCell546
+            // 
+            this.xrTableCell546.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.Detallista_SpecialInstruction.Code")});
+            this.xrTableCell546.Multiline = true;
+            this.xrTableCell546.Name = "xrTableCell546";
+            this.xrTableCell546.StylePriority.UseTextAlignment = false;
+            this.xrTableCell546.Text = "xrTableCell546";
+            this.xrTableCell546.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell546.Weight = 1.499992471828855D;
+            // 
+            // xrTableCell547
+            // 
+            this.xrTableCell547.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.Detallista_SpecialInstruction.Text")});
+            this.xrTableCell547.Multiline = true;
+            this.xrTableCell547.Name = "xrTableCell547";
+            this.xrTableCell547.StylePriority.UseTextAlignment = false;
+            this.xrTableCell547.Text = "xrTableCell547";
+            this.xrTableCell547.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell547.Weight = 1.500007528171145D;
+            // 
+            // GroupHeader15
+            // 
+            this.GroupHeader15.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable62});
+            this.GroupHeader15.HeightF = 50.0001F;
+            this.GroupHeader15.Name = "GroupHeader15";
+            // 
+            // xrTable62
+            // 
+            this.xrTable62.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable62.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 10.0001F);
+            this.xrTable62.Name = "xrTable62";
+            this.xrTable62.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow206,
+            this.xrTableRow205});
+            this.xrTable62.SizeF = new System.Drawing.SizeF(786.9809F, 40F);
+            this.xrTable62.StyleName = "xrControlStyleTitulos";
+            this.xrTable62.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow206
+            // 
+            this.xrTableRow206.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell549});
+            this.xrTableRow206.Name = "xrTableRow206";
+            this.xrTableRow206.Weight = 1D;
+            // 
+            // xrTableCell549
+            // 
+            this.xrTableCell549.Name = "xrTableCell549";
+            this.xrTableCell549.Text = "Instrucciones comerciales";
+            this.xrTableCell549.Weight = 2.999984579391364D;
+            // 
+            // xrTableRow205
+            // 
+            this.xrTableRow205.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell548,
+            this.xrTableCell550});
+            this.xrTableRow205.Name = "xrTableRow205";
+            this.xrTableRow205.Weight = 1D;
+            // 
+            // xrTableCell548
+            // 
+            this.xrTableCell548.Name = "xrTableCell548";
+            this.xrTableCell548.Text = "Código";
+            this.xrTableCell548.Weight = 1.4999925527767344D;
+            // 
+            // xrTableCell550
+            // 
+            this.xrTableCell550.Name = "xrTableCell550";
+            this.xrTableCell550.Text = "Texto";
+            this.xrTableCell550.Weight = 1.4999920266146298D;
+            // 
+            // DetailReport17
+            // 
+            this.DetailReport17.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail40,
+            this.GroupHeader16});
+            this.DetailReport17.DataSource = this.bindingSource1;
+            this.DetailReport17.Level = 1;
+            this.DetailReport17.Name = "DetailReport17";
+            // 
+            // Detail40
+            // 
+            this.Detail40.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable64});
+            this.Detail40.HeightF = 20F;
+            this.Detail40.Name = "Detail40";
+            // 
+            // xrTable64
+            // 
+            this.xrTable64.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable64.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable64.Name = "xrTable64";
+            this.xrTable64.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow209});
+            this.xrTable64.SizeF = new System.Drawing.SizeF(786.9809F, 20F);
+            this.xrTable64.StylePriority.UseBorders = false;
+            this.xrTable64.StylePriority.UseTextAlignment = false;
+            this.xrTable64.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // xrTableRow209
+            // 
+            this.xrTableRow209.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell553,
+            this.xrTableCell555});
+            this.xrTableRow209.Name = "xrTableRow209";
+            this.xrTableRow209.Weight = 1D;
+            // 
+            // xrTableCell553
+            // 
+            this.xrTableCell553.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.Detallista_OrderIdentification.ReferenceIdentification")});
+            this.xrTableCell553.Name = "xrTableCell553";
+            this.xrTableCell553.Text = "xrTableCell553";
+            this.xrTableCell553.Weight = 3.7699523925781246D;
+            // 
+            // xrTableCell555
+            // 
+            this.xrTableCell555.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.Detallista_OrderIdentification.ReferenceDate")});
+            this.xrTableCell555.Name = "xrTableCell555";
+            this.xrTableCell555.Text = "xrTableCell555";
+            this.xrTableCell555.Weight = 3.7700463867187493D;
+            // 
+            // GroupHeader16
+            // 
+            this.GroupHeader16.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable63});
+            this.GroupHeader16.HeightF = 50.0001F;
+            this.GroupHeader16.Name = "GroupHeader16";
+            // 
+            // xrTable63
+            // 
+            this.xrTable63.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable63.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 10.0001F);
+            this.xrTable63.Name = "xrTable63";
+            this.xrTable63.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow207,
+            this.xrTableRow208});
+            this.xrTable63.SizeF = new System.Drawing.SizeF(786.9809F, 40F);
+            this.xrTable63.StyleName = "xrControlStyleTitulos";
+            this.xrTable63.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow207
+            // 
+            this.xrTableRow207.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell545});
+            this.xrTableRow207.Name = "xrTableRow207";
+            this.xrTableRow207.Weight = 1D;
+            // 
+            // xrTableCell545
+            // 
+            this.xrTableCell545.Name = "xrTableCell545";
+            this.xrTableCell545.Text = "Orden de compra";
+            this.xrTableCell545.Weight = 2.999984579391364D;
+            // 
+            // xrTableRow208
+            // 
+            this.xrTableRow208.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell551,
+            this.xrTableCell552});
+            this.xrTableRow208.Name = "xrTableRow208";
+            this.xrTableRow208.Weight = 1D;
+            // 
+            // xrTableCell551
+            // 
+            this.xrTableCell551.Name = "xrTableCell551";
+            this.xrTableCell551.Text = "Número";
+            this.xrTableCell551.Weight = 1.4999925527767344D;
+            // 
+            // xrTableCell552
+            // 
+            this.xrTableCell552.Name = "xrTableCell552";
+            this.xrTableCell552.Text = "Fecha";
+            this.xrTableCell552.Weight = 1.4999920266146298D;
+            // 
+            // DetailReport18
+            // 
+            this.DetailReport18.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail41,
+            this.GroupHeader17});
+            this.DetailReport18.DataSource = this.bindingSource1;
+            this.DetailReport18.Level = 2;
+            this.DetailReport18.Name = "DetailReport18";
+            // 
+            // Detail41
+            // 
+            this.Detail41.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable66});
+            this.Detail41.HeightF = 20F;
+            this.Detail41.Name = "Detail41";
+            // 
+            // xrTable66
+            // 
+            this.xrTable66.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable66.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable66.Name = "xrTable66";
+            this.xrTable66.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow212});
+            this.xrTable66.SizeF = new System.Drawing.SizeF(786.981F, 20F);
+            this.xrTable66.StylePriority.UseBorders = false;
+            this.xrTable66.StylePriority.UseTextAlignment = false;
+            this.xrTable66.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // xrTableRow212
+            // 
+            this.xrTableRow212.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell559});
+            this.xrTableRow212.Name = "xrTableRow212";
+            this.xrTableRow212.Weight = 1D;
+            // 
+            // xrTableCell559
+            // 
+            this.xrTableCell559.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Detallista.Detallista_AdditionalInformation.ReferenceIdentification")});
+            this.xrTableCell559.Name = "xrTableCell559";
+            this.xrTableCell559.Text = "xrTableCell559";
+            this.xrTableCell559.Weight = 3D;
+            // 
+            // GroupHeader17
+            // 
+            this.GroupHeader17.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable65});
+            this.GroupHeader17.HeightF = 50.0001F;
+            this.GroupHeader17.Name = "GroupHeader17";
+            // 
+            // xrTable65
+            // 
+            this.xrTable65.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable65.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 10.0001F);
+            this.xrTable65.Name = "xrTable65";
+            this.xrTable65.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow210,
+            this.xrTableRow211});
+            this.xrTable65.SizeF = new System.Drawing.SizeF(786.9809F, 40F);
+            this.xrTable65.StyleName = "xrControlStyleTitulos";
+            this.xrTable65.StylePriority.UseBorders = false;
+            // 
+            // xrTableRow210
+            // 
+            this.xrTableRow210.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell554});
+            this.xrTableRow210.Name = "xrTableRow210";
+            this.xrTableRow210.Weight = 1D;
+            // 
+            // xrTableCell554
+            // 
+            this.xrTableCell554.Name = "xrTableCell554";
+            this.xrTableCell554.Text = "Referencias adicionales";
+            this.xrTableCell554.Weight = 2.999984579391364D;
+            // 
+            // xrTableRow211
+            // 
+            this.xrTableRow211.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell556});
+            this.xrTableRow211.Name = "xrTableRow211";
+            this.xrTableRow211.Weight = 1D;
+            // 
+            // xrTableCell556
+            // 
+            this.xrTableCell556.Name = "xrTableCell556";
+            this.xrTableCell556.Text = "Número";
+            this.xrTableCell556.Weight = 2.999984579391364D;
+            // 
+            // DetailReport19
+            // 
+            this.DetailReport19.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail42,
+            this.GroupHeader18});
+            this.DetailReport19.DataSource = this.bindingSource1;
+            this.DetailReport19.Level = 3;
+            this.DetailReport19.Name = "DetailReport19";
+            // 
+            // Detail42
+            // 
+            this.Detail42.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable68});
+            this.Detail42.HeightF = 20F;
+            this.Detail42.Name = "Detail42";
+            // 
+            // xrTable68
+            // 
+            this.xrTable68.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrTable68.LocationFloat = new DevExpress.Utils.PointFloat(6.578509F, 0F);
+            this.xrTable68.Name = "xrTable68";
+            this.xrTable68.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow215});
+            this.xrTable68.SizeF = new System.Drawing.SizeF(786.9809F, 20F);
+            this.xrTable68.StylePriority.UseBorders = false;
+            this.xrTable68.StylePriority.UseTextAlignment = false;
+            this.xrTable68.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // xrTableRow215
+            // 
+            this.xrTableRow215.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell561,
+            this.xrTableCell563});
+            this.xrTableRow215.Name = "xrTableRow215";
+            this.xrTableRow215.Weight = 1D;
+        }
+    }
+}

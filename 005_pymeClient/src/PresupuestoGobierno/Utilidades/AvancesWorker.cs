@@ -1,0 +1,17 @@
+using pymeClient.entities.orm;
+using System.Windows.Forms;
+using pymeClient.sincronizador.logic.util;
+
+namespace PresupuestoGobierno.Utilidades
+{
+    [System.Reflection.Obfuscation(Exclude = true)]
+    public sealed class AvancesWorker
+    {
+        /// <summary>
+        /// Callback for progress; the value is a float percentage.
+        /// </summary>
+        public delegate void ReportProgress(float porcent);
+
+        public delegate void ReportDescription(string description);
+    }
+}

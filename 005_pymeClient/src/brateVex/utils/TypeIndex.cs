@@ -1,0 +1,12 @@
+namespace brateVex.utils
+{
+    public enum TypeIndex
+    {
+        /// <summary>
+        /// Default is 0, a plain index.
+        /// </summary>
+        Default,
+        FullText,
+        Unique
+    }
+}

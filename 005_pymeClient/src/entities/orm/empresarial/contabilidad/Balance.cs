@@ -1,0 +1,14 @@
+using System;
+using pymeClient.entities.orm.empresarial.contabilidad;
+
+namespace entities.orm.empresarial.contabilidad {
+    /// <summary>
+    /// Holds no state; the class has only an empty constructor.
+    /// </summary>
+    [Serializable, System.Reflection.Obfuscation(Exclude = true)]
+    public class Balance {
+
+        public Balance() {
+        }
+    }
+}

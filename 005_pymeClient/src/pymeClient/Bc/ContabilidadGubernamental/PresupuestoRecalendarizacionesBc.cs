@@ -1,0 +1,24 @@
+using pymeClient.entities;
+using pymeClient.entities.Business;
+using pymeClient.entities.dao.ef.ContabilidadGubernamental;
+using pymeClient.entities.Context;
+using brateVex.utils.CustomizeTool;
+using System.Linq.Expressions;
+
+namespace pymeClient.Bc.ContabilidadGubernamental
+{
+    /// <summary>
+    /// Business logic for budget recalendarizations. It uses only the base class's behaviour.
+    /// </summary>
+    public class PresupuestoRecalendarizacionesBc : CodeBussinessLogicEf<PresupuestoGobierno.PresupuestoRecalendarizaciones, PresupuestoRecalendarizacionesDao>
+    {
+        public PresupuestoRecalendarizacionesBc(EntityContext context)
+            : base(context)
+        { }
+
+        public PresupuestoRecalendarizacionesBc()
+        { }
+
+    }
+
+}

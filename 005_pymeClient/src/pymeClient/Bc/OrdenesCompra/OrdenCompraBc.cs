@@ -1,0 +1,60 @@
+using System.Linq.Expressions;
+using pymeClient.Bc.Segurida;
+using pymeClient.entities.dao.OrdenesCompra;
+using pymeClient.entities.Context;
+using pymeClient.entities.orm.empresarial.OrdenesCompra;
+using pymeClient.entities.dao.SAT;
+using pymeClient.util;
+using pymeClient.entities.dao.Processas;
+using pymeClient.entities.dto;
+using System.Net.Mail;
+using pymeClient.entities.orm.dto;
+using pymeClient.entities.dao.Seguridad;
+using pymeClient.Bc.Catalogo;
+using pymeClient.entities.dao.Catalogo;
+using pymeClient.entities.orm.empresarial.Catalogos;
+using pymeClient.entities.validator;
+using pymeClient.entities.validator.Anotaciones;
+
+namespace pymeClient.Bc.OrdenesCompra
+{
+    /// <summary>
+    /// Business logic for OrdenCompra records; all behaviour comes from CodeBussinessLogicEf, which
+    /// is bound here to OrdenCompraDao for data access.
+    /// </summary>
+    public class OrdenCompraBc : CodeBussinessLogicEf<OrdenCompra, OrdenCompraDao>
+    {
+
+        /// <summary>
+        /// Builds its own context from the given connection string, so work done here is not shared
+        /// with other components' contexts.
+        /// </summary>
+        public OrdenCompraBc(string connectionString)
+            : base(connectionString)
+        {
+        }
+        /// <summary>
+        /// Recibe por parámetro un contexto de entidades.
+        /// </summary>
+        /// <param name="context">El contexto que deseas que use la clase</param>
+        public OrdenCompraBc(EntityContext context)
+            : base(context)
+        {
+        }
+
+        /// <summary>
+        /// Uses the base class's default settings for the connection and context.
+        /// </summary>
+        public OrdenCompraBc()
+            : base()
+        {
+
+        }
+
+
+
+
+
+
+    }
+}

@@ -1,0 +1,8 @@
+using System.Drawing.Imaging;
+
+namespace pymeClient
+{
+    public class QR
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using pymeClient.entities.Context;
+using pymeClient.entities.orm.ef.Cfd33;
+using System.Data.Entity;
+
+namespace pymeClient.entities.dao.ef.Cfd33
+{
+    /// <summary>
+    /// Repository over the PatenteAduanalSat catalog; it can run on its own or a shared context.
+    /// </summary>
+    public class PatenteAduanalSatDao : RepositoryContext<PatenteAduanalSat>
+    {
+        public PatenteAduanalSatDao() : base() { }
+        /// <summary>
+        /// Share the caller's DbContext so catalog reads join one unit of work.
+        /// </summary>
+        public PatenteAduanalSatDao(DbContext context) : base(context) { }
+    }
+}
