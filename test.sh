@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Builds the solution and runs the tests under mono; ends with the line "N passed, N failed".
+set -u
+. "$(dirname "$0")/scripts/setup.sh"
+cd "$ROOT"
+install_missing || exit 1
+start_mariadb || exit 1
+build_solution || { echo "0 passed, 0 failed (the build broke)"; exit 1; }
+
+runner="$(nuget_packages)/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+results="$ROOT/tests/Enterprise.Tests/bin/results.xml"
+rm -f "$results"
+echo "== running the tests"
+xvfb-run -a mono "$runner" "$ROOT/tests/Enterprise.Tests/bin/Debug/Enterprise.Tests.dll" -noshadow -xml "$results" "$@"
+if [ ! -f "$results" ]; then
+    echo "0 passed, 0 failed (the test run did not finish)"
+    exit 1
+fi
+read -r passed failed < <(python3 - "$results" <<'PY'
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().findall("assembly")
+print(sum(int(x.get("passed", 0)) for x in a), sum(int(x.get("failed", 0)) + int(x.get("errors", 0)) for x in a))
+PY
+)
+echo "$passed passed, $failed failed"
+[ "$failed" = 0 ] && [ "$passed" != 0 ]
