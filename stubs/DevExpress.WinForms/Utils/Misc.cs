@@ -30,6 +30,8 @@ namespace DevExpress.Utils
         public string GetDisplayText(object value)
         {
             if (value == null || value is DBNull) return string.Empty;
+            var custom = Format != null ? Format.GetFormat(typeof(ICustomFormatter)) as ICustomFormatter : null;
+            if (custom != null) return custom.Format(FormatString, value, Format);
             if (string.IsNullOrEmpty(FormatString)) return Convert.ToString(value);
             if (FormatString.Contains("{0")) return string.Format(Format, FormatString, value);
             var f = value as IFormattable;
@@ -56,3 +58,11 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Utils.Menu { internal static class NamespacePlaceholder { } }
+
+namespace DevExpress.Utils
+{
+    /// <summary>The find box shown over a list; focusing it puts the cursor in its text.</summary>
+    public class FindPanel : System.Windows.Forms.TextBox
+    {
+    }
+}

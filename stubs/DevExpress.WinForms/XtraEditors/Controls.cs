@@ -144,8 +144,15 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 
-    public class CheckedListBoxItemCollection : List<CheckedListBoxItem>
+    /// <summary>The items of a list editor.</summary>
+    public class ListBoxItemCollection : System.Collections.ObjectModel.Collection<object>
     {
+    }
+
+    public class CheckedListBoxItemCollection : ListBoxItemCollection
+    {
+        public new CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)base[index]; } set { base[index] = value; } }
+        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
     }
 
     /// <summary>An item of an image combo box: its text, value and image index.</summary>
@@ -188,8 +195,4 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class ListBoxItemCollection : ListBox.ObjectCollection
-    {
-        public ListBoxItemCollection(ListBox owner) : base(owner) { }
-    }
 }

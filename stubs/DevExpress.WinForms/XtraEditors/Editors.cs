@@ -251,34 +251,58 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A drop-down list of checked items; the text shows the checked ones.</summary>
-    public class CheckedComboBoxEdit : ComboBox
+    /// <summary>A read-only box showing the checked items; a click opens the list of items to check.</summary>
+    public class CheckedComboBoxEdit : TextBox
     {
         private readonly RepositoryItemCheckedComboBoxEdit _properties;
         public CheckedComboBoxEdit()
         {
             _properties = EditorSupport.Attach(new RepositoryItemCheckedComboBoxEdit(), this);
+            ReadOnly = true;
+            BackColor = SystemColors.Window;
         }
         public RepositoryItemCheckedComboBoxEdit Properties { get { return _properties; } }
         public IStyleController StyleController { get; set; }
+
+        private System.Collections.Generic.IEnumerable<CheckedListBoxItem> Checked
+        {
+            get { return _properties.GetItems().OfType<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked); }
+        }
+
         /// <summary>The checked values, separated by commas.</summary>
         public object EditValue
         {
-            get { return string.Join(", ", _properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value))); }
+            get { return string.Join(", ", Checked.Select(i => Convert.ToString(i.Value))); }
             set
             {
                 var values = Convert.ToString(value).Split(',').Select(v => v.Trim()).ToList();
-                foreach (var item in _properties.Items)
+                foreach (var item in _properties.GetItems().OfType<CheckedListBoxItem>())
                     item.CheckState = values.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
-                Text = Convert.ToString(EditValue);
+                ShowChecked();
             }
         }
+
         public event CloseUpEventHandler CloseUp;
-        protected override void OnDropDownClosed(EventArgs e)
+
+        private void ShowChecked() { Text = string.Join(", ", Checked.Select(i => i.ToString())); }
+
+        protected override void OnClick(EventArgs e)
         {
-            base.OnDropDownClosed(e);
-            var h = CloseUp;
-            if (h != null) h(this, new CloseUpEventArgs(EditValue));
+            base.OnClick(e);
+            var items = _properties.GetItems().OfType<CheckedListBoxItem>().ToList();
+            var list = new CheckedListBox { CheckOnClick = true, Width = Math.Max(Width, 150), Height = Math.Min(200, 20 + items.Count * 18) };
+            foreach (var item in items) list.Items.Add(item, item.CheckState == CheckState.Checked);
+            list.ItemCheck += (s, a) => items[a.Index].CheckState = a.NewValue;
+            var drop = new ToolStripDropDown { Padding = Padding.Empty };
+            drop.Items.Add(new ToolStripControlHost(list) { Padding = Padding.Empty });
+            drop.Closed += (s, a) =>
+            {
+                ShowChecked();
+                var h = CloseUp;
+                if (h != null) h(this, new CloseUpEventArgs(EditValue));
+                BeginInvoke(new Action(drop.Dispose));
+            };
+            drop.Show(this, new Point(0, Height));
         }
     }
 

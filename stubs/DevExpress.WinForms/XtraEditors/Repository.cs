@@ -96,6 +96,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public int EditValueChangedDelay { get; set; }
+        public bool ValidateOnEnterKey { get; set; }
         public int MaxLength
         {
             get { return _maxLength; }
@@ -271,9 +272,20 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; private set; }
         public object DataSource { get; set; }
 
-        /// <summary>The items with the given values, separated by commas, checked.</summary>
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+
+        /// <summary>The items; with a DataSource and no items yet, one item for each of its rows.</summary>
         public CheckedListBoxItemCollection GetItems()
         {
+            var rows = DataSource as IEnumerable;
+            if (Items.Count == 0 && rows != null)
+                foreach (var row in rows)
+                {
+                    var value = string.IsNullOrEmpty(ValueMember) ? row : TypeDescriptor.GetProperties(row).Find(ValueMember, true)?.GetValue(row);
+                    var text = string.IsNullOrEmpty(DisplayMember) ? Convert.ToString(row) : Convert.ToString(TypeDescriptor.GetProperties(row).Find(DisplayMember, true)?.GetValue(row));
+                    Items.Add(new CheckedListBoxItem(value, text));
+                }
             return Items;
         }
     }
@@ -326,6 +338,22 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>The repository items that a grid's columns use.</summary>
     public class RepositoryItemCollection : System.Collections.Generic.List<RepositoryItem>
     {
+        /// <summary>Adds a new repository item for the editor named (TextEdit, CheckEdit, SpinEdit, ...).</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            RepositoryItem item;
+            switch (editorName)
+            {
+                case "CheckEdit": item = new RepositoryItemCheckEdit(); break;
+                case "SpinEdit": item = new RepositoryItemSpinEdit(); break;
+                case "ButtonEdit": item = new RepositoryItemButtonEdit(); break;
+                case "ComboBoxEdit": item = new RepositoryItemComboBox(); break;
+                case "MemoEdit": item = new RepositoryItemMemoEdit(); break;
+                default: item = new RepositoryItemTextEdit(); break;
+            }
+            Add(item);
+            return item;
+        }
     }
 }
 

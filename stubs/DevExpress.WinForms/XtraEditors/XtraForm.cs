@@ -37,6 +37,11 @@ namespace DevExpress.XtraEditors
         {
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
+        /// <summary>The last argument allows markup in the text; here the text is shown as it is.</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, DefaultBoolean allowHtmlText)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
         public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
         public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)

@@ -79,6 +79,14 @@ namespace DevExpress.XtraGrid
             {
                 var v = _mainView as Views.Grid.GridView;
                 if (v == null || e.RowIndex < 0) return;
+                // A custom formatter or a composite format ("{0:c2}") gives the shown text itself.
+                var column = Grid.Columns[e.ColumnIndex].Tag as Columns.GridColumn;
+                if (column != null && !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                    && (column.DisplayFormat.Format != null || (column.DisplayFormat.FormatString ?? string.Empty).Contains("{0")))
+                {
+                    e.Value = column.GetDisplayText(e.Value);
+                    e.FormattingApplied = true;
+                }
                 var look = v.RowAppearance(e.RowIndex);
                 if (look == null) return;
                 if (!look.BackColor.IsEmpty) e.CellStyle.BackColor = look.BackColor;

@@ -231,11 +231,8 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Blank space in a layout.</summary>
-    public class EmptySpaceItem : BaseLayoutItem
+    public class EmptySpaceItem : LayoutControlItem
     {
-        internal override void Apply(bool parentVisible, bool parentEnabled) { Shown = parentVisible && Visibility != LayoutVisibility.Never; }
-        internal override Rectangle ContentBounds { get { return Rectangle.Empty; } }
-        internal override void Paint(Graphics g, Font font, Color foreColor, bool isRoot) { }
     }
 
     public class OptionsItemText
