@@ -111,7 +111,11 @@ namespace DevExpress.XtraCharts
     /// <summary>A point: its argument and values.</summary>
     public class SeriesPoint
     {
-        public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
+        public SeriesPoint(object argument, params object[] values)
+        {
+            Argument = argument;
+            Values = values.Select(v => Convert.ToDouble(v, CultureInfo.InvariantCulture)).ToArray();
+        }
         public object Argument { get; private set; }
         public double[] Values { get; private set; }
         internal double Value { get { return Values != null && Values.Length > 0 ? Values[0] : 0; } }

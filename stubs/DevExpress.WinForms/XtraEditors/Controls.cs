@@ -172,7 +172,7 @@ namespace DevExpress.XtraEditors.Controls
     public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object>
     {
         internal ComboBox Owner { get; set; }
-        public void AddRange(object[] items) { foreach (var i in items) Add(i); }
+        public void AddRange(System.Collections.ICollection items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, object item)
         {
             base.InsertItem(index, item);

@@ -145,7 +145,7 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
         public PopupBorderStyles PopupBorderStyle { get; set; }
-        public Keys CloseUpKey { get; set; }
+        public KeyShortcut CloseUpKey { get; set; }
     }
 
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
@@ -213,7 +213,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    public class RepositoryItemTimeEdit : RepositoryItemPopupBase
     {
     }
 

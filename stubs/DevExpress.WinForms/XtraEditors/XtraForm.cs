@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.XtraForm and XtraMessageBox (DevExpress WinForms), which no registry
 // serves: written from the calls in 002.
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -19,6 +20,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public FormBorderEffect FormBorderEffect { get; set; }
+        /// <summary>The background image (of the MDI area on a container form).</summary>
+        public Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }
+        public ImageLayout BackgroundImageLayoutStore { get { return BackgroundImageLayout; } set { BackgroundImageLayout = value; } }
     }
 
     /// <summary>A message box: shows the text and returns the button chosen. Markup such as &lt;size=14&gt; stays as text.</summary>
