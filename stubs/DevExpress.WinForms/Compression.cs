@@ -28,7 +28,6 @@ namespace DevExpress.Compression
     {
         private readonly System.IO.Compression.ZipArchiveEntry _entry;
         internal ZipItem(System.IO.Compression.ZipArchiveEntry entry) { _entry = entry; }
-        public string Name { get { return _entry.FullName; } }
 
         /// <summary>Writes the entry under the folder, keeping its path; an existing file is replaced.</summary>
         public void Extract(string folder)

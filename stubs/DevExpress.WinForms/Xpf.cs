@@ -6,9 +6,6 @@ namespace DevExpress.Xpf.Editors
 {
     public class EditValueChangedEventArgs : EventArgs
     {
-        public EditValueChangedEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; private set; }
-        public object NewValue { get; private set; }
     }
 
     public class EditValueChangingEventArgs : EventArgs
@@ -56,10 +53,9 @@ namespace DevExpress.Xpf.Grid
 {
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(object row, ColumnBase column, object value) { Row = row; Column = column; Value = value; }
+        public CellValueChangedEventArgs(object row, ColumnBase column) { Row = row; Column = column; }
         public object Row { get; private set; }
         public ColumnBase Column { get; private set; }
-        public object Value { get; private set; }
     }
 }
 
@@ -67,7 +63,6 @@ namespace DevExpress.Xpf.Editors
 {
     public class ColorChangedEventArgs : EventArgs
     {
-        public ColorChangedEventArgs(object color) { Color = color; }
-        public object Color { get; private set; }
+
     }
 }

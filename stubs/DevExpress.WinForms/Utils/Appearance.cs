@@ -13,8 +13,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
-        public bool UseBorderColor { get; set; }
     }
 
     public class TextOptions
@@ -40,13 +38,12 @@ namespace DevExpress.Utils
         }
 
         /// <summary>Raised when a value that a control shows changes.</summary>
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
 
         public Font Font { get { return _font; } set { _font = value; OnChanged(); } }
         public Color ForeColor { get { return _foreColor; } set { _foreColor = value; OnChanged(); } }
         public Color BackColor { get { return _backColor; } set { _backColor = value; OnChanged(); } }
         public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }

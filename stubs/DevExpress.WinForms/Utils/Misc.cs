@@ -16,7 +16,7 @@ namespace DevExpress.Utils
     public class KeyShortcut
     {
         public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
+        internal Keys Key { get; private set; }
     }
 
     /// <summary>How a value is turned into text: a format type and a format string.</summary>
@@ -27,7 +27,7 @@ namespace DevExpress.Utils
         public IFormatProvider Format { get; set; }
 
         /// <summary>The value as text, by the format string ("n2" or "{0:n2}").</summary>
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null || value is DBNull) return string.Empty;
             var custom = Format != null ? Format.GetFormat(typeof(ICustomFormatter)) as ICustomFormatter : null;

@@ -76,16 +76,8 @@ namespace DevExpress.Utils
         public DefaultBoolean AllowHtmlText { get; set; }
     }
 
-    /// <summary>Shows the tool tips of the controls it is given.</summary>
+    /// <summary>The tool tip settings of a set of controls (kept as a component here).</summary>
     public class ToolTipController : System.ComponentModel.Component
     {
-        private static ToolTipController _default;
-        private readonly ToolTip _toolTip = new ToolTip();
-        public static ToolTipController DefaultController { get { return _default ?? (_default = new ToolTipController()); } }
-
-        internal void SetToolTip(Control control, string text)
-        {
-            _toolTip.SetToolTip(control, text);
-        }
     }
 }

@@ -21,7 +21,7 @@ namespace DevExpress.XtraBars
     public class BarShortcut
     {
         public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
+        internal Keys Key { get; private set; }
     }
 
     /// <summary>A command of bars and menus.</summary>
@@ -54,7 +54,7 @@ namespace DevExpress.XtraBars
         public void PerformClick()
         {
             var h = ItemClick;
-            if (h != null) h(this, new ItemClickEventArgs(this, null));
+            if (h != null) h(this, new ItemClickEventArgs(this));
         }
 
         /// <summary>The menu entry that shows the item.</summary>
@@ -96,9 +96,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) { Item = item; PaintStyle = paintStyle; }
-        public BarItem Item { get; private set; }
-        public bool BeginGroup { get; private set; }
-        public BarItemPaintStyle PaintStyle { get; private set; }
+        internal BarItem Item { get; private set; }
+        internal bool BeginGroup { get; private set; }
+        internal BarItemPaintStyle PaintStyle { get; private set; }
     }
 
     public class LinksInfo : List<LinkPersistInfo>
@@ -117,9 +117,8 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, object link) { Item = item; Link = link; }
-        public BarItem Item { get; private set; }
-        public object Link { get; private set; }
+        public ItemClickEventArgs(BarItem item) { Item = item; }
+        internal BarItem Item { get; private set; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 

@@ -71,7 +71,7 @@ namespace DevExpress.XtraBars.Navigation
     public class NavElementEventArgs : EventArgs
     {
         public NavElementEventArgs(NavElement element) { Element = element; }
-        public NavElement Element { get; private set; }
+        internal NavElement Element { get; private set; }
     }
     public delegate void NavElementClickEventHandler(object sender, NavElementEventArgs e);
 
@@ -144,7 +144,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         private readonly TileNavCategory _owner;
         internal TileNavItemCollection(TileNavCategory owner) { _owner = owner; }
-        public new void Add(TileNavItem item) { base.Add(item); item.Pane = _owner.Pane; Changed(); }
         public void AddRange(TileNavItem[] items) { foreach (var i in items) { base.Add(i); i.Pane = _owner.Pane; } Changed(); }
         private void Changed() { if (_owner.Pane != null) _owner.Pane.ShowElements(); }
     }

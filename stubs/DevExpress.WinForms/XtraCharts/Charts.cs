@@ -76,9 +76,9 @@ namespace DevExpress.XtraCharts
         public override string ToString() { return Type.ToString(); }
     }
 
-    public class SideBySideBarSeriesView : SeriesViewBase { public SideBySideBarSeriesView() : base(ViewType.Bar) { } }
-    public class LineSeriesView : SeriesViewBase { public LineSeriesView() : base(ViewType.Line) { } }
-    public class PointSeriesView : SeriesViewBase { public PointSeriesView() : base(ViewType.Point) { } }
+    internal class SideBySideBarSeriesView : SeriesViewBase { public SideBySideBarSeriesView() : base(ViewType.Bar) { } }
+    internal class LineSeriesView : SeriesViewBase { public LineSeriesView() : base(ViewType.Line) { } }
+    internal class PointSeriesView : SeriesViewBase { public PointSeriesView() : base(ViewType.Point) { } }
 
     public class SeriesTitle
     {
@@ -103,9 +103,9 @@ namespace DevExpress.XtraCharts
     public class SeriesPointFilter
     {
         public SeriesPointFilter(SeriesPointKey key, DataFilterCondition condition, object value) { Key = key; Condition = condition; Value = value; }
-        public SeriesPointKey Key { get; private set; }
-        public DataFilterCondition Condition { get; private set; }
-        public object Value { get; private set; }
+        internal SeriesPointKey Key { get; private set; }
+        internal DataFilterCondition Condition { get; private set; }
+        internal object Value { get; private set; }
     }
 
     /// <summary>A point: its argument and values.</summary>
@@ -116,8 +116,8 @@ namespace DevExpress.XtraCharts
             Argument = argument;
             Values = values.Select(v => Convert.ToDouble(v, CultureInfo.InvariantCulture)).ToArray();
         }
-        public object Argument { get; private set; }
-        public double[] Values { get; private set; }
+        internal object Argument { get; private set; }
+        internal double[] Values { get; private set; }
         internal double Value { get { return Values != null && Values.Length > 0 ? Values[0] : 0; } }
     }
 
@@ -241,8 +241,8 @@ namespace DevExpress.XtraCharts
     public class ConstantLine
     {
         public ConstantLine(string name, object axisValue) { Name = name; AxisValue = axisValue; LineStyle = new LineStyle(); }
-        public string Name { get; set; }
-        public object AxisValue { get; set; }
+        internal string Name { get; set; }
+        internal object AxisValue { get; set; }
         public string LegendText { get; set; }
         public Color Color { get; set; }
         public LineStyle LineStyle { get; private set; }
@@ -276,15 +276,15 @@ namespace DevExpress.XtraCharts
     public class SeriesPointAnchorPoint
     {
         public SeriesPointAnchorPoint(SeriesPoint point) { SeriesPoint = point; }
-        public SeriesPoint SeriesPoint { get; private set; }
+        internal SeriesPoint SeriesPoint { get; private set; }
     }
 
     /// <summary>A text shown on the chart (listed under the title).</summary>
     public class TextAnnotation
     {
         public TextAnnotation(string name, string text) { Name = name; Text = text; ShapePosition = new RelativePosition(); }
-        public string Name { get; set; }
-        public string Text { get; set; }
+        internal string Name { get; set; }
+        internal string Text { get; set; }
         public SeriesPointAnchorPoint AnchorPoint { get; set; }
         public RelativePosition ShapePosition { get; set; }
         public bool RuntimeMoving { get; set; }

@@ -27,23 +27,14 @@ namespace DevExpress.XtraEditors.Controls
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
             object tag, SuperToolTip superTip, bool enableImageTransparency)
         {
-            Kind = kind; Caption = caption ?? string.Empty; Width = width; Enabled = enabled; Visible = visible;
-            IsLeft = isLeft; ImageLocation = imageLocation; Image = image; Shortcut = shortcut; ToolTip = toolTip;
-            Tag = tag; SuperTip = superTip; Appearance = appearance;
+            Kind = kind; Caption = caption ?? string.Empty; Width = width; Enabled = enabled; Visible = visible; Image = image;
         }
-        public ButtonPredefines Kind { get; set; }
+        internal ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Enabled { get; set; }
-        public bool Visible { get; set; }
-        public bool IsLeft { get; set; }
-        public ImageLocation ImageLocation { get; set; }
-        public Image Image { get; set; }
-        public KeyShortcut Shortcut { get; set; }
-        public AppearanceObject Appearance { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
+        internal int Width { get; set; }
+        internal bool Enabled { get; set; }
+        internal bool Visible { get; set; }
+        internal Image Image { get; set; }
         /// <summary>Position of the button in its collection.</summary>
         public int Index { get; internal set; }
 
@@ -57,9 +48,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : List<EditorButton>
     {
         internal event EventHandler Changed;
-        public new void Add(EditorButton button) { base.Add(button); Renumber(); }
         public new void AddRange(IEnumerable<EditorButton> buttons) { base.AddRange(buttons); Renumber(); }
-        public new void Clear() { base.Clear(); Renumber(); }
         private void Renumber()
         {
             for (var i = 0; i < Count; i++) this[i].Index = i;
@@ -85,9 +74,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CloseUpEventArgs : EventArgs
     {
-        public CloseUpEventArgs(object value) { Value = value; AcceptValue = true; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
+        public CloseUpEventArgs(object value) { Value = value; }
+        internal object Value { get; private set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
@@ -104,10 +92,9 @@ namespace DevExpress.XtraEditors.Controls
     {
         public InvalidValueExceptionEventArgs(string errorText, object value)
         {
-            ErrorText = errorText; Value = value; ExceptionMode = ExceptionMode.DisplayError; WindowCaption = string.Empty;
+            ErrorText = errorText; ExceptionMode = ExceptionMode.DisplayError; WindowCaption = string.Empty;
         }
         public string ErrorText { get; set; }
-        public object Value { get; private set; }
         public ExceptionMode ExceptionMode { get; set; }
         public string WindowCaption { get; set; }
     }
@@ -116,30 +103,25 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An item of a RadioGroup: a value and the text shown for it.</summary>
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public object Value { get; set; }
-        public string Description { get; set; }
+        internal object Value { get; private set; }
+        internal string Description { get; private set; }
         public override string ToString() { return Description; }
     }
 
     public class RadioGroupItemCollection : List<RadioGroupItem>
     {
         internal event EventHandler Changed;
-        public new void Add(RadioGroupItem item) { base.Add(item); OnChanged(); }
         public new void AddRange(IEnumerable<RadioGroupItem> items) { base.AddRange(items); OnChanged(); }
-        public new void Clear() { base.Clear(); OnChanged(); }
         private void OnChanged() { var h = Changed; if (h != null) h(this, EventArgs.Empty); }
     }
 
     /// <summary>An item of a checked list: a value, its text and whether it is checked.</summary>
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
-        public CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
-        public object Value { get; set; }
-        public string Description { get; set; }
+        internal object Value { get; private set; }
+        internal string Description { get; private set; }
         public CheckState CheckState { get; set; }
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
@@ -162,9 +144,9 @@ namespace DevExpress.XtraEditors.Controls
         {
             Description = description; Value = value; ImageIndex = imageIndex;
         }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public int ImageIndex { get; set; }
+        internal string Description { get; private set; }
+        internal object Value { get; private set; }
+        internal int ImageIndex { get; private set; }
         public override string ToString() { return Description; }
     }
 

@@ -68,7 +68,6 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-        public object MenuManager { get; set; }
 
         /// <summary>The value: the text.</summary>
         public virtual object EditValue
@@ -78,7 +77,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         protected override void OnTextChanged(EventArgs e)
         {
@@ -86,18 +84,6 @@ namespace DevExpress.XtraEditors
             var h = EditValueChanged;
             if (h != null) h(this, e);
             _properties.RaiseEditValueChanged(this, e);
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            var h = EditValueChanging;
-            if (h != null && !char.IsControl(e.KeyChar))
-            {
-                var args = new ChangingEventArgs(Text, Text + e.KeyChar);
-                h(this, args);
-                if (args.Cancel) { e.Handled = true; return; }
-            }
-            base.OnKeyPress(e);
         }
 
         /// <summary>Runs the validation of the editor; true when it passes.</summary>
@@ -210,13 +196,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public event EventHandler EditValueChanged;
-
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            var h = EditValueChanged;
-            if (h != null) h(this, e);
             _properties.RaiseEditValueChanged(this, e);
         }
 
@@ -228,7 +210,6 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Opens the list.</summary>
         public void ShowPopup() { DroppedDown = true; }
-        public void ClosePopup() { DroppedDown = false; }
     }
 
     public class ImageComboBoxEdit : ComboBoxEdit
@@ -439,7 +420,6 @@ namespace DevExpress.XtraEditors
             set { Checked = value is bool ? (bool)value : value != null && !(value is DBNull) && Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
         }
 
-        public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
         protected override void OnClick(EventArgs e)
@@ -457,8 +437,6 @@ namespace DevExpress.XtraEditors
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
-            var h = EditValueChanged;
-            if (h != null) h(this, e);
             _properties.RaiseCheckedChanged(this, e);
             _properties.RaiseEditValueChanged(this, e);
         }
@@ -520,7 +498,6 @@ namespace DevExpress.XtraEditors
                 var buttons = Controls.OfType<RadioButton>().ToList();
                 for (var i = 0; i < buttons.Count; i++) buttons[i].Checked = i == value;
                 var h = SelectedIndexChanged; if (h != null) h(this, EventArgs.Empty);
-                var v = EditValueChanged; if (v != null) v(this, EventArgs.Empty);
             }
         }
 
@@ -532,7 +509,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler EditValueChanged;
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); LayoutItems(); }
 
@@ -578,7 +554,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemSearchLookUpEdit Properties { get { return _properties; } }
         public IStyleController StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
 
         /// <summary>Lists the rows of Properties.DataSource.</summary>
         internal void Bind()
@@ -672,7 +647,6 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
         public BorderStyles ButtonStyle { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public bool AllowFocus { get { return TabStop; } set { TabStop = value; } }
 
         public ImageLocation ImageLocation
         {
@@ -712,12 +686,6 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceCaption { get; private set; }
-    }
-
-    public class PanelControl : Panel
-    {
-        public PanelControl() { Appearance = new AppearanceObject(); Appearance.Follow(this); }
-        public AppearanceObject Appearance { get; private set; }
     }
 
     public class ListBoxControl : ListBox

@@ -272,20 +272,12 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; private set; }
         public object DataSource { get; set; }
 
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
-
         /// <summary>The items; with a DataSource and no items yet, one item for each of its rows.</summary>
         public CheckedListBoxItemCollection GetItems()
         {
             var rows = DataSource as IEnumerable;
             if (Items.Count == 0 && rows != null)
-                foreach (var row in rows)
-                {
-                    var value = string.IsNullOrEmpty(ValueMember) ? row : TypeDescriptor.GetProperties(row).Find(ValueMember, true)?.GetValue(row);
-                    var text = string.IsNullOrEmpty(DisplayMember) ? Convert.ToString(row) : Convert.ToString(TypeDescriptor.GetProperties(row).Find(DisplayMember, true)?.GetValue(row));
-                    Items.Add(new CheckedListBoxItem(value, text));
-                }
+                foreach (var row in rows) Items.Add(new CheckedListBoxItem(row, Convert.ToString(row)));
             return Items;
         }
     }

@@ -18,8 +18,8 @@ namespace DevExpress.XtraGauges.Core.Base
     public struct PointF2D
     {
         public PointF2D(float x, float y) : this() { X = x; Y = y; }
-        public float X { get; set; }
-        public float Y { get; set; }
+        internal float X { get; set; }
+        internal float Y { get; set; }
     }
 }
 
@@ -33,7 +33,7 @@ namespace DevExpress.XtraGauges.Core.Drawing
             var text = value.StartsWith("Color:") ? value.Substring(6) : value;
             try { Color = ColorTranslator.FromHtml(text); } catch (Exception) { Color = Color.Gray; }
         }
-        public Color Color { get; private set; }
+        internal Color Color { get; private set; }
     }
 }
 
@@ -129,7 +129,6 @@ namespace DevExpress.XtraGauges.Win.Gauges.Linear
         public float CustomLogarithmicBase { get; set; }
         public int MajorTickCount { get; set; }
         public int MinorTickCount { get; set; }
-        public float MinValue { get; set; }
         public float MaxValue { get; set; }
         public float Value { get; set; }
     }
@@ -183,9 +182,8 @@ namespace DevExpress.XtraGauges.Win.Gauges.Linear
             var scale = Scales.FirstOrDefault();
             if (scale == null || area.Width < 4 || area.Height < 4) return;
             var bar = new Rectangle(area.X + area.Width / 2 - 10, area.Y + 10, 20, area.Height - 40);
-            var span = scale.MaxValue - scale.MinValue;
-            if (span <= 0) span = 1;
-            Func<float, float> y = v => bar.Bottom - (Math.Max(scale.MinValue, Math.Min(scale.MaxValue, v)) - scale.MinValue) / span * bar.Height;
+            var span = scale.MaxValue > 0 ? scale.MaxValue : 1;
+            Func<float, float> y = v => bar.Bottom - Math.Max(0, Math.Min(span, v)) / span * bar.Height;
             foreach (var r in scale.Ranges.OfType<LinearScaleRange>())
             {
                 var color = r.AppearanceRange.ContentBrush != null ? r.AppearanceRange.ContentBrush.Color : Color.Gray;

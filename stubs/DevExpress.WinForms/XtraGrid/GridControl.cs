@@ -116,8 +116,6 @@ namespace DevExpress.XtraGrid
             set { _dataSource = value; if (_mainView != null) _mainView.RefreshData(); }
         }
 
-        public string DataMember { get; set; }
-
         public BaseView MainView
         {
             get { return _mainView; }

@@ -58,7 +58,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellClick;
         public event RowStyleEventHandler RowStyle;
         public event PrintInitializeEventHandler PrintInitialize;
-        public event RowAllowEventHandler GroupRowCollapsing;
 
         internal void RaisePrintInitialize(object printingSystem)
         {
@@ -106,9 +105,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowFooter { get; set; }
-        public bool ColumnAutoWidth { get; set; }
+        internal bool ColumnAutoWidth { get; set; }
         public bool RowAutoHeight { get; set; }
-        public bool UseDefaultDragAndDropRendering { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
     }
 
@@ -124,14 +122,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool PrintDetails { get; set; }
         public bool UsePrintStyles { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool AutoWidth { get; set; }
     }
 
     public class GridOptionsFind
     {
         public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; }
-        public string FindNullPrompt { get; set; }
     }
 
     public class GridOptionsMenu
@@ -155,14 +150,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances()
         {
             HeaderPanel = new AppearanceObject(); Row = new AppearanceObject(); EvenRow = new AppearanceObject();
-            OddRow = new AppearanceObject(); FocusedRow = new AppearanceObject(); FooterPanel = new AppearanceObject();
+            OddRow = new AppearanceObject();
         }
         public AppearanceObject HeaderPanel { get; private set; }
         public AppearanceObject Row { get; private set; }
         public AppearanceObject EvenRow { get; private set; }
         public AppearanceObject OddRow { get; private set; }
-        public AppearanceObject FocusedRow { get; private set; }
-        public AppearanceObject FooterPanel { get; private set; }
     }
 
     public class RowCellClickEventArgs : MouseEventArgs
@@ -171,7 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             RowHandle = rowHandle; Column = column;
         }
-        public int RowHandle { get; private set; }
+        internal int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
@@ -222,7 +215,7 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; private set; }
         public FormatInfo GroupFormat { get; private set; }
         public GridColumnSummaryItemCollection Summary { get; private set; }
-        public ColumnSortOrder SortOrder { get; set; }
+        internal ColumnSortOrder SortOrder { get; set; }
 
         /// <summary>The view the column belongs to.</summary>
         public ColumnView View { get; internal set; }
@@ -252,7 +245,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>The value as the column shows it.</summary>
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null || value is DBNull) return string.Empty;
             if (string.IsNullOrEmpty(DisplayFormat.FormatString) && value is DateTime) return ((DateTime)value).ToString("d", CultureInfo.CurrentCulture);
@@ -294,11 +287,10 @@ namespace DevExpress.XtraGrid.Columns
 
     public class OptionsColumn
     {
-        public OptionsColumn() { AllowEdit = true; AllowSize = true; AllowFocus = true; }
+        public OptionsColumn() { AllowEdit = true; AllowSize = true; }
         public bool AllowEdit { get; set; }
         public bool ReadOnly { get; set; }
         public bool AllowSize { get; set; }
-        public bool AllowFocus { get; set; }
     }
 
     public class OptionsColumnFilter
@@ -315,15 +307,15 @@ namespace DevExpress.XtraGrid.Columns
         public new void Add(GridColumn column) { column.View = _view; base.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); } }
-        public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
+        internal GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
     }
 
     /// <summary>The sort of a view: a column and its direction.</summary>
     public class GridColumnSortInfo
     {
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
-        public GridColumn Column { get; private set; }
-        public ColumnSortOrder SortOrder { get; private set; }
+        internal GridColumn Column { get; private set; }
+        internal ColumnSortOrder SortOrder { get; private set; }
     }
 
     public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
@@ -358,12 +350,10 @@ namespace DevExpress.XtraGrid
         {
             SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat;
         }
-        public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
+        internal SummaryItemType SummaryType { get; private set; }
+        internal string FieldName { get; private set; }
+        internal string DisplayFormat { get; private set; }
         public object Tag { get; set; }
-        /// <summary>The value computed last.</summary>
-        public object SummaryValue { get; internal set; }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -378,10 +368,9 @@ namespace DevExpress.XtraGrid
     public class GridGroupSummaryItem : GridSummaryItem
     {
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, Columns.GridColumn showInColumn, string displayFormat)
-            : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
+            : base(summaryType, fieldName, displayFormat) { }
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, Columns.GridColumn showInColumn, string displayFormat, object tag)
             : this(summaryType, fieldName, showInColumn, displayFormat) { Tag = tag; }
-        public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
     public class GridColumnSummaryItemCollection : List<GridSummaryItem>
@@ -417,7 +406,6 @@ namespace DevExpress.XtraGrid
         public string Name { get; set; }
         public FormatConditionRuleBase Rule { get; set; }
         public bool ApplyToRow { get; set; }
-        public Columns.GridColumn Column { get; set; }
     }
 
     public class GridFormatRuleCollection : List<GridFormatRule>
@@ -447,10 +435,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public BandedGridView() { Bands = new GridBandCollection(); }
         public GridBandCollection Bands { get; private set; }
-    }
-
-    public class AdvBandedGridView : BandedGridView
-    {
     }
 
     public class BandedGridColumn : Columns.GridColumn

@@ -93,7 +93,7 @@ namespace DevExpress.XtraGrid.Views.Base
             set { _findFilterText = value ?? string.Empty; RefreshData(); }
         }
 
-        public int RowCount { get { return _rows.Count; } }
+        internal int RowCount { get { return _rows.Count; } }
 
         public GridColumn FocusedColumn
         {
@@ -131,24 +131,15 @@ namespace DevExpress.XtraGrid.Views.Base
                         finally { _binding = false; }
                     }
                 }
-                if (old != _focusedRowHandle) OnFocusedRowChanged(old);
             }
         }
 
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CancelEventHandler ShowingEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidValueExceptionEventHandler InvalidValueException;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
-
-        private void OnFocusedRowChanged(int old)
-        {
-            var h = FocusedRowChanged;
-            if (h != null) h(this, new FocusedRowChangedEventArgs(old, _focusedRowHandle));
-        }
 
         /// <summary>The DataGridView of the grid when this view is the one it shows.</summary>
         internal DataGridView ShownGrid
@@ -171,7 +162,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(_focusedRowHandle); }
 
         /// <summary>Position of the row in the DataSource list.</summary>
-        public int GetDataSourceRowIndex(int rowHandle)
+        private int GetDataSourceRowIndex(int rowHandle)
         {
             var row = GetRow(rowHandle);
             if (row == null) return -1;
@@ -194,25 +185,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
 
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(_focusedRowHandle, fieldName); }
-
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(_focusedRowHandle, column); }
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            var column = Columns.ColumnByFieldName(fieldName);
-            if (WriteValue(GetRow(rowHandle), fieldName, value)) OnCellValueChanged(rowHandle, column, value);
-        }
-
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
-        {
-            if (column != null && WriteValue(GetRow(rowHandle), column.FieldName, value)) OnCellValueChanged(rowHandle, column, value);
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(_focusedRowHandle, fieldName, value); }
-
         /// <summary>Takes the row out of the DataSource list.</summary>
-        public void DeleteRow(int rowHandle)
+        internal void DeleteRow(int rowHandle)
         {
             var row = GetRow(rowHandle);
             var list = SourceList();
@@ -222,15 +196,6 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
         }
 
-        public void DeleteSelectedRows() { DeleteRow(_focusedRowHandle); }
-
-        public int[] GetSelectedRows()
-        {
-            var grid = ShownGrid;
-            if (grid != null) return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
-            return _focusedRowHandle >= 0 ? new[] { _focusedRowHandle } : new int[0];
-        }
-
         public void BeginDataUpdate() { _updating++; }
 
         public void EndDataUpdate()
@@ -238,9 +203,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_updating > 0) _updating--;
             if (_updating == 0) RefreshData();
         }
-
-        public void BeginUpdate() { BeginDataUpdate(); }
-        public void EndUpdate() { EndDataUpdate(); }
 
         /// <summary>Ends the edit of the current cell, keeping its value.</summary>
         public void CloseEditor()
@@ -255,25 +217,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (grid != null && grid.IsCurrentCellInEditMode) grid.CancelEdit();
         }
 
-        public void ShowEditor()
-        {
-            var grid = ShownGrid;
-            if (grid != null) grid.BeginEdit(true);
-        }
-
         public bool UpdateCurrentRow() { CloseEditor(); return true; }
-
-        public void PostEditor() { CloseEditor(); }
-
-        public void Focus()
-        {
-            var grid = ShownGrid;
-            if (grid != null) grid.Focus();
-        }
-
-        public void FocusRow(int rowHandle) { FocusedRowHandle = rowHandle; }
-
-        public void ClearSorting() { SortInfo.Clear(); }
 
         /// <summary>Computes the column summaries and shows them under the rows when the footer is on.</summary>
         public void UpdateTotalSummary()
@@ -284,7 +228,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var item in column.Summary)
                 {
                     var value = ComputeSummary(item, column.FieldName);
-                    item.SummaryValue = value;
                     var text = string.IsNullOrEmpty(item.DisplayFormat) ? Convert.ToString(value, CultureInfo.CurrentCulture)
                         : string.Format(CultureInfo.CurrentCulture, item.DisplayFormat.Contains("{0") ? item.DisplayFormat : "{0:" + item.DisplayFormat + "}", value);
                     texts.Add((column.Caption ?? column.FieldName) + ": " + text);
@@ -335,8 +278,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var listSource = source as IListSource;
             if (listSource != null)
             {
-                var ds = source as DataSet;
-                if (ds != null && GridControl != null && !string.IsNullOrEmpty(GridControl.DataMember)) return ds.Tables[GridControl.DataMember].DefaultView;
                 return listSource.GetList();
             }
             var list = source as IList;
@@ -375,7 +316,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var old = _focusedRowHandle;
             _focusedRowHandle = index >= 0 ? index : (_rows.Count > 0 ? Math.Max(0, Math.Min(old, _rows.Count - 1)) : GridControl.InvalidRowHandle);
             ShowRows();
-            if (old != _focusedRowHandle || (focused != null && index < 0)) OnFocusedRowChanged(old);
             UpdateTotalSummary();
         }
 
@@ -455,7 +395,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return b != null ? b.DisplayText : column.Caption;
         }
 
-        internal bool IsEditable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
+        internal bool IsEditable { get { return !OptionsBehavior.ReadOnly; } }
 
         /// <summary>Called by the grid: the value of a cell.</summary>
         internal object CellValue(int rowIndex, DataGridViewColumn c)
@@ -485,8 +425,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 value = e.Value;
             }
-            var changing = CellValueChanging;
-            if (changing != null) changing(this, new CellValueChangedEventArgs(rowIndex, column, value));
             if (WriteValue(GetRow(rowIndex), column.FieldName, value)) OnCellValueChanged(rowIndex, column, value);
         }
 
@@ -599,8 +537,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsBehavior
     {
-        public ColumnViewOptionsBehavior() { Editable = true; AllowAddRows = DefaultBoolean.Default; AllowDeleteRows = DefaultBoolean.Default; }
-        public bool Editable { get; set; }
+        public ColumnViewOptionsBehavior() { AllowAddRows = DefaultBoolean.Default; AllowDeleteRows = DefaultBoolean.Default; }
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
@@ -610,40 +547,28 @@ namespace DevExpress.XtraGrid.Views.Base
     public class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
+        internal int RowHandle { get; private set; }
+        internal GridColumn Column { get; private set; }
+        internal object Value { get; private set; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
-        }
-        public int PrevFocusedRowHandle { get; private set; }
-        public int FocusedRowHandle { get; private set; }
-    }
-    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class ValidateRowEventArgs : EventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; Valid = true; }
-        public int RowHandle { get; private set; }
-        public object Row { get; private set; }
-        public bool Valid { get; set; }
-        public string ErrorText { get; set; }
+        internal int RowHandle { get; private set; }
+        internal object Row { get; private set; }
+        internal bool Valid { get; set; }
+        internal string ErrorText { get; set; }
     }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
     public class RowAllowEventArgs : EventArgs
     {
         public RowAllowEventArgs(int rowHandle) { RowHandle = rowHandle; Allow = true; }
-        public int RowHandle { get; private set; }
+        internal int RowHandle { get; private set; }
         public bool Allow { get; set; }
     }
-    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
     /// <summary>Arguments of the print setup of a view; PrintingSystem is the printing system being set up.</summary>
     public class PrintInitializeEventArgs : EventArgs

@@ -134,7 +134,7 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>The group that holds the item.</summary>
-        public LayoutGroup Parent { get; internal set; }
+        internal LayoutGroup Parent { get; set; }
 
         internal LayoutControl OwnerControl { set { _ownerControl = value; } }
 
@@ -409,8 +409,8 @@ namespace DevExpress.XtraLayout
     public class LayoutTabPageChangedEventArgs : EventArgs
     {
         public LayoutTabPageChangedEventArgs(LayoutGroup prevPage, LayoutGroup page) { PrevPage = prevPage; Page = page; }
-        public LayoutGroup PrevPage { get; private set; }
-        public LayoutGroup Page { get; private set; }
+        internal LayoutGroup PrevPage { get; private set; }
+        internal LayoutGroup Page { get; private set; }
     }
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
 }
@@ -423,10 +423,10 @@ namespace DevExpress.XtraLayout.Utils
     public struct Padding
     {
         public Padding(int left, int right, int top, int bottom) : this() { Left = left; Right = right; Top = top; Bottom = bottom; }
-        public int Left { get; set; }
-        public int Right { get; set; }
-        public int Top { get; set; }
-        public int Bottom { get; set; }
+        internal int Left { get; private set; }
+        internal int Right { get; private set; }
+        internal int Top { get; private set; }
+        internal int Bottom { get; private set; }
     }
 
     /// <summary>The items of a group; an item added learns its group.</summary>

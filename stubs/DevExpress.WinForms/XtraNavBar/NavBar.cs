@@ -22,7 +22,7 @@ namespace DevExpress.XtraNavBar
     public class NavBarLinkEventArgs : EventArgs
     {
         public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
-        public NavBarItemLink Link { get; private set; }
+        internal NavBarItemLink Link { get; private set; }
     }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
@@ -169,7 +169,6 @@ namespace DevExpress.XtraNavBar.ViewInfo
     /// <summary>Names the painting style of a nav bar (kept as a name here).</summary>
     public class StandardSkinNavigationPaneViewInfoRegistrator
     {
-        public StandardSkinNavigationPaneViewInfoRegistrator(string skinName) { SkinName = skinName; }
-        public string SkinName { get; private set; }
+        public StandardSkinNavigationPaneViewInfoRegistrator(string skinName) { }
     }
 }

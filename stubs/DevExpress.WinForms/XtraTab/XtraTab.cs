@@ -48,22 +48,21 @@ namespace DevExpress.XtraTab
         public new void Add(XtraTabPage page) { page.Owner = _owner; base.Add(page); _owner.ShowPages(); }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) { p.Owner = _owner; base.Add(p); } _owner.ShowPages(); }
         public new void Insert(int index, XtraTabPage page) { page.Owner = _owner; base.Insert(Math.Min(index, Count), page); _owner.ShowPages(); }
-        public new void Remove(XtraTabPage page) { base.Remove(page); _owner.ShowPages(); }
     }
 
     public class TabPageChangedEventArgs : EventArgs
     {
         public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
+        internal XtraTabPage PrevPage { get; private set; }
+        internal XtraTabPage Page { get; private set; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
     public class TabPageChangingEventArgs : CancelEventArgs
     {
         public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
+        internal XtraTabPage PrevPage { get; private set; }
+        internal XtraTabPage Page { get; private set; }
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 

@@ -75,8 +75,8 @@ namespace DevExpress.XtraTreeList
     public class FocusedNodeChangedEventArgs : EventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; private set; }
-        public TreeListNode Node { get; private set; }
+        internal TreeListNode OldNode { get; private set; }
+        internal TreeListNode Node { get; private set; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 

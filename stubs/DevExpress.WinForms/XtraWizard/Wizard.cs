@@ -27,7 +27,7 @@ namespace DevExpress.XtraWizard
     public class WizardCommandButtonClickEventArgs : EventArgs
     {
         public WizardCommandButtonClickEventArgs(BaseWizardPage page) { Page = page; }
-        public BaseWizardPage Page { get; private set; }
+        internal BaseWizardPage Page { get; private set; }
         public bool Handled { get; set; }
     }
     public delegate void WizardCommandButtonClickEventHandler(object sender, WizardCommandButtonClickEventArgs e);
@@ -35,8 +35,8 @@ namespace DevExpress.XtraWizard
     public class WizardPageChangedEventArgs : EventArgs
     {
         public WizardPageChangedEventArgs(BaseWizardPage prevPage, BaseWizardPage page) { PrevPage = prevPage; Page = page; }
-        public BaseWizardPage PrevPage { get; private set; }
-        public BaseWizardPage Page { get; private set; }
+        internal BaseWizardPage PrevPage { get; private set; }
+        internal BaseWizardPage Page { get; private set; }
     }
     public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
 
