@@ -187,9 +187,17 @@ namespace DevExpress.XtraBars.Navigation
         public void BeginInit() { }
         public void EndInit() { ShowElements(); }
 
+        /// <summary>The buttons are built when the pane is first shown, once the designer has set the elements.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            ShowElements();
+        }
+
         /// <summary>Builds the buttons: left nav buttons, then the visible items, and the right nav buttons.</summary>
         internal void ShowElements()
         {
+            if (!Created) return;
             SuspendLayout();
             foreach (var c in Controls.OfType<Button>().ToList()) { Controls.Remove(c); c.Dispose(); }
             // Docked controls stack from the last added, so each side is added in reverse.
@@ -207,7 +215,7 @@ namespace DevExpress.XtraBars.Navigation
             {
                 Text = text, Image = element.Glyph, Dock = dock, FlatStyle = FlatStyle.Flat, TabStop = false,
                 TextImageRelation = TextImageRelation.ImageBeforeText, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink,
-                Padding = new Padding(4, 0, 4, 0), Name = element.Name, Tag = element
+                Padding = new Padding(4, 0, 4, 0), Name = element.Name ?? string.Empty, Tag = element
             };
             button.FlatAppearance.BorderSize = 0;
             if (!element.Appearance.BackColor.IsEmpty) button.BackColor = element.Appearance.BackColor;
@@ -227,7 +235,10 @@ namespace DevExpress.XtraBars.Navigation
         {
             var subItems = item.SubItems.Where(s => s.Tile.Visible).ToList();
             if (subItems.Count == 0) return;
+            // The drop-down stays the button's context menu until the next one replaces it.
+            if (under.ContextMenuStrip != null) under.ContextMenuStrip.Dispose();
             var menu = new ContextMenuStrip();
+            under.ContextMenuStrip = menu;
             if (!OptionsPrimaryDropDown.BackColor.IsEmpty) menu.BackColor = OptionsPrimaryDropDown.BackColor;
             foreach (var sub in subItems)
             {
@@ -237,7 +248,6 @@ namespace DevExpress.XtraBars.Navigation
                 entry.Click += (s, e) => target.RaiseElementClick();
                 menu.Items.Add(entry);
             }
-            menu.Closed += (s, e) => BeginInvoke(new Action(menu.Dispose));
             menu.Show(under, new Point(0, under.Height));
         }
     }

@@ -297,7 +297,6 @@ namespace DevExpress.XtraEditors
             _properties = EditorSupport.Attach(new RepositoryItemSpinEdit(), this);
             Minimum = decimal.MinValue;
             Maximum = decimal.MaxValue;
-            TextAlign = HorizontalAlignment.Right;
         }
 
         public RepositoryItemSpinEdit Properties { get { return _properties; } }
@@ -321,13 +320,6 @@ namespace DevExpress.XtraEditors
             if (h != null) h(this, e);
             _properties.RaiseValueChanged(this, e);
             _properties.RaiseEditValueChanged(this, e);
-        }
-
-        protected override void OnCreateControl()
-        {
-            base.OnCreateControl();
-            var decimals = EditorSupport.Decimals(_properties.Mask.EditMask) ?? EditorSupport.Decimals(_properties.DisplayFormat.FormatString);
-            if (decimals.HasValue) DecimalPlaces = Math.Min(decimals.Value, 10);
         }
 
         public void SelectAll() { Select(0, Text.Length); }

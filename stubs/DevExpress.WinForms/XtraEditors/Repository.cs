@@ -74,7 +74,10 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public void BeginInit() { }
-        public void EndInit() { ApplyReadOnly(); ApplyAppearance(); }
+        public void EndInit() { ApplyToOwner(); }
+
+        /// <summary>Puts the settings on the owner editor once the designer has set them.</summary>
+        protected virtual void ApplyToOwner() { ApplyReadOnly(); ApplyAppearance(); }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -199,6 +202,15 @@ namespace DevExpress.XtraEditors.Repository
         {
             var spin = OwnerEdit as NumericUpDown;
             if (spin != null) spin.ReadOnly = ReadOnly;
+        }
+
+        /// <summary>The editor shows as many decimals as the mask or display format asks ("n2", "c2", "#,##0.00").</summary>
+        protected override void ApplyToOwner()
+        {
+            base.ApplyToOwner();
+            var spin = OwnerEdit as NumericUpDown;
+            var decimals = EditorSupport.Decimals(Mask.EditMask) ?? EditorSupport.Decimals(DisplayFormat.FormatString);
+            if (spin != null && decimals.HasValue) spin.DecimalPlaces = Math.Min(decimals.Value, 10);
         }
     }
 

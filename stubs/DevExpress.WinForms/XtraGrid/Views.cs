@@ -60,6 +60,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int _updating;
         private string _findFilterText = string.Empty;
         private bool _binding;
+        private bool _typedColumns;
 
         public ColumnView()
         {
@@ -366,13 +367,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var wanted = VisibleColumns.ToList();
             var current = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Tag).ToList();
-            if (current.Count == wanted.Count && current.SequenceEqual(wanted))
+            var sample = _rows.FirstOrDefault();
+            // Columns built before there were rows are built again once a row tells the members' types.
+            if (current.Count == wanted.Count && current.SequenceEqual(wanted) && (_typedColumns || sample == null))
             {
                 foreach (DataGridViewColumn c in grid.Columns) ((GridColumn)c.Tag).ApplyTo(c, this);
                 return;
             }
             grid.Columns.Clear();
-            var sample = _rows.FirstOrDefault();
+            _typedColumns = sample != null;
             foreach (var column in wanted)
             {
                 DataGridViewColumn c;

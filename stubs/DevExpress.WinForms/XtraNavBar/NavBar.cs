@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraNavBar (DevExpress WinForms), which no registry serves: written from the calls in
-// 002. The nav bar lists its groups and, under the expanded ones, links to their items; a click on a link raises
+// 002. The nav bar lists its groups and, under the expanded ones, a link to each of their items; a click on a link raises
 // the item's LinkPressed and LinkClicked.
 using System;
 using System.Collections.Generic;
@@ -122,15 +122,23 @@ namespace DevExpress.XtraNavBar
         public void BeginInit() { }
         public void EndInit() { ShowGroups(); }
 
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            ShowGroups();
+        }
+
+        /// <summary>Builds the group headers and links (once the control is shown, and again on a change).</summary>
         internal void ShowGroups()
         {
+            if (!Created) return;
             SuspendLayout();
             foreach (Control c in Controls.Cast<Control>().ToList()) { Controls.Remove(c); c.Dispose(); }
             var controls = new List<Control>();
             foreach (var group in Groups)
             {
                 var g = group;
-                var header = new Button { Text = group.Caption, Dock = DockStyle.Top, FlatStyle = FlatStyle.Flat, Height = 26, Name = group.Name };
+                var header = new Button { Text = group.Caption, Dock = DockStyle.Top, FlatStyle = FlatStyle.Flat, Height = 26, Name = group.Name ?? string.Empty };
                 if (Appearance.NavigationPaneHeader.Font != null) header.Font = Appearance.NavigationPaneHeader.Font;
                 header.Click += (s, e) =>
                 {
@@ -145,14 +153,15 @@ namespace DevExpress.XtraNavBar
                 foreach (var item in group.ItemLinks.Where(i => i.Visible))
                 {
                     var it = item;
-                    var link = new LinkLabel
+                    var link = new Button
                     {
                         Text = item.Caption, Image = item.SmallImage, ImageAlign = ContentAlignment.MiddleLeft, Dock = DockStyle.Top,
-                        Height = 24, Enabled = item.Enabled, Padding = new Padding(item.SmallImage != null ? 20 : 4, 0, 0, 0), Name = item.Name,
-                        TextAlign = ContentAlignment.MiddleLeft
+                        Height = 24, Enabled = item.Enabled, FlatStyle = FlatStyle.Flat, Name = item.Name ?? string.Empty, TextAlign = ContentAlignment.MiddleLeft,
+                        TextImageRelation = TextImageRelation.ImageBeforeText, ForeColor = SystemColors.HotTrack, Cursor = Cursors.Hand
                     };
+                    link.FlatAppearance.BorderSize = 0;
                     if (item.Appearance.Font != null) link.Font = item.Appearance.Font;
-                    link.LinkClicked += (s, e) => it.RaiseClick();
+                    link.Click += (s, e) => it.RaiseClick();
                     controls.Add(link);
                 }
             }
