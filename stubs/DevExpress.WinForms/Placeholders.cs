@@ -1,8 +1,6 @@
 // Stand-in for DevExpress namespaces that 002 imports but takes no type from (DevExpress WinForms and its
 // companions, which no registry serves): each holds one internal placeholder so that the using lines compile.
-namespace DevExpress.Data.Entity { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Data.ExpressionEditor { internal static class NamespacePlaceholder { } }
-namespace DevExpress.Data.Linq.Helpers { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Mvvm { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Spreadsheet { internal static class NamespacePlaceholder { } }
 namespace DevExpress.Spreadsheet.Commands { internal static class NamespacePlaceholder { } }

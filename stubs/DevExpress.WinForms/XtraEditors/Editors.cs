@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors
                 {
                     Text = button.Image == null ? button.DisplayText : string.Empty, Image = button.Image,
                     Dock = DockStyle.Right, Width = button.Width > 0 ? button.Width : Math.Max(20, TextRenderer.MeasureText(button.DisplayText, Font).Width + 8),
-                    Enabled = button.Enabled, Cursor = Cursors.Default, TabStop = false
+                    Enabled = button.Enabled, Cursor = Cursors.Default, TabStop = false, FlatStyle = FlatStyle.Flat, Padding = Padding.Empty
                 };
                 var pressed = button;
                 b.Click += (s, e) => Properties.RaiseButtonClick(this, pressed);
