@@ -1,0 +1,52 @@
+// Stand-in for DevExpress.Xpo.ExplicitUnitOfWork (DevExpress.Xpo): a unit of work that opens a database transaction
+// at its first read and keeps it (its reads and writes inside it) until CommitChanges or RollbackTransaction.
+namespace DevExpress.Xpo
+{
+    public class ExplicitUnitOfWork : UnitOfWork
+    {
+        private bool _open;
+
+        public ExplicitUnitOfWork() { }
+
+        public ExplicitUnitOfWork(IDataLayer layer, params System.IDisposable[] disposeOnDisconnect) : base(layer, disposeOnDisconnect) { }
+
+        internal override void BeforeDatabaseAccess()
+        {
+            if (_open && Layer.TransactionDepth > 0) return;
+            Layer.BeginTransaction();
+            _open = true;
+        }
+
+        public override void CommitChanges()
+        {
+            CommitPending();
+            EndTransaction(true);
+        }
+
+        public override void FlushChanges()
+        {
+            CommitPending();
+        }
+
+        public override void RollbackTransaction()
+        {
+            DropPending();
+            EndTransaction(false);
+        }
+
+        private void EndTransaction(bool commit)
+        {
+            if (!_open) return;
+            _open = false;
+            if (DataLayer == null || Layer.TransactionDepth == 0) return;
+            if (commit) Layer.CommitTransaction();
+            else Layer.RollbackTransaction();
+        }
+
+        public override void Dispose()
+        {
+            if (_open) EndTransaction(false);
+            base.Dispose();
+        }
+    }
+}
