@@ -20,6 +20,8 @@ install_missing() {
     command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb xauth)
     command -v mariadbd >/dev/null 2>&1 || [ -x /usr/sbin/mariadbd ] || need+=(mariadb-server)
     command -v xsltproc >/dev/null 2>&1 || need+=(xsltproc)
+    # the offline store (stubs/DevExpress.Xpo on SQLite) binds the system's libsqlite3
+    ldconfig -p 2>/dev/null | grep -q 'libsqlite3\.so\.0' || need+=(libsqlite3-0)
     if [ ${#need[@]} -gt 0 ]; then
         echo "== installing: ${need[*]}"
         as_root apt-get update -q
@@ -40,7 +42,7 @@ start_mariadb() {
         if [ ! -d /var/lib/mysql/mysql ]; then
             as_root mariadb-install-db --user=mysql --datadir=/var/lib/mysql >/dev/null
         fi
-        as_root sh -c "nohup mariadbd --user=mysql --bind-address=127.0.0.1 --port=$ENTERPRISE_DB_PORT >/tmp/mariadb.log 2>&1 &"
+        as_root sh -c "nohup mariadbd --user=mysql --lower-case-table-names=1 --bind-address=127.0.0.1 --port=$ENTERPRISE_DB_PORT >/tmp/mariadb.log 2>&1 &"
         for _ in $(seq 1 60); do
             as_root mysqladmin ping >/dev/null 2>&1 && break
             sleep 1
