@@ -220,6 +220,23 @@ namespace DevExpress.Xpo
             EnsureSchemaAllowed(info);
             var root = info.Root;
             var keyColumn = KeyColumn(info);
+            // One connection from the insert to LAST_INSERT_ID().
+            Store.BeginTransaction();
+            try
+            {
+                key = InsertRows(info, key, values, lockVersion, root, keyColumn);
+                Store.CommitTransaction();
+            }
+            catch
+            {
+                Store.RollbackTransaction();
+                throw;
+            }
+            return key;
+        }
+
+        private object InsertRows(PersistentClassInfo info, object key, Dictionary<PersistentMemberInfo, object> values, int? lockVersion, PersistentClassInfo root, string keyColumn)
+        {
             foreach (var table in info.ChainTables)
             {
                 var parameters = new List<KeyValuePair<string, object>>();
@@ -365,7 +382,7 @@ namespace DevExpress.Xpo
                 if (found == null)
                 {
                     Store.NonQuery("INSERT INTO " + table + " (" + Q("TypeName") + ", " + Q("AssemblyName") + ") VALUES (@n, @a)", parameters);
-                    found = Store.LastInsertId();
+                    found = Store.Scalar("SELECT " + Q("OID") + " FROM " + table + " WHERE " + Q("TypeName") + " = @n", parameters);
                 }
                 id = Convert.ToInt32(found);
                 _typeIds[info.ClassType] = id;

@@ -148,6 +148,8 @@ namespace DevExpress.Xpo.Helpers
             OwnMembers = own;
             Members = (BaseClass != null ? BaseClass.Members : Enumerable.Empty<PersistentMemberInfo>()).Concat(own).ToList();
             Collections = (BaseClass != null ? BaseClass.Collections : Enumerable.Empty<PersistentMemberInfo>()).Concat(collections).ToList();
+            if (own.Count(m => m.IsKey) > 1)
+                throw new InvalidOperationException("The persistent class " + ClassType.FullName + " has more than one [Key] (" + string.Join(", ", own.Where(m => m.IsKey)) + "); XPObject already has Oid.");
             KeyMember = BaseClass != null ? BaseClass.KeyMember : own.FirstOrDefault(m => m.IsKey);
             if (KeyMember == null)
                 throw new InvalidOperationException("The persistent class " + ClassType.FullName + " has no key: mark a property with [Key].");

@@ -205,6 +205,10 @@ namespace DevExpress.Xpo.DB.Helpers
                 {
                     throw SqlError(sql, parameters, e);
                 }
+                finally
+                {
+                    Release();
+                }
             }
         }
 
@@ -245,6 +249,10 @@ namespace DevExpress.Xpo.DB.Helpers
                 {
                     throw SqlError(sql, parameters, e);
                 }
+                finally
+                {
+                    Release();
+                }
             }
         }
 
@@ -257,6 +265,12 @@ namespace DevExpress.Xpo.DB.Helpers
         {
             var rows = Rows(sql, parameters);
             return rows.Count > 0 && rows[0].Length > 0 ? rows[0][0] : null;
+        }
+
+        /// <summary>Gives the connection back to the pool between statements, unless a transaction holds it.</summary>
+        private void Release()
+        {
+            if (_transaction == null && TransactionDepth == 0 && _connection != null) _connection.Close();
         }
 
         private static Exception SqlError(string sql, IList<KeyValuePair<string, object>> parameters, DbException e)
