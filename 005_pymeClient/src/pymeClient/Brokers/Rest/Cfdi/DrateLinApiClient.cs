@@ -20,7 +20,7 @@ namespace pymeClient.Brokers.Rest.Cfdi
     public static class DrateLinApiClient
     {
         #region CONSTANTES
-        private const string Url = "https://timbrado-api.example/";
+        private static readonly string Url = System.Configuration.ConfigurationManager.AppSettings["DrateLinApiUrl"] ?? "https://timbrado-api.example/";
         #endregion
 
         #region METODOS

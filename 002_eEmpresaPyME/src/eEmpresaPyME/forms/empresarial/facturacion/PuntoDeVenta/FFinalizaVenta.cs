@@ -413,7 +413,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
         {
             try
             {
-                var baseUrl = "https://api.crm.example/";
+                var baseUrl = System.Configuration.ConfigurationManager.AppSettings["CrmApiUrl"] ?? "https://api.crm.example/";
                 var tokenProvider = new DrateLin.SofiCOnecta.Rest.Auth.AuthenticationSofiApi(baseUrl, EmpresaSingleton.Configuracion.CodeAuth.CodeId, EmpresaSingleton.Configuracion.CodeAuth.PasswordCodeId);
                 var token = tokenProvider.TokenFactory();
                 string tokenWs = string.Empty;
