@@ -81,7 +81,18 @@ namespace SofiServer
                 {
                     return;
                 }
-                ThreadPool.QueueUserWorkItem(_ => Atender(contexto));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    try
+                    {
+                        Atender(contexto);
+                    }
+                    catch (Exception)
+                    {
+                        // The caller went away before the answer was written.
+                        contexto.Response.Abort();
+                    }
+                });
             }
         }
 
