@@ -18,9 +18,9 @@ namespace Torrivia.ActualizadorLibrerias
     public partial class FSincronizador : Form
     {
         /// <summary>
-        /// Used by both service calls.
+        /// Used by both service calls. The appSettings key UrlServiciosActualizacion overrides it.
         /// </summary>
-        public string UrlServiciosActualizacion = "https://servicios.example/Default.asmx";
+        public string UrlServiciosActualizacion = System.Configuration.ConfigurationManager.AppSettings["UrlServiciosActualizacion"] ?? "https://servicios.example/Default.asmx";
         private readonly List<ArchivoDescargar> _listaUriLibrerias;
         private List<ArchivoDescargar> _listaUriDescargarFiltrada;
         private readonly int _versionDistribucion;
@@ -382,7 +382,7 @@ namespace Torrivia.ActualizadorLibrerias
             {
                 using (var client = new WebClient())
                 {
-                    using (client.OpenRead("http://actualizaciones.example/descargas"))
+                    using (client.OpenRead(System.Configuration.ConfigurationManager.AppSettings["UrlVerificacionConexion"] ?? "http://actualizaciones.example/descargas"))
                     {
                         return true;
                     }
@@ -445,9 +445,9 @@ namespace Torrivia.ActualizadorLibrerias
                 bind.ReaderQuotas.MaxBytesPerRead = 2147483647;
                 bind.ReaderQuotas.MaxDepth = 2147483647;
                 bind.ReaderQuotas.MaxNameTableCharCount = 2147483647;
-                // Transport mode requires an https endpoint, which UrlServiciosActualizacion
-                // provides.
-                bind.Security.Mode = BasicHttpSecurityMode.Transport;
+                // Transport mode requires an https endpoint; an http address (a service on this
+                // machine) goes without it.
+                bind.Security.Mode = UrlServiciosActualizacion.StartsWith("https", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
 
                 //Enlazar el servicio, cargar la referencia sync
                 var endPoint = new EndpointAddress(UrlServiciosActualizacion);
@@ -494,7 +494,7 @@ namespace Torrivia.ActualizadorLibrerias
                 bind.ReaderQuotas.MaxBytesPerRead = 2147483647;
                 bind.ReaderQuotas.MaxDepth = 2147483647;
                 bind.ReaderQuotas.MaxNameTableCharCount = 2147483647;
-                bind.Security.Mode = BasicHttpSecurityMode.Transport;
+                bind.Security.Mode = UrlServiciosActualizacion.StartsWith("https", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
 
                 //Enlazar el servicio, cargar la referencia sync
                 var endPoint = new EndpointAddress(UrlServiciosActualizacion);

@@ -99,5 +99,10 @@ namespace pymeClient.ZalnoZa
         {
             return base.Channel.GetUrlsUpdate(keyDistribution);
         }
+
+        public string GetUrlsRc()
+        {
+            return base.Channel.GetUrlsRc();
+        }
     }
 }
