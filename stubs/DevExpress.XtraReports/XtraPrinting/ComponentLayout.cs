@@ -93,7 +93,8 @@ namespace DevExpress.XtraPrinting
                         }
                         text = text.Replace("[Page # of Pages #]", number + " / " + count).Replace("[Date Printed]", DateTime.Now.ToShortDateString()).Replace("[User Name]", Environment.UserName);
                         using (StringFormat sf = new StringFormat { Alignment = (StringAlignment)i, LineAlignment = line })
-                            g.DrawString(text, font, Brushes.Black, slot, sf);
+                        using (Font world = PageRenderer.WorldFont(font))
+                            g.DrawString(text, world, Brushes.Black, slot, sf);
                     }
                 }
             };

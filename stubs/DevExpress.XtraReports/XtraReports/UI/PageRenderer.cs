@@ -28,24 +28,22 @@ namespace DevExpress.XtraReports.UI
             {
                 if (measureGraphics == null)
                 {
-                    Bitmap bitmap = new Bitmap(1, 1);
-                    bitmap.SetResolution(Dpi, Dpi);
-                    measureGraphics = Graphics.FromImage(bitmap);
-                    SetUnits(measureGraphics);
+                    measureGraphics = Graphics.FromImage(new Bitmap(1, 1));
+                    measureGraphics.PageUnit = GraphicsUnit.Pixel;
                 }
                 return measure(measureGraphics);
             }
         }
 
-        private static void SetUnits(Graphics g)
+        /// <summary>The font sized in world units (hundredths of an inch), so that it scales with the page.</summary>
+        public static Font WorldFont(Font font)
         {
-            g.PageUnit = GraphicsUnit.Inch;
-            g.PageScale = 0.01F;
+            return new Font(font.FontFamily, font.SizeInPoints * 100F / 72F, font.Style, GraphicsUnit.World);
         }
 
+        /// <summary>Draws a page on a surface whose world unit is a hundredth of an inch.</summary>
         public static void Draw(Graphics g, ReportPage page, int number, int count)
         {
-            SetUnits(g);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             PageWatermark watermark = page.Watermark;
@@ -63,8 +61,9 @@ namespace DevExpress.XtraReports.UI
             if (watermark.TextDirection == DirectionMode.ForwardDiagonal)
                 g.RotateTransform((float)(-Math.Atan2(page.Size.Height, page.Size.Width) * 180 / Math.PI));
             using (Brush brush = new SolidBrush(Color.FromArgb(alpha, watermark.ForeColor)))
+            using (Font font = WorldFont(watermark.Font))
             using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-                g.DrawString(watermark.Text.Trim('\n'), watermark.Font, brush, PointF.Empty, sf);
+                g.DrawString(watermark.Text.Trim('\n'), font, brush, PointF.Empty, sf);
             g.Restore(state);
         }
 
@@ -75,6 +74,8 @@ namespace DevExpress.XtraReports.UI
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
+                g.PageUnit = GraphicsUnit.Pixel;
+                g.ScaleTransform(dpi / 100F, dpi / 100F);
                 Draw(g, page, number, count);
             }
             return bitmap;
@@ -176,6 +177,7 @@ namespace DevExpress.XtraReports.UI
                 int next = 0;
                 document.PrintPage += (sender, e) =>
                 {
+                    e.Graphics.PageUnit = GraphicsUnit.Display;
                     Draw(e.Graphics, pages[next], next + 1, pages.Count);
                     next++;
                     e.HasMorePages = next < pages.Count;

@@ -377,7 +377,8 @@ namespace DevExpress.XtraReports.UI
                 RectangleF inside = new RectangleF(r.X + padding[0], r.Y + padding[1], r.Width - padding[0] - padding[2], r.Height - padding[1] - padding[3]);
                 using (StringFormat sf = Layout(alignment, wrap))
                 using (Brush brush = new SolidBrush(foreColor))
-                    g.DrawString(shown, font, brush, inside, sf);
+                using (Font world = PageRenderer.WorldFont(font))
+                    g.DrawString(shown, world, brush, inside, sf);
             };
             content.Bricks.Add(box);
             return content;
@@ -401,8 +402,9 @@ namespace DevExpress.XtraReports.UI
         {
             float[] padding = control.Padding.ToReportUnits();
             using (StringFormat sf = Layout(TextAlignment.TopLeft, wrap))
+            using (Font world = PageRenderer.WorldFont(control.Font))
             {
-                SizeF needed = PageRenderer.Measure(g => g.MeasureString(text, control.Font, new SizeF(Math.Max(1F, width - padding[0] - padding[2]), 100000F), sf));
+                SizeF needed = PageRenderer.Measure(g => g.MeasureString(text, world, new SizeF(Math.Max(1F, width - padding[0] - padding[2]), 100000F), sf));
                 return (float)Math.Ceiling(needed.Height + padding[1] + padding[3] + 1F);
             }
         }
