@@ -270,7 +270,7 @@ namespace DevExpress.XtraReports.UI
                 float x = 0;
                 foreach (XRTableCell cell in row.Cells)
                 {
-                    float cellWidth = cellsWeight > 0 ? (float)(table.WidthF * cell.Weight / cellsWeight) : 0;
+                    float cellWidth = cellsWeight > 0 ? (float)(table.SizeF.Width * cell.Weight / cellsWeight) : 0;
                     if (cell.Visible && cell.RaiseBeforePrint())
                     {
                         ApplyBindings(cell, frame);

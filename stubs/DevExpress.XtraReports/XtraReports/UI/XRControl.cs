@@ -42,7 +42,6 @@ namespace DevExpress.XtraReports.UI
         public StylePriority StylePriority { get; private set; }
         public XRBindingCollection DataBindings { get; private set; }
         public XRControl Parent { get; internal set; }
-        public object Tag { get; set; }
 
         public event PrintEventHandler BeforePrint;
 
@@ -59,12 +58,6 @@ namespace DevExpress.XtraReports.UI
         #region Bounds
         public PointFloat LocationFloat { get; set; }
         public virtual SizeF SizeF { get; set; }
-
-        public float WidthF
-        {
-            get { return SizeF.Width; }
-            set { SizeF = new SizeF(value, SizeF.Height); }
-        }
 
         public virtual float HeightF
         {
@@ -86,8 +79,8 @@ namespace DevExpress.XtraReports.UI
 
         public int Width
         {
-            get { return (int)WidthF; }
-            set { WidthF = value; }
+            get { return (int)SizeF.Width; }
+            set { SizeF = new SizeF(value, SizeF.Height); }
         }
 
         public int Height
@@ -118,19 +111,19 @@ namespace DevExpress.XtraReports.UI
 
         public Color BorderColor
         {
-            get { return Effective(c => c.borderColor, s => s.BorderColor, p => p.UseBorderColor, Color.Black); }
+            get { return Effective(c => c.borderColor, s => Color.Empty, p => p.UseBorderColor, Color.Black); }
             set { borderColor = value; }
         }
 
         public BorderSide Borders
         {
-            get { return Effective(c => c.borders, s => s.borders, p => p.UseBorders, (BorderSide?)BorderSide.None).Value; }
+            get { return Effective(c => c.borders, s => null, p => p.UseBorders, (BorderSide?)BorderSide.None).Value; }
             set { borders = value; }
         }
 
         public float BorderWidth
         {
-            get { return Effective(c => c.borderWidth, s => s.borderWidth, p => p.UseBorderWidth, (float?)1F).Value; }
+            get { return Effective(c => c.borderWidth, s => null, p => p.UseBorderWidth, (float?)1F).Value; }
             set { borderWidth = value; }
         }
 
@@ -153,7 +146,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The report that holds this control, if any.</summary>
-        public XtraReport RootReport
+        internal XtraReport RootReport
         {
             get
             {
@@ -228,8 +221,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRControlStyle : Component
     {
-        internal BorderSide? borders;
-        internal float? borderWidth;
         internal PaddingInfo? padding;
         internal TextAlignment? textAlignment;
 
@@ -237,19 +228,6 @@ namespace DevExpress.XtraReports.UI
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
-        public Color BorderColor { get; set; }
-
-        public BorderSide Borders
-        {
-            get { return borders ?? BorderSide.None; }
-            set { borders = value; }
-        }
-
-        public float BorderWidth
-        {
-            get { return borderWidth ?? 1F; }
-            set { borderWidth = value; }
-        }
 
         public PaddingInfo Padding
         {
