@@ -34,15 +34,27 @@ install_missing() {
 }
 
 start_mariadb() {
-    if ! mysqladmin --protocol=tcp -h 127.0.0.1 -P "$ENTERPRISE_DB_PORT" ping >/dev/null 2>&1 \
-        && ! as_root mysqladmin ping >/dev/null 2>&1; then
+    # Table names are case-insensitive, as on the Windows servers the program was written for: its SQL
+    # names one table both `Item` and `item`.
+    if [ ! -f /etc/mysql/mariadb.conf.d/99-enterprise.cnf ]; then
+        as_root mkdir -p /etc/mysql/mariadb.conf.d
+        printf '[mysqld]\nlower_case_table_names=1\nbind-address=127.0.0.1\n' \
+            | as_root tee /etc/mysql/mariadb.conf.d/99-enterprise.cnf >/dev/null
+    fi
+    if as_root mysqladmin ping >/dev/null 2>&1 \
+        && [ "$(as_root mysql -N -e 'SELECT @@lower_case_table_names')" != 1 ]; then
+        echo "== restarting MariaDB with case-insensitive table names"
+        as_root mysqladmin shutdown
+        sleep 2
+    fi
+    if ! as_root mysqladmin ping >/dev/null 2>&1; then
         echo "== starting MariaDB on 127.0.0.1"
         as_root mkdir -p /run/mysqld
         as_root chown mysql:mysql /run/mysqld 2>/dev/null || true
         if [ ! -d /var/lib/mysql/mysql ]; then
             as_root mariadb-install-db --user=mysql --datadir=/var/lib/mysql >/dev/null
         fi
-        as_root sh -c "nohup mariadbd --user=mysql --lower-case-table-names=1 --bind-address=127.0.0.1 --port=$ENTERPRISE_DB_PORT >/tmp/mariadb.log 2>&1 &"
+        as_root sh -c "nohup mariadbd --user=mysql --port=$ENTERPRISE_DB_PORT >/tmp/mariadb.log 2>&1 &"
         for _ in $(seq 1 60); do
             as_root mysqladmin ping >/dev/null 2>&1 && break
             sleep 1
