@@ -4,7 +4,7 @@ using System.Linq;
 using brateVex.utils;
 using System.Data;
 using MySql.Data.MySqlClient;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient;
 
 namespace PresupuestoGobierno

@@ -3,9 +3,7 @@ using System.Reflection;
 using System.Data.SqlClient;
 
 using pymeClient;
-using pymeClient.utilerias;
 using brateVex.utils;
-using PresupuestoGobierno.Helpers;
 using MySql.Data.MySqlClient;
 
 namespace PresupuestoGobierno

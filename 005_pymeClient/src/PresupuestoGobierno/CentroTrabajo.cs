@@ -1,6 +1,5 @@
 using System.Reflection;
 using pymeClient.entities.orm.Interceptores;
-using pymeClient.entities.orm.essentials.interfaces;
 
 namespace PresupuestoGobierno
 {

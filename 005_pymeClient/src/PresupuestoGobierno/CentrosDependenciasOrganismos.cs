@@ -3,7 +3,6 @@ using System.Reflection;
 using pymeClient;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
-using pymeClient.RequestParameters;
 
 namespace PresupuestoGobierno
 {

@@ -1,4 +1,3 @@
-using brateVex.utils.Attributes;
 
 namespace PresupuestoGobierno
 {

@@ -5,8 +5,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using System.Data;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
-using Tipos.Datos;
+using static brateVex.utils.CustomizeTool;
 
 namespace PresupuestoGobierno
 {

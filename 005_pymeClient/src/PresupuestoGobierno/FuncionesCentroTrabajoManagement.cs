@@ -4,8 +4,7 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using System.Data;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
-using TelraLiaPayroll;
+using static brateVex.utils.CustomizeTool;
 
 namespace PresupuestoGobierno
 {

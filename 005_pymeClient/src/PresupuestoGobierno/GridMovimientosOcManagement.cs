@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using System.Data;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 
 namespace PresupuestoGobierno
 {

@@ -6,7 +6,7 @@ using MySql.Data.MySqlClient;
 using pymeClient;
 using pymeClient.utils;
 using System.Data;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 
 
 

@@ -6,6 +6,7 @@ using PresupuestoGobierno;
 using MySql.Data.MySqlClient;
 using System.Data;
 using pymeClient;
+using entities.orm.empresarial;
 
 namespace PresupuestoGobierno
 {

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Utilerias;
 using MySql.Data;
 using MySql.Data.MySqlClient;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using brateVex.utils;
 
 namespace PresupuestoGobierno

@@ -1,10 +1,9 @@
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Utilerias;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 

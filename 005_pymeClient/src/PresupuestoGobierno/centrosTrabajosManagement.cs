@@ -5,7 +5,7 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using pymeClient;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 
 namespace PresupuestoGobierno
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DRATELIN.Factura;
 using LandaNia.Addendas;
 using LandaNia.Complementos.Aerolineas.v10;
 using LandaNia.Complementos.CertificadoDeContruccion.v10;

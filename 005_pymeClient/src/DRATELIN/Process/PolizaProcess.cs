@@ -2,9 +2,7 @@ using System.Xml.XPath;
 using System.Reflection;
 using entities.orm.essentials;
 using entities.orm.empresarial;
-using entities.orm.empresarial.sat;
 using entities.orm.empresarial.facturacion;
-using com.google.zxing;
 using pymeClient.BussinessObjects;
 
 

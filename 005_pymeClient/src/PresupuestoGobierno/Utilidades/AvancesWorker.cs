@@ -1,6 +1,5 @@
 using pymeClient.entities.orm;
 using System.Windows.Forms;
-using pymeClient.sincronizador.logic.util;
 
 namespace PresupuestoGobierno.Utilidades
 {

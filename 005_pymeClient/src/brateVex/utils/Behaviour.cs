@@ -23,6 +23,26 @@ namespace brateVex.utils
         private TEntityClass entity;
 
         /// <summary>
+        /// Arma una instancia de TEntityClass con un renglón: cada columna se asigna a la propiedad de
+        /// igual nombre (sin distinguir mayúsculas). Las clases de acceso a datos la sobrescriben con su
+        /// propio mapeo.
+        /// </summary>
+        public virtual TEntityClass BindEntityClass(DataRow row)
+        {
+            TEntityClass resultado = new TEntityClass();
+            foreach (DataColumn columna in row.Table.Columns)
+            {
+                var propiedad = typeof(TEntityClass).GetProperty(columna.ColumnName,
+                    System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+                if (propiedad == null || !propiedad.CanWrite || row[columna] == DBNull.Value) continue;
+                Type tipo = Nullable.GetUnderlyingType(propiedad.PropertyType) ?? propiedad.PropertyType;
+                object valor = row[columna];
+                propiedad.SetValue(resultado, tipo.IsEnum ? Enum.ToObject(tipo, valor) : Convert.ChangeType(valor, tipo), null);
+            }
+            return resultado;
+        }
+
+        /// <summary>
         /// Método para grabar un registro a la base de datos o varios
         /// </summary>
         /// <param name="connectionString">Cadena de conexión a la base de datos</param>

@@ -2,6 +2,7 @@ using MySql.Data.MySqlClient;
 using pymeClient.entities.dao.afic;
 using pymeClient.entities.dao.empresarial;
 using pymeClient.entities.orm.empresarial;
+using entities.orm.empresarial;
 using pymeClient.entities.orm.empresarial.Afic;
 using pymeClient.utils;
 using pymeClientPerformance.utilsStandalone;

@@ -5,14 +5,10 @@ using System.Data.SqlClient;
 using System.Data.Odbc;
 using System.Windows;
 using pymeClient;
-using pymeClient.clases;
-using pymeClient.clases.dao;
 using entities.orm.empresarial;
 using pymeClient.utils;
-using pymeClient.utils.enums;
 
 using log4net;
-using pymeClient.utils.file;
 
 namespace brateVex.utils
 {

@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 using pymeClient;
 using pymeClient.entities;
 using pymeClient.entities.orm.empresarial;
+using entities.orm.empresarial;
 using pymeClient.utils;
 
 namespace brateVex.utils

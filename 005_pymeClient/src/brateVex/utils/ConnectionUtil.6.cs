@@ -1,11 +1,8 @@
-using brateVex.exceptions;
 using log4net;
 using MySql.Data.MySqlClient;
 using pymeClient;
 using pymeClient.utils;
-using pymeClientPerformance.utils;
 using pymeClientPerformance.utilsStandalone;
-using SofiCOnecta.ModeloPersistencia;
 using System;
 using System.Collections.Generic;
 using System.Data;

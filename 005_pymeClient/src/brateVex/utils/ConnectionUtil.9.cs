@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using entities.orm.empresarial;
 using MySql.Data.MySqlClient;
-using entities.dao.seguridad;
-using entities.orm.seguridad;
 using log4net;
 using log4net.Config;
-using pymeClient.properties;
-using pymeClient.forms.empresarial;
 using System.Windows.Forms;
 using pymeClient.utils;
 using pymeClient.entities.dao.OrdenesCompra;

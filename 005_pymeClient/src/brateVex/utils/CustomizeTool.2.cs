@@ -11,7 +11,7 @@ namespace brateVex.utils
     /// Holds the accepted serial list for activation. It is a sealed class with only a static
     /// member, so callers use it without creating an instance.
     /// </summary>
-    public sealed class CustomizeTool
+    public sealed partial class CustomizeTool
     {
         /// <summary>
         /// Builds and returns a new list on every call, so each caller gets its own copy and may

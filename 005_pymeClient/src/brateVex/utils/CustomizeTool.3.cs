@@ -1,6 +1,5 @@
 using entities.dao.empresarial;
 using entities.dao.empresarial.Bodega;
-using entities.dao.empresarial.CatalogosSAT;
 using entities.dao.empresarial.contabilidad;
 using entities.dao.essentials;
 using entities.orm.empresarial;

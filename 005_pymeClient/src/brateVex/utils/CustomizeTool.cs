@@ -7,7 +7,7 @@ namespace brateVex.utils
     using entities.orm.essentials;
     using entities.orm.empresarial;
 
-    public sealed class CustomizeTool
+    public sealed partial class CustomizeTool
     {
         public static void CompruebaCatalogosDireccion()
         {

@@ -1,11 +1,8 @@
 namespace pymeClient.Process {
     using System;
-    using entities.orm.logtimbrado;
     using System.IO.Compression;
     using System.IO;
 
-    using iTextSharp.text;
-    using iTextSharp.text.pdf;
 
     using brateVex.utils;
 
@@ -16,8 +13,6 @@ namespace pymeClient.Process {
     using pymeClient.utils;
     using entities.dao.essentials;
     using Newtonsoft.Json;
-    using pymeClient.Classes;
-    using pymeClient.Controllers;
     using RestSharp;
     using Microsoft.VisualBasic.FileIO;
     using pymeClient.Misc;

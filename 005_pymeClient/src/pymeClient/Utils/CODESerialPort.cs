@@ -1,5 +1,4 @@
 using System.IO.Ports;
-using pymeClient.Logica;
 using System;
 using System.IO;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using entities.orm.empresarial;
 using pymeClientPerformance.utilsStandalone;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using brateVex.utils;
 
 namespace pymeClient.Utils

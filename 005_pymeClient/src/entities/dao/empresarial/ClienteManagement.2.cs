@@ -2,7 +2,6 @@ using entities.dao.essentials;
 using entities.orm.empresarial;
 using entities.orm.empresarial.contabilidad;
 using entities.orm.essentials;
-using entities.orm.querys;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
 using pymeClient.BussinessObjects;

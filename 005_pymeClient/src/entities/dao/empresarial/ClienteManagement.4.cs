@@ -6,7 +6,6 @@ using entities.orm.essentials;
 using entities.orm.empresarial;
 using entities.dao.essentials;
 using brateVex.utils;
-using brateVex.exceptions;
 using pymeClient.BussinessObjects;
 using pymeClient.entities.dao.essentials;
 using pymeClientPerformance.utilsStandalone;

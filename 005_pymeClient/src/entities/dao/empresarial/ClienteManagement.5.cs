@@ -3,21 +3,18 @@ using System.Collections.Generic;
 using brateVex.utils;
 using entities.orm.empresarial;
 
-using brateVex.utils.Behaviours;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 using brateVex.utils;
-using brateVex.utils.Behaviours;
-using brateVex.Exceptions;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using BussinessObjects = pymeClient.BussinessObjects;
 
 namespace entities.dao.empresarial
 {
-    public class ClienteManagement : Behaviour<Cliente>
+    public partial class ClienteManagement : Behaviour<Cliente>
     {
         /// <summary>
         /// Returns a new, empty Cliente rather than null when no row matches or the query fails.

@@ -1,5 +1,4 @@
 using brateVex.utils;
-using brateVex.utils.exceptionhandler;
 using log4net;
 using MySql.Data.MySqlClient;
 using pymeClient.BussinessObjects;

@@ -7,14 +7,12 @@ using brateVex.utils;
 using pymeClient.BussinessObjects;
 using log4net;
 using System.Text;
-using pymeClient.focus;
 
 using pymeClient.entities.dao.essentials;
 using pymeClientPerformance.utilsStandalone;
-using pymeClient.BussinessObjects.empresarial;
 namespace entities.dao.empresarial
 {
-    public class ClienteManagement : Behaviour<Cliente>
+    public partial class ClienteManagement : Behaviour<Cliente>
     {
         public List<ObjPersona> ToSelectAllObjClientesDesconectadoArtefactEEducacion(string connectionString, params object[] parameters)
         {

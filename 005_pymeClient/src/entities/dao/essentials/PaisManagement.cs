@@ -1,6 +1,6 @@
 using entities.orm.essentials;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient;
 using pymeClientPerformance.utilsStandalone;

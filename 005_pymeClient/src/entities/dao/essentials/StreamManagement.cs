@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
 using entities.orm.essentials;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClientPerformance.utilsStandalone;
 using pymeClient.Process;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient;
 using pymeClient.BussinessObjects;

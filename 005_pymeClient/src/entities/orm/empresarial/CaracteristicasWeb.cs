@@ -1,4 +1,3 @@
-using entities.orm.catalogos;
 using System;
 
 namespace entities.orm.empresarial

@@ -3,7 +3,6 @@ namespace entities.orm.empresarial
 {
     using System;
     using entities.orm.essentials;
-    using entities.orm.empresarial.inventario;
     /// <summary>
     /// A gallery item that links a stored stream to a row in another table.
     /// </summary>

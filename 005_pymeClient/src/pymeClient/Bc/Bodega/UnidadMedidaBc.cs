@@ -1,8 +1,7 @@
 using global::entities.orm.empresarial.bodega;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.Bodega;
-using brateVex.utils.CustomizeTool;
-using brateVex.utils.QueryExpressionConvert;
+using static brateVex.utils.CustomizeTool;
 
 namespace pymeClient.Bc.Bodega
 {

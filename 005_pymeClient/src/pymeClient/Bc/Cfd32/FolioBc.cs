@@ -1,6 +1,5 @@
 using System;
-using brateVex.utils.CustomizeTool;
-using brateVex.utils.QueryExpressionConvert;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.Cfd32;
 using pymeClient.entities.orm.ef.Cfd32;

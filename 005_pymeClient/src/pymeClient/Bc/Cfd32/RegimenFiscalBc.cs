@@ -4,8 +4,7 @@ using pymeClient.entities.dao.ef.Cfd32;
 using pymeClient.entities.orm.ef.Cfd32;
 using System.Collections.Generic;
 using System.Linq;
-using brateVex.utils.CustomizeTool;
-using brateVex.utils.QueryExpressionConvert;
+using static brateVex.utils.CustomizeTool;
 
 namespace pymeClient.Bc.Cfd32
 {

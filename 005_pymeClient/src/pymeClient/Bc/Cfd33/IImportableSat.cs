@@ -1,6 +1,6 @@
 using entities.dao.essentials;
 using entities.orm.empresarial;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using brateVex.utils;
 
 namespace pymeClient.Bc.Cfd33

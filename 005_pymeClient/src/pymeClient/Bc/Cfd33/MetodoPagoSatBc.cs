@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Com.StellmanGreene.CSVReader;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.dao.ef.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.orm.ef;
 using pymeClient.entities.orm.ef.Cfd33;
 

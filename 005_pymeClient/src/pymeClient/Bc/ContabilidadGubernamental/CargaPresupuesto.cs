@@ -1,20 +1,12 @@
 using System;
 using System.Collections.Generic;
-using entities.entities;
-using entities.orm.contabilidadgubernamental.StoreProcedures;
 using entities.orm.empresarial;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using NominaKernel.utils;
 using PresupuestoGobierno;
-using PresupuestoGobierno.StoreProcedures;
-using PresupuestoGobierno.Utilidades.AvancesWorker;
-using pymeClient.connection;
 using pymeClient.entities.Context;
-using pymeClient.entities.Context.Procedures;
 using System.Linq.Expressions;
-using pymeClient.Bc._CtoMotor;
-using _SAT.orm;
 
 namespace pymeClient.Bc.ContabilidadGubernamental
 {

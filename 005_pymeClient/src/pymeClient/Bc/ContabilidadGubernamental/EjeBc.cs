@@ -1,7 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using pymeClient.entities.dao.ef.ContabilidadGubernamental;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using PresupuestoGobierno;
 using pymeClient.entities.Context;
 

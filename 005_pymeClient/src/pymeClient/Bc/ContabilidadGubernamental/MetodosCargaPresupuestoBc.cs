@@ -1,5 +1,5 @@
 using entities.orm.empresarial;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using NominaKernel.utils;
 using pymeClient.entities.Context;
 using pymeClient.entities.orm.empresarial;

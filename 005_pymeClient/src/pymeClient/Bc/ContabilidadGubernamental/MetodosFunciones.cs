@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Excepciones.controller;
 using System.Windows.Forms;
 using Dto = PresupuestoGobierno.CuentaContableCentrosTrabajosHistorico;
-using core.core.bcik;
 using pymeClient.entities.Context;
 using PresupuestoGobierno;
 using pymeClientPerformance.utilsStandalone;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using pymeClient.entities.dao.ef.ContabilidadGubernamental;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using PresupuestoGobierno;
 using pymeClient.entities.Context;
 using System.Data.Entity.Validation;

@@ -1,8 +1,7 @@
 using pymeClient.entities;
-using pymeClient.entities.Business;
 using pymeClient.entities.dao.ef.ContabilidadGubernamental;
 using pymeClient.entities.Context;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using System.Linq.Expressions;
 
 namespace pymeClient.Bc.ContabilidadGubernamental

@@ -6,7 +6,7 @@ using PresupuestoGobierno;
 using pymeClient.entities.Context;
 using System.Data.Entity.Validation;
 using System.Linq.Expressions;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 
 namespace pymeClient.Bc.ContabilidadGubernamental
 {

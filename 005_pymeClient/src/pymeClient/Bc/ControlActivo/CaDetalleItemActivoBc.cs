@@ -1,4 +1,4 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.ControlActivo;
 using entities.orm.empresarial.bodega;

@@ -1,8 +1,7 @@
 using pymeClient.entities;
-using pymeClient.entities.Business;
 using pymeClient.entities.dao.ef.ControlActivo;
 using pymeClient.entities.orm.empresarial.ControlActivo;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using System;
 using System.Linq.Expressions;
 using pymeClient.entities.Context;

@@ -4,7 +4,6 @@ using System.Data.Entity.Validation;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
-using pymeClient.entities.Business;
 using pymeClient.entities.dao.ef.ControlActivo;
 using pymeClient.entities.orm.empresarial.ControlActivo;
 

@@ -1,9 +1,6 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using System;
 using pymeClient.entities.Context;
-using pymeClient.entities.CustomizeTool;
-using pymeClient.entities.dao.ef.Empresarial.Utility;
-using pymeClient.sistema.dao;
 using pymeClient.entities.dao.ef.Empresarial;
 using entities.orm.empresarial;
 using System.Linq.Expressions;

@@ -1,13 +1,7 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.empresarial.facturacion;
-using pymeClient.entities.bo.prototype;
-using pymeClient.entities.bo;
 using pymeClient.entities.orm.empresarial.Facturacion;
-using pymeClient.sistema.dao;
-using pymeClient.util;
-using brateVex.utils.LogTool;
-using pymeClient.entities.orm.sistema.bill.Facturacion;
 
 namespace pymeClient.Bc.Facturacion
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.Nomina12;
 using pymeClient.utils;

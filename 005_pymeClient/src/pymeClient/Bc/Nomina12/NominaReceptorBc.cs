@@ -8,7 +8,7 @@ using pymeClient.entities.dao.Nomina12;
 using System.Data;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using System.Data.Entity;
 using Schemas.CFDI.Version12.Nom12.Ef;
 using Schemas.CFDI.Version12.Nom12.Bc;

@@ -6,7 +6,7 @@ using pymeClient.entities.Context;
 using pymeClient.entities.dao.Nomina12;
 using pymeClient.utils;
 using Schemas.CFDI.Version12;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 
 using pymeClientPerformance.utilsStandalone;
 namespace pymeClient.Bc.Nomina12

@@ -1,20 +1,8 @@
 using System.Linq.Expressions;
-using pymeClient.Bc.Segurida;
 using pymeClient.entities.dao.OrdenesCompra;
 using pymeClient.entities.Context;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
-using pymeClient.entities.dao.SAT;
-using pymeClient.util;
-using pymeClient.entities.dao.Processas;
-using pymeClient.entities.dto;
 using System.Net.Mail;
-using pymeClient.entities.orm.dto;
-using pymeClient.entities.dao.Seguridad;
-using pymeClient.Bc.Catalogo;
-using pymeClient.entities.dao.Catalogo;
-using pymeClient.entities.orm.empresarial.Catalogos;
-using pymeClient.entities.validator;
-using pymeClient.entities.validator.Anotaciones;
 
 namespace pymeClient.Bc.OrdenesCompra
 {

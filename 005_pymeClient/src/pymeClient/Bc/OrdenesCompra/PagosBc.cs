@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using entities.orm.empresarial;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.dao.OrdenesCompra;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;

@@ -1,4 +1,4 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.dao.OrdenesCompra;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 

@@ -4,10 +4,8 @@ using System.Linq;
 using pymeClient.entities.orm.empresarial.PuntoVenta;
 
 using entities.dao.empresarial.contabilidad;
-using entities.dao.empresarial.Configuracion;
 
 using entities.orm.empresarial.contabilidad;
-using entities.orm.empresarial.Configuracion;
 using entities.orm.empresarial;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.PuntoVenta;

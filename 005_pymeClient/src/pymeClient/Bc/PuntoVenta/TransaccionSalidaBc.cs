@@ -7,7 +7,6 @@ using pymeClient.entities.dao.ef.PuntoVenta;
 using pymeClient.entities.orm.ef.Cfd32;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.entities.orm.empresarial.PuntoVenta;
-using pymeClient.entities.Sessions;
 using pymeClient.utils;
 using System;
 using System.Collections.Generic;

@@ -44,7 +44,6 @@ namespace pymeClient.entities.Context
         /// initializer and the command timeout at their defaults. Contexts built here behave
         /// differently from those built with an explicit string.
         /// </summary>
-        [Obfuscation(Exclude = true)]
         public EntityContext()
             : base(NameOrConnectionString ?? "name=DefaulConnection")
         {
@@ -55,7 +54,6 @@ namespace pymeClient.entities.Context
         /// migrations and raises the timeout. It also records its argument as the process-wide
         /// default for the parameterless constructor.
         /// </summary>
-        [Obfuscation(Exclude = true)]
         public EntityContext(string nameOrConnectionString)
             : base(nameOrConnectionString)
         {
@@ -81,7 +79,6 @@ namespace pymeClient.entities.Context
         /// "True"/"False". Pooling is off by default, so Max Pool Size and Connection Lifetime only
         /// take effect when pooling is true.
         /// </summary>
-        [Obfuscation(Exclude = true)]
         private EntityContext(
             string servidor,
             string puerto,

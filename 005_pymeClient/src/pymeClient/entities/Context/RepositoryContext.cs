@@ -1,4 +1,4 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.Utils;
 using System;
 using System.Collections.Generic;

@@ -1,177 +1,16 @@
 using System;
-using eEmpresaPyME.entities.XpoDB;
-using System.Speech.Synthesis;
-using Microsoft.Win32;
-using System.Security.AccessControl;
-using System.Security.Principal;
-using System.Windows.Forms;
 using System.Reflection;
 using System.IO.Ports;
 
 namespace pymeClient.entities.orm.essentials
 {
-    [Serializable]
     [Obfuscation(Exclude = true, ApplyToMembers = true)]
-    public class DatosConfiguracion
+    public partial class DatosConfiguracion
     {
         public DatosConfiguracion()
         {
 
         }
-
-
-        string nombreContacto;
-
-        public string NombreContacto
-        {
-            get { return nombreContacto; }
-            set { nombreContacto = value; }
-        }
-        
-        string apellidosContacto;
-        public string ApellidosContacto
-        {
-            get { return apellidosContacto; }
-            set { apellidosContacto = value; }
-        }
-        string telefonosContacto;
-
-        public string TelefonosContacto
-        {
-            get { return telefonosContacto; }
-            set { telefonosContacto = value; }
-        }
-        string direccionContacto;
-
-        public string DireccionContacto
-        {
-            get { return direccionContacto; }
-            set { direccionContacto = value; }
-        }
-        string correoContacto;
-
-        public string CorreoContacto
-        {
-            get { return correoContacto; }
-            set { correoContacto = value; }
-        }
-
-        string rfcEmpresa;
-
-        public string RfcEmpresa
-        {
-            get { return rfcEmpresa; }
-            set { rfcEmpresa = value; }
-        }
-
-        string nombreRazonSocial;
-
-        public string NombreRazonSocial
-        {
-            get { return nombreRazonSocial; }
-            set { nombreRazonSocial = value; }
-        }
-
-        string serial;
-
-        public string Serial
-        {
-            get { return serial; }
-            set { serial = value; }
-        }
-
-        string ipServidorBD;
-
-        public string IpServidorBD
-        {
-            get { return ipServidorBD; }
-            set { ipServidorBD = value; }
-        }
-
-        string usuarioBD;
-
-        public string UsuarioBD
-        {
-            get { return usuarioBD; }
-            set { usuarioBD = value; }
-        }
-
-        /// <summary>
-        /// The database password is held here as plain text, just like the other connection fields.
-        /// </summary>
-        string passwordBD;
-
-        public string PasswordBD
-        {
-            get { return passwordBD; }
-            set { passwordBD = value; }
-        }
-
-        string nombreBD;
-
-        public string NombreBD
-        {
-            get { return nombreBD; }
-            set { nombreBD = value; }
-        }
-
-        /// <summary>
-        /// PuertoBD defaults to 0 until it is assigned, and the setter accepts any value.
-        /// </summary>
-        int puertoBD;
-
-        public int PuertoBD
-        {
-            get { return puertoBD; }
-            set
-            {
-                puertoBD = value;
-            }
-        }
-
-        string pathFile;
-
-        public string PathFile
-        {
-            get { return pathFile; }
-            set { pathFile = value; }
-        }
-
-        public override string ToString()
-        {
-            String[] RFC_FISICAS = {"REPECO", "CBB", "CFD", "CFDI"};
-            return RfcEmpresa + " - " + NombreRazonSocial + " - (" + IpServidorBD + ")";
-        }
-
-        string _nombreImpresoraTicket;
-        public string NombreImpresoraTicket
-        {
-            get { return _nombreImpresoraTicket; }
-            set { _nombreImpresoraTicket = value; }
-        }
-        string _nombreImpresoraReporte;
-        public string NombreImpresoraReporte
-        {
-            get { return _nombreImpresoraReporte; }
-            set { _nombreImpresoraReporte = value; }
-        }
-        bool _imprimirTicket;
-        public bool ImprimirTicket
-        {
-            get { return _imprimirTicket; }
-            set { _imprimirTicket = value; }
-        }
-        /// <summary>
-        /// The ticket font size is kept as text and starts at "6", so a configuration that never
-        /// sets it still prints with a size.
-        /// </summary>
-        string _fontsSize = "6";
-        public string FontsSize
-        {
-            get { return _fontsSize; }
-            set { _fontsSize = value; }
-        }
-
         bool _usaIventarios;
         /// <summary>
         /// Determina si la empresa usa inventarios en base a los calculos efectuados por el programa 
@@ -271,13 +110,6 @@ namespace pymeClient.entities.orm.essentials
             set { _correoRemitente = value; }
         }
 
-        string _moneda;
-        public string Moneda
-        {
-            get { return _moneda; }
-            set { _moneda = value; }
-        }
-
 
         bool _versionCortaTickets;
         public bool VersionCortaTickets
@@ -304,7 +136,7 @@ namespace pymeClient.entities.orm.essentials
         }
 
 
-        public eEmpresaPyME.utils.Auxiliares.BasculaConfig Bascula { get; set; }
+        public pymeClient.utils.BasculaConfig Bascula { get; set; }
         /// <summary>
         /// This is true only when a scale object exists, its port name is not empty and
         /// GetSerialPort returns a port. A configured name with no usable port still gives false.
@@ -340,7 +172,6 @@ namespace pymeClient.entities.orm.essentials
             set { _margenSuperiorTicket = value; }
         }
 
-        public string LugarExpedicionNomina { get; set; }
         public bool IsPersonaFisica
         {
             get
@@ -351,8 +182,6 @@ namespace pymeClient.entities.orm.essentials
                 return rfcEmpresa.Length == 13 ? true : false;
             }
         }
-
-        public pymeClient.Brokers.Rest.Auth.CodeAuth CodeAuth { get; set; }
 
         public string RegistroPatronal { get; set; }
     }

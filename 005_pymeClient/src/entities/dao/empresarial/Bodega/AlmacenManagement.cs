@@ -14,10 +14,7 @@ using entities.orm.empresarial.contabilidad;
 using pymeClient.BussinessObjects;
 using pymeClient.entities.dao.empresarial.Bodega;
 using entities.orm.empresarial.bodega;
-using pymeClientPerformance.utilsSplash;
-using pymeClientPerformance.utilsLogger;
-using brateVex.utils.CustomizeTool;
-using entities.orm.empresarial.catalogos;
+using static brateVex.utils.CustomizeTool;
 
 namespace entities.dao.empresarial.Bodega
 {

@@ -9,10 +9,8 @@ using MySql.Data.MySqlClient;
 using pymeClient;
 using entities.dao.essentials;
 using pymeClientPerformance;
-using brateVex.utils.PerformanceUtil;
 using entities.orm.empresarial;
 using entities.orm.essentials;
-using brateVex.utils.FileSystems;
 using System.IO;
 
 namespace entities.dao.empresarial.Bodega

@@ -8,7 +8,6 @@ using entities.orm.empresarial;
 using entities.orm.empresarial.bodega;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
-using tsProData;
 
 #endregion
 

@@ -12,7 +12,7 @@ namespace entities.dao.empresarial.contabilidad
     using entities.orm.empresarial.contabilidad;
 
     using brateVex.utils;
-    using brateVex.utils.CustomizeTool;
+    using static brateVex.utils.CustomizeTool;
 
     using MySql.Data.MySqlClient;
 

@@ -1,5 +1,5 @@
 using entities.orm.empresarial.contabilidad;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;

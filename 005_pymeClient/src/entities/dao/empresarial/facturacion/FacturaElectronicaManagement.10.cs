@@ -1,5 +1,4 @@
 using entities.orm.essentials;
-using entities.orm.essentials.paging;
 using System;
 using System.Data;
 using MySql.Data.MySqlClient;
@@ -15,7 +14,7 @@ namespace entities.dao.empresarial.facturacion
     /// Data access for FacturaElectronica, reading it from MySQL with hand-written queries and
     /// column-by-column mapping.
     /// </summary>
-    public class FacturaElectronicaManagement : brateVex.utils.Behaviour<FacturaElectronica>
+    public partial class FacturaElectronicaManagement : brateVex.utils.Behaviour<FacturaElectronica>
     {
 
         /// <summary>

@@ -1,4 +1,4 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClientPerformance.utilsStandalone;
@@ -6,10 +6,8 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using brateVex.utils;
-using ICSharpCode.SharpZipLib.Zip;
 using DRATELIN.Process;
 using entities.orm.empresarial;
-using entities.orm.empresarial.catalogos;
 using entities.orm.empresarial.facturacion;
 
 namespace entities.dao.empresarial.facturacion

@@ -1,12 +1,8 @@
-using brateVex.bizServices;
-using brateVex.Data;
-using brateVex.dataAccess;
 using brateVex.utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using brateVex.bizGate;
 using entities.orm;
 using System.Data;
 using pymeClientPerformance.utilsStandalone;
@@ -23,7 +19,7 @@ namespace entities.dao.empresarial.facturacion
     /// <summary>
     /// Clase maestro. Se encarga de hacer la "abstracción del modelo de datos". 
     /// </summary>
-    public class FacturaElectronicaManagement : Behaviour<FacturaElectronica>
+    public partial class FacturaElectronicaManagement : Behaviour<FacturaElectronica>
     {
         #region Recover Data
 

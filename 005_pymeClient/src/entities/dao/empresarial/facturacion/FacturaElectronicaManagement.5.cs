@@ -22,7 +22,6 @@ using brateVex.utils;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.utils;
-using telcel;
 using EmpresaSingleton = entities.orm.empresarial.EmpresaSingleton;
 using Utility;
 using Comprobante = LandaNia.Cfdi.v32.Comprobante;

@@ -3,10 +3,7 @@
 using System;
 using System.Data;
 using System.Text;
-using brateVex.forms.Core;
 using brateVex.utils;
-using brateVex.utils.essentials;
-using brateVex.utils.gui;
 using MySql.Data.MySqlClient;
 using Utility;
 using entities.orm.empresarial.facturacion;
@@ -14,8 +11,6 @@ using DRATELIN.Utils;
 using Schemas.Pagos10;
 using pymeClientPerformance.utilsStandalone;
 using entities.orm.empresarial;
-using ConsoleApplication5;
-using com.sw.servicios.response;
 
 #endregion
 

@@ -1,20 +1,15 @@
 namespace entities.dao.empresarial.facturacion
 {
-    using Cfdi;
     using LandaNia.Cfdi.v32;
     using DRATELIN.Utils;
     using entities.orm.empresarial;
     using entities.orm.empresarial.facturacion;
-    using brateVex.businessunit;
     using brateVex.utils;
     using MySql;
     using MySql.Data.MySqlClient;
     using pymeClient;
-    using pymeClient.business.administration;
-    using pymeClient.entities.dao.inventory;
     using pymeClient.entities.orm.empresarial;
     using pymeClient.entities.orm.empresarial.facturacion;
-    using pymeClient.tables;
     using pymeClient.utils;
     using System;
     using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using entities.orm;
 using entities.orm.empresarial;
-using brateVex.database.SQLHelper;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.dao.empresarial.facturacion;

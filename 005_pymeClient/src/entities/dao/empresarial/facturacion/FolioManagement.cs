@@ -5,11 +5,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using log4net;
 using pymeClient;
-using pymeClient.entities.util;
 using pymeClientPerformance.utilsStandalone;
 using Folio = entities.orm.empresarial.facturacion.Folio;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using brateVex;
 using brateVex.utils;
-using brateVex.Delegates;
 
 namespace entities.dao.empresarial.facturacion
 {

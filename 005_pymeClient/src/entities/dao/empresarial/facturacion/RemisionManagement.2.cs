@@ -10,10 +10,7 @@ namespace entities.dao.empresarial.facturacion
     using System.Linq;
     using System.Text;
     using entities.orm.empresarial;
-    using entities.orm.empresarial.catalogosSAT;
     using entities.orm.empresarial.facturacion;
-    using entities.orm.nom;
-    using entities.orm.nom.catalogosSAT;
     using entities.orm.essentials;
     using pymeClient.entities.wrappers;
     using pymeClient.entities.dao.empresarial.facturacion;
@@ -24,7 +21,7 @@ namespace entities.dao.empresarial.facturacion
     /// ExceptionUtilKernel instead of rethrowing, so callers get a default result (false or an
     /// empty list) rather than an exception.
     /// </summary>
-    public class RemisionManagement : Behaviour<Remision>
+    public partial class RemisionManagement : Behaviour<Remision>
     {
         /// <summary>
         /// Builds the ticket in a fixed top-to-bottom order (company, sale number, branch,

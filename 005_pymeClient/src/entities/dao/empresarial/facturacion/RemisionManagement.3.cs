@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using entities.orm.empresarial;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using System.Data;
 using pymeClientPerformance.utilsStandalone;

@@ -16,7 +16,7 @@ namespace entities.dao.empresarial.facturacion
     /// <summary>
     /// Administrador de Remision (Entidad) en la Base de datos.
     /// </summary>
-    public class RemisionManagement : Behaviour<Remision>
+    public partial class RemisionManagement : Behaviour<Remision>
     {
         public RemisionManagement()
         {

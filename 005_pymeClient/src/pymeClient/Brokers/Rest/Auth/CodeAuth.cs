@@ -1,4 +1,3 @@
-using DrateLin.SofiCOnecta.Rest.Clientes.ClientesCodeId;
 using System;
 using System.Collections.Generic;
 using pymeClient.Brokers.Rest.Devices;

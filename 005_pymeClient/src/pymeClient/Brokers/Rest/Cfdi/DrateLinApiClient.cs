@@ -6,7 +6,6 @@ using pymeClient.Brokers.Rest.Auth;
 using pymeClient.Brokers.Rest.Timbrar;
 using pymeClient.Brokers.Rest.Cancelar;
 using RestSharp;
-using DrateLin.SofiCOnecta.Rest.Clientes.ClientesCodeId;
 using pymeClient.Brokers.Rest.Mail;
 using pymeClient.Brokers.Rest.ControlEquipo;
 using pymeClient.Brokers.Rest.Validar;

@@ -9,8 +9,6 @@ using MySql.Data.MySqlClient;
 using System.Data;
 using pymeClient.BussinessObjects.CobrosProgramados;
 using pymeClient.BussinessObjects;
-using entities.orm.empresarial.seguridad;
-using entities.dao.empresarial.Seguridad;
 using pymeClient.entities.orm.empresarial.CobrosProgramados;
 using entities.orm.empresarial.bodega;
 

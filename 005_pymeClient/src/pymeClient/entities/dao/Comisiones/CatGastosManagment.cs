@@ -1,8 +1,7 @@
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.Comisiones;
-using pymeClient.entities.orm.empresarial.Viatico;
 using pymeClientPerformance.utilsStandalone;
 using System;
 using System.Data;

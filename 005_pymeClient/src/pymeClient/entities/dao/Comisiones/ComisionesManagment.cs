@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Com.TorriVia.Utils;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using System.Linq;
 using System.Data;

@@ -1,6 +1,6 @@
 using Com.TorriVia.Utils;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.Comisiones;
 using pymeClientPerformance.utilsStandalone;

@@ -1,6 +1,6 @@
 using Com.TorriVia.Utils;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;

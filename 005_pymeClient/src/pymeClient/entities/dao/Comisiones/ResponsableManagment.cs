@@ -1,4 +1,3 @@
-using entities.dao.Facturacion;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.dao.Nomina;

@@ -1,7 +1,6 @@
 using System;
-using pymeClient.entities.orm.empresarial.Publicidad;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using System.Data;
 using pymeClient.entities.orm.empresarial.Nomina;

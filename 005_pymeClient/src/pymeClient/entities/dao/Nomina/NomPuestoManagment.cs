@@ -1,7 +1,7 @@
 using System;
 using pymeClient.entities.orm.empresarial.Nomina;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using System.Data;
 

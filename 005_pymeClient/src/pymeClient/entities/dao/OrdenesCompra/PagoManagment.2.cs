@@ -7,7 +7,7 @@ using pymeClient.entities.orm.empresarial.OrdenesCompra;
 
 namespace pymeClient.entities.dao.OrdenesCompra
 {
-    public class PagoManagment : brateVex.utils.Behaviour<Pago>
+    public partial class PagoManagment : brateVex.utils.Behaviour<Pago>
     {
         /// <summary>
         /// Builds one dynamic item per payment line still owing money. With an empty rfcUnico it

@@ -12,7 +12,7 @@ namespace pymeClient.entities.dao.OrdenesCompra {
     /// Data access for supplier payments; a payment is saved together with its per-line shares on
     /// one connection and transaction.
     /// </summary>
-    public class PagoManagment : Behaviour<Pago> {
+    public partial class PagoManagment : Behaviour<Pago> {
        
         /// <summary>
         /// A caller that passes a connection or transaction keeps ownership of it; this method

@@ -6,8 +6,6 @@ using MySql.Data.MySqlClient;
 using System.Data;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 using pymeClient.entities.dao.OrdenesCompra;
-using entities.dao.empresarial.proveedores;
-using entities.orm.empresarial.comprobantes.cfdi;
 
 namespace pymeClient.entities.dao.OrdenesCompra
 {

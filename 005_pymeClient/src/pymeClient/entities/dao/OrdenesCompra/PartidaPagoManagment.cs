@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using brateVex.utils;
-using mysql.data.types;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 

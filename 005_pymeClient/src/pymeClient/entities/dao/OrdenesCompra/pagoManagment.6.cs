@@ -8,7 +8,7 @@ using System.Data;
 using System.Linq;
 using Newtonsoft.Json;
 
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using brateVex.utils;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 

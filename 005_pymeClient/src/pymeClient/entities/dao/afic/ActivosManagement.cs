@@ -2,7 +2,7 @@ using entities.dao.empresarial.Bodega;
 using entities.orm.empresarial;
 using entities.orm.empresarial.Afic;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;
 using System;

@@ -3,25 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.orm.empresarial.Afic;
-using brateVex.utils.TransactionalInformation;
-using brateVex.utils.Parallels;
 using MySql.Data.MySqlClient;
 using System.Data;
 using pymeClientPerformance.utilsStandalone;
 using entities.orm.empresarial;
 using entities.dao.empresarial;
-using brateVex.utils.PermanentStorage;
-using brateVex.utils.Validators;
 using entities.orm.essentials;
 using pymeClient.entities.dao.essentials;
 using entities.dao.essentials;
 using pymeClient.entities.orm.essentials;
 using pymeClient.entities.dao.empresarial;
-using entities.dao.essentials.logos;
-using brateVex.utils.TextFileIO;
-using entities.interfaces;
 
 namespace pymeClient.entities.dao.afic
 {

@@ -1,6 +1,5 @@
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
-using brateVex.utils.Validators;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.Afic;
 using System;

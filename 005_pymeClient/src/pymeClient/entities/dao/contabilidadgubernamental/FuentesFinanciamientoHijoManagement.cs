@@ -1,4 +1,4 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using PresupuestoGobierno;
 using System;

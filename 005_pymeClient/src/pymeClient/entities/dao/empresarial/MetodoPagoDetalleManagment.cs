@@ -1,6 +1,6 @@
 using entities.dao.empresarial.facturacion;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial;
 using pymeClientPerformance.utilsStandalone;

@@ -5,7 +5,6 @@ using System.Text;
 using entities.orm.essentials;
 using brateVex;
 using brateVex.utils;
-using brateVex.extensionmethods.mssql;
 using System.Data;
 using MySql.Data.MySqlClient;
 using log4net;

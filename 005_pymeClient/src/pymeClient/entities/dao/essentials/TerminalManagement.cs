@@ -1,5 +1,4 @@
 using entities.orm.essentials;
-using brateVex.data;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;

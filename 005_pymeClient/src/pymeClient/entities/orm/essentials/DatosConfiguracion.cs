@@ -7,7 +7,7 @@ namespace pymeClient.entities.orm.essentials
 {
     [Serializable]
     [Obfuscation(Exclude = true)]
-    public class DatosConfiguracion
+    public partial class DatosConfiguracion
     {
         private String nombreContacto;
         private String apellidosContacto;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using entities.orm.empresarial.bodega;
-using entities.persistence.empresarial.bodega;
-using brateVex.entities;
 using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;
 

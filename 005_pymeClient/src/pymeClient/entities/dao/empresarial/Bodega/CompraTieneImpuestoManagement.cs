@@ -4,13 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using entities.orm.empresarial.bodega;
-using entities.persistence.empresarial.bodega;
-using brateVex.entities;
 using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;
 
 using entities.orm.empresarial;
-using entities.dao.deprecado;
 namespace pymeClient.entities.dao.empresarial.Bodega
 {
 

@@ -4,8 +4,6 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Data;
 using System.Collections.Generic;
-using brateVex.data.Entidades;
-using brateVex.data;
 using System.Data.OleDb;
 using entities.orm.empresarial.bodega;
 

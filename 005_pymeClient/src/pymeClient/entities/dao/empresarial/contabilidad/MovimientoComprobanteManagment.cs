@@ -9,7 +9,7 @@ using System.Text;
 using pymeClient.entities.dao.empresarial;
 using entities.orm.empresarial;
 using System.Linq;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClientPerformance.utilsStandalone;
 using brateVex.utils;
 

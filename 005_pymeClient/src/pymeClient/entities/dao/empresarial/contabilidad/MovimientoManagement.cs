@@ -8,7 +8,7 @@ using entities.dao.empresarial.facturacion;
 using entities.orm.empresarial;
 using entities.orm.empresarial.contabilidad;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using pymeClient.entities.orm.empresarial;
 using pymeClient.entities.orm.empresarial.contabilidad;
 using pymeClientPerformance.utilsStandalone;

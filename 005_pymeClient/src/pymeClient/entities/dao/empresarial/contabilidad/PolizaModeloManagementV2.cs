@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.contabilidad;
 using brateVex.utils;
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 
 namespace pymeClient.entities.dao.empresarial.contabilidad
 {

@@ -1,7 +1,5 @@
-using brateVex.utils.CustomizeTool;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
-using pymeClient.entities.dao.general;
-using pymeClient.entities.orm.general.common;
 using pymeClientPerformance.utilsStandalone;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-namespace pymeClient.entities.dao.empresarial.facturacion { using System; using System.Collections.Generic; using System.Data; using System.Linq; using System.Text; using System.Threading.Tasks; using MySql.Data.MySqlClient; using entities.orm; using entities.dao; using global::entities.orm.empresarial; using brateVex.utils.CustomizeTool; using brateVex.utils;
+namespace pymeClient.entities.dao.empresarial.facturacion { using System; using System.Collections.Generic; using System.Data; using System.Linq; using System.Text; using System.Threading.Tasks; using MySql.Data.MySqlClient; using entities.orm; using entities.dao; using global::entities.orm.empresarial; using static brateVex.utils.CustomizeTool; using brateVex.utils;
 ///<summary>
 /// Objeto de acceso para la entidad CFD. 
 ///</summary> 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using entities.orm.empresarial.comisiones;
 using pymeClient.entities.orm.empresarial.Nomina;
 
 namespace pymeClient.entities.orm.empresarial.Comisiones

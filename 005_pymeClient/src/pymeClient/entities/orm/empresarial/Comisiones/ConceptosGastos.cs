@@ -1,4 +1,3 @@
-using pymeClient.entities.orm.empresarial.catalogos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

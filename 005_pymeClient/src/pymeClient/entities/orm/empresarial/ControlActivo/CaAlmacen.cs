@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using pymeClient.entities.orm.empresarial.PresupuestoGobierno;
 
 using pymeClient.entities.orm.Interceptores;
 

@@ -11,7 +11,6 @@ using Schemas.CFDI.Version40;
 using pymeClient.entities.orm.Interceptores;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
-using pymeClient.entities.orm.empresarial.PresupuestoGobierno;
 
 using entities.orm.empresarial;
 

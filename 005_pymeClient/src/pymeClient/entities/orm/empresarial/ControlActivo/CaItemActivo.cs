@@ -3,7 +3,6 @@ using System.Reflection;
 
 using entities.orm.empresarial.bodega;
 
-using pymeClient.entities.orm.empresarial.PresupuestoGobierno;
 using pymeClient.entities.orm.Interceptores;
 
 namespace pymeClient.entities.orm.empresarial.ControlActivo

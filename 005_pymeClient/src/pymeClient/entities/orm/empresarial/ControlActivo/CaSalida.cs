@@ -10,7 +10,6 @@ using entities.orm;
 
 using pymeClient.entities.orm.empresarial.Nomina;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
-using pymeClient.entities.orm.empresarial.PresupuestoGobierno;
 
 using pymeClient.entities.orm.Interceptores;
 

@@ -9,7 +9,7 @@ namespace pymeClient.entities.orm.empresarial.facturacion
     /// Contract shared by invoice entities. CFD implements it, and FolioString is read-only because
     /// it is derived from Serie and Folio.
     /// </summary>
-    public interface ICFD
+    public partial interface ICFD
     {
         long IdCfdi { get; set; }
 
