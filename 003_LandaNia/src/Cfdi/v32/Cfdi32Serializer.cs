@@ -458,7 +458,7 @@ namespace LandaNia.Cfdi.v32
 		/// </summary>
 		public static t_InformacionAduanera DeserializeComplementoConceptoInformacionAduaneraCFDI_3_2(object item)
 		{
-			Schemas.CFDI.t_InformacionAduanera aduana = null;
+			t_InformacionAduanera aduana = null;
 			if (aduana == null) aduana = item as t_InformacionAduanera;
 			return aduana;
 		}

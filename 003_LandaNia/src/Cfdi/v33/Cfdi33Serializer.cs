@@ -434,7 +434,7 @@ namespace LandaNia.Cfdi.v33
             {
                 // Get Temp Path
                 var folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                folder = folder + "\\Cfdiv33\\";
+                folder = Path.Combine(folder, "Cfdiv33") + Path.DirectorySeparatorChar;
 
                 //Creamos temporal
                 if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
