@@ -191,23 +191,17 @@ namespace LandaNia.Cfdi.v32
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
     public class ComprobanteImpuestosRetencionesRetencion
     {
-        [XmlAttribute] public ComprobanteImpuestosRetencionesRetencionImpuesto impuesto { get; set; }
+        [XmlAttribute] public string impuesto { get; set; }
         [XmlAttribute] public decimal importe { get; set; }
     }
-
-    [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
-    public enum ComprobanteImpuestosRetencionesRetencionImpuesto { ISR, IVA }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
     public class ComprobanteImpuestosTrasladosTraslado
     {
-        [XmlAttribute] public ComprobanteImpuestosTrasladosTrasladoImpuesto impuesto { get; set; }
+        [XmlAttribute] public string impuesto { get; set; }
         [XmlAttribute] public decimal tasa { get; set; }
         [XmlAttribute] public decimal importe { get; set; }
     }
-
-    [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
-    public enum ComprobanteImpuestosTrasladosTrasladoImpuesto { IVA, IEPS }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
     public class ComprobanteComplemento

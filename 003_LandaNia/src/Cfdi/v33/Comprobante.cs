@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -110,6 +111,11 @@ namespace LandaNia.Cfdi.v33
         [XmlIgnore] public string ValorUnitarioString { get { return ValorUnitario.ToStringXml("c"); } }
         [XmlIgnore] public string DescuentoString { get { return Descuento.ToStringXml("c"); } }
         [XmlIgnore] public string ImporteString { get { return Importe.ToStringXml("c"); } }
+
+        // Impuestos trasladados del concepto, y su suma de IVA y de IEPS (null si no tiene).
+        [XmlIgnore] public ComprobanteConceptoImpuestosTraslado[] Traslados { get { return Impuestos?.Traslados; } }
+        [XmlIgnore] public decimal? ImpuestosTrasladosIva { get { return Traslados?.Where(t => t.Impuesto == c_Impuesto.Iva).Sum(t => t.Importe); } }
+        [XmlIgnore] public decimal? ImpuestosTrasladosIEps { get { return Traslados?.Where(t => t.Impuesto == c_Impuesto.Ieps).Sum(t => t.Importe); } }
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
