@@ -49,7 +49,7 @@ namespace pymeClient.entities.dao.OrdenesCompra
 
                 // The generated id is written back onto the entity before commit, so on rollback
                 // the object keeps an id that was never persisted.
-                impuestoAplicado.IdImpuestoAplicado = this.ToSave(connectionString, impuestoAplicado, entities.Recursos.script_insert_cg_impuestos_aplicados, parameters.ToArray(), oConnection, oTransaction);
+                impuestoAplicado.IdImpuestoAplicado = this.ToSave(connectionString, impuestoAplicado, Recursos.script_insert_cg_impuestos_aplicados, parameters.ToArray(), oConnection, oTransaction);
 
                 if (transaction == null && oTransaction != null) oTransaction.Commit();
             }
@@ -100,7 +100,7 @@ namespace pymeClient.entities.dao.OrdenesCompra
                 parameters.Add(new MySqlParameter("@IsEliminado", impuestoAplicado.IsEliminado));
                 parameters.Add(new MySqlParameter("@IdOrdenCompraComprobante", impuestoAplicado.IdOrdenCompraComprobante));
 
-                command = new MySqlCommand(entities.Recursos.script_update_cg_impuestos_aplicados, oConnection, oTransaction);
+                command = new MySqlCommand(Recursos.script_update_cg_impuestos_aplicados, oConnection, oTransaction);
                 command.Parameters.AddRange(parameters.ToArray());
                 // Parameter values are bound before Prepare; the affected-row count is ignored, so
                 // updating a missing id still commits and returns true.
@@ -137,7 +137,7 @@ namespace pymeClient.entities.dao.OrdenesCompra
             List<MySqlParameter> parameters = new List<MySqlParameter>();
             parameters.Add(new MySqlParameter("@idOrdenCompraComprobante", idOrdenCompraComprobante));
 
-            List<ImpuestoAplicado> list = this.ToSelectAll(connectionString, entities.Recursos.script_selectAllBYIdOrdenCompraComprobante, BindEntityClass, pageSize, parameters.ToArray());
+            List<ImpuestoAplicado> list = this.ToSelectAll(connectionString, Recursos.script_selectAllBYIdOrdenCompraComprobante, BindEntityClass, pageSize, parameters.ToArray());
 
             return list;
         }

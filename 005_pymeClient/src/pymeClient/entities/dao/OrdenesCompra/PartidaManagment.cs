@@ -96,7 +96,7 @@ from `cg_partidas` where Anio={0} and IsEliminado=false ;", Anio), cn);
             // Runs the stored catalogue script against the configured server using its own
             // credentials, not through the connection string.
             brateVex.utils.ConnectionUtil.ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD
-                , EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, pymeClient.entities.dao.Recursos.insert_catalogo_cg_partidas);
+                , EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, pymeClient.Recursos.insert_catalogo_cg_partidas);
         }
 
         /// <summary>

@@ -113,7 +113,7 @@ namespace pymeClient.entities.dao.OrdenesCompra
             // because a column identifier cannot be parameterized; only fixed literals from the
             // callers below reach it.
             this.ToSelectAll(connectionString, bindDataSourceProgress,
-                entities.Recursos.script_select_movimientos_presupuestales_por_ejercer.Replace("@FechaCentinela", columnaFechaReporte),
+                Recursos.script_select_movimientos_presupuestales_por_ejercer.Replace("@FechaCentinela", columnaFechaReporte),
                 BindEntityClass, pageSize, parameters.ToArray());
         }
 
@@ -157,7 +157,7 @@ namespace pymeClient.entities.dao.OrdenesCompra
             parameters.Add(new MySqlParameter("@periodoFinal", periodoFinal));
 
             this.ToSelectAll(connectionString, bindDataSourceProgress,
-                entities.Recursos.script_select_movimientos_presupuestales_por_ejercer_pagos,
+                Recursos.script_select_movimientos_presupuestales_por_ejercer_pagos,
                 BindEntityClass, pageSize, parameters.ToArray());
         }
     }
