@@ -4,7 +4,6 @@ using System.Data.Entity.Core.Common;
 using MySql.Data.MySqlClient;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Infrastructure.Interception;
-using MySql.Data.Entity.Extensions;
 using System.Data.Entity;
 using pymeClient.entities.Interceptores;
 using pymeClient.entities.orm.Interceptores;
