@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.forms.modulosClient;
 
 namespace eEmpresaPyME
 {

@@ -20,31 +20,13 @@ using DevExpress.XtraTreeList.Nodes;
 using System.ServiceModel;
 using System.Net.NetworkInformation;
 using log4net;
-using eEmpresaPyMEKernel;
-using eEmpresaPyME.Reportes;
-using EempresaPyME.CatalogosReportes;
-using ReportesHospedaje;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using EempresaPyME.Utils;
-using eEmpresaHospedajeApp.ViewHospedaje;
 
-using EempresaPyME.CatalogosNuevos;
 using DevExpress.Spreadsheet;
-using eEmpresaPyME.PuntoDeVenta;
-using TorriVia.DescargaMasivaSAT;
-using sotelpagos;
-using ServicioUber.Model;
-using EempresaPyME.Class;
 using System.Data.Common;
-using TorriVia.Cfdi.Scan;
-using eEmpresaPyME.RRHH.Nominas;
 using DevExpress.XtraReports.UI;
 using iCrypto;
-using sofisoft.cfdsoft;
-using Sofisoft.xmlCFDSoft;
-using TorriVia.Procesadores.ServicioUber;
-using TorriVia.Cancelacion.CentroCambio;
 
 namespace eEmpresaPyME
 {

@@ -4,42 +4,23 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.orm.essentials;
-using eEmpresaPyME.models;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.forms;
-using eEmpresaPyME.forms.Custom;
 using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.forms.empresarial.compras;
 using eEmpresaPyME.forms.empresarial.cortecaja;
 using eEmpresaPyME.forms.empresarial.facturacion;
 using eEmpresaPyME.forms.empresarial.facturacion.Folios;
-using eEmpresaPyME.forms.empresarial.facturacion.FacturaCfd;
-using eEmpresaPyME.forms.empresarial.facturacion.FacturaCfdi;
-using eEmpresaPyME.forms.empresarial.facturacion.FacturaCfdi.Timbrado;
-using eEmpresaPyME.forms.empresarial.facturacion.FacturaCfdi.tpv;
 using eEmpresaPyME.forms.empresarial.facturacion.PedidoForms;
-using eEmpresaPyME.forms.empresarial.sucursales;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.forms.essentials.Perfiles;
-using eEmpresaPyME.forms.inventario;
 using eEmpresaPyME.forms.bodega;
-using eEmpresaPyME.forms.bodega.CodigoBarras;
-using eEmpresaPyME.forms.bodega.ProductosCompuestos;
 using eEmpresaPyME.forms.configuraciones;
-using eEmpresaPyME.forms.empresarial.socios;
-using eEmpresaPyME.forms.essentials.catprod;
 using eEmpresaPyME.forms.login;
-using eEmpresaPyME.hardware;
-using eEmpresaPyME.forms.administrativo.ReportesXpo;
 
 
-using eEmpresaPyME.hardware.Tiposdecodigos;
 
 using entities.dao.empresarial;
-using Gml.Forms.Conocenos;
-using Polizas;
-using entities.utils;
 
 namespace eEmpresaPyME
 {

@@ -25,7 +25,6 @@ using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Compras;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.empresarial;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;
-using route;
 using DevExpress.Data.Filtering;
 
 namespace eEmpresaPyME.utils

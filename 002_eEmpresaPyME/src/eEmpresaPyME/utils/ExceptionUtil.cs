@@ -15,12 +15,10 @@ using pymeClient.entities.orm.essentials;
 using pymeClient.utils;
 using System.Net.Sockets;
 using eEmpresaPyME.utils.mysqldb;
-using NominaKernel.formas.Facturacion;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.XpoDB;
 using pymeClient.Brokers.Rest.Cfdi;
 using DRATELIN.Process;
-using ZenmeRex.Utils;
 using LandaNia.Utils;
 
 namespace eEmpresaPyME.utils

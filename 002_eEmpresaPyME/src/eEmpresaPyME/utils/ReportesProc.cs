@@ -14,7 +14,6 @@ using eEmpresaPyME.reportes.Facturas;
 using eEmpresaPyME.reportes.FacturasCfd;
 using eEmpresaPyME.reportes.RepFacturasCfdCfdi;
 using eEmpresaPyME.reportes.FacturasCfdi;
-using eEmpresaPyME.reportes.Inventario;
 using eEmpresaPyME.reportes.Clientes;
 
 namespace eEmpresaPyME.utils

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClient.entities.orm.empresarial.facturacion;
 
 namespace Torrivia.eEmpresaPyMEKernel.utils

@@ -25,7 +25,7 @@ namespace eEmpresaPyME.entities.XpoDB
         private string _moneda;
         private string _claveMetodoPagoSat;
         private string _claveFormaPagoSat;
-        private int _statusComprobante;
+        private TypeStatusComprobante _statusComprobante;
         private bool _isCancelado;
         private DateTime _fechaCancelacion;
         private UsuarioXpo _usuCancelo;
@@ -201,7 +201,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public int StatusComprobante
+        public TypeStatusComprobante StatusComprobante
         {
             get
             {

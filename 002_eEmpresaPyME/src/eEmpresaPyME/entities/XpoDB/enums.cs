@@ -282,4 +282,19 @@ namespace eEmpresaPyME.entities.XpoDB
         [Description("Pago de proveedor.")]
         Pago = 2
     }
+
+    /// <summary>
+    /// Estado de un comprobante (columna comprobante.StatusComprobante). CANCELADO y CANCELADA son el mismo
+    /// estado que Cancelado, con los nombres que usan el corte de caja y el corte del día.
+    /// </summary>
+    [Obfuscation(Exclude = true, ApplyToMembers = true)]
+    public enum TypeStatusComprobante
+    {
+        Vigente = 0,
+        Pagado = 1,
+        PPD = 2,
+        Cancelado = 3,
+        CANCELADO = Cancelado,
+        CANCELADA = Cancelado
+    }
 }

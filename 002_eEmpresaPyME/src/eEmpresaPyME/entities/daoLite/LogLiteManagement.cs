@@ -4,7 +4,7 @@ using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace eEmpresaPyME.entities.daoLite
 {

@@ -22,7 +22,6 @@ using eEmpresaPyME.forms.bodega.Almacenes;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.reportes.Facturas;
 using pymeClientPerformance.utilsStandalone;
-using eEmpresaPyME.reportes.Traspasos;
 using eEmpresaPyME.utils;
 using Torrivia.eEmpresaPyMEKernel.Properties;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;

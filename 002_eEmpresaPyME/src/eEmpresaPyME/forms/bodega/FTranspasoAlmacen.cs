@@ -18,7 +18,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.reportes.Facturas;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.bodega

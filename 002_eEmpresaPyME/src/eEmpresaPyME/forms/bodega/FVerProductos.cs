@@ -20,7 +20,6 @@ using eEmpresaPyME.entities.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.reportes;
-using eEmpresaPyME.reportes.Inventario;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using Torrivia.eEmpresaPyMEKernel.Properties;

@@ -10,7 +10,6 @@ using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.utils;
-using NominaKernel.formas.cfdi33;
 using pymeClient.Bc.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;
 using pymeClientPerformance.utilsStandalone;

@@ -22,7 +22,6 @@ using DevExpress.Utils;
 using DevExpress.Compression;
 using DRATELIN.Utils;
 using System.IO;
-using eEmpresaPyME.entities.dao.essentials.Mysql;
 
 namespace eEmpresaPyME.forms.configuraciones
 {

@@ -1,23 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Torrivia.eEmpresaPyMEKernel.libs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using MySql.Data.MySqlClient;
-using Torrivia.Client;
 using log4net;
-using eEmpresaPyME.LogicaNegocios;
-using eEmpresaPyME.forms.ayuda;
-using eEmpresaPyME.ConectionModel;
-using Torrivia.eEmpresaPyMEKernel.forms.configuraciones.Impresoras;
-using Torrivia.eEmpresaPyMEKernel.forms.configuraciones.Impuestos;
-using Torrivia.eEmpresaPyMEKernel.libs.DependeciasSOAP;
-using Torrivia.eEmpresaPyMEKernel.libs.Reportes;
 using DevExpress.Mvvm.Native;
 using DevExpress.XtraGrid.Views.Layout;
-using Torrivia.eEmpresaPyMEKernel.forms.maestros.clientes;
-using eEmpresaPyME.forms.sistema;
 
 namespace eEmpresaPyME.forms.configuraciones {
     public partial class FConfiguracion : DevExpress.XtraEditors.XtraForm {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
-using Torrivia.Nomina.Cfdi;
 using DevExpress.Mvvm.Native;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -18,11 +17,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using Ini;
 using MySql.Data.MySqlClient;
-using SofiCOnecta;
-using SofiCOnecta.Clases;
-using SofiCOnecta.Nomina;
 
 #endregion
 

@@ -8,17 +8,9 @@ using DevExpress.Xpo.DB.Helpers;
 using DevExpress.XtraLayout.Utils;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.XpoDB.system;
-using eEmpresaPyME.forms.cat.clientes;
-using eEmpresaPyME.forms.configuraciones.lectura;
-using eEmpresaPyME.forms.instalacionesyconfiguraciones;
-using eEmpresaPyME.logic_Firebird;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entity;
 using pymeClient.entities.orm.essentials;
-using pymeClient.logic;
-using pymeClient.logic.Sincronizacion;
 
 namespace eEmpresaPyME.forms.configuraciones
 {

@@ -7,14 +7,10 @@ namespace eEmpresaPyME.forms.configuraciones
     using System.Windows.Forms;
     using eEmpresaPyME.entities.dao.empresarial;
     using eEmpresaPyME.entities.dao.essentials;
-    using eEmpresaPyME.entities.fk;
     using eEmpresaPyME.entities.orm.empresarial;
-    using eEmpresaPyME.entities.orm.essentials;
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;
-    using eEmpresaPyME.utils.Auxiliares;
-    using eEmpresaPyME.utils.Constant;
-    using eEmpresaPyME.utils.Functions;
+    using static eEmpresaPyME.utils.Auxiliares;
     using pymeClient.entities.orm.essentials;
     using UtilCODE;
     using KernelSOPyME = global::entities.orm;
@@ -24,11 +20,9 @@ namespace eEmpresaPyME.forms.configuraciones
     using DevExpress.Xpo;
     using entities.orm.essentials;
     using System.Linq;
-    using eEmpresaPyME.forms.Auxiliar;
     using entities.orm.empresarial;
     using global::entities.dao.empresarial;
     using global::entities.dao.essentials;
-    using pymeEntities.entities.corrupt;
     using NominaKernel.entities.orm;
 
 

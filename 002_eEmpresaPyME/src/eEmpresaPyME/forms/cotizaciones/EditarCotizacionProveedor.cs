@@ -4,8 +4,6 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.dao.cotizaciones;
 using eEmpresaPyME.entities.XpoDB.Cotizaciones;
 using eEmpresaPyME.utils.mysqldb;
-using NominaKernel.formas.Contabilidad;
-using NominaKernel.Properties;
 using NominaKernel.utils;
 using System;
 using System.Collections.Generic;

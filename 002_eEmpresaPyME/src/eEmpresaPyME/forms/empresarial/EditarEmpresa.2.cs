@@ -15,7 +15,6 @@ namespace eEmpresaPyME.forms.empresarial {
     using pymeClient.entities.orm.essentials;
     using NominaKernel;
     using NominaKernel.entities.orm;
-    using NominaKernel.entities.dao;
 
     public partial class EditarEmpresa : XtraForm {
 

@@ -5,19 +5,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities;
-using eEmpresaPyME.entities.xpo;
 using eEmpresaPyME.entities.XpoDB;
 using System.Text.RegularExpressions;
 using NominaKernel.entities.orm;
-using NominaKernel.entities.interfaces;
-using NominaKernel.entities.interfaces.sat;
-using NominaKernel.entities.orm.sat;
-using eEmpresaPyME.squemaSincronizacion;
-using eEmpresaPyME.data;
 using entities.dao.empresarial;
 using eEmpresaPyME.entities.orm.empresarial;
 using entities.dao.essentials;
-using eEmpresaPyME.eEmpresaPyME.entities.dao.empresarial;
 namespace eEmpresaPyME.forms.empresarial
 {
     public partial class EditarEmpresa : DevExpress.XtraEditors.XtraForm

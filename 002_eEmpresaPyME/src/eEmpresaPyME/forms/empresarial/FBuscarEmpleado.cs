@@ -10,10 +10,8 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using NominaKernel.entities.dao;
 using NominaKernel.entities.orm;
 using Torrivia.eEmpresaPyMEKernel.Properties;
-using eEmpresaPyME.core;
 using entities.dao.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 

@@ -6,7 +6,7 @@ using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDbLite;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDbLite;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using PagoAuxPagVenOffLine = eEmpresaPyME.utils.Auxiliares.PagoAuxPagVenOffLine;
 
 namespace eEmpresaPyME.forms.empresarial

@@ -15,10 +15,7 @@ using entities.dao.empresarial;
 using entities.orm.empresarial;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
-using eEmpresaPyME.reportes.Empresa;
-using eEmpresaPyME.reportesSofi2017.Empresa;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;
-using eEmpresaPyME.entities.dao.Reportes;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.empresarial

@@ -1,10 +1,6 @@
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
-using eEmpresaPyME.core;
-using eEmpresaPyME.core.keys.eEmpresaPyME;
-using eEmpresaPyME.entities.common.Utils;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.forms.empresarial.utils;
 using eEmpresaPyME.forms.essentials;
 using System;
 using System.Collections.Generic;

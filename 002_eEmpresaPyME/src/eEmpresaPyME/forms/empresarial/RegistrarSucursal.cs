@@ -20,11 +20,9 @@ using eEmpresaPyME.forms.essentials;
 using entities.dao.empresarial;
 using entities.dao.empresarial.facturacion;
 using entities.dao.essentials;
-using eEmpresaPyME.entities.XpoDB.factura;
 using NominaKernel.entities.orm;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using NominaKernel.formas.CsdUtil;
+using static eEmpresaPyME.utils.Auxiliares;
 using DevExpress.Xpo;
 
 #endregion

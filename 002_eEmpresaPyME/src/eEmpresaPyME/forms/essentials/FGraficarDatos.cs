@@ -9,7 +9,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
 using System.Data;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace eEmpresaPyME.forms.essentials
 {

@@ -15,7 +15,7 @@ using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.essentials {

@@ -15,16 +15,14 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using eEmpresaPyME.entities.XpoDB;
 using NominaKernel.entities.orm;
-using Torrivia.eEmpresaPyMEKernel.logica;
 using Torrivia.eEmpresaPyMEKernel.utils;
 using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares;
-using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
+using static Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpreadsheet;
-using eEmpresaPyME.tablaCarga;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.essentials {

@@ -10,7 +10,6 @@ using DevExpress.XtraLayout.Utils;
 using eEmpresaPyME.entities.daoLite;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDbLite;
-using eEmpresaPyME.forms.Custom;
 using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.utils;

@@ -7,7 +7,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using UtilCODE;
 
 #endregion

@@ -6,7 +6,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Drawing;
 using System.Drawing.Printing;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;

@@ -7,21 +7,14 @@ using DevExpress.XtraReports.UI;
 
 using DevExpress.Xpo;
 
-using eEmpresaPyME.BLL;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.XpoMySQLDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.dataset;
 using System.Drawing.Imaging;
 
 
-using eEmpresaPyME.entities.BindingSource;
-using eEmpresaPyME.drivers.db.orm;
-using eEmpresaPyME.drivers.db.operations;
 
-using eEmpresaPyME.entities.orm.operacion;
 
 using UtilCODE;
 

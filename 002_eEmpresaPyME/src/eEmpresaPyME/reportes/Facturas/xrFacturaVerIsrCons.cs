@@ -9,7 +9,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;
 using eEmpresaPyME.utils;
 using DevExpress.XtraReports;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;

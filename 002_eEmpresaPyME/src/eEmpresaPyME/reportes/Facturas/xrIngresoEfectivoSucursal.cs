@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using XPO = DevExpress.Xpo;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.orm.empresarial;

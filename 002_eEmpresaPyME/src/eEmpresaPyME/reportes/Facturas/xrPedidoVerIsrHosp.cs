@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
 using System.Data;
 using System.Linq;
 using UtilCODE;

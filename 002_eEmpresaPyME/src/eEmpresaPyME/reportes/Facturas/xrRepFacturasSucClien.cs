@@ -6,7 +6,6 @@ namespace eEmpresaPyME.reportes.Facturas
     using DevExpress.XtraPrinting.Shape;
     using DevExpress.XtraReports.UI;
     using eEmpresaPyME.entities;
-    using eEmpresaPyME.entities.dataset;
     using eEmpresaPyME.entities.orm.empresarial;
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 
 namespace eEmpresaPyME.reportes.Facturas

@@ -6,7 +6,6 @@ using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Shape;
 using DevExpress.XtraReports.UI;
-using Torrivia.eEmpresaPyMEKernel.entities.dataset;
 using pymeClientPerformance.utilsStandalone;
 using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;

@@ -10,7 +10,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
 
 using eEmpresaPyME.utils;
 

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Schemas;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;

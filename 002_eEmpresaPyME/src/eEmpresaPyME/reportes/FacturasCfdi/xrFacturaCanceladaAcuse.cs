@@ -9,7 +9,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
     using DevExpress.XtraReports.UI;
     using System.Data;
     using System.Windows.Forms;
-    using eEmpresaPyME.entities.dataset;
     using System.Data.SqlClient;
     using UtilCODE;
     using System.Drawing.Imaging;

@@ -5,8 +5,6 @@ using System.Linq;
 using DevExpress.Xpo;
 using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
-using eEmpresaPyME.core;
 using LandaNia.Cfdi.v32;
 
 

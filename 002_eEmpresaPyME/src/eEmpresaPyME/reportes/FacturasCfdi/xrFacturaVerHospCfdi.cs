@@ -7,7 +7,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.Xpo;
 using LandaNia.Cfdi.v32;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;

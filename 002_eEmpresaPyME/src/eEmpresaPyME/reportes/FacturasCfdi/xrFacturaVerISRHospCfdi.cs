@@ -7,7 +7,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using LandaNia.Cfdi.v32;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;

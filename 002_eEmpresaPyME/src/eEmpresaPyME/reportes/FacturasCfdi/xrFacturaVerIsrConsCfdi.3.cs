@@ -5,7 +5,6 @@ using System.Linq;
 using LandaNia.Cfdi.v32;
 using DevExpress.XtraReports.UI;
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;

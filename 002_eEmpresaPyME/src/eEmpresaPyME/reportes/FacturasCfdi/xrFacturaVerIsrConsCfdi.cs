@@ -12,7 +12,6 @@ using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.utils;
 using System.Collections.Generic;
 using System.Linq;
-using eEmpresaPyME.entities.dataset;
 using UtilCODE;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi

@@ -7,7 +7,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 using eEmpresaPyME.entities;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;

@@ -6,7 +6,6 @@ namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi {
     using System.Drawing;
     using DevExpress.Xpo;
     using DevExpress.XtraReports.UI;
-    using eEmpresaPyME.entities.dataset;
     using eEmpresaPyME.entities.orm.empresarial;
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;

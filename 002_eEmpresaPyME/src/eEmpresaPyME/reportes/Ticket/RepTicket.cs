@@ -8,13 +8,10 @@ using System.Xml.XPath;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using System.Drawing.Imaging;
-using eEmpresaPyME.entities.util;
-using eEmpresaPyME.entities.util.cfd;
 using eEmpresaPyME.utils;
 
 namespace eEmpresaPyME.reportes.Ticket {

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using System.Xml;
 using eEmpresaPyME.entities.orm.empresarial;
 using System.Security.Cryptography.X509Certificates;
-using eEmpresaPyME.Enumeradores;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using eEmpresaPyME.entities.XpoDB;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using MySql.Data.MySqlClient;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClient.entities.orm.essentials;
 
 namespace eEmpresaPyME.utils.mysqldb

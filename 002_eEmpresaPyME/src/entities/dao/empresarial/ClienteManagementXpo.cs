@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using eEmpresaPyME.entities.Auxiliares;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using entities.dao.empresarial;
@@ -11,12 +10,11 @@ using entities.dao.essentials;
 using NominaKernel.entities.orm;
 using System.ComponentModel.Design;
 using eEmpresaPyME.utils;
-using entities.dao.especial;
 using System.Data;
 using MySQLCODE;
 using MySql.Data.MySqlClient;
 using entities.dao;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace entities.dao.empresarial
 {

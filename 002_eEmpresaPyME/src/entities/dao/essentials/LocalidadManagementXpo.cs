@@ -3,7 +3,6 @@ using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.orm.core;
 using NominaKernel.entities.orm;
 
 namespace entities.dao.essentials

@@ -1,4 +1,3 @@
-using limpClientNomina.util;
 using pymeClientPerformance.utilsStandalone;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NominaKernel.formas.cfdiScan;
 using NominaKernel.utils;
 using eEmpresaPyME.utils;
 

@@ -9,8 +9,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB.Cotizaciones;
 using eEmpresaPyME.utils;
 using pymeClientPerformance.utilsStandalone;
-using pymeClient.entities.clients.Rest;
-using pymeClient.entities.external;
 
 namespace eEmpresaPyME.entities.dao.cotizaciones
 {

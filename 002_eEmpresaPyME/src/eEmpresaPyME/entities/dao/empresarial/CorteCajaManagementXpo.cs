@@ -10,7 +10,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.dao.empresarial;

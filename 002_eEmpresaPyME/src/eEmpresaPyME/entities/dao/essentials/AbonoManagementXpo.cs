@@ -11,7 +11,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using System.Text;
 
 namespace eEmpresaPyME.entities.dao.essentials

@@ -6,7 +6,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.dao.especial;
-using eEmpresaPyME.entities.dao.mapping;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using pymeClientPerformance.utilsStandalone;

@@ -6,7 +6,6 @@ using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.dao.orm;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.dao.select;
 using eEmpresaPyME.utils;
 
 namespace eEmpresaPyME.entities.dao.essentials

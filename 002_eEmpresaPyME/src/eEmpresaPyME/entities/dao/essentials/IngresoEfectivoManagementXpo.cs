@@ -8,7 +8,6 @@ using DevExpress.Xpo;
 using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.models;
 using eEmpresaPyME.utils;
 using pymeClientPerformance.utilsStandalone;
 using UtilCODE;

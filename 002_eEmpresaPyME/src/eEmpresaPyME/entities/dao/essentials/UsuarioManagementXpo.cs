@@ -12,7 +12,7 @@ using eEmpresaPyME.entities.dao.empresarial;
 using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using MySql.Data.MySqlClient;
 using MySQLCODE;
 

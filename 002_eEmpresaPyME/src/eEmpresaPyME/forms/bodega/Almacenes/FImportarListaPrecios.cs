@@ -16,7 +16,7 @@ using DevExpress.XtraLayout.Utils;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial;
 using pymeClientPerformance.utilsStandalone;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using eEmpresaPyME.core;
 using eEmpresaPyME.entities.XpoDB;
 
 namespace eEmpresaPyME.forms.bodega.Almacenes {

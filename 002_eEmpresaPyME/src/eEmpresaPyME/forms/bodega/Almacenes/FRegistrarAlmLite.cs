@@ -9,7 +9,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using entities.dao.empresarial;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.utils;
-using NominaKernel.formas.PuntoVenta;
 
 
 namespace eEmpresaPyME.forms.bodega.Almacenes {

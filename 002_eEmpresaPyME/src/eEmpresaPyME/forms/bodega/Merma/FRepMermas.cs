@@ -13,7 +13,6 @@ using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.essentials;
-using eEmpresaPyME.reportes.Merma;
 using eEmpresaPyME.utils;
 using entities.dao.empresarial;
 

@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using DRATELIN.Framework.Kernel.Utils;
-using DRATELIN.ProcesoSat.Cfdi;
 using DRATELIN.Process;
 using LandaNia.Cfdi.v33;
-using ZenmeRex.Report.dratelin.firmadigital.formatos;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -19,14 +16,10 @@ using eEmpresaPyME.entities.daoLite;
 using eEmpresaPyME.entities.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.forms.admin.producto;
-using eEmpresaPyME.forms.empresarial.proveedor;
 using eEmpresaPyME.utils;
 using entities.dao.empresarial;
-using paymentConfigurator.entities.dao;
 using pymeClient.Bc;
 using pymeClient.Bc.Cfd33;
-using pymeClient.comun.bc.Impl;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;
@@ -34,8 +27,7 @@ using pymeClientPerformance.utilsStandalone;
 using Torrivia.eEmpresaPyMEKernel.entities.daoLite;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;
 using Torrivia.eEmpresaPyMEKernel.utils;
-using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
-using Torrivia.eEmpresaPyMEKernel.utils.w32;
+using static Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
 
 namespace eEmpresaPyME.forms.empresarial.compras
 {

@@ -8,17 +8,13 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
     using eEmpresaPyME.entities.dao.especial;
     using eEmpresaPyME.entities.orm.empresarial;
     using eEmpresaPyME.entities.dao.empresarial;
-    using eEmpresaPyME.utils.Auxiliares;
+    using static eEmpresaPyME.utils.Auxiliares;
     using entities.dao.empresarial.facturacion;
     using eEmpresaPyME.entities.dao.empresarial.Bodega;
     using System.Linq;
     using System.ComponentModel;
     using eEmpresaPyME.utils;
-    using utils.Utils;
-    using eEmpresaPyME.entities.orm.generales;
     using DevExpress.XtraEditors;
-    using forms.main;
-    using forms.cfdi.comprobante.exportar.simple;
     using entities.orm.empresarial.facturacion;
     using pymeClientPerformance.utilsStandalone;
     using pymeClient.Bc.Facturacion;

@@ -9,8 +9,7 @@ using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.reportes.CortesCaja;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.utils.Dao;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.empresarial.cortecaja

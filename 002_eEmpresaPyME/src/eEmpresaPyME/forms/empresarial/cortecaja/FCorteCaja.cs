@@ -10,12 +10,8 @@ using DevExpress.Xpo;
 
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.utils.Auxiliares;
-using Transitions;
+using static eEmpresaPyME.utils.Auxiliares;
 using DevExpress.XtraEditors;
-using eEmpresaPyME.entities.pos;
-using eEmpresaPyME.forms.empresarial.gasto;
-using eEmpresaPyME.forms.empresarial.venta;
 
 namespace eEmpresaPyME.forms.empresarial.cortecaja {
     public partial class FCorteCaja : DevExpress.XtraEditors.XtraForm {

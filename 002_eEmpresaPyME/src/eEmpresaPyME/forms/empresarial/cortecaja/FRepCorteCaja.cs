@@ -13,7 +13,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.reportes.CortesCaja;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraReports.UI;

@@ -28,7 +28,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
     using eEmpresaPyME.forms.essentials;
     using eEmpresaPyME.reportes.Ticket;
     using eEmpresaPyME.utils;
-    using eEmpresaPyME.utils.Auxiliares;
+    using static eEmpresaPyME.utils.Auxiliares;
     using pymeClientPerformance.utilsStandalone;
     using entities.dao.empresarial.Bodega;
     using Torrivia.eEmpresaPyMEKernel.entities.daoLite;

@@ -3,7 +3,6 @@ using System.Linq;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.lds;
 
 namespace entities.dao.empresarial.Bodega
 {

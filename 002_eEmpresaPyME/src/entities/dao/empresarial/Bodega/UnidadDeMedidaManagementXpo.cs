@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.lds;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Data.Entity;
 

@@ -6,7 +6,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
 using DevExpress.Xpo;
 using DevExpress.Data.Entity;
-using eEmpresaPyME.utils.lds;
 
 namespace entities.dao.empresarial.contabilidad
 {

@@ -13,8 +13,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.reportes.Ticket;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.utils.Singletons;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace entities.dao.empresarial.facturacion
 {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using pymeClientPerformance.utilsStandalone;
-using Torrivia.eEmpresaPyMEKernel.forms.essentials.Usuarios;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.orm.empresarial;
 

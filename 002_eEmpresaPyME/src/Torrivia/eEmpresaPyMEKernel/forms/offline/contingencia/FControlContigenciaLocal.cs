@@ -12,7 +12,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.reportes.Traspasos;
 using pymeClientPerformance.utilsStandalone;
 
 namespace Torrivia.eEmpresaPyMEKernel.forms.offline.contingencia

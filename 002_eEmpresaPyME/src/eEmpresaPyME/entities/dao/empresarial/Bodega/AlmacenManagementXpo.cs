@@ -13,9 +13,8 @@ using eEmpresaPyME.utils;
 using DevExpress.Xpo.DB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.Aux;
 using eEmpresaPyME.entities.dao.especial;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;
 
 

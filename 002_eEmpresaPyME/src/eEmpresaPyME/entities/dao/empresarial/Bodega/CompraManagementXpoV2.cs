@@ -2,7 +2,7 @@ using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,20 +10,17 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Speech;
 using System.Speech.Synthesis;
-using eEmpresaPyME.gui.Details;
 using System.IO;
 using DevExpress.Data.Filtering;
 using DRATELIN.Process;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.dao.especial;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;
-using Torrivia.eEmpresaPyMEKernel.entities.dao.operaciones;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;
 using pymeClientPerformance.utilsStandalone;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Compras;
 using Torrivia.eEmpresaPyMEKernel.entities.dao.essentials;
 using LandaNia.Utils;
-using eEmpresaPyME.entities.orm.iBagOfVirtues.iAlmacenIntelligence;
 
 namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using static eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.entities.dao.indicadores;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.dao.especial;

@@ -4,12 +4,10 @@ using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial;
-using entities.dao.empresarial.seguridad;
 using DevExpress.Xpo;
 using entities.dao.empresarial.contabilidad;
-using EempresaHospedaje.entities.orm;
 using eEmpresaPyME.entities.dao.especial;
 using pymeClientPerformance.utilsStandalone;
 

@@ -6,7 +6,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClientPerformance.utilsStandalone;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;

@@ -9,7 +9,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega {
     using System;
     using Torrivia.eEmpresaPyMEKernel.entities.orm;
     using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;
-    using eEmpresaPyME.utils.Auxiliares;
+    using static eEmpresaPyME.utils.Auxiliares;
     using eEmpresaPyME.entities.dao.especial;
     using eEmpresaPyME.entities.orm.empresarial;
 

@@ -10,7 +10,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using Schemas;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using System.Data;
 using eEmpresaPyME.utils.cfd;
 using eEmpresaPyME.entities.dao.essentials;

@@ -5,19 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB.Exceptions;
-using eEmpresaPyME.entities.dao.empresarial.contactos;
-using eEmpresaPyME.entities.dao.empresarial.inventario;
-using eEmpresaPyME.entities.dao.empresarial.catalogos;
-using eEmpresaPyME.entities.dao.basica;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.XpoDB.helper;
-using eEmpresaPyME.entities.orm.admin;
-using eEmpresaPyME.entities.fiscal.cfd;
-using eEmpresaPyME.entities.orm.admin.helper;
-using eEmpresaPyME.entities.fiscal.cfd.v33.ComercioExterior11;
-using eEmpresaPyME.entities.XpoDB.informeria;
 using eEmpresaPyME.reportes;
-using eEmpresaPyME.hospedaje.entities.XpoDB;
 using DevExpress.Data.Filtering;
 
 

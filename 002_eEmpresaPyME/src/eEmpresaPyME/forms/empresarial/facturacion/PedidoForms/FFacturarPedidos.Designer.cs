@@ -1,6 +1,6 @@
 using System;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms {
 	public partial class FFacturarPedidos : DevExpress.XtraEditors.XtraForm {

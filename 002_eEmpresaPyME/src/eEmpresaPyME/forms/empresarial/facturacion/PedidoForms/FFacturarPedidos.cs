@@ -5,34 +5,14 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using EemisionBilling;
 using eEmpresaPyME.entities.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.forms.empresarial.salidas;
-using eEmpresaPyME.sistema.Windows.SelectForm;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyMEKernel.utils.Emision;
+using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial;
 using log4net;
-using SatComercioExterior.dao;
-using SatComercioExterior.DTO.SAT_Comercio_Exterior;
-using SatComercioExterior.Xsd;
-using SofiCOnecta.Dto;
-using SofiCOnecta.ECommerce;
-using SofiCOnecta.Restclient;
-using UtilCODE.dao;
-using UtilCODE.dto;
-using entities.dto;
-using eEmpresaPyME.entities.XpoDB.Cfdi;
 using eEmpresaPyME.utils;
-using EempresaPyME.controller;
-using EempresaPyMEKernel.utils;
-using entities.dao.miUcursalPos;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.XpoDB.eBilling;
-using eEmpresaPyMEKernel.utils.Reports;
-using sistema.Properties;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms {
     public partial class FFacturarPedidos : DevExpress.XtraEditors.XtraForm {

@@ -19,13 +19,12 @@ using DevExpress.XtraLayout.Utils;
 using eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial;
 using entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.forms.Custom;
 using pymeClient.Bc.Facturacion;
 #endregion
 

@@ -7,10 +7,9 @@ using pymeClient.utils;
 using pymeClientPerformance.utilsStandalone;
 using LandaNia.Cfdi.v33;
 using LandaNia.Complementos.ImpuestosLocales.v10;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClient.entities.Context;
 using LandaNia.Utils;
-using LandaNia.Utils.Extensions;
 using LandaNia.ComplementosConcepto.InstitucionesEducativas.v10;
 using eEmpresaPyME.utils;
 

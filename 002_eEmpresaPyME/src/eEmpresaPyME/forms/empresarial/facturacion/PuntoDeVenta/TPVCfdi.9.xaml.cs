@@ -6,10 +6,6 @@ using System.Linq;
 using System.Speech.Synthesis;
 using System.Windows;
 using System.Windows.Controls;
-using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.EmpresaPyME.Clientes;
-using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.EmpresaPyME.Empresa;
-using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.EmpresaPyME.Ventas;
-using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Essentials.Usuario;
 using LandaNia.Cfdi.v32;
 using LandaNia.Complementos.TimbreFiscalDigital.v11;
 using DevExpress.Data.Filtering;
@@ -19,23 +15,13 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.orm.menu;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.enums.empresarial;
-using eEmpresaPyME.enums.general;
 using eEmpresaPyME.forms.essentials;
-using eEmpresaPyME.reports.windows.empresarial.Facturacion;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using TipoFormaPago = LandaNia.TipoFormaPago;
 using UsoCfdi = LandaNia.UsoCfdi;
 using PeriodicidadMeses = LandaNia.PeriodicidadMeses;
 using TipoRelacion = LandaNia.TipoRelacion;
-using ZenmeRex.Reports.Documents.Ventas;
-using ZenmeRex.Reports.ReportFormat.Read;
-using eEmpresaPyME.forms.empresarial.facturacion.Timbrado;
-using LandaNia.Complementos.v33;
-using eEmpresaPyME.entities.orm.anticipos;
-using eEmpresaPyME.entities.orm.retenciones;
 
 #endregion
 

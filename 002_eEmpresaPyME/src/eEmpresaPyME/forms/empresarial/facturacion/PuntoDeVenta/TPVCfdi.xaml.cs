@@ -15,36 +15,25 @@ using System.Windows.Threading;
 using System.Data;
 using System.Windows.Media.Animation;
 using System.IO.Ports;
-using eEmpresaPyME.Miscellaneous;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.evirtual.forms.login;
-using eEmpresaPyME.reports.venta;
 using eEmpresaPyME.utils;
 using System.Reflection.Emit;
 using Schemas;
-using eEmpresaPyME.utils.Auxiliares;
-using entities.Enum;
+using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial;
-using eEmpresaPyME.utils.Facturacion;
 using System.Windows.Resources;
-using LandaNia.Servicios.Timbrado;
-using ZenmeRex.Dto;
-using ZenmeRex.ReportObjects;
 using DevExpress.XtraPrinting;
 using System.Windows.Forms;
-using DRATELIN.Trace;
 using log4net;
 using DRATELIN.Process;
 using pymeClient.entities.Context;
 using pymeClient.entities.orm.essentials;
 using pymeClient.entities.orm.ef.Cfd33;
 using pymeClient.Bc.Cfd33;
-using pymeClient.utils.ObjectsResponses;
-using EEmpresaPyMECapturistaKernel;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 {

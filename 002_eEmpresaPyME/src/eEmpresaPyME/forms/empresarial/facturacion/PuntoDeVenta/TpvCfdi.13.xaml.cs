@@ -7,10 +7,8 @@ using System.Windows.Threading;
 using System.Speech.Synthesis;
 using System.Xml; // Leer y escribirer XML
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Core;
 using DevExpress.XtraPrinting;
-using eEmpresaPyME.forms.utilidades;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using eEmpresaPyME.entities.orm.empresarial;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;

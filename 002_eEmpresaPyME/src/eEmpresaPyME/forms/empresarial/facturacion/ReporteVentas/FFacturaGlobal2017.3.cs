@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Xpo;
-using Torrivia.eEmpresaPyMEKernel.forms.empresarial.facturacion.PuntoDeVenta;
 using entities.dao.empresarial;
 
 using Timer = System.Timers.Timer;
@@ -24,23 +23,13 @@ using Timer = System.Timers.Timer;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial;
-using eEmpresaPyME.forms.empresarial.Clientes;
-using eEmpresaPyME.forms.empresarial.facturacion.remision;
-using eEmpresaPyME.forms.main;
-using eEmpresaPyME.forms.InicioConfig;
-using eEmpresaPyME.resources;
 using eEmpresaPyME.utils;
 
-using LandaNia.CfdRetenciones10;
-using LandaNia.Complementos.CfdiRelacionados.v33;
 using LandaNia.Complementos.ImpuestosLocales.v10;
 using LandaNia.Complementos.LeyendasFiscales.v10;
 using LandaNia.Cfdi.v33;
-using NominaKernel.classes.Cfdv33Nomina;
-using NominaKernel.formas.Custom;
 using NominaKernel.utils;
 using pymeClient.utils;
-using pymeClientPerformance.forms.empresarial.facturacion;
 using iCrypto;
 
 #endregion

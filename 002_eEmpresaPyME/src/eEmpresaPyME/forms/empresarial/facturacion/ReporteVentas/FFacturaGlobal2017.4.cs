@@ -1,4 +1,3 @@
-using Torrivia.eEmpresaPyMEKernel.forms.empresarial.facturacion.PuntoDeVenta;
 using LandaNia.Cfdi.v33;
 using DevExpress.Data.ExpressionEditor;
 using DevExpress.XtraEditors;
@@ -8,8 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
-using eEmpresaPyME.forms.empresarial.facturacion.UtilsF2017;
-using eEmpresaPyME.properties;
 using pymeClient.entities.orm.ef.Cfd32;
 using System;
 using System.ComponentModel;

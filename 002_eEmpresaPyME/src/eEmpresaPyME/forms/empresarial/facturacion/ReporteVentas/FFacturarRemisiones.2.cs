@@ -22,7 +22,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
     public partial class FFacturarRemisiones : XtraForm {

@@ -18,7 +18,6 @@ using LandaNia.Cfdi.v32;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using NominaKernel.utils;
-using NominaKernel.formas.Custom;
 
 #endregion
 

@@ -8,7 +8,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using entities.dao.empresarial;
 using entities.dao.empresarial.contabilidad;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
 {

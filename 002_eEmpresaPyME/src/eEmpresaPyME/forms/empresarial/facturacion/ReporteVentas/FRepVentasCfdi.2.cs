@@ -17,7 +17,6 @@ using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.reportes.Facturas;
-using entities.dao.sat;
 using DevExpress.Xpo;
 using NominaKernel.utils;
 using pymeClientPerformance.utilsStandalone;

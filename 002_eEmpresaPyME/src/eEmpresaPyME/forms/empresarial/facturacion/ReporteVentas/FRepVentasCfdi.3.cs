@@ -12,17 +12,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.forms.Custom;
 using entities.dao.empresarial.facturacion;
-using eEmpresaPyME.entities.dao.singleton;
-using eEmpresaPyME.forms.complementos;
 using eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.reportes.Ticket;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.utils.crystal;
-using eEmpresaPyME.utils.Crystal;
+using static eEmpresaPyME.utils.Auxiliares;
 using DevExpress.XtraReports.UI;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas

@@ -8,15 +8,11 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
     using System.Linq;
     using System.Windows.Forms;
     using Torrivia.eEmpresaPyMEKernel.entities.daoLite;
-    using Torrivia.eEmpresaPyMEKernel.entities.metodos;
     using Torrivia.eEmpresaPyMEKernel.entities.orm;
     using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB;
     using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;
-    using Torrivia.eEmpresaPyMEKernel.properties.style;
     using Torrivia.eEmpresaPyMEKernel.utils;
     using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares;
-    using com.sofocreditos.www;
-    using dbmethods;
     using DevExpress.Utils;
     using DevExpress.Xpo;
     using DevExpress.XtraEditors;
@@ -29,19 +25,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using essentials;
-    using eEmpresaPyME.entities.daoModels;
-    using eEmpresaPyME.entities.metodos;
     using eEmpresaPyME.entities.orm.empresarial;
     using eEmpresaPyME.entities.XpoDB;
-    using eEmpresaPyME.forms.empresarial.facturacion.Facturas;
-    using eEmpresaPyME.hospedaje.utils;
-    using eEmpresaPyME.properties.style;
-    using cs.empresarial.venta.remision;
-    using cs.essentials;
     using DevExpress.XtraTab;
     using DevExpress.XtraBars;
-    using eEmpresaPyME.entities.orm.XpoDB.empresarial.venta;
-    using eEmpresaPyME.seguimiento.forms;
 
     #endregion
 

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using eEmpresaPyMEPerformance.utilsStandalone;
 using NominaKernel;
 using pymeClient.DortaVan;

@@ -5,19 +5,14 @@ using System.Linq;
 using System.Windows.Forms;
 using eEmpresaPyMEPerformance.utilsStandalone;
 using LandaNia.Cfdi.v32;
-using DRATELIN.Extension;
 using DRATELIN.Utils;
-using devv14_1.utils;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.forms.empresarial.Boleta_Venta;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using NominaKernel.entities.catalogoSat;
+using static eEmpresaPyME.utils.Auxiliares;
 using NominaKernel.entities.orm;
-using NominaKernel.entities.utils;
 namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina {
     public partial class TPVTelvovia : NominaKernel.ITPN<pymeClient.DortaVan.Envios>, IStandalone {
         public bool IsNominaOwner { get; set; }

@@ -1,15 +1,12 @@
 using pymeClient;
 using LandaNia;
 using ZenmeRex;
-using sepomexLib.sepomexModel;
-using sepomexLib.sepomexLogic;
 using log4net.Config;
 using UtilCODE;
 using log4net;
 using System.Speech.Synthesis;
 using System.Media;
 using System.Threading;
-using eEmpresaPyME.Connectivity;
 using NominaKernel;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina

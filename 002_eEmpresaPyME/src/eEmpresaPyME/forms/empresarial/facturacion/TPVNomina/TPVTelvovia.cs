@@ -12,23 +12,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using MySql.Data.MySqlClient;
-using eAuthorizationNet;
-using eEmpresaPyME.entities.Contants;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
+using static eEmpresaPyME.utils.Auxiliares;
 using eEmpresaPyMEPerformance;
 using eEmpresaPyMEPerformance.utilsStandalone;
 using DevExpress.Xpo;
-using Util.CadenaSeguridad;
-using eEmpresaPyME.utils.Comprobante;
-using TorriVia.Reporting.Contants;
 using DevExpress.XtraGrid.Views.Base;
 using NominaKernel.entities.orm;
-using NominaKernel.entities.orm.DaoServices;
-using eEmpresaPyME.entities.Contants.Comprobante.CFD;
-using NominaKernel.BinariosFacLocal;
-using seFacturo.Comprobante;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina {
     /// <summary>
