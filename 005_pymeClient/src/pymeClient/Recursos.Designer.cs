@@ -1497,6 +1497,11 @@ namespace pymeClient {
                 return ResourceManager.GetString("ScriptCountTotalPolizasAsociadasByUidd", resourceCulture);
             }
         }
+        internal static string scriptCreateDataBaseEfacturacion {
+            get {
+                return ResourceManager.GetString("scriptCreateDataBaseEfacturacion", resourceCulture);
+            }
+        }
         internal static string scriptCreateSchemaContabilidad {
             get {
                 return ResourceManager.GetString("scriptCreateSchemaContabilidad", resourceCulture);
@@ -1530,6 +1535,11 @@ namespace pymeClient {
         internal static string scriptCreateTablePolizasModelo {
             get {
                 return ResourceManager.GetString("scriptCreateTablePolizasModelo", resourceCulture);
+            }
+        }
+        internal static string scriptCreateTableVersion {
+            get {
+                return ResourceManager.GetString("scriptCreateTableVersion", resourceCulture);
             }
         }
         internal static string ScriptGetClientesForCatalogoEEmpresa {
@@ -1585,6 +1595,11 @@ namespace pymeClient {
         internal static string scriptInsertCuenta {
             get {
                 return ResourceManager.GetString("scriptInsertCuenta", resourceCulture);
+            }
+        }
+        internal static string scriptInsertEmpresaInicial {
+            get {
+                return ResourceManager.GetString("scriptInsertEmpresaInicial", resourceCulture);
             }
         }
         internal static string ScriptInsertMetodoPagoDetalle {
