@@ -10,7 +10,6 @@ using System.Net;
 using System.Net.Mail;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -106,7 +105,7 @@ namespace SofiServer
                 var ruta = contexto.Request.Url.AbsolutePath.Trim('/').ToLowerInvariant();
 
                 if (ruta == "token")
-                    Token(contexto, HttpUtility.ParseQueryString(cuerpo));
+                    Token(contexto, LeerFormulario(cuerpo));
                 else if (ruta.StartsWith("api/codeidclientes/") || ruta.StartsWith("api/controlequipos/"))
                     Error(contexto, HttpStatusCode.Forbidden, CuentaNoHabilitada);
                 else if (!Autorizado(contexto.Request))
@@ -150,6 +149,20 @@ namespace SofiServer
         /// <summary>
         /// OAuth password grant: grant_type=password, username, password.
         /// </summary>
+        // A form body "a=1&b=2". (System.Web's HttpUtility is not used: under Mono it swaps the process's
+        // configuration system for the web one, and the host's appSettings read empty afterwards.)
+        private static System.Collections.Specialized.NameValueCollection LeerFormulario(string cuerpo)
+        {
+            var forma = new System.Collections.Specialized.NameValueCollection();
+            foreach (var par in cuerpo.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var partes = par.Split(new[] { '=' }, 2);
+                forma[Uri.UnescapeDataString(partes[0].Replace('+', ' '))] =
+                    partes.Length > 1 ? Uri.UnescapeDataString(partes[1].Replace('+', ' ')) : "";
+            }
+            return forma;
+        }
+
         private void Token(HttpListenerContext contexto, System.Collections.Specialized.NameValueCollection forma)
         {
             if (forma["grant_type"] != "password" || string.IsNullOrEmpty(_codeId)
