@@ -1,5 +1,7 @@
 namespace Schemas
 {
+    using Schemas.CFD;
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

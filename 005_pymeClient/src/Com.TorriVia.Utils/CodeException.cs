@@ -20,6 +20,14 @@ namespace Com.TorriVia.Utils
             Codigo = codigo;
         }
 
+        /// <summary>
+        /// Envuelve una excepción; conserva el código si la excepción ya lo tenía.
+        /// </summary>
+        public CodeException(Exception interna) : base(interna.Message, interna)
+        {
+            Codigo = interna is CodeException ? ((CodeException)interna).Codigo : null;
+        }
+
         public override string ToString()
         {
             return string.IsNullOrEmpty(Codigo) ? base.ToString() : Codigo + ": " + base.ToString();

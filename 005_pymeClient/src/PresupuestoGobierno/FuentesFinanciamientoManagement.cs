@@ -122,7 +122,7 @@ namespace PresupuestoGobierno
             fuenteFinanciamiento.ClaveFuenteFinanciamiento = row["Clavefuentesfinanciamiento"].ToString();
             fuenteFinanciamiento.NombreFuenteFinanciamiento = row["Nombrefuentesfinanciamiento"].ToString();
             int OrigenRecursos;
-            if (int.TryParse(row["Origenrecursos"].ToString(), out OrigenRecursos)) fuenteFinanciamiento.OrigenRecurso = (Tipos.Datos.TypeOrigenRecurso)OrigenRecursos;
+            if (int.TryParse(row["Origenrecursos"].ToString(), out OrigenRecursos)) fuenteFinanciamiento.OrigenRecurso = (TypeOrigenRecurso)OrigenRecursos;
             bool Vigente;
             if (bool.TryParse(row["Vigente"].ToString(), out Vigente)) fuenteFinanciamiento.Vigente = Vigente;
             return fuenteFinanciamiento;

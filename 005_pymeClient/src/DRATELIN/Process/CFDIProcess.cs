@@ -28,7 +28,6 @@ using LandaNia.Complementos.TimbreFiscalDigital.v11;
 using LandaNia.Complementos.Turista.v10;
 using LandaNia.Complementos.ValesDespensa.v10;
 using LandaNia.Complementos.VehiculoUsado.v10;
-using LandaNia.Contracts.Cfdi;
 using LandaNia.Utils;
 using LandaNia.Cfdi.v32;
 using LandaNia.Cfdi.v33;
@@ -392,8 +391,8 @@ namespace DRATELIN.Process
             cfdi = mgmt.ToSelectByUuid(EmpresaSingleton.GetConnectionStringMYSQL(), UUID);
             if (cfdi != null) return cfdi;
             if (this.ComprobanteV32 != null) cfdi = DRATELIN.Utils.CfdiUtil.ParserFromComprobante32ToCfd(ComprobanteV32,
-                Nomina11, Leyenda, ReceptorCorreoElectronico, IsCancelada, AckCancelacion, UUID, NoCertificadoSat, SelloSat, FechaTimbrado, ImpuestosLocales);
-            if (this.ComprobanteV33 != null) cfdi = DRATELIN.Utils.CfdiUtil.ParserFromComprobante33ToCfd<CFD>(ComprobanteV33, Leyenda, ReceptorCorreoElectronico, IsCancelada, AckCancelacion, null, UUID, NoCertificadoSat, SelloSat, FechaTimbrado);
+                Nomina11, Leyenda, ReceptorCorreoElectronico, IsCancelada, AckCancelacion, UUID, NoCertificadoSat, SelloSat, FechaTimbrado, ImpuestosLocales, false, null, null);
+            if (this.ComprobanteV33 != null) cfdi = DRATELIN.Utils.CfdiUtil.ParserFromComprobante33ToCfd<CFD>(ComprobanteV33, Leyenda, ReceptorCorreoElectronico, IsCancelada, AckCancelacion, null, UUID, NoCertificadoSat, SelloSat, FechaTimbrado, false, null, null);
             return cfdi;
         }
 
@@ -721,7 +720,7 @@ namespace DRATELIN.Process
                 }
                 else if (this.ComprobanteV33 != null)
                 {
-                    response = ComprobanteV33.Impuestos?.Traslados?.Where(e => e.Impuesto== c_Impuesto.Item002).Sum(e=>e.Importe)??0;
+                    response = ComprobanteV33.Impuestos?.Traslados?.Where(e => e.Impuesto== c_Impuesto.Iva).Sum(e=>e.Importe)??0;
                 }
                 return response;
 
@@ -750,7 +749,7 @@ namespace DRATELIN.Process
 				}
 				else if (this.ComprobanteV33 != null)
 				{
-                    response = ComprobanteV33.Impuestos?.Traslados?.Where(e => e.Impuesto == c_Impuesto.Item003).Sum(e => e.Importe) ?? 0;
+                    response = ComprobanteV33.Impuestos?.Traslados?.Where(e => e.Impuesto == c_Impuesto.Ieps).Sum(e => e.Importe) ?? 0;
 				}
 				return response;
             }

@@ -13,6 +13,7 @@ using System.Xml.Xsl;
 using System.Xml.Linq;
 using pymeClient.entities.orm.empresarial;
 using entities.orm.empresarial;
+using entities.orm.empresarial.facturacion;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.entities.orm.empresarial.Facturacion;
 using Schemas.CFDI;
@@ -504,7 +505,7 @@ namespace DRATELIN.Utils
             // against the file disappearing in between. In that case an empty string is returned.
             if (File.Exists(tmpFilePath))
             {
-                Process p = new Process();
+                System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.FileName = xsltPath;
                 p.StartInfo.WorkingDirectory = currentPath;
                 // The temp file path is quoted so that folders containing spaces reach xsltproc as
@@ -852,7 +853,7 @@ namespace DRATELIN.Utils
                 cfdiNomina.NumDiasPagados = facturaElectronica.ReciboNomina.NumDiasPagados;
                 cfdiNomina.Departamento = !string.IsNullOrEmpty(facturaElectronica.ReciboNomina.Departamento) ? StringAnexo20CFDI(facturaElectronica.ReciboNomina.Departamento) : null;
                 cfdiNomina.CLABE = !string.IsNullOrEmpty(facturaElectronica.ReciboNomina.CLABE) ? StringAnexo20CFDI(facturaElectronica.ReciboNomina.CLABE) : null;
-                cfdiNomina.Banco = facturaElectronica.ReciboNomina.Banco;
+                cfdiNomina.Banco = facturaElectronica.ReciboNomina.Banco > 0 ? facturaElectronica.ReciboNomina.Banco.ToString("000") : null;
                 cfdiNomina.FechaInicioRelLaboral = DateTime.Parse(facturaElectronica.ReciboNomina.FechaInicioRelLaboral.ToString("yyyy-MM-ddTHH:mm:ss"));
                 cfdiNomina.Antiguedad = facturaElectronica.ReciboNomina.Antiguedad;
                 cfdiNomina.Puesto = !string.IsNullOrEmpty(facturaElectronica.ReciboNomina.Puesto) ? StringAnexo20CFDI(facturaElectronica.ReciboNomina.Puesto) : null;
@@ -1845,9 +1846,9 @@ namespace DRATELIN.Utils
             var totalImpuestosRetenidos = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Sum(e => e.Importe) : decimal.Zero;
             // Item002 is compared for IVA, Item001 for ISR and Item003 for IEPS, matching the
             // variable names they feed.
-            var ivaTraslados = comprobante.Impuestos != null && comprobante.Impuestos.Traslados != null ? comprobante.Impuestos.Traslados.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item002).Sum(e => e.Importe) : decimal.Zero;
-            var ivaRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item002).Sum(e => e.Importe) : decimal.Zero;
-            var isrRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item001).Sum(e => e.Importe) : decimal.Zero;
+            var ivaTraslados = comprobante.Impuestos != null && comprobante.Impuestos.Traslados != null ? comprobante.Impuestos.Traslados.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva).Sum(e => e.Importe) : decimal.Zero;
+            var ivaRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva).Sum(e => e.Importe) : decimal.Zero;
+            var isrRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Isr).Sum(e => e.Importe) : decimal.Zero;
             // Complements are found by LocalName and the first match is used. A missing element,
             // or a null list, gives null and zero totals.
             var impuestosLocales = LandaNia.Cfdi.v33.Cfdi33Serializer.DeserealizaElementXml<LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocales>(complementos != null ? complementos.FirstOrDefault(e => e.LocalName == "ImpuestosLocales") : null);
@@ -1888,9 +1889,9 @@ namespace DRATELIN.Utils
             cfd.ClaveUsoCfdiSat = comprobante?.Receptor?.UsoCFDI.ToString();
             cfd.ClaveInternaTimbrado = claveInternaTimbrado;
             cfd.DescripcionInternaTimbrado = descripcionInternaTimbrado;
-            var iefpsTraslados = comprobante.Impuestos != null && comprobante.Impuestos.Traslados != null ? comprobante.Impuestos.Traslados.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item003).Sum(e => e.Importe) : decimal.Zero;
+            var iefpsTraslados = comprobante.Impuestos != null && comprobante.Impuestos.Traslados != null ? comprobante.Impuestos.Traslados.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Ieps).Sum(e => e.Importe) : decimal.Zero;
             cfd.TotalIepsTrasladado = iefpsTraslados;
-            var iefpsRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item003).Sum(e => e.Importe) : decimal.Zero;
+            var iefpsRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Ieps).Sum(e => e.Importe) : decimal.Zero;
             cfd.TotalIepsRetenido = iefpsRetenido;
 
             Schemas.CFDI.Version12.Nomina complementoNomina = LandaNia.Cfdi.v33.Cfdi33Serializer.DeserealizaElementXml<Schemas.CFDI.Version12.Nomina>(complementos != null ? complementos.FirstOrDefault(e => e.LocalName == "Nomina") : null);
@@ -2585,12 +2586,12 @@ namespace DRATELIN.Utils
             return cfdi;
         }
 
-        public static Schemas.CFD.Comprobante ParserCFD2_2FromXMLBytes(byte[] xmlBytes)
+        public static Schemas.Comprobante ParserCFD2_2FromXMLBytes(byte[] xmlBytes)
         {
-            Schemas.CFD.Comprobante cfd = null;
-            XmlSerializer xmlSerializer = new XmlSerializer(typeof(Schemas.CFD.Comprobante));
+            Schemas.Comprobante cfd = null;
+            XmlSerializer xmlSerializer = new XmlSerializer(typeof(Schemas.Comprobante));
             MemoryStream xmlStream = new MemoryStream(xmlBytes);
-            cfd = xmlSerializer.Deserialize(xmlStream) as Schemas.CFD.Comprobante;
+            cfd = xmlSerializer.Deserialize(xmlStream) as Schemas.Comprobante;
             return cfd;
         }
 

@@ -851,12 +851,12 @@ namespace brateVex.utils
             return entidad;
         }
         
-        public TEntityClass ToSelectByString(string connectionString, string queryById, string cadena, BindEntity binder, long id = 0,MySqlConnection conexionCentral=null,MySqlTransaction transaccionCentral=null)
+        public TEntityClass ToSelectByString(string connectionString, string queryById, string cadena, BindEntity binder, long id = 0,MySqlConnection conexion=null,MySqlTransaction transaction=null)
         {
 
             MySqlCommand command = null;
-            MySqlConnection conn = conexionCentral;
-            MySqlTransaction myTransac = transaccionCentral;
+            MySqlConnection conn = conexion;
+            MySqlTransaction myTransac = transaction;
 
             var entidad = new TEntityClass();
 
@@ -870,14 +870,14 @@ namespace brateVex.utils
 
                 // A central connection belongs to the caller: it is used as is and never closed
                 // here.
-                if (conexionCentral == null)
+                if (conexion == null)
                 {
                     conn = new MySqlConnection(connectionString);
                     conn.Open();
                 }
                 
 
-                if (transaccionCentral == null)
+                if (transaction == null)
                     myTransac = conn.BeginTransaction();
 
 
@@ -907,20 +907,20 @@ namespace brateVex.utils
                     }
                 }
 
-                if (transaccionCentral == null && myTransac != null)
+                if (transaction == null && myTransac != null)
                     myTransac.Commit();
 
             }
             catch (Exception e)
             {
-                if (transaccionCentral == null && myTransac != null)
+                if (transaction == null && myTransac != null)
                     myTransac.Rollback();
 
                 ExceptionUtilKernel.HandleKernelException(e);
             }
             finally
             {
-                if (conexionCentral == null && conn != null)
+                if (conexion == null && conn != null)
                     conn.Close();
             }
 

@@ -4,6 +4,7 @@ using pymeClient.entities.dao.empresarial;
 using pymeClient.entities.orm.empresarial;
 using entities.orm.empresarial;
 using pymeClient.entities.orm.empresarial.Afic;
+using entities.orm.empresarial.Afic;
 using pymeClient.utils;
 using pymeClientPerformance.utilsStandalone;
 using System;

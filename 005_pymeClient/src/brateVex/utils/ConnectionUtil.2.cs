@@ -94,27 +94,26 @@ namespace brateVex.utils
                 // including EEmpresaPyme, adds the column and loads no menus.
                 switch (EmpresaSingleton.CurrentDistribucion)
                 {
-                    case TypeDistribucion.EEducacionPlatform:
+                    case TypeDistribucion.EEduca:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusEEducacionPlatform);
                         break;
-                    case TypeDistribucion.EGobiernoPlatform:
+                    case TypeDistribucion.EGobierno:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusEGobiernoPlatform);
                         break;
-                    case TypeDistribucion.ETelvoviaPlatform:
+                    case TypeDistribucion.Telvovia:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusTelvoviaPlatform);
                         break;
-                    case TypeDistribucion.EFacturacionPlatform:
+                    case TypeDistribucion.EFacturacion:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusEFacturacionPlatform);
                         break;
-                    case TypeDistribucion.EFacturacionPlusPlatform:
+                    case TypeDistribucion.EEmpresaFacturacion:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusEFacturacionPlusPlatform);
                         break;
-                    // EContPaqPlatform loads the menusEFacturacionContadores script, not a script
-                    // named after its own distribution.
-                    case TypeDistribucion.EContPaqPlatform:
+                    // EEmpresaContadores loads the menusEFacturacionContadores script.
+                    case TypeDistribucion.EEmpresaContadores:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusEFacturacionContadores);
                         break;
-                    case TypeDistribucion.EGobiernoPlatformV2:
+                    case TypeDistribucion.EMunicipio:
                         ExecuteScript(EmpresaSingleton.Configuracion.IpServidorBD, EmpresaSingleton.Configuracion.PuertoBD, EmpresaSingleton.Configuracion.NombreBD, EmpresaSingleton.Configuracion.UsuarioBD, EmpresaSingleton.Configuracion.PasswordBD, Recursos.menusEGobiernoV2Platform);
                         break;
                 }

@@ -320,7 +320,7 @@ namespace brateVex.utils
                                         Posicion = Convert.ToInt32(datos[2].ToString()),
                                         Nivel = Convert.ToInt32(datos[3].ToString()),
                                         IsEditable = Convert.ToBoolean(datos[4].ToString()),
-                                        IsNaturaleza = Convert.ToBoolean(datos[5].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acreedora,
+                                        IsNaturaleza = Convert.ToBoolean(datos[5].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acredora,
                                         IsActivoPasivoCapital = Convert.ToBoolean(datos[6].ToString()),
                                         IsEliminado = Convert.ToBoolean(datos[7].ToString())
                                     };
@@ -414,7 +414,7 @@ namespace brateVex.utils
                                     {
                                         Nombre = datos[1].ToString().Trim(),
                                         Codigo = datos[0].ToString(),
-                                        IsNaturaleza = Convert.ToBoolean(datos[3].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acreedora,
+                                        IsNaturaleza = Convert.ToBoolean(datos[3].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acredora,
                                         IsActivoPasivoCapital = Convert.ToBoolean(datos[4].ToString()),
                                         IsEliminado = false,
                                         IsEditable = true,
@@ -558,7 +558,7 @@ namespace brateVex.utils
                                     {
                                         Nombre = datos[1].ToString().Trim(),
                                         Codigo = datos[0].ToString(),
-                                        IsNaturaleza = Convert.ToBoolean(datos[3].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acreedora,
+                                        IsNaturaleza = Convert.ToBoolean(datos[3].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acredora,
                                         IsActivoPasivoCapital = Convert.ToBoolean(datos[4].ToString()),
                                         IsEliminado = false,
                                         IsEditable = true,
@@ -782,7 +782,7 @@ namespace brateVex.utils
                             {
                                 Nombre = datos[3].ToString().Trim(),
                                 Codigo = codigo,
-                                IsNaturaleza = Convert.ToBoolean(datos[5].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acreedora,
+                                IsNaturaleza = Convert.ToBoolean(datos[5].ToString()) ? TypeNaturaleza.Deudora : TypeNaturaleza.Acredora,
                                 IsActivoPasivoCapital = Convert.ToBoolean(datos[6].ToString()),
                                 IsEliminado = false,
                                 IsEditable = true,

@@ -61,23 +61,23 @@ namespace pymeClient.Bc
         /// the whole batch and nothing is saved. A null list throws in the foreach and comes back
         /// as a failed response. An empty list reports IsDone true with an empty message.
         /// </summary>
-        public virtual CodeBussinessResponse ToSave(List<T> elements, ReportDescription reportProgress = null,int saveSize=200)
+        public virtual CodeBussinessResponse ToSave(List<T> list, ReportDescription reportDescription = null,int batchSize=200)
         {
             var response = new CodeBussinessResponse();
             try
             {
 
-                foreach (T entity in elements)
+                foreach (T entity in list)
                 {
                     if (!ValidateToSave(entity))
                         throw new Exception("Entidad no es valida para ser almacenada");
                 }
-                // saveSize is passed through to the Dao unchanged. Its meaning as a batch size is
+                // batchSize is passed through to the Dao unchanged. Its meaning as a batch size is
                 // decided there.
-                Dao.ToSave(elements, reportProgress, saveSize);
+                Dao.ToSave(list, reportDescription, batchSize);
                 response.IsDone = true;
-                if (elements != null && elements.Count > 0)
-                    response.Message = String.Format("Se han almacenado:{0} registros satisfactoriamente", elements.Count);
+                if (list != null && list.Count > 0)
+                    response.Message = String.Format("Se han almacenado:{0} registros satisfactoriamente", list.Count);
             }
             catch (System.Data.Entity.Validation.DbEntityValidationException de)
             {
@@ -461,6 +461,16 @@ namespace pymeClient.Bc
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Filtered, ascending, with a single include.
+        /// </summary>
+        public void ToSelectAll(Expression<Func<T, long>> orderByExpression, BindEnumerableBreakEF<T> bindDataSourceProgress,
+            Expression<Func<T, Boolean>> predicate, int pageSize = 200, Expression<Func<T, object>> includeExpression = null, bool loadLazy = false)
+        {
+            ToSelectAll(orderByExpression, bindDataSourceProgress, predicate, false, pageSize, loadLazy,
+                        includeExpression != null ? new Expression<Func<T, Object>>[] { includeExpression } : null);
         }
 
         /// <summary>

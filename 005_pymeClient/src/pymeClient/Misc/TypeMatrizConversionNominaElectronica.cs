@@ -3,7 +3,6 @@ namespace pymeClient.Misc {
 	using System.IO;
 	using System.Xml.Serialization;
 
-	using Sat.Schemas.Nomina;
 	using entities.orm.empresarial;
 	using pymeClient.utils;
 	using Newtonsoft.Json;

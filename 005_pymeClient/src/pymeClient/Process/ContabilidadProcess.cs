@@ -6,12 +6,11 @@ namespace pymeClient.Process {
 
     using brateVex.utils;
 
-    using entities.orm.empresarial;
+    using global::entities.orm.empresarial;
     using entities.orm.essentials;
 
-    using Sat.Schemas.Nomina;
     using pymeClient.utils;
-    using entities.dao.essentials;
+    using global::entities.dao.essentials;
     using Newtonsoft.Json;
     using RestSharp;
     using Microsoft.VisualBasic.FileIO;
@@ -21,12 +20,12 @@ namespace pymeClient.Process {
 
     [System.Reflection.Obfuscation(Exclude = true)]
     public class ContabilidadProcess  {
-        private entities.orm.essentials.Stream _stream;
+        private global::entities.orm.essentials.Stream _stream;
         private Catalogo _catalogoCuentas;
         private Balanza _balanza;
 		private Polizas _polizas;
 
-		public entities.orm.essentials.Stream Stream {
+		public global::entities.orm.essentials.Stream Stream {
             set { this._stream = value; }
             get { return this._stream; }
         }
@@ -109,7 +108,7 @@ namespace pymeClient.Process {
         /// The switch deserializes at most one document, chosen by the numeric ContentType. A
         /// non-numeric or unknown type leaves all three null and Anio at zero.
         /// </summary>
-        public ContabilidadProcess(entities.orm.essentials.Stream stream) {
+        public ContabilidadProcess(global::entities.orm.essentials.Stream stream) {
             this._stream = stream;
 
             if (stream != null && stream.ContentBytes != null && !string.IsNullOrEmpty(stream.ContentType)) {
@@ -170,7 +169,7 @@ namespace pymeClient.Process {
         /// </summary>
         internal static byte[] ZipFileContabilidadElectronica(string nombreArchivoSinExtencion, string connectionString, string descripcionFile, byte[] centinela, TypeStream tipoStream, bool toSave = false) {
             var streamManagement = new StreamManagement();
-            var stream = new entities.orm.essentials.Stream();
+            var stream = new global::entities.orm.essentials.Stream();
 
             stream.IsEliminado = false;
             stream.Length = centinela.Length;

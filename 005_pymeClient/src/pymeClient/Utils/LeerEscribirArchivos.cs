@@ -66,7 +66,7 @@ namespace pymeClient.utils
                 bw.Write(contenido); // Guardar el archivo usando Write().
                 bw.Close(); // Cerrar el flujo.
                 guardado = true; // Regresar true porque todo está correcto.
-                Process proceso = new Process();
+                System.Diagnostics.Process proceso = new System.Diagnostics.Process();
                 proceso.StartInfo.FileName = nombreArchivo;
                 proceso.Start();
             }
@@ -89,7 +89,7 @@ namespace pymeClient.utils
                 guardado = true; // Regresar true porque todo está correcto.
                 if (abrirArchivo)
                 {
-                    Process proceso = new Process();
+                    System.Diagnostics.Process proceso = new System.Diagnostics.Process();
                     proceso.StartInfo.FileName = nombreArchivo;
                     proceso.Start();
                 }

@@ -110,7 +110,7 @@ namespace pymeClient.utils
                 if (Environment.OSVersion.Version.Major > 5)
                     proceso.Verb = "runas";
 
-                Process exeProceso = new Process();
+                System.Diagnostics.Process exeProceso = new System.Diagnostics.Process();
                 exeProceso.StartInfo = proceso;
                 exeProceso.Start();
                 exeProceso.WaitForExit();

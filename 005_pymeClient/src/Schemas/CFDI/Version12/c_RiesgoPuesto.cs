@@ -29,5 +29,9 @@ namespace Schemas.CFDI.Version12 {
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         [System.ComponentModel.DescriptionAttribute("99 -> No Aplica")]
         Item99,
+        
+        /// <summary>Sin especificar: el valor queda fuera del XML (RiesgoPuestoSpecified en false).</summary>
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        _NULL_ = -1,
     }
 }

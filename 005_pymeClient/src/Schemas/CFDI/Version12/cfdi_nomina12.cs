@@ -510,6 +510,10 @@ namespace Schemas.CFDI.Version12 {
         [System.Xml.Serialization.XmlEnumAttribute("99")]
         [System.ComponentModel.DescriptionAttribute("99 ->  Otra Jornada")]
         Item99,
+        
+        /// <summary>Sin especificar: el valor queda fuera del XML (TipoJornadaSpecified en false).</summary>
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        _NULL_ = -1,
     }
     
     /// <summary>

@@ -217,7 +217,7 @@ namespace entities.dao.empresarial
                 // Here the Cliente type also matches rows whose IdTipoCliente is NULL (IFNULL
                 // treats it as 1) or 0. Other types match on their own number, with NULL still
                 // counted as 1.
-                if (tipo == entities.orm.empresarial.TipoCliente.Cliente)
+                if (tipo == TipoCliente.Cliente)
                 {
                     command = new MySqlCommand("SELECT cte.Persona, p.NombreCompleto,"
                                                 + " cte.RFC, cte.CodigoCliente,"

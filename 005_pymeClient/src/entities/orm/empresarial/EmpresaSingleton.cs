@@ -7,6 +7,7 @@ using pymeClient.entities.dao.empresarial;
 using pymeClient.Brokers.Rest.Mail;
 using pymeClient.BussinessObjects;
 using pymeClient.entities.dao.empresarial.contabilidad;
+using entities.dao.empresarial.contabilidad;
 using System.IO;
 using iCrypto;
 using brateVex.utils;
@@ -326,7 +327,7 @@ namespace entities.orm.empresarial
         public static IEnumerable<Cliente> GetClientes()
         {
             ClienteManagement cliMana = new ClienteManagement();
-            IList<Cliente> recAll = new ClienteManagement().ToSelectAllDesconectadoByTipoCliente(EmpresaSingleton.GetConnectionStringMYSQL(), (int)TiposCliente.OperacionesLocales);
+            IList<Cliente> recAll = new ClienteManagement().ToSelectAllDesconectadoByTipoCliente(EmpresaSingleton.GetConnectionStringMYSQL(), (int)TipoCliente.Cliente);
             return recAll;
         }
 
@@ -436,7 +437,7 @@ namespace entities.orm.empresarial
             ReportInLogSingle(Utility.ELogLevel.ERROR, codigo, mensaje, excepcionReport);
         }
 
-        public static void ReportInLogSingle(Utility.ELogLevel logLevel, string codigo, string mensaje, Exception excepcionReport)
+        public static void ReportInLogSingle(Utility.ELogLevel logLevel, string codigo, string mensaje, Exception excepcionReport = null)
         {
             StringBuilder content = new StringBuilder();
             content.Append("|" + string.Empty);

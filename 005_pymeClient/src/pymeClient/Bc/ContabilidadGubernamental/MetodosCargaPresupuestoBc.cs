@@ -655,12 +655,12 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             // Only the exercised stage writes to the budget ledger, dated by the movement's month
             // and year.
             if (tipoMovimiento == TypeMovimientoPresupuestal.Ejercido)
-                oMetodosFunciones.fCargoAbonocentrostrabajos(idcgCuentacontableCentrotrabajoCargo, idcgCuentacontableCentrotrabajoAbono, Math.Abs(importe), (int)TypeTipoDocumento.ORDENDEPAGO, idordenPagoComprobante, false, idCodigoPresupuestalEgreso, idusuario, context, FechaMovimiento.Month, FechaMovimiento.Year, DateTime.UtcNow.Month, false);
+                oMetodosFunciones.fCargoAbonocentrostrabajos(idcgCuentacontableCentrotrabajoCargo, idcgCuentacontableCentrotrabajoAbono, Math.Abs(importe), (int)TypeTipoDocumento.ORDEN_DE_PAGO, idordenPagoComprobante, false, idCodigoPresupuestalEgreso, idusuario, context, FechaMovimiento.Month, FechaMovimiento.Year, DateTime.UtcNow.Month, false);
 
             // The committed and exercised stages both write memorandum accounts; other movement
             // types only return the message.
             if (tipoMovimiento == TypeMovimientoPresupuestal.Comprometido || tipoMovimiento == TypeMovimientoPresupuestal.Ejercido)
-                oMetodosFunciones.CreaCuentasOrden(tipoOrdeDp, cargo, abono, cuentaPresupuestoEgreso, Math.Abs(importe), (int)TypeTipoDocumento.ORDENDEPAGO, idordenpagoComprobante, 0, idCentroTrabajo, idCodigoPresupuestalEgreso, idusuario, tipoMovimiento, context, FechaMovimiento.Month, FechaMovimiento.Year, DateTime.UtcNow.Month);
+                oMetodosFunciones.CreaCuentasOrden(tipoOrdeDp, cargo, abono, cuentaPresupuestoEgreso, Math.Abs(importe), (int)TypeTipoDocumento.ORDEN_DE_PAGO, idordenpagoComprobante, 0, idCentroTrabajo, idCodigoPresupuestalEgreso, idusuario, tipoMovimiento, context, FechaMovimiento.Month, FechaMovimiento.Year, DateTime.UtcNow.Month);
             return "Movimiento Procesado";
         }
         #endregion

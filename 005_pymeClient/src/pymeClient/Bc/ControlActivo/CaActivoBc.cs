@@ -136,7 +136,7 @@ namespace pymeClient.Bc.ControlActivo
 
         public void ToSelectAll(BindEnumerableBreakEF<CaActivo> bindDataSourceProgress, Expression<Func<CaActivo, bool>> predicate = null, int pageSize = 200, Expression<Func<CaActivo, object>> includeExpression = null, bool loadLazy = false)
         {
-            ToSelectAll<long>(order => order.IdActivo, bindDataSourceProgress, predicate, false, pageSize, loadLazy, new Expression<Func<CaActivo, object>>[] { includeExpression });
+            ToSelectAll(order => order.IdActivo, bindDataSourceProgress, predicate, false, pageSize, loadLazy, new Expression<Func<CaActivo, object>>[] { includeExpression });
         }
     }
 }

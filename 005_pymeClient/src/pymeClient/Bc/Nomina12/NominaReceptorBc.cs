@@ -10,9 +10,6 @@ using brateVex.utils;
 using MySql.Data.MySqlClient;
 using static brateVex.utils.CustomizeTool;
 using System.Data.Entity;
-using Schemas.CFDI.Version12.Nom12.Ef;
-using Schemas.CFDI.Version12.Nom12.Bc;
-using Schemas.CFDI.Version12.Nom12.Bc.Util;
 
 namespace pymeClient.Bc.Nomina12
 {

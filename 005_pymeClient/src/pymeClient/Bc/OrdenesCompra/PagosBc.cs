@@ -1020,6 +1020,31 @@ namespace pymeClient.Bc.OrdenesCompra
         }
 
         /// <summary>
+        /// Baja lógica del pago (PagoManagment.ToDelete marca IsEliminada y lo actualiza).
+        /// </summary>
+        public override CodeBussinessResponse ToDelete(Pago entity, MySqlConnection connection = null, MySqlTransaction transaction = null)
+        {
+            CodeBussinessResponse response = new CodeBussinessResponse();
+            try
+            {
+                response.IsDone = Managment.ToDelete(ConnectionString, entity);
+                response.Message = response.IsDone ? "El pago ha sido eliminado satisfactoriamente" : "El pago no ha podido eliminarse por favor intentelo más tarde.";
+            }
+            catch (Exception ex)
+            {
+                response.ExceptionReport = ex;
+                response.Message = ex.Message;
+            }
+            return response;
+        }
+
+        public override CodeBussinessResponse ToDelete(long idEntity)
+        {
+            Pago pago = Managment.ToSelect(ConnectionString, idEntity);
+            return pago == null ? new CodeBussinessResponse(false, "El pago no existe.") : ToDelete(pago);
+        }
+
+        /// <summary>
         /// Validates with ValidaPago and updates using whatever connection and transaction are
         /// passed, possibly null; validation failures are returned as the message.
         /// </summary>

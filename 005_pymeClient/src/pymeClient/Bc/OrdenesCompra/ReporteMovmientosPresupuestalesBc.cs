@@ -55,5 +55,27 @@ namespace pymeClient.Bc.OrdenesCompra
             // against each other here.
             Managment.ToSelectAllMovimientosPorEjercerPresupuestoPagado(ConnectionString, periodoInicial, periodoFinal, typeEstatus, bindDataSourceProgress, pageSize);
         }
+
+        // El reporte sólo se consulta: su Managment conserva las altas, cambios y bajas de Behaviour,
+        // que no escriben nada.
+        public override CodeBussinessResponse ToSave(ReporteMovimientoPresupuestal entity, MySql.Data.MySqlClient.MySqlConnection connection = null, MySql.Data.MySqlClient.MySqlTransaction transaction = null)
+        {
+            return new CodeBussinessResponse { IsDone = Managment.ToSave(ConnectionString, entity) > 0 };
+        }
+
+        public override CodeBussinessResponse ToUpdate(ReporteMovimientoPresupuestal entity, MySql.Data.MySqlClient.MySqlConnection connection = null, MySql.Data.MySqlClient.MySqlTransaction transaction = null)
+        {
+            return new CodeBussinessResponse { IsDone = Managment.ToUpdate(ConnectionString, entity) };
+        }
+
+        public override CodeBussinessResponse ToDelete(ReporteMovimientoPresupuestal entity, MySql.Data.MySqlClient.MySqlConnection connection = null, MySql.Data.MySqlClient.MySqlTransaction transaction = null)
+        {
+            return new CodeBussinessResponse { IsDone = Managment.ToDelete(ConnectionString, entity) };
+        }
+
+        public override CodeBussinessResponse ToDelete(long idEntity)
+        {
+            return new CodeBussinessResponse { IsDone = false };
+        }
     }
 }

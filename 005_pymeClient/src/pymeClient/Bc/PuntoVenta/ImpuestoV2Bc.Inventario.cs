@@ -43,7 +43,7 @@ namespace pymeClient.Bc.PuntoVenta
                     impuestoV2.TasaAplicable = impuesto.Porcentaje / 100;
                     // A deductible old tax becomes a transferred tax. Every other old tax becomes
                     // a withheld tax.
-                    impuestoV2.Tipo = impuesto.IsDeducible ? ImpuestoType.Traslado : ImpuestoType.Retenido;
+                    impuestoV2.Tipo = impuesto.IsDeducible ? ImpuestoType.Trasladado : ImpuestoType.Retenido;
                     impuestoV2.IsLocal = false;
                     // The name is matched after trimming and upper-casing, so " iva" matches the
                     // IVA case.

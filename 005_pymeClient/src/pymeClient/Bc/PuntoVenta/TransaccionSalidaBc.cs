@@ -1,5 +1,4 @@
 using LandaNia.Cfdi.v33;
-using LandaNia.Cfdi.v33.helpers;
 using entities.orm.empresarial;
 using pymeClient.Bc.Cfd32;
 using pymeClient.Bc.Facturacion;
@@ -343,7 +342,7 @@ namespace pymeClient.Bc.PuntoVenta
                 // The tax base is the line amount net of its discount. For example, ImporteTotal
                 // 100.00 with Descuento 10.00 gives Base 90.00; a missing discount counts as 0.
                 ivaTrasladado.Base = itemSalida.ImporteTotal - (itemSalida.Descuento ?? 0);
-                ivaTrasladado.Impuesto = c_Impuesto.Item002;
+                ivaTrasladado.Impuesto = c_Impuesto.Iva;
 
                 if (itemSalida.ImporteImpuestos.TasaCuotaIvaTrasladado != null)
                 {
@@ -400,7 +399,7 @@ namespace pymeClient.Bc.PuntoVenta
                 }
 
                 iepsTrasladado.Base = itemSalida.ImporteTotal - (itemSalida.Descuento ?? 0);
-                iepsTrasladado.Impuesto = c_Impuesto.Item003;
+                iepsTrasladado.Impuesto = c_Impuesto.Ieps;
 
                 if (itemSalida.ImporteImpuestos.TasaCuotaIepsTrasladado != null)
                 {
@@ -443,7 +442,7 @@ namespace pymeClient.Bc.PuntoVenta
                     ivaRetenido.Importe = itemSalida.ImporteImpuestos.IvaRetenido.Value;
 
                 ivaRetenido.Base = itemSalida.ImporteTotal - (itemSalida.Descuento ?? 0);
-                ivaRetenido.Impuesto = c_Impuesto.Item002;
+                ivaRetenido.Impuesto = c_Impuesto.Iva;
 
                 if (itemSalida.ImporteImpuestos.TasaCuotaIvaRetenido != null)
                 {
@@ -487,7 +486,7 @@ namespace pymeClient.Bc.PuntoVenta
                     isrRetenido.Importe = itemSalida.ImporteImpuestos.IsrRetenido.Value;
 
                 isrRetenido.Base = itemSalida.ImporteTotal - (itemSalida.Descuento ?? 0);
-                isrRetenido.Impuesto = c_Impuesto.Item001;
+                isrRetenido.Impuesto = c_Impuesto.Isr;
 
                 if (itemSalida.ImporteImpuestos.TasaCuotaIsrRetenido != null)
                 {
@@ -525,7 +524,7 @@ namespace pymeClient.Bc.PuntoVenta
                     iepsRetenido.Importe = itemSalida.ImporteImpuestos.IepsRetenido.Value;
 
                 iepsRetenido.Base = itemSalida.ImporteTotal - (itemSalida.Descuento ?? 0);
-                iepsRetenido.Impuesto = c_Impuesto.Item003;
+                iepsRetenido.Impuesto = c_Impuesto.Ieps;
 
                 if (itemSalida.ImporteImpuestos.TasaCuotaIepsRetenido != null)
                 {

@@ -886,11 +886,11 @@ WHERE IdCompra = " + idCompra, conn);
             {
                 // Any tipo other than the two enum values leaves orden empty, which selects the
                 // Posicion branch below.
-                if (tipo == (int)TipoOrdenCompra.Ascendente)
+                if (tipo == (int)TipoOrdenVenta.FIFO)
                 {
                     orden = "ASC";
                 }
-                else if (tipo == (int)TipoOrdenCompra.Descendente)
+                else if (tipo == (int)TipoOrdenVenta.LIFO)
                 {
                     orden = "DESC";
                 }
@@ -1038,11 +1038,11 @@ WHERE CantidadActual > 0 AND Producto = " + idProducto + " ORDER BY Posicion ASC
             string orden = "";
             try
             {
-                if (tipo == (int)TipoOrdenCompra.Ascendente)
+                if (tipo == (int)TipoOrdenVenta.FIFO)
                 {
                     orden = "ASC";
                 }
-                else if (tipo == (int)TipoOrdenCompra.Descendente)
+                else if (tipo == (int)TipoOrdenVenta.LIFO)
                 {
                     orden = "DESC";
                 }
@@ -2428,11 +2428,11 @@ WHERE Producto = " + idProducto, conn);
 
             try
             {
-                if (tipo == (int)TipoOrdenCompra.Ascendente)
+                if (tipo == (int)TipoOrdenVenta.FIFO)
                 {
                     orden = "ASC";
                 }
-                else if (tipo == (int)TipoOrdenCompra.Descendente)
+                else if (tipo == (int)TipoOrdenVenta.LIFO)
                 {
                     orden = "DESC";
                 }
@@ -2572,11 +2572,11 @@ WHERE YEAR(FechaCompra) = " + year + " AND MONTH(FechaCompra) = " + month + " AN
 
             try
             {
-                if (tipo == (int)TipoOrdenCompra.Ascendente)
+                if (tipo == (int)TipoOrdenVenta.FIFO)
                 {
                     orden = "ASC";
                 }
-                else if (tipo == (int)TipoOrdenCompra.Descendente)
+                else if (tipo == (int)TipoOrdenVenta.LIFO)
                 {
                     orden = "DESC";
                 }

@@ -23,6 +23,7 @@ namespace entities.dao.empresarial.contabilidad
 
     using Resources = pymeClient.Resources;
     using Sat.Schemas.Contabilidad;
+    using Catalogo = global::entities.orm.empresarial.contabilidad.Catalogo;
 
     using Utility;
 

@@ -504,8 +504,8 @@ namespace entities.dao.empresarial.contabilidad
                         // day.
                         asientoCierre.FechaAsiento= new DateTime(cierreLog.DateEjercicio.Year, 12, 31, 23, 59, 1);
                         asientoCierre.FechaRegistro = asientoCierre.FechaAsiento;
-                        asientoCierre.Tipo = TypeAsiento.cierre;
-                        asientoCierre.Estado = TypeAsientoEstado.Pendiente;
+                        asientoCierre.Tipo = (int)TypeAsiento.diario;
+                        asientoCierre.Estado = (int)TypeAsientoEstado.Pendiente;
                         asientoCierre.IsEliminado = false;
                         asientoCierre.NumeroPoliza =daoAsiento.GetConsecutivoPoliza(connectionString,3, asientoCierre.FechaAsiento, TypeEnum.MENSUAL);
                         asientoCierre.NumeroPolizaCadena = asientoCierre.NumeroPoliza.ToString();

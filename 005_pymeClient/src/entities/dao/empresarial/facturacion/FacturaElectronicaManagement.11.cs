@@ -9,6 +9,7 @@ using brateVex.utils;
 using DRATELIN.Process;
 using entities.orm.empresarial;
 using entities.orm.empresarial.facturacion;
+using pymeClient.entities.dao.empresarial.facturacion;
 
 namespace entities.dao.empresarial.facturacion
 {

@@ -10,8 +10,6 @@ using DRATELIN.Process;
 using DRATELIN.Utils;
 using LandaNia.Cfdi;
 using LandaNia.Cfdi.v32;
-using LandaNia.Complementos.Nomina1_1.v12;
-using LandaNia.Complementos.Nomina1_2.v12;
 using LandaNia.Complementos.TimbreFiscalDigital.v10;
 using entities.dao;
 using entities.dao.empresarial;
@@ -888,7 +886,7 @@ namespace entities.dao.empresarial.facturacion
                     string strUUID = tfd!=null ? " , UUID='" + EscapeSqlText(tfd.UUID) + "'" : string.Empty;
                     string strContentType = "";
                     MySqlParameter param = new MySqlParameter("@contenido", MySqlDbType.LongBlob);
-                    string strIsEliminado = comprobante.XML.IsEliminado.ToString();
+                    strIsEliminado = comprobante.XML.IsEliminado.ToString();
                     string strLength = comprobante.XML.Length.ToString();
                     string strLocateFileSystem = comprobante.XML.LocateFileSystem.ToString();
                     string strPath;

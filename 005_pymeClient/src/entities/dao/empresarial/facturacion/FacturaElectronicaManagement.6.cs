@@ -8,7 +8,6 @@ using MySql.Data.MySqlClient;
 using Utility;
 using entities.orm.empresarial.facturacion;
 using DRATELIN.Utils;
-using Schemas.Pagos10;
 using pymeClientPerformance.utilsStandalone;
 using entities.orm.empresarial;
 

@@ -11,8 +11,6 @@ using brateVex.utils;
 using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;
 using Schemas.CFDI;
-using Schemas.Pagos10;
-using Schemas.TimbreFiscalDigital;
 using Utility;
 using Comprobante = LandaNia.Cfdi.v32.Comprobante;
 

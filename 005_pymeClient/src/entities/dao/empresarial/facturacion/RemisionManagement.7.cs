@@ -328,7 +328,7 @@ namespace entities.dao.empresarial.facturacion {
                     // connection string. Sucursal otherwise keeps whatever default the entity
                     // gives it.
                     if (sucursalFactura > 0) {
-                        entities.dao.empresarial.facturacion.SucursalManagement mSucursal = new entities.dao.empresarial.facturacion.SucursalManagement();
+                        entities.dao.empresarial.SucursalManagement mSucursal = new entities.dao.empresarial.SucursalManagement();
                         objeto.Sucursal = mSucursal.ToSelectDesconectadoByIdSucursal(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), sucursalFactura, null, null);
                     }
                     objeto.Login = loginFactura;

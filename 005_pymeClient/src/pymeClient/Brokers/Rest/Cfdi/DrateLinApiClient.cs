@@ -9,6 +9,7 @@ using RestSharp;
 using pymeClient.Brokers.Rest.Mail;
 using pymeClient.Brokers.Rest.ControlEquipo;
 using pymeClient.Brokers.Rest.Validar;
+using DrateLin.SofiCOnecta.Rest;
 
 namespace pymeClient.Brokers.Rest.Cfdi
 {

@@ -234,7 +234,7 @@ namespace pymeClient.entities.dao.Comisiones
             int countConceptos = comprobantes.Conceptos.Where(e => e.IsEliminado == false && e.TotalComprobado > 0).Count();
 
             if (countConceptos > 0)
-                throw new CodeException("BK_12_VIAT_001", string.Format(Properties.Resources.BK_12_VIAT_001, comprobantes.ToString()));
+                throw new CodeException("BK_12_VIAT_001", string.Format(Resources.BK_12_VIAT_001, comprobantes.ToString()));
 
             // Deletion is logical: the row is kept and only IsEliminado is saved through ToUpdate.
             return ToUpdate(connectionString, comprobantes);

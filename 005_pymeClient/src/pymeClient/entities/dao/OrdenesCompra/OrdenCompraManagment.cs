@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using entities.orm.empresarial;
 using brateVex.utils;
+using static brateVex.utils.CustomizeTool;
 using MySql.Data.MySqlClient;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 using pymeClientPerformance.utilsStandalone;

@@ -82,7 +82,7 @@ namespace pymeClient.entities.dao.afic
                     element.IdTerminalActualizo = EmpresaSingleton.Terminal != null ? EmpresaSingleton.Terminal.IdTerminal : 0;
                 // Only locally created assets get a new consecutive code and a new Uidd. Synced
                 // records keep the values that the originating terminal assigned.
-                if (!isSync && element.TipoAccion == (int)Utility.AccionRegistro.CREAR)
+                if (!isSync && element.TipoAccion == (int)TipoAccion.Creacion)
                 {
                     // This reads on a separate connection, outside the transaction, so two saves
                     // running at the same time on one terminal can get the same number.
@@ -214,9 +214,9 @@ namespace pymeClient.entities.dao.afic
                 // Every save inserts a new row. A CREAR row becomes its own parent, which starts
                 // the history chain. An EDITAR row keeps the parent found above and marks the
                 // previous row as deleted, so only the latest version of an asset stays active.
-                if(element.TipoAccion == (int)Utility.AccionRegistro.CREAR)
+                if(element.TipoAccion == (int)TipoAccion.Creacion)
                     query.Append($" update controlactivo set  idActivoPadre={element.IdControlActivo} where idControlActivo={element.IdControlActivo};");
-                else if(element.TipoAccion == (int)Utility.AccionRegistro.EDITAR)
+                else if(element.TipoAccion == (int)TipoAccion.Modificacion)
                 {
                     if (temIdActivoPadre > 0)
                         query.Append($" update controlactivo set IdActivoPadre={temIdActivoPadre} where idControlActivo={element.IdControlActivo}; "); 
@@ -600,7 +600,7 @@ namespace pymeClient.entities.dao.afic
                     "LEFT OUTER JOIN cliente cte ON re.IdCliente = cte.Persona " +
                     "LEFT OUTER JOIN Persona per ON cte.Persona = per.IdPersona " +
                     "LEFT OUTER JOIN stream st ON it.Foto = st.IdStream " +
-                    "WHERE ca.IdActivoPadre = " + idActivoPadre + " AND ( TipoAccion = "+(int)Utility.AccionRegistro.CREAR + " OR TipoAccion = "+(int)Utility.AccionRegistro.EDITAR+") " +
+                    "WHERE ca.IdActivoPadre = " + idActivoPadre + " AND ( TipoAccion = "+(int)TipoAccion.Creacion + " OR TipoAccion = "+(int)TipoAccion.Modificacion+") " +
                     "ORDER BY ca.FechaAsignacion DESC", sqlConnection);
                 sqlConnection.Open();
                 MySqlDataAdapter adapter = new MySqlDataAdapter(command);
@@ -1195,7 +1195,7 @@ namespace pymeClient.entities.dao.afic
         public void ToSelectAllByActivoPadre(string connectionString, long idActivoPAdre, BindEnumerable<global::entities.orm.empresarial.Afic.ControlActivo> bindDataSourceProgress, long pageSize = 200)
         {
             StringBuilder whereClausule = new StringBuilder();
-            whereClausule.Append(" WHERE c.IdActivoPadre = " + idActivoPAdre + " AND ( TipoAccion = "+(int)Utility.AccionRegistro.CREAR+ " OR TipoAccion = "+(int)Utility.AccionRegistro.EDITAR+") " );
+            whereClausule.Append(" WHERE c.IdActivoPadre = " + idActivoPAdre + " AND ( TipoAccion = "+(int)TipoAccion.Creacion+ " OR TipoAccion = "+(int)TipoAccion.Modificacion+") " );
             ToSelectAll(connectionString, bindDataSourceProgress, pageSize, whereClausule.ToString());
         }
 

@@ -224,7 +224,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     cuenta.IsEditable = IsEditableCtaTmp;
                     // The stored flag maps true to Acreedora and false to Deudora. This includes
                     // NULL, which gives Deudora.
-                    cuenta.IsNaturaleza = (IsNaturalezaCtaTmp)?TypeNaturaleza.Acreedora:TypeNaturaleza.Deudora;
+                    cuenta.IsNaturaleza = (IsNaturalezaCtaTmp)?TypeNaturaleza.Acredora:TypeNaturaleza.Deudora;
                     cuenta.IsActivoPasivoCapital = IsActivoPasivoCapitalCtaTmp;
                     cuenta.Descripcion = DescripcionCtaTmp;
                     cuenta.IdSucursal = IdSucursalTmp;

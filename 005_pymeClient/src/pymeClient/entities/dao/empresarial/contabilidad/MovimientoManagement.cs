@@ -517,7 +517,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                                 {
                                     mov.Cuenta = new Cuenta();
                                     mov.Cuenta.IdCuenta = idCuenta;
-                                    mov.Cuenta.IsNaturaleza = IsNaturaleza ? TypeNaturaleza.Deudora : TypeNaturaleza.Acreedora;
+                                    mov.Cuenta.IsNaturaleza = IsNaturaleza ? TypeNaturaleza.Deudora : TypeNaturaleza.Acredora;
                                 }
 
                                 miList.Add(mov);

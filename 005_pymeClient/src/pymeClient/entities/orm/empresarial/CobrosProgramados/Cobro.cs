@@ -38,13 +38,7 @@ namespace pymeClient.entities.orm.empresarial.CobrosProgramados
         private bool isPagado;
         private bool isCancelado;
         private DateTime fechaPago;
-        /// <summary>
-        /// Written fully qualified here and by short name on the property. Both resolve to the same
-        /// type because this namespace is nested inside pymeClient.entities.orm.empresarial, whose
-        /// types are in scope without a using directive. CobroAlmacen in Items resolves the same
-        /// way.
-        /// </summary>
-        private List<pymeClient.entities.orm.empresarial.CobroClienteComprobante> abonos;
+        private List<CobroClienteComprobante> abonos;
 
 
         public long IdCobro

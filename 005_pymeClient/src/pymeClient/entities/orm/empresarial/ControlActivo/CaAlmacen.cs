@@ -3,6 +3,7 @@ using System.Reflection;
 
 
 using pymeClient.entities.orm.Interceptores;
+using PresupuestoGobierno;
 
 namespace pymeClient.entities.orm.empresarial.ControlActivo
 {

@@ -3,10 +3,8 @@ using System;
 using entities.orm.essentials;
 using entities.orm;
 
-using Schemas.CatalogosSat.Tipos;
 using entities.orm.empresarial.bodega;
 
-using Schemas.CFDI.Version40;
 
 using pymeClient.entities.orm.Interceptores;
 using pymeClient.entities.orm.empresarial.facturacion;

@@ -4,6 +4,7 @@ using System.Reflection;
 using entities.orm.empresarial.bodega;
 
 using pymeClient.entities.orm.Interceptores;
+using PresupuestoGobierno;
 
 namespace pymeClient.entities.orm.empresarial.ControlActivo
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-using Schemas.CatalogosSat.Tipos;
 using Schemas.CFDI.Version12;
 
 using entities.orm.essentials;
@@ -12,6 +11,7 @@ using pymeClient.entities.orm.empresarial.Nomina;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 
 using pymeClient.entities.orm.Interceptores;
+using PresupuestoGobierno;
 
 
 
