@@ -6,6 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
 using static eEmpresaPyME.utils.Auxiliares;
 using DevExpress.XtraGrid.Columns;
