@@ -445,6 +445,11 @@ namespace eEmpresaPyME.forms.bodega
             sbBuscar.Focus();
         }
 
+        private void GvTraspasosRowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
+        {
+            _traspasoSeleccionado = gridViewTraspasos.GetRow(e.RowHandle) as TraspasoAux;
+        }
+
         private void FRepTraspasosKeyDown(object sender, KeyEventArgs e)
         {
             // F10 searches and F12 prints the list. Both are ignored while a worker runs, because

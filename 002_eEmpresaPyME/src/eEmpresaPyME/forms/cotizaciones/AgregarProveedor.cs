@@ -8,6 +8,7 @@ using DevExpress.Xpo;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDB.Cotizaciones;
+using CotizacionXpo = eEmpresaPyME.entities.XpoDB.Cotizaciones.CotizacionXpo;
 
 #endregion
 

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using UtilCODE;
 using entities.orm.empresarial.contabilidad;
 using eEmpresaPyME.entities.XpoDB;
+using CotizacionXpo = eEmpresaPyME.entities.XpoDB.Cotizaciones.CotizacionXpo;
 
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using eEmpresaPyME.entities.XpoDB;
 
 namespace eEmpresaPyME.forms.essentials
 {

@@ -9,6 +9,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using entities.dao.empresarial;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.utils;
+using NominaKernel.formas.PuntoVenta;
 
 
 namespace eEmpresaPyME.forms.bodega.Almacenes {

@@ -312,7 +312,7 @@ namespace eEmpresaPyME.forms.bodega.Merma
             }
             PrintableComponentLink link = new PrintableComponentLink();
             link = ComponentesDatosUtil.CreaLinkImpresionGrid(gridControlMerma, EmpresaSingleton.Configuracion.NombreRazonSocial,
-                EmpresaSingleton.Configuracion.RfcEmpresa, texto, EmpresaSingleton.Logo, PaperKind.Letter);
+                EmpresaSingleton.Configuracion.RfcEmpresa, texto, EmpresaSingleton.Logo, PaperKind.Letter, false);
             if (link != null)
             {
                 link.ShowPreviewDialog();
