@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using EempresaHospedaje.entities.orm;
+using pymeClient.forms.empresarial.facturacion;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
 using System.Diagnostics;
@@ -227,7 +229,7 @@ namespace eEmpresaPyME
             {
                 // The true flag and the _002 prefix select the received-invoice mode of the shared
                 // CFDI form.
-                _facturasCfdiRecibidas = new FacturasCFDI(true, DRATELIN.Process.TypeBatchExportPrefix._002) { MdiParent = this };
+                _facturasCfdiRecibidas = new FacturasCFDI(true, DRATELIN.Process.TypeBatchExportPrefix.ComprobantesRecibidos) { MdiParent = this };
                 _facturasCfdiRecibidas.Show();
             }
             else

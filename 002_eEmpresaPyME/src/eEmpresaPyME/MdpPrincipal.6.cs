@@ -7,6 +7,10 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
+using EempresaHospedaje.entities.orm;
+using EEmpresaHospedajeApp.forms;
+using eEmpresaPyME.forms.bodega.ProductosCompuestos;
+using pymeClient.forms.empresarial.facturacion;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.forms;
 using eEmpresaPyME.forms.bodega;
@@ -622,7 +626,7 @@ namespace eEmpresaPyME
 			if (_facturasCfdiRecibidas == null || _facturasCfdiRecibidas.IsDisposed)
 			{
 				// The received-invoices view is built with the RC export prefix.
-				_facturasCfdiRecibidas = new FacturasCFDI(true, TypeBatchExportPrefix.RC) {MdiParent = this};
+				_facturasCfdiRecibidas = new FacturasCFDI(true, TypeBatchExportPrefix.ComprobantesRecibidos) {MdiParent = this};
 				_facturasCfdiRecibidas.Show();
 			}
 			else

@@ -243,7 +243,7 @@ namespace eEmpresaPyME
             {
                 // The same FacturasCFDI form is used for payroll and for invoices. The Nomina
                 // prefix and a separate field keep the two windows apart.
-                _facturasCfdiNomina = new FacturasCFDI(true, TypeBatchExportPrefix.Nomina);
+                _facturasCfdiNomina = new FacturasCFDI(true, TypeBatchExportPrefix.ComprobantesNomina);
                 _facturasCfdiNomina.MdiParent = this;
                 _facturasCfdiNomina.Show();
             }
@@ -313,7 +313,7 @@ namespace eEmpresaPyME
             {
                 // The Fact prefix opens the invoice list. Its window lives in a separate field
                 // from the payroll list, so both can be open at once.
-                _facturasCfdi = new FacturasCFDI(true, TypeBatchExportPrefix.Fact);
+                _facturasCfdi = new FacturasCFDI(true, TypeBatchExportPrefix.ComprobantesEmitidos);
                 _facturasCfdi.MdiParent = this;
                 _facturasCfdi.Show();
             }

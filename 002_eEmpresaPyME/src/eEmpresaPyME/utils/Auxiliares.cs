@@ -2331,6 +2331,18 @@ namespace eEmpresaPyME.utils
             }
             #endregion NO PERSISTENTE
         }
+        /// <summary>
+        /// Existencia y precio de un producto en una sucursal (verificador de precios).
+        /// </summary>
+        public class Existencias
+        {
+            public string Nombre { get; set; }
+            public long IdSucursal { get; set; }
+            public string Sucursal { get; set; }
+            public decimal Cantidad { get; set; }
+            public decimal Precio { get; set; }
+        }
+
         [Obfuscation(Exclude = true)]
         public class SucursalAux
         {

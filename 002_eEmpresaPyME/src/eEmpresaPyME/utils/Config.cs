@@ -385,7 +385,7 @@ namespace eEmpresaPyME.utils
             var user = new UsuarioXpo(unitOfWork)
             {
                 Login = "admin",
-                Password = MD5.Cifrar("123456"),
+                Password = brateVex.utils.MD5.Cifrar("123456"),
                 Perfil = accessAdmin,
                 Nombre = "Administrador",
                 NombreCompleto = "Administrador",
@@ -451,7 +451,7 @@ namespace eEmpresaPyME.utils
                 var user = new UsuarioXpo(unitOfWork)
                 {
                     Login = "admin",
-                    Password = MD5.Cifrar("123456"),
+                    Password = brateVex.utils.MD5.Cifrar("123456"),
                     Perfil = accessAdmin,
                     Nombre = "Administrador",
                     NombreCompleto = "Administrador",

@@ -109,7 +109,7 @@ namespace eEmpresaPyME.utils
                 EmpresaSingleton.UsuarioXpoLogueado == null ? 0 : EmpresaSingleton.UsuarioXpoLogueado.IdPersona,
                 EmpresaSingleton.UsuarioXpoLogueado == null ? "" : EmpresaSingleton.UsuarioXpoLogueado.Login,
                 new List<string>(),
-                global::entities.orm.empresarial.TypeDistribucion.PYME,
+                global::entities.orm.empresarial.TypeDistribucion.EEmpresaPyme,
                 EmpresaSingleton.Configuracion.CorreoContacto);
 
 

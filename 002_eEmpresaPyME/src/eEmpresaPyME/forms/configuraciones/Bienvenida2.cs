@@ -105,7 +105,7 @@ namespace eEmpresaPyME.forms.configuraciones
                 mpbCargar.Invoke((Action)(() => mpbCargar.Text = @"Conectando con la base de datos (2/4)..."));
                 if (!Config.ExisteBaseDeDatos(EmpresaSingleton.Configuracion)) return;
                 mpbCargar.Invoke((Action)(() => mpbCargar.Text = @"Cargando datos de la empresa (3/4)..."));
-                Config.Init(EmpresaSingleton.Configuracion, loadProxy: true);
+                Config.Init(EmpresaSingleton.Configuracion, mostrarError: true);
                 if (!Config.Configured) return;
                 mpbCargar.Invoke((Action)(() => mpbCargar.Text = @"Actualizando esquema (3/4)..."));
                 MySQLI.UpdateSchemaeEmpresa(mpbCargar);
@@ -298,7 +298,7 @@ namespace eEmpresaPyME.forms.configuraciones
                                           {
                                               Nombre = "Admin",
                                               NombreCompleto = "Administrador",
-                                              Password = UtilCODE.MD5.Cifrar("123456"),
+                                              Password = brateVex.utils.MD5.Cifrar("123456"),
                                               Login = "admin",
                                               Perfil = new global::entities.dao.essentials.PerfilManagementXpo(unitOfWork).ToSelectAllXpo(unitOfWork).FirstOrDefault(),
                                               FechaRegistro = DateTime.Now,

@@ -18,7 +18,6 @@ namespace eEmpresaPyME.forms.configuraciones
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraTab;
     using DevExpress.Xpo;
-    using entities.orm.essentials;
     using System.Linq;
     using entities.orm.empresarial;
     using global::entities.dao.empresarial;
@@ -426,7 +425,7 @@ namespace eEmpresaPyME.forms.configuraciones
                     _usuLog.Login = teUsuarioUsu.Text.Trim();
                     if (!teContraUsu.Text.Trim().Equals(_usuLog.Password))
                     {
-                        var newpass = MD5.Cifrar(teContraUsu.Text.Trim());
+                        var newpass = brateVex.utils.MD5.Cifrar(teContraUsu.Text.Trim());
                         if (!newpass.Equals(_usuLog.Password))
                             _usuLog.Password = newpass;
                     }

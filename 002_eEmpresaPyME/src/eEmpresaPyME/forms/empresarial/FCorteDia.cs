@@ -18,7 +18,6 @@ using DevExpress.Utils;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using global::entities.dao.empresarial.facturacion;
-using global::entities.dao.login;
 using global::entities;
 using pymeClient.utils;
 using pymeClientPerformance.utilsStandalone;

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using NominaKernel.formas.CsdUtil;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

@@ -96,7 +96,7 @@ namespace eEmpresaPyME.forms.login
 
                 if (_usuarioXpo != null)
                 {                    
-                    if (_usuarioXpo.Password.Equals(UtilCODE.MD5.Cifrar(txtPwd.Text.Trim())))
+                    if (_usuarioXpo.Password.Equals(brateVex.utils.MD5.Cifrar(txtPwd.Text.Trim())))
                     {
                         long idSucursal = _usuarioXpo.Sucursal != null ? _usuarioXpo.Sucursal.IdSucursal : 0;
                         if (_usuarioXpo.Sucursal != null)

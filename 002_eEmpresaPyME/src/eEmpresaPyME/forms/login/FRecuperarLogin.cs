@@ -178,7 +178,7 @@ namespace eEmpresaPyME.forms.login
                                     string aux_pass = CreatePassword(8); 
 
                                     resultado.PasswordOld = resultado.Password;
-                                    resultado.Password = MD5.Cifrar(aux_pass);
+                                    resultado.Password = brateVex.utils.MD5.Cifrar(aux_pass);
                                     resultado.Save();
                                     _sesion.CommitChanges();
 

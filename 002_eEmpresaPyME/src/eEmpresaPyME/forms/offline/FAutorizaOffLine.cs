@@ -122,7 +122,7 @@ namespace eEmpresaPyME.forms.offline
             Habilitar();
             if (UsuAutorizo != null)
             {
-                if (UsuAutorizo.Password.Equals(UtilCODE.MD5.Cifrar(tePass.Text.Trim())))
+                if (UsuAutorizo.Password.Equals(brateVex.utils.MD5.Cifrar(tePass.Text.Trim())))
                 {
                     EvaluaPermisos(UsuAutorizo);
                 }

@@ -1,6 +1,8 @@
 #region
 
 using System;
+
+using eEmpresaPyME.entities.dataset;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;

@@ -1,6 +1,8 @@
 #region
 
 using System;
+
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;

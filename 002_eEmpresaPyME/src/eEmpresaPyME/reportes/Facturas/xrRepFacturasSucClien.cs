@@ -1,6 +1,7 @@
 namespace eEmpresaPyME.reportes.Facturas
 {
     using DevExpress.Utils;
+    using eEmpresaPyME.entities.dataset;
     using DevExpress.Xpo;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrinting.Shape;

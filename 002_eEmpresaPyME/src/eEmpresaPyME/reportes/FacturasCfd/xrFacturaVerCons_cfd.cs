@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;

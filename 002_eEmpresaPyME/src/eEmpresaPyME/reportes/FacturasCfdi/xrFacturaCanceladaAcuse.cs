@@ -1,6 +1,7 @@
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {
     using System;
+    using eEmpresaPyME.entities.dataset;
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Printing;

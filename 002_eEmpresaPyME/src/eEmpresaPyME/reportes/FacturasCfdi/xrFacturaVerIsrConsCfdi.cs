@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.ComponentModel;
 using System.Data;
 using LandaNia.Cfdi.v32;

@@ -1,5 +1,6 @@
 #region using
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Xpo;

@@ -1,5 +1,6 @@
 namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi {
     using System;
+    using eEmpresaPyME.entities.dataset;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;

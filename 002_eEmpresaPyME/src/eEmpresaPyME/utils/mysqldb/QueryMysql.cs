@@ -6,6 +6,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 
 using eEmpresaPyME.entities.orm.empresarial;
+using eEmpresaPyME.core.comprobanteFiscal;
 using System.Windows.Forms;
 using pymeClientPerformance.utilsStandalone;
 using NominaKernel.entities.orm;

@@ -15,7 +15,6 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
     using System.ComponentModel;
     using eEmpresaPyME.utils;
     using DevExpress.XtraEditors;
-    using entities.orm.empresarial.facturacion;
     using pymeClientPerformance.utilsStandalone;
     using pymeClient.Bc.Facturacion;
     using pymeClient.entities.orm.empresarial.facturacion;

@@ -1,4 +1,5 @@
 using System;
+using EempresaHospedaje.entities.orm;
 using System.Collections.Generic;
 using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;

@@ -27,6 +27,7 @@ using static eEmpresaPyME.utils.Auxiliares;
 using MySQLCODE;
 using MySql.Data.MySqlClient;
 using NominaKernel.entities.orm;
+using NominaKernel.entities.orm.XpoDB;
 using pymeClient.utils;
 using Schemas.CFDI;
 using DRATELIN.Process;

@@ -1,0 +1,17 @@
+namespace EempresaHospedaje.entities.orm
+{
+    /// <summary>
+    /// Habitación del módulo de hotel; cada una se vende como un servicio cuyo código es su número.
+    /// </summary>
+    public class Habitacion
+    {
+        public string NumeroHabitacion { get; set; }
+        public string Descripcion { get; set; }
+        public byte[] Imagen { get; set; }
+
+        /// <summary>
+        /// Servicio (ItemXpo) con que se vende la habitación.
+        /// </summary>
+        public long Id_Item { get; set; }
+    }
+}
