@@ -10,7 +10,6 @@ using System.Net;
 using System.Net.Mail;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -106,7 +105,7 @@ namespace SofiServer
                 var ruta = contexto.Request.Url.AbsolutePath.Trim('/').ToLowerInvariant();
 
                 if (ruta == "token")
-                    Token(contexto, HttpUtility.ParseQueryString(cuerpo));
+                    Token(contexto, Forma(cuerpo));
                 else if (ruta.StartsWith("api/codeidclientes/") || ruta.StartsWith("api/controlequipos/"))
                     Error(contexto, HttpStatusCode.Forbidden, CuentaNoHabilitada);
                 else if (!Autorizado(contexto.Request))
@@ -145,6 +144,22 @@ namespace SofiServer
             {
                 Error(contexto, HttpStatusCode.InternalServerError, ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The fields of a form-encoded body. Not read with System.Web's HttpUtility: under mono that class
+        /// installs the web configuration system, which empties the AppSettings of a host that runs this
+        /// server in-process (the tests).
+        /// </summary>
+        private static System.Collections.Specialized.NameValueCollection Forma(string cuerpo)
+        {
+            var forma = new System.Collections.Specialized.NameValueCollection();
+            foreach (var campo in cuerpo.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var partes = campo.Split(new[] { '=' }, 2);
+                forma.Add(Uri.UnescapeDataString(partes[0].Replace('+', ' ')), partes.Length > 1 ? Uri.UnescapeDataString(partes[1].Replace('+', ' ')) : "");
+            }
+            return forma;
         }
 
         /// <summary>
