@@ -111,6 +111,10 @@ namespace DevExpress.XtraReports.UI
                     return value;
                 if (TryGetPath(f.Row, path, out value)) return value;
             }
+            // A path from the report's data source through a list that is not being printed (another table of a
+            // DataSet): the list's current row, its first.
+            object fromSource;
+            if (report != null && report.DataSource != null && TryGetPath(report.DataSource, path, out fromSource)) return fromSource;
             return null;
         }
 
@@ -141,6 +145,18 @@ namespace DevExpress.XtraReports.UI
         private static bool TryGetMember(object target, string name, out object value)
         {
             value = null;
+            DataSet dataSet = target as DataSet;
+            if (dataSet != null)
+            {
+                value = dataSet.Tables.Contains(name) ? dataSet.Tables[name] : null;
+                return value != null;
+            }
+            DataTable table = target as DataTable;
+            if (table != null)
+            {
+                if (table.Rows.Count == 0) return false;
+                target = table.Rows[0];
+            }
             DataRowView view = target as DataRowView;
             if (view != null) target = view.Row;
             DataRow row = target as DataRow;
