@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
+using pymeClient.utils;
 
 namespace LandaNia.Cfdi.v33
 {
@@ -116,6 +117,37 @@ namespace LandaNia.Cfdi.v33
         [XmlIgnore] public ComprobanteConceptoImpuestosTraslado[] Traslados { get { return Impuestos?.Traslados; } }
         [XmlIgnore] public decimal? ImpuestosTrasladosIva { get { return Traslados?.Where(t => t.Impuesto == c_Impuesto.Iva).Sum(t => t.Importe); } }
         [XmlIgnore] public decimal? ImpuestosTrasladosIEps { get { return Traslados?.Where(t => t.Impuesto == c_Impuesto.Ieps).Sum(t => t.Importe); } }
+        [XmlIgnore] public string ImporteIVAString { get { return (ImpuestosTrasladosIva ?? 0M).ToStringXml("c"); } }
+        [XmlIgnore] public string ImporteIEPSString { get { return (ImpuestosTrasladosIEps ?? 0M).ToStringXml("c"); } }
+        [XmlIgnore] public string PorcentajeIVA { get { return Porcentaje(c_Impuesto.Iva); } }
+        [XmlIgnore] public string PorcentajeIEPS { get { return Porcentaje(c_Impuesto.Ieps); } }
+
+        /// <summary>
+        /// La descripción con lo que la acompaña en el XML, un renglón cada cosa: las partes, los
+        /// pedimentos y la cuenta predial.
+        /// </summary>
+        [XmlIgnore]
+        public string DescripcionGlobal
+        {
+            get
+            {
+                var texto = new System.Text.StringBuilder(Descripcion);
+                foreach (var parte in Parte ?? new ComprobanteConceptoParte[0])
+                    texto.Append("\n").Append(parte.Cantidad.ToStringXml("n")).Append(' ').Append(parte.Descripcion);
+                foreach (var aduana in InformacionAduanera ?? new ComprobanteConceptoInformacionAduanera[0])
+                    texto.Append("\nPedimento: ").Append(aduana.NumeroPedimento);
+                if (CuentaPredial != null)
+                    texto.Append("\nCuenta predial: ").Append(CuentaPredial.Numero);
+                return texto.ToString();
+            }
+        }
+
+        // Tasa del primer traslado del impuesto, en por ciento ("16%"); vacío si no lo traslada.
+        private string Porcentaje(c_Impuesto impuesto)
+        {
+            var traslado = Traslados?.FirstOrDefault(t => t.Impuesto == impuesto && t.TasaOCuotaSpecified);
+            return traslado == null ? "" : (decimal.Parse(EnumUtils<c_TasaOCuota>.GetXmlEnumAttributeValueFromEnum(traslado.TasaOCuota), System.Globalization.CultureInfo.InvariantCulture) * 100M).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "%";
+        }
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
@@ -207,6 +239,8 @@ namespace LandaNia.Cfdi.v33
     {
         [XmlAttribute] public c_Impuesto Impuesto { get; set; }
         [XmlAttribute] public decimal Importe { get; set; }
+
+        [XmlIgnore] public string ImporteString { get { return Importe.ToStringXml("c"); } }
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]
@@ -216,6 +250,9 @@ namespace LandaNia.Cfdi.v33
         [XmlAttribute] public c_TipoFactor TipoFactor { get; set; }
         [XmlAttribute] public c_TasaOCuota TasaOCuota { get; set; }
         [XmlAttribute] public decimal Importe { get; set; }
+
+        [XmlIgnore] public string TasaOCuotaString { get { return EnumUtils<c_TasaOCuota>.GetXmlEnumAttributeValueFromEnum(TasaOCuota); } }
+        [XmlIgnore] public string ImporteString { get { return Importe.ToStringXml("c"); } }
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/cfd/3")]

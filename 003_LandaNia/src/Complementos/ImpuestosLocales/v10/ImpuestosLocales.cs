@@ -22,6 +22,8 @@ namespace LandaNia.Complementos.ImpuestosLocales.v10
         [XmlAttribute] public string ImpLocRetenido { get; set; }
         [XmlAttribute] public decimal TasadeRetencion { get; set; }
         [XmlAttribute] public decimal Importe { get; set; }
+
+        [XmlIgnore] public string ImporteString { get { return Importe.ToStringXml("c"); } }
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.sat.gob.mx/implocal")]
@@ -30,5 +32,7 @@ namespace LandaNia.Complementos.ImpuestosLocales.v10
         [XmlAttribute] public string ImpLocTrasladado { get; set; }
         [XmlAttribute] public decimal TasadeTraslado { get; set; }
         [XmlAttribute] public decimal Importe { get; set; }
+
+        [XmlIgnore] public string ImporteString { get { return Importe.ToStringXml("c"); } }
     }
 }
