@@ -1,5 +1,3 @@
-using LandaNia._3._3;
-using ZenmeRex.Clases;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 

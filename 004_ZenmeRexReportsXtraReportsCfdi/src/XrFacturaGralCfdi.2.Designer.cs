@@ -567,7 +567,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.drFactura.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
                 this.DetailArtSerH,
                 this.GroupHeaderH});
-            this.drFactura.DataMember = "ArticulosFacGral";
+            this.drFactura.DataMember = "ArticulosTable";
             this.drFactura.DataSource = this.dsXml1;
             this.drFactura.Expanded = false;
             this.drFactura.Level = 3;

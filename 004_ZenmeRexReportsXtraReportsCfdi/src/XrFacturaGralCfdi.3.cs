@@ -927,7 +927,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // The decimal part is printed with a mask like "00/100 M.N.". The USD replacement
             // below relies on "M.N." appearing in the output text.
             convLetra.MascaraSalidaDecimal = "00/100 M.N.";
-            convLetra.SeparadorDecimalSalida = "dólares";
+            convLetra.SeparadorDecimalSalida = "pesos";
             convLetra.ApocoparUnoParteEntera = true;
             Decimal totalCantidadConLetra = 0;
             // The total is turned into text and parsed back. If parsing fails,
@@ -1232,7 +1232,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                                                             if (cuentaTercerosInformacionAduanera != null)
                                                             {
                                                                 rowInformacionAduaneraTerceros = dsXml1.InformacionAduaneraTerceros.NewInformacionAduaneraTercerosRow();
-                                                                rowInformacionAduaneraTerceros.IdInformacionAduaneraTerceros = 1;
+                                                                rowInformacionAduaneraTerceros.IdPorCuentaTercero = 1;
                                                                 rowInformacionAduaneraTerceros.IdInformacionAduaneraTerceros = 1;
                                                                 rowInformacionAduaneraTerceros.Aduana = cuentaTercerosInformacionAduanera.aduana;
                                                                 rowInformacionAduaneraTerceros.Fecha = cuentaTercerosInformacionAduanera.fecha;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using DevExpress.XtraReports.UI;
-using LandaNia.CfdiExceptions;
-using LandaNia.CfdiUtilerias;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {

@@ -52,7 +52,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.GroupHeader3,
             this.GroupFooter2,
             this.GroupFooterFacturaGlobal});
-            this.DetailArtSerV.DataMember = "ArticulosFacGral";
+            this.DetailArtSerV.DataMember = "ArticulosTable";
             this.DetailArtSerV.DataSource = this.dsXml1;
             this.DetailArtSerV.Level = 4;
             this.DetailArtSerV.Name = "DetailArtSerV";

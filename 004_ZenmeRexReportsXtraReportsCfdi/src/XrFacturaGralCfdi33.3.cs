@@ -7,9 +7,9 @@ using LandaNia.Addendas;
 using LandaNia.Cfdi.v33;
 using LandaNia.Complementos.Nomina.v12;
 using LandaNia.Complementos.Pagos.v10;
+using c_FormaPago = LandaNia.Complementos.Pagos.v10.c_FormaPago;
 using LandaNia.Utils;
 using ZenmeRex.Utilerias;
-using ZenmeRex.ZCommon;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using pymeClient.utils;
@@ -25,7 +25,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
     {
         private void XrFacturaGralCfdi_BeforePrint(object sender, PrintEventArgs e)
         {
-            xrPictureBoxSofi.Image = ResourceImg.sofi;
+            xrPictureBoxZallalin.Image = ResourceImg.sofi;
 
             if (string.IsNullOrEmpty(_NombreReporte))
             {
@@ -443,7 +443,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             }
             var numalet = new Numalet();
             numalet.MascaraSalidaDecimal = "00/100 M.N.";
-            numalet.SeparadorDecimalSalida = "dólares";
+            numalet.SeparadorDecimalSalida = "pesos";
             numalet.ApocoparUnoParteEntera = true;
             decimal importe = 0;
             // Total goes through a string and back to decimal; if parsing fails importe stays 0.

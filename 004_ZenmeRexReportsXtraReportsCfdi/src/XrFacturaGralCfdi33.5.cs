@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Drawing.Printing;
-using LandaNia.Global;
-using ZenmeRex.Reports.Base;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;

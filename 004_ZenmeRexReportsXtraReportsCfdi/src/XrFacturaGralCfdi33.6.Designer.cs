@@ -5,12 +5,7 @@ using System.Drawing.Printing;
 
 using DevExpress.XtraReports.UI;
 
-using CfdiCore;
-using CfdiCore.ReportDataSets;
-using CfdiEstandares.Detallista;
-using CfdiCore.Cfdi33;
 
-using ZenmeRex.Core;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
-using LandaNia.Properties;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {
@@ -742,7 +741,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // 
             // xrPictureBoxZallalin
             // 
-            this.xrPictureBoxZallalin.Image = ((System.Drawing.Image)(resources.GetObject("xrPictureBoxZallalin.Image")));
             this.xrPictureBoxZallalin.ImageAlignment = DevExpress.XtraPrinting.ImageAlignment.MiddleRight;
             this.xrPictureBoxZallalin.LocationFloat = new DevExpress.Utils.PointFloat(762.1849F, 16.04182F);
             this.xrPictureBoxZallalin.Name = "xrPictureBoxZallalin";
@@ -929,7 +927,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // 
             // XrFacturaGralCfdi33
             // 
-            this.Detail.Controls.SetChildIndex(this.xrPanel02, 0);
             ((System.ComponentModel.ISupportInitialize)(this.xrTable104)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrTable105)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrTable107)).EndInit();

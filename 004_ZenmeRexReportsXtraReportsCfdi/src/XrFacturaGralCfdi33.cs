@@ -2,8 +2,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 {
     using System.Windows.Forms;
     using DevExpress.XtraReports.UI;
-    using Generales;
-    using Models;
 
     public partial class XrFacturaGralCfdi33 : DevExpress.XtraReports.UI.XtraReport
     {
@@ -1619,7 +1617,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
         private XRTableCell xrTableCell747;
         private XRTableCell xrCellDescuento;
         private XRTableCell xrTableCell31;
-        private XRPictureBox xrPictureBoxSofi;
+        private XRPictureBox xrPictureBoxZallalin;
         private XRLabel xrLabel5;
         private XRLabel xrLabel1;
         private XRTableCell xrCellClaveUnidad;

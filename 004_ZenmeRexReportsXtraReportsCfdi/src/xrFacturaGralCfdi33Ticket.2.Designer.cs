@@ -3,7 +3,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi {
         /// <summary> 
         /// Variable del diseñador requerida.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         public string FormatoCantidades(decimal cantidad)
         {

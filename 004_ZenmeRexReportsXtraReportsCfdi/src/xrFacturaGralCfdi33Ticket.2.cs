@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using LandaNia.Utils;
-using LandaNia.Complementos.TimbreFiscal.v10;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {

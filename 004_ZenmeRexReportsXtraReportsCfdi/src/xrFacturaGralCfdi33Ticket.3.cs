@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DrateLin.Cfdi;
-using ZenmeRex.Cfdi;
 using DevExpress.XtraReports.Parameters;
 
 

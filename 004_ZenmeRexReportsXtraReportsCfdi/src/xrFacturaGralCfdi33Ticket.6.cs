@@ -3,7 +3,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 	using System.Drawing;
 	using System.Drawing.Printing;
 	using DevExpress.XtraReports.UI;
-	using LandaNia.v33;
 	using System.Collections.Generic;
 
 	public partial class xrFacturaGralCfdi33Ticket : DevExpress.XtraReports.UI.XtraReport

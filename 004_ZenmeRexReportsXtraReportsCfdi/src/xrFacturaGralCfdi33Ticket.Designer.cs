@@ -7,6 +7,7 @@ using DevExpress.XtraReports.UI;
 using LandaNia.Cfdi.v33;
 using LandaNia.Addendas;
 using LandaNia.Complementos.Pagos.v10;
+using c_FormaPago = LandaNia.Complementos.Pagos.v10.c_FormaPago;
 using ZenmeRex.Utilerias;
 using System.Drawing;
 using System.Windows.Forms;
@@ -404,7 +405,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             //Total con letras
             Numalet l = new Numalet();
             l.MascaraSalidaDecimal = "00/100 M.N.";
-            l.SeparadorDecimalSalida = "dólares";
+            l.SeparadorDecimalSalida = "pesos";
             l.ApocoparUnoParteEntera = true;
             decimal deTotal = 0;
             decimal.TryParse(this._CFDIProcess.Total + "", out deTotal);

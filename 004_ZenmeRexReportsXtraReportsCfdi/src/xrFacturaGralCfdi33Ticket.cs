@@ -1,11 +1,7 @@
-using ZenmeRex.Cfdi;
-using ZenmeRex.Comun.Cfdis;
 using ZenmeRex.Utilerias;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using ZenmeRex.Archivos;
-using ZenmeRex.Reports.Cfdi;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {

@@ -3,10 +3,7 @@ using System.Drawing;
 using System.IO;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
-using ZenmeRex.Properties;
 using LandaNia.Utils;
-using LandaNia.Cfdi.Complemento.ImpuestosLocales;
-using LandaNia.Complemento;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {

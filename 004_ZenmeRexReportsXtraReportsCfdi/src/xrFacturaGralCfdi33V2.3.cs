@@ -495,7 +495,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             Numalet let = new Numalet();
             // The decimal mask writes the cents as a fraction over 100, followed by "M.N.".
             let.MascaraSalidaDecimal = "00/100 M.N.";
-            let.SeparadorDecimalSalida = "dólares";
+            let.SeparadorDecimalSalida = "pesos";
             let.ApocoparUnoParteEntera = true;
 
             decimal tG = new decimal();

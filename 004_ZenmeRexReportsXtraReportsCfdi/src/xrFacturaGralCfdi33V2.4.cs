@@ -3,8 +3,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
-using LandaNia.Serializable;
-using LandaNia.Serializable.V33;
 using System.Xml.Serialization;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi

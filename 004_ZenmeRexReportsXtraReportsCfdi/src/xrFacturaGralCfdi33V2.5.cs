@@ -1,4 +1,3 @@
-using LandaNia.SAT;
 using DevExpress.XtraReports.UI;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi {

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using DrateLin.Cfdi.Facturas;
-using DrateLin.Cfdi.Facturas.FacturaGralCfdi33;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
-using DrateLin.Cfdi.Nominas.Nomina12;
-using DrateLin.Cfdi;
-using DrateLin.Cfdi.Facturas.FacturaGralCfdi40_M55;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {
@@ -119,7 +114,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             ((System.ComponentModel.ISupportInitialize)(this.xrTableCell522)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrTableCell523)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrTableCell524)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrLabel19)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DetailReport16)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Detail39)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xrTable61)).BeginInit();

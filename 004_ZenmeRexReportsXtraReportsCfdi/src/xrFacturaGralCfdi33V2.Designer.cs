@@ -3,7 +3,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 
     public partial class xrFacturaGralCfdi33V2 : DevExpress.XtraReports.UI.XtraReport
     {
-        private System.ComponentModel.IContainer components = null;
 
         private void InitializeComponent()
         {
@@ -81,7 +80,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
             this.xrLabel5 = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrPictureBoxSofi = new DevExpress.XtraReports.UI.XRPictureBox();
+            this.xrPictureBoxZallalin = new DevExpress.XtraReports.UI.XRPictureBox();
             this.lbTextoV = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfoV = new DevExpress.XtraReports.UI.XRPageInfo();
             this.DetailNomina = new DevExpress.XtraReports.UI.DetailReportBand();

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
-using DrateLin.Util;
 using System.Xml.Serialization;
-using LandaNia.Objetos.Cfdi33;
 using LandaNia;
 
 using DevExpress.XtraReports.UI;
-using DrateLin.Util;
-using LandaNia.Objetos.Cfdi33;
 
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi

@@ -844,7 +844,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi {
             // 
             // xrPictureBoxZallalin
             // 
-            this.xrPictureBoxZallalin.Image = ((System.Drawing.Image)(resources.GetObject("xrPictureBoxZallalin.Image")));
             this.xrPictureBoxZallalin.ImageAlignment = DevExpress.XtraPrinting.ImageAlignment.MiddleRight;
             this.xrPictureBoxZallalin.LocationFloat = new DevExpress.Utils.PointFloat(762.1849F, 16.04182F);
             this.xrPictureBoxZallalin.Name = "xrPictureBoxZallalin";

@@ -4,18 +4,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
         
         private void InitializeComponentPart14() {
             // 
-            // lbDomicilioFiscalEmisor
-            // 
-            this.lbDomicilioFiscalEmisor.StylePriority.UseTextAlignment = false;
-            // 
-            // lbRegFiscalEmisor
-            // 
-            this.lbRegFiscalEmisor.StylePriority.UseTextAlignment = false;
-            // 
-            // txtNumeroCertificado
-            // 
-            this.txtNumeroCertificado.StylePriority.UseTextAlignment = false;
-            // 
             // xrTable81
             // 
             this.xrTable81.EvenStyleName = "xrControlStyleEvenRows";

@@ -5,6 +5,7 @@ using LandaNia.Cfdi.v33;
 using LandaNia.Complementos.Nomina.v12;
 
 using LandaNia.Complementos.Pagos.v10;
+using c_FormaPago = LandaNia.Complementos.Pagos.v10.c_FormaPago;
 
 using ZenmeRex.Utilerias;
 
@@ -30,7 +31,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
         /// </summary>
         private void XrFacturaGralCfdi_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            xrPictureBoxSofi.Image = (Image)ResourceImg.sofi;
+            xrPictureBoxZallalin.Image = (Image)ResourceImg.sofi;
 
             // With no report name given, the name becomes the issuer RFC and the UUID joined by an
             // underscore, as "<EmisorRfc>_<UUID>".
@@ -449,7 +450,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             
             ZenmeRex.Utilerias.Numalet NumALetras = new ZenmeRex.Utilerias.Numalet();
             NumALetras.MascaraSalidaDecimal = "00/100 M.N.";
-            NumALetras.SeparadorDecimalSalida = "dólares";
+            NumALetras.SeparadorDecimalSalida = "pesos";
             NumALetras.ApocoparUnoParteEntera = true;
             decimal num = 0;
             // Total is turned into text and parsed back. If parsing fails, num stays 0 and the
@@ -724,7 +725,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                         {
                             foreach (var itram in item.Impuestos.Traslados)
                             {
-                                if (itram.Impuesto == c_Impuesto.Item002)//IVA
+                                if (itram.Impuesto == c_Impuesto.Iva)//IVA
                                 {
                                     if (itram.TasaOCuota == c_TasaOCuota.Item0000000)//0%
                                     {
@@ -743,19 +744,19 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                 }            
             }
 
-            // These totals come from the document-level transfers. IVA (Item002) goes into
-            // TotalTraslados. IEPS (Item003) goes into TotalRetenidos, which is printed as the
+            // These totals come from the document-level transfers. IVA (Iva) goes into
+            // TotalTraslados. IEPS (Ieps) goes into TotalRetenidos, which is printed as the
             // IEPS total.
             decimal TotalTraslados = 0, TotalRetenidos = 0;
             if (_CFDIProcess.ComprobanteV33 != null && _CFDIProcess.ComprobanteV33.Impuestos != null && _CFDIProcess.ComprobanteV33.Impuestos.Traslados != null)
             {
                 foreach (var itram in _CFDIProcess.ComprobanteV33.Impuestos.Traslados)
                 {
-                    if (itram.Impuesto == c_Impuesto.Item002)//IVA
+                    if (itram.Impuesto == c_Impuesto.Iva)//IVA
                     {
                         TotalTraslados += itram.Importe;
                     }
-                    else if (itram.Impuesto == c_Impuesto.Item003)//IEPS
+                    else if (itram.Impuesto == c_Impuesto.Ieps)//IEPS
                     {
                         TotalRetenidos += itram.Importe;
                     }

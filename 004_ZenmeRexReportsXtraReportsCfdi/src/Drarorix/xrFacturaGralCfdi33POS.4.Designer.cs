@@ -418,7 +418,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             this.xrLabel1.StylePriority.UseTextAlignment = false;
             this.xrLabel1.Text = "Facturación Electrónica";
             this.xrLabel1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrPictureBoxZallalin.Image = ((System.Drawing.Image)(resources.GetObject("xrPictureBoxZallalin.Image")));
             this.xrPictureBoxZallalin.ImageAlignment = DevExpress.XtraPrinting.ImageAlignment.MiddleRight;
             this.xrPictureBoxZallalin.LocationFloat = new DevExpress.Utils.PointFloat(120.049F, 19.45839F);
             this.xrPictureBoxZallalin.Name = "xrPictureBoxZallalin";

@@ -1,6 +1,3 @@
-using DrateLin.Cfdi.Conceptos;
-using ZenmeRex.Modelo.Cfdi.Cfdi33;
-using ZenmeRex.Tools.xtra;
 using DevExpress.XtraReports.UI;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix

@@ -6,10 +6,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Barcode;
 using DevExpress.XtraReports.UI;
 using DrateLin;
-using DrateLin.Cfdi;
 using LandaNia;
 using DevExpress.XtraReports.Parameters;
-using ZenmeRex.Engine.Reports.Cfdi.Drarorix;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.UI;
 
-using LandaNia.Comprobante;
 
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix

@@ -3,7 +3,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
        
 
         #region Designer generated code
@@ -185,7 +184,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
             this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
             this.xrLabel5 = new DevExpress.XtraReports.UI.XRLabel();
             this.xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrPictureBoxSofi = new DevExpress.XtraReports.UI.XRPictureBox();
+            this.xrPictureBoxZallalin = new DevExpress.XtraReports.UI.XRPictureBox();
             this.lbTextoV = new DevExpress.XtraReports.UI.XRLabel();
             this.xrPageInfoV = new DevExpress.XtraReports.UI.XRPageInfo();
             this.DetailNomina = new DevExpress.XtraReports.UI.DetailReportBand();

@@ -9,9 +9,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
     using DevExpress.XtraPrinting;
     using System.Drawing.Imaging;
     using System.Windows.Forms;
-    using ZenmeRex.Reports.XtraReports.Cfdi.Complementos11;
-    using ZenmeRex.Reports.XtraReports.Cfdi.Complementos13;
-    using ZenmeRex.Reports.XtraReports.Cfdi.Complementos33;
 
     public partial class xrFacturaGralCfdi33POS : DevExpress.XtraReports.UI.XtraReport
     {

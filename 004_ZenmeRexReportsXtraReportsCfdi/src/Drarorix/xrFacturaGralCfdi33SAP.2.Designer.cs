@@ -159,7 +159,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
       xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
       xrLabel5 = new DevExpress.XtraReports.UI.XRLabel();
       xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
-      xrPictureBoxSofi = new DevExpress.XtraReports.UI.XRPictureBox();
+      xrPictureBoxZallalin = new DevExpress.XtraReports.UI.XRPictureBox();
       lbTextoV = new DevExpress.XtraReports.UI.XRLabel();
       xrPageInfoV = new DevExpress.XtraReports.UI.XRPageInfo();
       DetailNomina = new DevExpress.XtraReports.UI.DetailReportBand();

@@ -10,7 +10,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 
 using LandaNia.Utils;
-using LandaNia.Utils.Catalogos.CFDIv3_3;
 
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix

@@ -1,10 +1,5 @@
 using LandaNia.Cfdi.v33;
-using LandaNia.Complementos.CartaPorte.v30;
-using LandaNia.Complementos.ConsumoCombustible;
-using LandaNia.Complementos.EstadoCuentaCombustible.v11;
 using LandaNia.Complementos.Pagos.v10;
-using LandaNia.Complementos.PagosV2;
-using LandaNia.Implementacion;
 using ZenmeRex.Utilerias;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
@@ -469,7 +464,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
 
             var convertidor = new Numalet();
             convertidor.MascaraSalidaDecimal = "00/100 M.N.";
-            convertidor.SeparadorDecimalSalida = "dólares";
+            convertidor.SeparadorDecimalSalida = "pesos";
             convertidor.ApocoparUnoParteEntera = true;
             var convertirTotal = 0m;
             // Total is round-tripped through a string in the current culture. If parsing fails,
@@ -709,13 +704,13 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                     {
                         foreach (var tra in con.Impuestos.Traslados)
                         {
-                            if (tra.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item002)//Si es IVA
+                            if (tra.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva)//Si es IVA
                             {
-                                if (tra.TasaOCuota == LandaNia.Cfdi.v33.c_TasaOCuota.Item000000)
+                                if (tra.TasaOCuota == LandaNia.Cfdi.v33.c_TasaOCuota.Item0000000)
                                 {
                                     TotalIVA0 += tra.Importe;
                                 }
-                                else if (tra.TasaOCuota == LandaNia.Cfdi.v33.c_TasaOCuota.Item160000)
+                                else if (tra.TasaOCuota == LandaNia.Cfdi.v33.c_TasaOCuota.Item0160000)
                                 {
                                     TotalIVA16 += tra.Importe;
                                 }
@@ -735,11 +730,11 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             {
                 foreach (var tra in this._CFDIProcess.ComprobanteV33.Impuestos.Traslados)
                 {
-                    if (tra.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item002)//Si es IVA
+                    if (tra.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva)//Si es IVA
                     {
                         TotalIVA += tra.Importe;
                     }
-                    else if (tra.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Item003)//Si es IEPS
+                    else if (tra.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Ieps)//Si es IEPS
                     {
                         TotalIEPS += tra.Importe;
                     }

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
-using LandaNia.CFDI;
 using System.Xml.Serialization;
 
 namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix

@@ -3,16 +3,12 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LandaNia.DevOp;
-using LandaNia.Domain;
-using LandaNia.Domain.Cfdi33;
 using DevExpress.Data;
 using DevExpress.Printing;
 using DevExpress.Printing.Core.Native;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
-using ZenmeRex.Reports.XtraReports.Helpers;
 
 #endregion
 

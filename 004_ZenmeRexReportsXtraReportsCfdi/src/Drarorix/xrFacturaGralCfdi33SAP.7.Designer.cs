@@ -4,8 +4,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
     using LandaNia;
     using System.Collections.Generic;
     using DevExpress.XtraReports.UI;
-    using ZenmeRex.Tools;
-    using LandaNia.Sat;
     using DevExpress.XtraPrintingLinks;
     
     
@@ -1099,37 +1097,6 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
             this.xrTableRow115});
 				this.xrTable31.SizeF = new System.Drawing.SizeF(786.9809F, 40F);
 				this.xrTable31.StylePriority.UseBorders = false;
-				// 
-				// xrTableRow114
-				// 
-				this.xrTableRow114.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.xrTableCell257});
-				this.xrTableRow114.Name = "xrTableRow114";
-				this.xrTableRow114.Weight = 1D;
-				// 
-				// xrTableCell257
-				// 
-				this.xrTableCell257.Name = "xrTableCell257";
-				this.xrTableCell257.StyleName = "xrControlStyleTitulos";
-				this.xrTableCell257.Text = "Identificador";
-				this.xrTableCell257.Weight = 7.539998779296875D;
-				// 
-				// xrTableRow115
-				// 
-				this.xrTableRow115.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.xrTableCell260});
-				this.xrTableRow115.Name = "xrTableRow115";
-				this.xrTableRow115.Weight = 1D;
-				// 
-				// xrTableCell260
-				// 
-				this.xrTableCell260.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ValeDespensa.Identificador")});
-				this.xrTableCell260.Multiline = true;
-				this.xrTableCell260.Name = "xrTableCell260";
-				this.xrTableCell260.StylePriority.UseTextAlignment = false;
-				this.xrTableCell260.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-				this.xrTableCell260.Weight = 7.539998779296875D;
 			}
 		}
 	}

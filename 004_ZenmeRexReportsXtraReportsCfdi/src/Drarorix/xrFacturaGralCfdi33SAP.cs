@@ -1504,7 +1504,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell747;
         private DevExpress.XtraReports.UI.XRTableCell xrCellProdCantidadIVA;
         private DevExpress.XtraReports.UI.XRTableCell xrTableCell31;
-        private DevExpress.XtraReports.UI.XRPictureBox xrPictureBoxSofi;
+        private DevExpress.XtraReports.UI.XRPictureBox xrPictureBoxZallalin;
         private DevExpress.XtraReports.UI.XRLabel xrLabel5;
         private DevExpress.XtraReports.UI.XRLabel xrLabel1;
         private DevExpress.XtraReports.UI.XRTableCell xrCellProdDescripcion;
