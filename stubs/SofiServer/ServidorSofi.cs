@@ -105,7 +105,7 @@ namespace SofiServer
                 var ruta = contexto.Request.Url.AbsolutePath.Trim('/').ToLowerInvariant();
 
                 if (ruta == "token")
-                    Token(contexto, Forma(cuerpo));
+                    Token(contexto, LeerFormulario(cuerpo));
                 else if (ruta.StartsWith("api/codeidclientes/") || ruta.StartsWith("api/controlequipos/"))
                     Error(contexto, HttpStatusCode.Forbidden, CuentaNoHabilitada);
                 else if (!Autorizado(contexto.Request))
@@ -147,24 +147,22 @@ namespace SofiServer
         }
 
         /// <summary>
-        /// The fields of a form-encoded body. Not read with System.Web's HttpUtility: under mono that class
-        /// installs the web configuration system, which empties the AppSettings of a host that runs this
-        /// server in-process (the tests).
+        /// OAuth password grant: grant_type=password, username, password.
         /// </summary>
-        private static System.Collections.Specialized.NameValueCollection Forma(string cuerpo)
+        // A form body "a=1&b=2". (System.Web's HttpUtility is not used: under Mono it swaps the process's
+        // configuration system for the web one, and the host's appSettings read empty afterwards.)
+        private static System.Collections.Specialized.NameValueCollection LeerFormulario(string cuerpo)
         {
             var forma = new System.Collections.Specialized.NameValueCollection();
-            foreach (var campo in cuerpo.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (var par in cuerpo.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                var partes = campo.Split(new[] { '=' }, 2);
-                forma.Add(Uri.UnescapeDataString(partes[0].Replace('+', ' ')), partes.Length > 1 ? Uri.UnescapeDataString(partes[1].Replace('+', ' ')) : "");
+                var partes = par.Split(new[] { '=' }, 2);
+                forma[Uri.UnescapeDataString(partes[0].Replace('+', ' '))] =
+                    partes.Length > 1 ? Uri.UnescapeDataString(partes[1].Replace('+', ' ')) : "";
             }
             return forma;
         }
 
-        /// <summary>
-        /// OAuth password grant: grant_type=password, username, password.
-        /// </summary>
         private void Token(HttpListenerContext contexto, System.Collections.Specialized.NameValueCollection forma)
         {
             if (forma["grant_type"] != "password" || string.IsNullOrEmpty(_codeId)
