@@ -36,7 +36,7 @@ namespace DevExpress.XtraReports.UI
         {
             string dataMember = band.DataMember ?? "";
             member = dataMember;
-            if (band.DataSource != null) return Enumerate(band.DataSource, dataMember);
+            if (band.DataSource != null && !StandsForParentRow(band.DataSource, parent)) return Enumerate(band.DataSource, dataMember);
             if (parent == null) return null;
             if (dataMember.Length == 0)
             {
@@ -52,6 +52,17 @@ namespace DevExpress.XtraReports.UI
                 if (TryGetPath(frame.Row, dataMember, out value)) return ToList(value);
             }
             return new List<object>();
+        }
+
+        /// <summary>
+        /// A BindingSource that holds only a type (the schema the designer leaves) stands for the enclosing rows of
+        /// that type: a detail report bound to it prints the current row of its master.
+        /// </summary>
+        private static bool StandsForParentRow(object source, DataFrame parent)
+        {
+            BindingSource bindingSource = source as BindingSource;
+            Type type = bindingSource != null ? bindingSource.DataSource as Type : null;
+            return type != null && parent != null && type.IsInstanceOfType(parent.Row);
         }
 
         public static IList<object> Enumerate(object source, string member)
