@@ -215,5 +215,6 @@ namespace LandaNia.Complementos.Nomina.v12
         [XmlAttribute] public c_TipoIncapacidad TipoIncapacidad { get; set; }
         [XmlAttribute] public decimal ImporteMonetario { get; set; }
         [XmlIgnore] public bool ImporteMonetarioSpecified { get; set; }
+        [XmlIgnore] public string TipoIncapacidadString { get { return EnumUtils<c_TipoIncapacidad>.GetDescription(TipoIncapacidad); } }
     }
 }
