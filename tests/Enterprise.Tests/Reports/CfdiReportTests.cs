@@ -91,7 +91,12 @@ namespace Enterprise.Tests.Reports
         {
             var cfdi = new CfdiDescriptor(Cfdi33);
 
-            var textos = FacturasDePrueba.Textos(Formato(formato, cfdi));
+            var reporte = Formato(formato, cfdi);
+            var textos = FacturasDePrueba.Textos(reporte);
+
+            var png = new System.IO.MemoryStream();
+            reporte.ExportToImage(png, new DevExpress.XtraPrinting.ImageExportOptions());
+            FacturasDePrueba.Guardar("formato-" + formato + ".png", png.ToArray());
 
             Assert.Contains("Tijeras escolares", textos);
             Assert.Contains("Calculadora científica", textos);
