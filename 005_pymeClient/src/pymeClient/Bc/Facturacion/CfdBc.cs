@@ -28,7 +28,8 @@ namespace pymeClient.Bc.Facturacion
         /// <summary>
         /// Sella el comprobante 3.3 con el certificado y la llave privada de la sucursal (SHA-256 sobre la
         /// cadena original), lo timbra con el proveedor (credenciales CodeAuth de la configuración) y guarda
-        /// el CFDI timbrado con su XML. ObjectResponse lleva el CFDI timbrado; IsDone indica que quedó guardado.
+        /// el CFDI timbrado con su XML y el correo del cliente receptor. ObjectResponse lleva el CFDI timbrado; IsDone
+        /// indica que quedó guardado.
         /// </summary>
         public CodeBussinessResponseObject<CFDIProcess> TimbrarCfdi33(byte[] certificado, byte[] llavePrivada, string passwordLlavePrivada,
             Comprobante comprobante, long idSucursal, bool isTest, string descripcionCFDI,
@@ -71,6 +72,9 @@ namespace pymeClient.Bc.Facturacion
                     cfdi.Cfdi.Login = string.IsNullOrEmpty(login) ? EmpresaSingleton.UsuarioLogueado?.Login : login;
                     cfdi.Cfdi.IdUsuario = EmpresaSingleton.UsuarioLogueado?.IdPersona;
                     cfdi.Cfdi.IsEliminada = false;
+                    if (idCliente.HasValue && idCliente.Value > 0)
+                        cfdi.Cfdi.ReceptorCorreoElectronico = new global::entities.dao.empresarial.ClienteManagement()
+                            .ToSelectDesconectadoByIdCliente(EmpresaSingleton.GetConnectionStringMYSQL(), idCliente.Value)?.CorreoElectronico;
                     if (cfdi.Cfdi.CfdiStream == null)
                         cfdi.Cfdi.CfdiStream = NuevoStream(cfdi.Cfdi, xmlTimbrado);
                 }
