@@ -1844,7 +1844,7 @@ namespace DRATELIN.Utils
 
             var totalImpuestosTrasladados = comprobante.Impuestos != null && comprobante.Impuestos.Traslados != null ? comprobante.Impuestos.Traslados.Sum(e => e.Importe) : decimal.Zero;
             var totalImpuestosRetenidos = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Sum(e => e.Importe) : decimal.Zero;
-            // Item002 is compared for IVA, Item001 for ISR and Item003 for IEPS, matching the
+            // Iva, Isr and Ieps are compared, matching the
             // variable names they feed.
             var ivaTraslados = comprobante.Impuestos != null && comprobante.Impuestos.Traslados != null ? comprobante.Impuestos.Traslados.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva).Sum(e => e.Importe) : decimal.Zero;
             var ivaRetenido = comprobante.Impuestos != null && comprobante.Impuestos.Retenciones != null ? comprobante.Impuestos.Retenciones.Where(e => e.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva).Sum(e => e.Importe) : decimal.Zero;
