@@ -30,7 +30,7 @@ namespace UtilCODE
         /// <summary>
         /// Los bytes de la imagen en PNG; null si no hay imagen.
         /// </summary>
-        public static byte[] ImageToByteArray(Image imagen)
+        public static byte[] ImageToByteArray(this Image imagen)
         {
             if (imagen == null) return null;
             using (var stream = new MemoryStream())

@@ -9,7 +9,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using Torrivia.eEmpresaPyMEKernel.Properties;
 
-namespace eEmpresaPyME.forms
+namespace eEmpresaPyME.forms.essentials
 {
     /// <summary>
     /// Pide las credenciales de un usuario que autorice una operación: la clave de control es un permiso del
