@@ -54,6 +54,29 @@ namespace Torrivia.eEmpresaPyMEKernel.Properties {
             return imagen;
         }
 
+        /// <summary>
+        ///   Los archivos de datos (Resources/): las plantillas de Excel de la importación de catálogos.
+        /// </summary>
+        private static byte[] Archivo(string nombre) {
+            using (var archivo = typeof(Resources).Assembly.GetManifestResourceStream("Torrivia.eEmpresaPyMEKernel.Resources." + nombre))
+            using (var bytes = new global::System.IO.MemoryStream()) {
+                archivo.CopyTo(bytes);
+                return bytes.ToArray();
+            }
+        }
+
+        internal static byte[] CAT_CLIENTES { get { return Archivo("CAT_CLIENTES.xlsx"); } }
+
+        internal static byte[] CAT_CLIENTES_97_2003 { get { return Archivo("CAT_CLIENTES_97_2003.xls"); } }
+
+        internal static byte[] CAT_PROVEEDORES { get { return Archivo("CAT_PROVEEDORES.xlsx"); } }
+
+        internal static byte[] CAT_PROVEEDORES_97_2003 { get { return Archivo("CAT_PROVEEDORES_97_2003.xls"); } }
+
+        internal static byte[] CAT_PRODUCTOS { get { return Archivo("CAT_PRODUCTOS.xlsx"); } }
+
+        internal static byte[] CAT_PRODUCTOS_97_2003 { get { return Archivo("CAT_PRODUCTOS_97_2003.xls"); } }
+
         internal static Icon E {
             get {
                 return Icon.FromHandle(EnBlanco(16, 16, Color.Transparent).GetHicon());
