@@ -447,7 +447,7 @@ namespace eEmpresaPyME.forms.bodega
 
         private void GvTraspasosRowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
-            _traspasoSeleccionado = gridViewTraspasos.GetRow(e.RowHandle) as TraspasoAux;
+            _traspasoSeleccionado = gridViewTraspasos.GetFocusedRow() as TraspasoAux;
         }
 
         private void FRepTraspasosKeyDown(object sender, KeyEventArgs e)
