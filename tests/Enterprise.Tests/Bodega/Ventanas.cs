@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Enterprise.Tests.Bodega
+{
+    /// <summary>
+    /// Drives the forms as a user would, under Xvfb: waits while their workers run (pumping the messages that bring
+    /// the workers' results back) and answers the message boxes they raise, keeping each box's text.
+    /// </summary>
+    internal sealed class Ventanas : IDisposable
+    {
+        private static readonly FieldInfo TextoMensaje = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly Queue<DialogResult> _respuestas;
+
+        /// <summary>Message boxes are answered in turn with the answers given, then with Yes/OK.</summary>
+        public Ventanas(params DialogResult[] respuestas)
+        {
+            _respuestas = new Queue<DialogResult>(respuestas);
+            _timer.Tick += (s, e) => Responde();
+            _timer.Start();
+        }
+
+        /// <summary>The texts of the message boxes answered, in order.</summary>
+        public List<string> Mensajes { get; } = new List<string>();
+
+        private void Responde()
+        {
+            foreach (var caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                Mensajes.Add((string)TextoMensaje.GetValue(caja));
+                var respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : DialogResult.Yes;
+                var botones = caja.Controls.OfType<Button>().ToList();
+                var boton = botones.FirstOrDefault(b => b.DialogResult == respuesta) ?? botones.FirstOrDefault(b => b.DialogResult == DialogResult.OK)
+                    ?? botones.First();
+                boton.PerformClick();
+            }
+        }
+
+        /// <summary>Pumps messages until the condition holds (or fails after the time limit).</summary>
+        public static void Espera(Func<bool> condicion, int segundos = 60)
+        {
+            var limite = DateTime.Now.AddSeconds(segundos);
+            while (!condicion())
+            {
+                if (DateTime.Now > limite) throw new TimeoutException("La ventana no terminó a tiempo.");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>A private member of a form (its controls and state are private, as the designer leaves them).</summary>
+        public static T Campo<T>(object forma, string nombre)
+        {
+            return (T)forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(forma);
+        }
+
+        public static void Asigna(object forma, string nombre, object valor)
+        {
+            forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(forma, valor);
+        }
+
+        /// <summary>Runs a private handler of a form, as its control's event would.</summary>
+        public static void Invoca(object forma, string metodo, params object[] argumentos)
+        {
+            forma.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, argumentos);
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
