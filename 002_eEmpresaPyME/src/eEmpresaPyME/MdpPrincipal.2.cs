@@ -1,3 +1,4 @@
+using EempresaHospedaje.entities;
 using System.Windows.Forms;
 using EempresaHospedaje.entities.orm;
 using pymeClient.forms.empresarial.facturacion;

@@ -1,3 +1,8 @@
+using eEmpresaPyME.forms.bodega.CodigoBarras;
+using NominaKernel.formas.cfdiScan;
+using NominaKernel.formas.Nomina12;
+using pymeClient.forms.empresarial.facturacion;
+using pymeClientPerformance.forms.empresarial.facturacion;
 using System;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;

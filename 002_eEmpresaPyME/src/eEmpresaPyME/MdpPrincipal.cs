@@ -1,3 +1,5 @@
+using eEmpresaPyME.forms.bodega.CodigoBarras;
+using eEmpresaPyME.forms.bodega.ProductosCompuestos;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

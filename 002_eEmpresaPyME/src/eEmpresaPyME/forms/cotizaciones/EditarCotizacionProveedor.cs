@@ -1,3 +1,4 @@
+using NominaKernel.formas.Contabilidad;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;

@@ -1611,7 +1611,7 @@ namespace eEmpresaPyME.reportes.Facturas
         private DevExpress.XtraReports.UI.XRShape xrShape13;
         private DevExpress.XtraReports.UI.XRLabel lbTituloS1;
         private DevExpress.XtraReports.UI.XRLabel lbTituloE1;
-        private dataset.dsArticulos dsFactura;
+        private entities.dataset.dsArticulos dsFactura;
 
         private System.ComponentModel.IContainer components = null;
         private GroupHeaderBand ghCancelada;

@@ -1,3 +1,4 @@
+using Torrivia.eEmpresaPyMEKernel.entities.dataset;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

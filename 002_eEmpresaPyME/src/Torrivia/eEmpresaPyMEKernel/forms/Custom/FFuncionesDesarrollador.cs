@@ -1,3 +1,4 @@
+using NominaKernel.formas.cfdiScan;
 using System;
 using System.Windows.Forms;
 using NominaKernel.utils;

@@ -1,3 +1,4 @@
+using NominaKernel.formas.PuntoVenta;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,3 +1,5 @@
+using pymeClientPerformance.forms.empresarial.facturacion;
+using NominaKernel.formas.Contabilidad;
 using System;
 using System.Collections.Generic;
 using System.Linq;

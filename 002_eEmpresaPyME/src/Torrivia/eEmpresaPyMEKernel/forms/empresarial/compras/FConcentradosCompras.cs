@@ -1,3 +1,4 @@
+using pymeClientPerformance.forms.empresarial.facturacion;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

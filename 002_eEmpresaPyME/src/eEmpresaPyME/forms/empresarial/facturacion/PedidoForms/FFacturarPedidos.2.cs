@@ -20,7 +20,6 @@ using eEmpresaPyME.utils.mysqldb;
 using NominaKernel.utils;
 using RestSharp;
 using Comprobante = LandaNia.Cfdi.v32.Comprobante;
-using Timbrado = EmpresaHospedaje.facturacion.Timbrado;
 
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms

@@ -1,3 +1,5 @@
+using eEmpresaPyME.forms.bodega.ProductosCompuestos;
+using NominaKernel.formas.PuntoVenta;
 using System;
 using System.Collections.Generic;
 using System.Linq;

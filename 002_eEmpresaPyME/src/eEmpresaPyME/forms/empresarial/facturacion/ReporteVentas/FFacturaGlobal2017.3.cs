@@ -1,6 +1,9 @@
 #region using
 
 
+using pymeClientPerformance.forms.empresarial.facturacion;
+
+
 using System;
 using System.ComponentModel;
 using System.Linq;

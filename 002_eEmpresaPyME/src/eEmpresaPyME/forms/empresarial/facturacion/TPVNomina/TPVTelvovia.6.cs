@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyMEPerformance.utilsStandalone;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
