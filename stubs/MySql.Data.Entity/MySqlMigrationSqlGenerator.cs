@@ -12,11 +12,18 @@ namespace MySql.Data.Entity
 {
     public class MySqlMigrationSqlGenerator : MigrationSqlGenerator
     {
+        private List<AddForeignKeyOperation> _newTablesForeignKeys = new List<AddForeignKeyOperation>();
+
         public override IEnumerable<MigrationStatement> Generate(IEnumerable<MigrationOperation> migrationOperations, string providerManifestToken)
         {
             ProviderManifest = new MySqlProviderManifest(providerManifestToken);
+            var operations = migrationOperations.ToList();
+            // The foreign keys of a table created here go into its CREATE TABLE: a table that the database
+            // already has keeps its own keys.
+            var created = new HashSet<string>(operations.OfType<CreateTableOperation>().Select(t => t.Name));
+            _newTablesForeignKeys = operations.OfType<AddForeignKeyOperation>().Where(f => created.Contains(f.DependentTable)).ToList();
             var statements = new List<MigrationStatement>();
-            foreach (var operation in migrationOperations)
+            foreach (var operation in operations.Except(_newTablesForeignKeys))
             {
                 if (operation is HistoryOperation)
                 {
@@ -54,12 +61,28 @@ namespace MySql.Data.Entity
             throw new NotSupportedException("The MySQL migration generator does not write " + operation.GetType().Name + ".");
         }
 
+        /// <summary>
+        /// Creates the table with its keys when the database lacks it; a table that is already there (made by other
+        /// SQL of the same program) keeps its rows and keys and gets only the columns it lacks (MariaDB's IF NOT
+        /// EXISTS forms).
+        /// </summary>
         protected virtual MigrationStatement Generate(CreateTableOperation createTableOperation)
         {
             var lines = createTableOperation.Columns.Select(Column).ToList();
-            if (createTableOperation.PrimaryKey != null)
-                lines.Add("PRIMARY KEY (" + Columns(createTableOperation.PrimaryKey.Columns) + ")");
-            return Statement("CREATE TABLE " + Table(createTableOperation.Name) + " (\n  " + string.Join(",\n  ", lines) + "\n) ENGINE=InnoDB");
+            var keys = createTableOperation.PrimaryKey == null ? new List<string>() : createTableOperation.PrimaryKey.Columns.ToList();
+            if (keys.Count > 0)
+                lines.Add("PRIMARY KEY (" + Columns(keys) + ")");
+            foreach (var foreignKey in _newTablesForeignKeys.Where(f => f.DependentTable == createTableOperation.Name))
+            {
+                Generate(foreignKey); // a derived generator gives the key its name there
+                lines.Add(ForeignKey(foreignKey));
+            }
+            string table = Table(createTableOperation.Name);
+            var missing = createTableOperation.Columns.Where(c => !keys.Contains(c.Name)).Select(c => "ADD COLUMN IF NOT EXISTS " + Column(c)).ToList();
+            // The checks are off while the table is made: its keys may name tables made after it.
+            return Statement("SET FOREIGN_KEY_CHECKS = 0;\nCREATE TABLE IF NOT EXISTS " + table + " (\n  " + string.Join(",\n  ", lines)
+                + "\n) ENGINE=InnoDB;\nSET FOREIGN_KEY_CHECKS = 1"
+                + (missing.Count > 0 ? ";\nALTER TABLE " + table + " " + string.Join(", ", missing) : ""));
         }
 
         protected virtual MigrationStatement Generate(DropTableOperation dropTableOperation)
@@ -104,11 +127,15 @@ namespace MySql.Data.Entity
 
         protected virtual MigrationStatement Generate(AddForeignKeyOperation addForeignKeyOperation)
         {
-            return Statement("ALTER TABLE " + Table(addForeignKeyOperation.DependentTable)
-                + " ADD CONSTRAINT " + Name(addForeignKeyOperation.Name)
+            return Statement("ALTER TABLE " + Table(addForeignKeyOperation.DependentTable) + " ADD " + ForeignKey(addForeignKeyOperation));
+        }
+
+        private static string ForeignKey(AddForeignKeyOperation addForeignKeyOperation)
+        {
+            return "CONSTRAINT " + Name(addForeignKeyOperation.Name)
                 + " FOREIGN KEY (" + Columns(addForeignKeyOperation.DependentColumns) + ")"
                 + " REFERENCES " + Table(addForeignKeyOperation.PrincipalTable) + " (" + Columns(addForeignKeyOperation.PrincipalColumns) + ")"
-                + (addForeignKeyOperation.CascadeDelete ? " ON DELETE CASCADE" : ""));
+                + (addForeignKeyOperation.CascadeDelete ? " ON DELETE CASCADE" : "");
         }
 
         protected virtual MigrationStatement Generate(DropForeignKeyOperation dropForeignKeyOperation)
@@ -118,7 +145,7 @@ namespace MySql.Data.Entity
 
         protected virtual MigrationStatement Generate(CreateIndexOperation createIndexOperation)
         {
-            return Statement("CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX " + Name(createIndexOperation.Name)
+            return Statement("CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Name(createIndexOperation.Name)
                 + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ")");
         }
 

@@ -24,12 +24,13 @@ namespace Enterprise.Tests.EntityFramework
                     new AduanaSatBc(context), new ClaveUnidadSatBc(context), new CodigoPostalSatBc(context),
                     new FormaPagoSatBc(context), new ImpuestoSatBc(context), new MetodoPagoSatBc(context),
                     new MonedaSatBc(context), new NumPedimentoAduanaSatBc(context), new PaisSatBc(context),
-                    new PatenteAduanalSatBc(context), new TipoComprobanteSatBc(context), new TipoFactorSatBc(context),
+                    new PatenteAduanalSatBc(context), new TipoFactorSatBc(context),
                     new TipoRelacionSatBc(context), new UsoCfdiSatBc(context)
                 };
                 foreach (var catalogo in catalogos)
                     Assert.True(catalogo.CheckCatalogo(), catalogo.GetType().Name);
                 Assert.True(new ClaveProdServSatBc(context).CheckCatalogo());
+                Assert.True(new TipoComprobanteSatBc(context).CheckCatalogo());
 
                 Assert.Equal(new[] { "EUR", "MXN", "USD" }, context.Set<MonedaSat>().Select(m => m.Clave).OrderBy(c => c).ToArray());
                 Assert.Equal(new[] { "01", "02", "03", "04", "99" }, context.Set<FormaPagoSat>().OrderBy(f => f.Clave).Select(f => f.Clave).ToArray());

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using entities.orm.empresarial.bodega;
-using entities.orm.essentials;
+using entities.dao.essentials;
 using pymeClient.Bc.Cfd32;
 using pymeClient.Bc.ControlActivo;
 using pymeClient.Bc.PuntoVenta;
@@ -44,7 +44,6 @@ namespace Enterprise.Tests.EntityFramework
                     ValorUnitario = 10.5m * i
                 }).ToList();
                 Assert.True(bc.ToSave(articulos).IsDone);
-                Assert.All(articulos, a => Assert.NotEqual(DateTime.MinValue, a.FechaRegistro));
 
                 var paginas = Paginas<ItemV2>(bind => bc.ToSelectAll(a => a.IdItemV2, bind, a => a.Tipo == ItemType.Producto && a.Nombre.Contains("Refresco"), pageSize: 2));
                 Assert.Equal(new[] { 2, 1, 0 }, paginas.Select(p => p.Count).ToArray());
@@ -60,18 +59,20 @@ namespace Enterprise.Tests.EntityFramework
                     Assert.Equal(99.99m, otro.Set<ItemV2>().Single(a => a.CodigoInterno == "R3").ValorUnitario);
                     Assert.True(otro.Set<ItemV2>().Single(a => a.CodigoInterno == "R1").IsEliminado);
                     Assert.Equal(5, otro.Set<ItemV2>().Count());
+                    Assert.All(otro.Set<ItemV2>().ToList(), a => Assert.True(a.FechaRegistro > DateTime.Now.AddHours(-1)));
                 }
             }
         }
 
         /// <summary>
-        /// A fixed asset with its item, detail, warehouse and registering user saved through CaActivoBc, found by
-        /// a filter through ToSelectAll, updated and deleted.
+        /// In a company database whose users, branches and units the program's own SQL made first, a fixed asset
+        /// with its item, detail, warehouse and registering user (the company's admin) saved through CaActivoBc,
+        /// found by a filter through ToSelectAll, updated and deleted.
         /// </summary>
         [Fact]
         public void ActivoFijoSeGuardaConsultaActualizaYElimina()
         {
-            using (var db = new EfDatabase("activos"))
+            using (var db = new EfDatabase("activos", empresa: true))
             using (var bc = new CaActivoBc(new EntityContext(db.ConnectionString)))
             {
                 var detalle = new CaDetalleItemActivo
@@ -82,12 +83,13 @@ namespace Enterprise.Tests.EntityFramework
                     Marca = "Muebles"
                 };
                 var almacen = new CaAlmacen { Nombre = "Bodega central", Clave = "BC" };
-                var usuario = new Usuario { Login = "admin", Password = "secreto", Nombre = "Ana" };
+                // The user logged in, as the program reads it (EmpresaSingleton.UsuarioLogueado).
+                var usuario = new UsuarioManagement().ToSelectDesconectadoByLogin(db.ConnectionString, "admin");
                 var activos = new[] { "INV-001", "INV-002", "INV-003" }.Select(clave => new CaActivo
                 {
                     DetalleItemActivo = detalle,
                     Almacen = almacen,
-                    UsuarioRegistro = usuario,
+                    UsuarioRegistroRefId = usuario.IdPersona,
                     CodigoComprobante = "F-" + clave,
                     ClaveInventario = clave,
                     Cantidad = 1,

@@ -19,15 +19,17 @@ namespace pymeClient.Migrations
     {
         public Configuration()
         {
-            
-            AutomaticMigrationsEnabled = false;
+            // The schema is built and upgraded from the model by automatic migrations: the explicit
+            // migrations of this namespace lost their model snapshots and ActivoFijoBetaV5's Up(), so
+            // they are looked for in a namespace that holds none and stay as the history of the columns.
+            AutomaticMigrationsEnabled = true;
+            MigrationsNamespace = "pymeClient.Migrations.Automaticas";
             // Only connections using the MySql.Data.MySqlClient provider get this generator; this
             // is also where SQL for custom operations such as CreateViewOperation would be
             // produced.
             SetSqlGenerator("MySql.Data.MySqlClient", new CodeMySqlMigrationSqlGenerator());
             CodeGenerator = new MySqlMigrationCodeGenerator();
-            // Explicit migrations stay required, yet automatic runs may drop columns or tables
-            // without stopping.
+            // Automatic runs may drop columns or tables without stopping.
             AutomaticMigrationDataLossAllowed = true;
         }
 

@@ -6,7 +6,7 @@ using Schemas.CFDI.Version12;
 namespace pymeClient.entities.Context.EntityConfigurations
 {
     /// <summary>
-    /// Catalogue of payroll deduction types, keyed by an id the caller supplies.
+    /// Catalogue of payroll deduction types, keyed by an id the database generates.
     /// </summary>
     [Obfuscation(Exclude = true)]
   
@@ -17,8 +17,9 @@ namespace pymeClient.entities.Context.EntityConfigurations
             // Table and PK:
             ToTable("nom12_Deducciones");
             HasKey(p => p.IdDeduccion);
-            // The database never generates this key; a duplicate id fails on insert.
-            Property(p => p.IdDeduccion).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            // The database generates this key (auto_increment, as ReceptorEmpleadoV0 created it), so the
+            // initial catalog saves its deductions one after another in one context.
+            Property(p => p.IdDeduccion).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
 
             // Properties:
             Property(p => p.TipoDeduccion).IsRequired();
