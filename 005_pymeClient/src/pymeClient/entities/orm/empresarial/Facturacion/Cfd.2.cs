@@ -5,7 +5,7 @@ namespace pymeClient.entities.orm.empresarial.facturacion {
 	/// Member names are excluded from renaming, so filters stored by name keep working.
 	/// </summary>
 	[System.Reflection.Obfuscation(Exclude = true)]
-	public enum CFDIType { All, NominaSellado, Import, CfdiEFacturacion, CfdiEmitidoAplicaCorte }
+	public enum CFDIType { All, NominaSellado, Import, CfdiEFacturacion, CfdiEmitidoAplicaCorte, Pagos }
 
 	/// <summary>
 	/// Most dates and flags are nullable, so null means the value was never recorded; check
