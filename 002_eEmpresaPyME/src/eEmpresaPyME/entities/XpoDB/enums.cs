@@ -297,4 +297,25 @@ namespace eEmpresaPyME.entities.XpoDB
         CANCELADO = Cancelado,
         CANCELADA = Cancelado
     }
+
+    /// <summary>
+    /// A qué se aplica un pago (columna PagoA de pago): el punto de venta escribe 1 en las notas de venta, 2 en
+    /// los pedidos y 5 en las facturas; la factura de notas de venta escribe 7 y las compras a proveedores 9.
+    /// Los cortes de caja agrupan los pagos por este número.
+    /// </summary>
+    [Obfuscation(Exclude = true, ApplyToMembers = true)]
+    public enum TipoPagoA
+    {
+        VENTA = 1,
+        REMISION = VENTA,
+        PEDIDO = 2,
+        CBB = 3,
+        CFD = 4,
+        CFDI = 5,
+        FACTURA_CFDI = CFDI,
+        ABONO = 6,
+        NOTA_VENTA_CFDI = 7,
+        ESTADO_CUENTA_CFDI = 8,
+        PROVEEDOR = 9
+    }
 }

@@ -161,7 +161,7 @@ namespace eEmpresaPyME.forms.empresarial
                 var pagos = new PagoManagementXpo(_session).ToSelectAllForCorteByFechaUsuarioSuc(_fechaDesde, _fechaActual, idUsuario, idSucursal);
 
                 #region INGRESOS POR VENTAS CONTADO
-                var pagoVentasContado = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.VENTA); 
+                var pagoVentasContado = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.VENTA); 
 
                 //OBTENEMOS AGRUPADOS POR MEDIO DE PAGO
                 var pagoVentasEfectivo = pagoVentasContado.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
@@ -177,7 +177,7 @@ namespace eEmpresaPyME.forms.empresarial
 
                 #region INGRESOS POR PEDIDO
                 //OBTENEMOS AGRUPADOS POR MEDIO DE PAGO
-                var pagospedido = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.PEDIDO);
+                var pagospedido = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.PEDIDO);
                 var pagospedidoEfectivo = pagospedido.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
                 var pagospedidoCheque = pagospedido.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.CHEQUE).Sum(x => x.Monto - x.Cambio);
                 var pagospedidoTarjeta = pagospedido.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.TARJETA).Sum(x => x.Monto - x.Cambio);
@@ -191,9 +191,9 @@ namespace eEmpresaPyME.forms.empresarial
 
                 #region INGRESOS POR FACTURAS
                 //OBTENEMOS AGRUPADOS POR MEDIO DE PAGO
-                var pagoscbb = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.CBB);
-                var pagoscfd = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.CFD);
-                var pagoscfdi = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.CFDI);
+                var pagoscbb = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CBB);
+                var pagoscfd = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CFD);
+                var pagoscfdi = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CFDI);
                 var pagoscfdiEfectivo = pagoscfdi.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
                 var pagoscfdiCheque = pagoscfdi.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.CHEQUE).Sum(x => x.Monto - x.Cambio);
                 var pagoscfdiTarjeta = pagoscfdi.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.TARJETA).Sum(x => x.Monto - x.Cambio);
@@ -270,14 +270,14 @@ namespace eEmpresaPyME.forms.empresarial
                 // 0. Any other value shows a warning and also leaves invoices at 0.
                 switch (EmpresaSingleton.Configuracion.TipoSoft)
                 {
-                    case (int)TypeSoftware.SIMPLES:
+                    case (int)TipoSoftware.Repeco:
                         seVentasCon.Invoke(new Action(() =>
                         {
                             lcNumeroFact.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                             lcTotalFact.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                         }));
                         break;
-                    case (int)TypeSoftware.EMPRESARIAL:
+                    case (int)TipoSoftware.Cbb:
                         var facturasCbb = new FacturaImpresaManagementXpo(_session).ToSelectAllFacturaCbbForCorte(idUsuario, idSucursal, _fechaDesde, _fechaActual, _session);
                         seVentasCon.Invoke(new Action(() =>
                         {
@@ -298,7 +298,7 @@ namespace eEmpresaPyME.forms.empresarial
                             }
                         }));
                         break;
-                    case (int)TypeSoftware.ELECTRONICO:
+                    case (int)TipoSoftware.Cfd:
                         var facturasCfd = new FacturaElectronicaManagementXpo(_session).ToSelectAllFacturaCfdForCorte(idUsuario, idSucursal, _fechaDesde, _fechaActual, _session);
                         seVentasCon.Invoke(new Action(() =>
                         {
@@ -316,7 +316,7 @@ namespace eEmpresaPyME.forms.empresarial
                             }
                         }));
                         break;
-                    case (int)TypeSoftware.CFDI:
+                    case (int)TipoSoftware.Cfdi:
                         var facturasCfdi = new FeCfdiManagementXpo(_session).ToSelectAllFacturaCfdiForCorte(idUsuario, idSucursal, _fechaDesde, _fechaActual, _session);
                         seVentasCon.Invoke(new Action(() =>
                         {

@@ -12,7 +12,6 @@ using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.forms.essentials;
 using entities.dao.empresarial;
-using entities.orm.empresarial;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;

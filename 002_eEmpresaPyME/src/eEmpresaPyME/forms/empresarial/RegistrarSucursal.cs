@@ -50,15 +50,15 @@ namespace eEmpresaPyME.forms.empresarial
             // invoice footer, the "expedido en" address option and the progress bar.
             switch (EmpresaSingleton.Configuracion.TipoSoft)
             {
-                case SoftwareType.Basico:
+                case (int)TipoSoftware.Repeco:
                     lcgLeyendaFac.Visibility = lcDireccionFac.Visibility = lciCargar.Visibility = LayoutVisibility.Never;
                     break;
-                case SoftwareType.Encryptix:
+                case (int)TipoSoftware.Cbb:
                     lciCargar.Visibility = LayoutVisibility.Never;
                     break;
-                case SoftwareType.Bol:
+                case (int)TipoSoftware.Cfd:
                     break;
-                case SoftwareType.COVITECH:
+                case (int)TipoSoftware.Cfdi:
                     break;
             }
 

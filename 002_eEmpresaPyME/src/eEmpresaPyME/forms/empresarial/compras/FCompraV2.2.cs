@@ -85,7 +85,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
 
             // A CFDI passed in for a new purchase is applied only after the combos are filled,
             // because loading it selects values from those lists.
-            if (_accion == TypeCompraAccion.NUEVO && _cfdiCargado!=null)
+            if (_accion == TypeCompraAccion.NUEVA && _cfdiCargado!=null)
             {
                 CargaInfoFromCFD();
             }
@@ -390,7 +390,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                     {
                         Importe = decimal.Round((itm.PrecioDeCompra * (itm.IvaCompra / 100)) * itmcomp.CantidadNeta, 2),
-                        Impuesto = c_Impuesto.Item002,
+                        Impuesto = c_Impuesto.Iva,
                         TasaOCuota = cTiposTasa.Value,
                         TipoFactor = c_TipoFactor.Tasa,
                         Tasa = itm.IvaCompra
@@ -402,8 +402,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                 {
                     Importe=0M,
-                    Impuesto=c_Impuesto.Item002,
-                    TasaOCuota = c_TasaOCuota.Item0000,
+                    Impuesto=c_Impuesto.Iva,
+                    TasaOCuota = c_TasaOCuota.Item0000000,
                     TipoFactor = c_TipoFactor.Tasa,
                     Tasa=0M
                 });
@@ -418,7 +418,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                     {
                         Importe = decimal.Round((itm.PrecioDeCompra * (itm.TasaIepsCompra / 100)) * itmcomp.CantidadNeta, 2),
-                        Impuesto = c_Impuesto.Item003,
+                        Impuesto = c_Impuesto.Ieps,
                         TasaOCuota = cTiposTasa.Value,
                         TipoFactor = c_TipoFactor.Tasa,
                         Tasa = itm.TasaIepsCompra

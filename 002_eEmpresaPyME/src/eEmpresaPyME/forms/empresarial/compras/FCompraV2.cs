@@ -231,8 +231,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
 
                     // Only taxes whose type is IVA or IEPS reach the totals; any other tax type on
                     // a line is computed above but summed nowhere.
-                    ivaTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.IVA).Sum(x => x.Importe);
-                    iepsTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.IEPS).Sum(x => x.Importe);
+                    ivaTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.Iva).Sum(x => x.Importe);
+                    iepsTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.Ieps).Sum(x => x.Importe);
                 }
 
                 // The line amount uses Cantidad, while taxes above use CantidadNeta, so the two

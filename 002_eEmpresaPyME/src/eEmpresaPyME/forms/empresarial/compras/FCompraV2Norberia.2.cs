@@ -509,7 +509,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                             itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                             {
                                 Importe = decimal.Round((item.PrecioDeCompra * ((item.IvaCompra) / 100) * itemCompra.CantidadNeta), 2),
-                                Impuesto = c_Impuesto._002_IVA,
+                                Impuesto = c_Impuesto.Iva,
                                 TasaOCuota = tipoTasaIva.Value,
                                 TipoFactor = c_TipoFactor.Tasa,
                                 Tasa = item.IvaCompra,
@@ -521,8 +521,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
                         itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                         {
                             Importe = 0,
-                            Impuesto = c_Impuesto._002_IVA,
-                            TasaOCuota = c_TasaOCuota._0_000000,
+                            Impuesto = c_Impuesto.Iva,
+                            TasaOCuota = c_TasaOCuota.Item0000000,
                             TipoFactor = c_TipoFactor.Tasa,
                             Tasa = 0,
                         });
@@ -539,7 +539,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                             itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                             {
                                 Importe = decimal.Round((item.PrecioDeCompra * ((item.TasaIepsCompra) / 100) * itemCompra.CantidadNeta), 2),
-                                Impuesto = c_Impuesto._003_IEPS,
+                                Impuesto = c_Impuesto.Ieps,
                                 TasaOCuota = tipoTasaIeps.Value,
                                 TipoFactor = c_TipoFactor.Tasa,
                                 Tasa = item.TasaIepsCompra,

@@ -266,12 +266,12 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     }
                     // ITEM IMPUESTOS
 
-                    impuestoIva += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.IVA)
+                    impuestoIva += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva)
                                                 .Sum(x => x.Importe);
                                             
                     // Excise tax is added up apart from VAT so each has its own editor; taxes of
                     // any other kind are counted in neither.
-                    impuestoIeps += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.IEPS)
+                    impuestoIeps += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Ieps)
                                                 .Sum(x => x.Importe);
 
                 }
