@@ -459,6 +459,13 @@ namespace DevExpress.XtraEditors
             }
         }
         public event EventHandler EditValueChanged;
+        /// <summary>The picture; a new one raises ImageChanged.</summary>
+        public new Image Image
+        {
+            get { return base.Image; }
+            set { base.Image = value; var h = ImageChanged; if (h != null) h(this, EventArgs.Empty); }
+        }
+        public event EventHandler ImageChanged;
     }
 
     /// <summary>A list of options shown as radio buttons, laid out in Properties.Columns columns.</summary>
