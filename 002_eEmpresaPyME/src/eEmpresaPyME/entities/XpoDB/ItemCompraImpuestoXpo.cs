@@ -13,7 +13,7 @@ namespace eEmpresaPyME.entities.XpoDB
     {
         private long _idItemCompraImpuesto;
         private ItemCompraXpo _itemCompra;
-        private ImpuestoXpo _impuesto;
+        private LandaNia.Cfdi.v33.c_Impuesto _impuesto;
         private LandaNia.Cfdi.v33.c_TipoFactor _tipoFactor;
         private LandaNia.Cfdi.v33.c_TasaOCuota _tasaOCuota;
         private decimal _tasa;
@@ -46,7 +46,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public ImpuestoXpo Impuesto
+        public LandaNia.Cfdi.v33.c_Impuesto Impuesto
         {
             get
             {

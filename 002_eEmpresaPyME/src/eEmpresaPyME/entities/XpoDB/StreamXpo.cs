@@ -119,7 +119,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public StreamXpo(UnitOfWork session)
+        public StreamXpo(Session session)
             : base(session)
         { }
     }
