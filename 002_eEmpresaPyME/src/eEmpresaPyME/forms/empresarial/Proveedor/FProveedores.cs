@@ -11,6 +11,7 @@ using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.empresarial.proveedor;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.utils.mysqldb;
 using pymeClientPerformance.utilsStandalone;
@@ -18,6 +19,7 @@ using ComponentesDatosUtil = eEmpresaPyME.utils.ComponentesDatosUtil;
 using entities.dao.essentials;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;
+using Torrivia.eEmpresaPyMEKernel.forms.empresarial.proveedor;
 
 namespace eEmpresaPyME.forms.empresarial.Proveedor {
 	public partial class FProveedores : DevExpress.XtraEditors.XtraForm {
