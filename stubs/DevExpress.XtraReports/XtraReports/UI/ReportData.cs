@@ -36,7 +36,7 @@ namespace DevExpress.XtraReports.UI
         {
             string dataMember = band.DataMember ?? "";
             member = dataMember;
-            if (band.DataSource != null) return Enumerate(band.DataSource, dataMember);
+            if (band.DataSource != null && !StandsForParentRow(band.DataSource, parent)) return Enumerate(band.DataSource, dataMember);
             if (parent == null) return null;
             if (dataMember.Length == 0)
             {
@@ -52,6 +52,17 @@ namespace DevExpress.XtraReports.UI
                 if (TryGetPath(frame.Row, dataMember, out value)) return ToList(value);
             }
             return new List<object>();
+        }
+
+        /// <summary>
+        /// A BindingSource that holds only a type (the schema the designer leaves) stands for the enclosing rows of
+        /// that type: a detail report bound to it prints the current row of its master.
+        /// </summary>
+        private static bool StandsForParentRow(object source, DataFrame parent)
+        {
+            BindingSource bindingSource = source as BindingSource;
+            Type type = bindingSource != null ? bindingSource.DataSource as Type : null;
+            return type != null && parent != null && type.IsInstanceOfType(parent.Row);
         }
 
         public static IList<object> Enumerate(object source, string member)
@@ -111,6 +122,10 @@ namespace DevExpress.XtraReports.UI
                     return value;
                 if (TryGetPath(f.Row, path, out value)) return value;
             }
+            // A path from the report's data source through a list that is not being printed (another table of a
+            // DataSet): the list's current row, its first.
+            object fromSource;
+            if (report != null && report.DataSource != null && TryGetPath(report.DataSource, path, out fromSource)) return fromSource;
             return null;
         }
 
@@ -141,6 +156,18 @@ namespace DevExpress.XtraReports.UI
         private static bool TryGetMember(object target, string name, out object value)
         {
             value = null;
+            DataSet dataSet = target as DataSet;
+            if (dataSet != null)
+            {
+                value = dataSet.Tables.Contains(name) ? dataSet.Tables[name] : null;
+                return value != null;
+            }
+            DataTable table = target as DataTable;
+            if (table != null)
+            {
+                if (table.Rows.Count == 0) return false;
+                target = table.Rows[0];
+            }
             DataRowView view = target as DataRowView;
             if (view != null) target = view.Row;
             DataRow row = target as DataRow;
