@@ -146,7 +146,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                 var pagoManagement = new PagoManagementXpo(_session);
                 var pagos = pagoManagement.ToSelectAllForCorteByFechaUsuarioSuc(_fechaDesde, _fechaActual, idUsurioLog, idSucursal);
                 //get Ventas
-                var pagosVenta = pagos.FindAll(x => x.PagoA == PagoA.VENTAS);
+                var pagosVenta = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.VENTA);
                 //efectivo
                 pagoXVentasEfectivo = pagosVenta.FindAll(
                     x => !string.IsNullOrEmpty(x.ClaveSatMetodoPago) && x.ClaveSatMetodoPago.Equals("01")).Sum(x => x.Monto - x.Cambio);
@@ -176,7 +176,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                 //no especificado
                 pagoXVentasNoEspecificado = pagosVenta.FindAll(x => string.IsNullOrEmpty(x.ClaveSatMetodoPago)).Sum(x => x.Monto - x.Cambio);
                 //get Ventas credito
-                var pagosVentaCredito = pagos.FindAll(x => x.PagoA == PagoA.PEDIDOS);
+                var pagosVentaCredito = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.PEDIDO);
                 //efectivo
                 pagoXCreditoEfectivo = pagosVentaCredito.FindAll(
                     x => !string.IsNullOrEmpty(x.ClaveSatMetodoPago) && x.ClaveSatMetodoPago.Equals("01")).Sum(x => x.Monto - x.Cambio);
@@ -207,7 +207,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                 pagoXCreditoNoEspecificado = pagosVentaCredito.FindAll(x => string.IsNullOrEmpty(x.ClaveSatMetodoPago)).Sum(x => x.Monto - x.Cambio);
                 _corteCajaAux.TotalPedidos = pagosVentaCredito.Sum(x => x.Monto - x.Cambio);
                 //get Facturacion
-                var pagosFacturacion = pagos.FindAll(x => x.PagoA == PagoA.FACTURAS);
+                var pagosFacturacion = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CFDI);
                 //efectivo
                 var pagoXFacturaEfectivo = pagosFacturacion.FindAll(x => x.TTipoPago == 1 || x.TTipoPago == 3).Sum(x => x.Monto - x.Cambio);
                 //cheque
@@ -297,13 +297,13 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                         }));
                 switch (EmpresaSingleton.Configuracion.TipoSoft)
                 {
-                    case Configuracion.TipoSoftware.BASICO:
+                    case (int)TipoSoftware.Repeco:
                         if (workerActualiza.CancellationPending)
                         {
                             return;
                         }
                         break;
-                    case Configuracion.TipoSoftware.FACTURACION:
+                    case (int)TipoSoftware.Cbb:
                         var facturasCbb =
                             new FacturaImpresaManagementXpo(_session).ToSelectAllFacturaCbbForCorte(
                                 idUsurioLog,
@@ -328,7 +328,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                     spinVTPVale.Value = facturasCbb.Count;
                                 }));
                         break;
-                    case Configuracion.TipoSoftware.FACTURACION_ELECTRONICA:
+                    case (int)TipoSoftware.Cfd:
                         var facturasCfd =
                             new FacturaElectronicaManagementXpo(_session).ToSelectAllFacturaCfdForCorte(
                                 idUsurioLog, idSucursal, _fechaDesde, _fechaActual, _session);
@@ -347,7 +347,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                     spinVTPVale.Value = facturasCfd.Count;
                                 }));
                         break;
-                    case Configuracion.TipoSoftware.FACTURACION_ELECTRONICA33:
+                    case (int)TipoSoftware.Cfdi:
                         var facturasCfdi = new FeCfdiManagementXpo(_session).ToSelectAllFacturaCfdiForCorte(idUsurioLog, idSucursal, _fechaDesde, _fechaActual, _session);
                         // The CFDI 3.3 invoices are only counted toward NoFacturas when the loop
                         // below skips them. Cancelled invoices, invoices that have payments
@@ -396,7 +396,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                 switch (formaDePago)
                                 {
                                     /*EFECTIVO*/
-                                    case c_FormaPago.Efectivo:
+                                    case c_FormaPago.Item01:
                                         pbCarga.Invoke(
                                             new Action(
                                                 () =>
@@ -406,7 +406,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                         _corteCajaAux.TotalMtEfectivo += cfd.Total;
                                         break;
                                     /*CHEQUE NOMINATIVO*/
-                                    case c_FormaPago.Cheque:
+                                    case c_FormaPago.Item02:
                                         pbCarga.Invoke(
                                             new Action(
                                                 () =>
@@ -416,7 +416,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                         _corteCajaAux.TotalMtCheque += cfd.Total;
                                         break;
                                     /*TRANSFERENCIA ELECTRONICA DE FONDOS*/
-                                    case c_FormaPago.Transferencia_electrónica_de_fondos:
+                                    case c_FormaPago.Item03:
                                         pbCarga.Invoke(
                                             new Action(
                                                 () =>
@@ -426,9 +426,9 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                         _corteCajaAux.TotalMtTransferencia += cfd.Total;
                                         break;
                                     /*CREDIT CARD, DEBIT CARD, SERVICE CARD */
-                                    case c_FormaPago.Tarjeta_de_crédito:
-                                    case c_FormaPago.Tarjeta_de_débito:
-                                    case c_FormaPago.Tarjeta_de_servicio:
+                                    case c_FormaPago.Item04:
+                                    case c_FormaPago.Item28:
+                                    case c_FormaPago.Item29:
                                         pbCarga.Invoke(
                                             new Action(
                                                 () =>
@@ -438,20 +438,19 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                         _corteCajaAux.TotalMtTarjeta += cfd.Total;
                                         break;
                                     /*OTRAS FORMAS DE PAGO*/
-                                    case c_FormaPago.Monedero_electrónico:
-                                    case c_FormaPago.Dinero_electrónico:
-                                    case c_FormaPago.Dación_en_pago:
-                                    case c_FormaPago.Pago_por_subrogación:
-                                    case c_FormaPago.Pago_por_consignación:
-                                    case c_FormaPago.Condonación:
-                                    case c_FormaPago.Compensación:
-                                    case c_FormaPago.Novación:
-                                    case c_FormaPago.Confusión:
-                                    case c_FormaPago.Remisión_de_deuda:
-                                    case c_FormaPago.Prescripción_o_caducidad:
-                                    case c_FormaPago.A_satisfacción_del_acreedor:
-                                    case c_FormaPago.Aplicación_de_anticipos:
-                                    case c_FormaPago.Intermediario_pagos:
+                                    case c_FormaPago.Item05:
+                                    case c_FormaPago.Item06:
+                                    case c_FormaPago.Item12:
+                                    case c_FormaPago.Item13:
+                                    case c_FormaPago.Item14:
+                                    case c_FormaPago.Item15:
+                                    case c_FormaPago.Item17:
+                                    case c_FormaPago.Item23:
+                                    case c_FormaPago.Item24:
+                                    case c_FormaPago.Item25:
+                                    case c_FormaPago.Item26:
+                                    case c_FormaPago.Item27:
+                                    case c_FormaPago.Item30:
                                         pbCarga.Invoke(
                                             new Action(
                                                 () =>
@@ -461,7 +460,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                         _corteCajaAux.TotalMtOtro += cfd.Total;
                                         break;
                                     /*VALE DE DESPENSA Y BONOS DE DESPENSA*/
-                                    case c_FormaPago.Vales_de_despensa:
+                                    case c_FormaPago.Item08:
                                         pbCarga.Invoke(
                                             new Action(
                                                 () =>
@@ -536,7 +535,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                     _corteCajaAux.NoAbonos = abonos.Count;
                     _corteCajaAux.TotalAbonos = abonos.Sum(x => x.Monto);
                 }
-                var pagosAbono = pagos.FindAll(x => x.PagoA == PagoA.ABONOS);
+                var pagosAbono = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.ABONO);
                 // Unlike the other method buckets, cash account payments also match TTipoPago 1
                 // even when the SAT key differs. Such a payment can be counted in both cash and
                 // another bucket.
