@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using EempresaHospedaje.entities.orm;
+using pymeClient.forms.empresarial.facturacion;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
 using System.Diagnostics;
@@ -10,38 +12,19 @@ using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.ViewInfo;
-using EempresaHospedaje.entities.orm;
 using entities.dao.empresarial.facturacion;
-using entities.dao.empresarial.inventario;
-using eEmpresaPyME.entities.dao.empresarial.nomina;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using entities.dao.empresarial.contabilidad;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.dao.empresarial;
 using eEmpresaPyME.entities.orm;
-using entities.dao.empresarial.configuracion;
 using entities.orm.empresarial;
 using entities.orm.essentials;
-using entities.orm.empresarial.inventario;
-using entities.orm.empresarial.nomina;
-using eEmpresaPyME.entities.classes;
-using eEmpresaPyME.webServices;
-using eEmpresaPyME.entities.orm.empresarial.inventario;
-using entities.orm.essentials.inventario;
-using eEmpresaPyME.entities.orm.seguridad;
 using MySql.Data.MySqlClient;
-using CrystalDecisions.CrystalReports.Engine;
-using DRATELIN.Framework.Componentes.Grid;
-using DRATELIN.Framework.Componentes;
 using entities;
 using MySql.Data;
-using eEmpresaPyME.entities.dao.seguridad;
-using EempresaHospedaje.entities;
-using entities.orm.configuracion;
-using entities.dao.empresarial.configuracion;
 using entities.orm.empresarial.facturacion;
 using DevExpress.XtraCharts;
-using pymeClient.forms.empresarial.facturacion;
 using EmpresaSingleton = eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton;
 
 
@@ -246,7 +229,7 @@ namespace eEmpresaPyME
             {
                 // The true flag and the _002 prefix select the received-invoice mode of the shared
                 // CFDI form.
-                _facturasCfdiRecibidas = new FacturasCFDI(true, DRATELIN.Process.TypeBatchExportPrefix._002) { MdiParent = this };
+                _facturasCfdiRecibidas = new FacturasCFDI(true, DRATELIN.Process.TypeBatchExportPrefix.ComprobantesRecibidos) { MdiParent = this };
                 _facturasCfdiRecibidas.Show();
             }
             else

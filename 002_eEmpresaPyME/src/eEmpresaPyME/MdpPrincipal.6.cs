@@ -9,12 +9,12 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using EempresaHospedaje.entities.orm;
 using EEmpresaHospedajeApp.forms;
+using eEmpresaPyME.forms.bodega.ProductosCompuestos;
+using pymeClient.forms.empresarial.facturacion;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.forms;
 using eEmpresaPyME.forms.bodega;
-using eEmpresaPyME.forms.bodega.ProductosCompuestos;
 using eEmpresaPyME.forms.configuraciones;
-using eEmpresaPyME.forms.Custom;
 using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.forms.empresarial.cortecaja;
 using eEmpresaPyME.forms.empresarial.facturacion;
@@ -27,7 +27,6 @@ using eEmpresaPyME.forms.essentials.Perfiles;
 using entities.dao.empresarial.facturacion;
 using Sucursal = entities.orm.empresarial.Sucursal;
 using entities.orm.essentials;
-using pymeClient.forms.empresarial.facturacion;
 using DRATELIN.Process;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 
@@ -627,7 +626,7 @@ namespace eEmpresaPyME
 			if (_facturasCfdiRecibidas == null || _facturasCfdiRecibidas.IsDisposed)
 			{
 				// The received-invoices view is built with the RC export prefix.
-				_facturasCfdiRecibidas = new FacturasCFDI(true, TypeBatchExportPrefix.RC) {MdiParent = this};
+				_facturasCfdiRecibidas = new FacturasCFDI(true, TypeBatchExportPrefix.ComprobantesRecibidos) {MdiParent = this};
 				_facturasCfdiRecibidas.Show();
 			}
 			else

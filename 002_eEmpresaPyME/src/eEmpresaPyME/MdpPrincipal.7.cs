@@ -6,49 +6,21 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using pymeClient.entities.Context;
-using eEmpresaPyME.entities.dao.empresarial.almacen;
 using eEmpresaPyME.entities.dao.essentials;
-using eEmpresaPyME.entities.dao.facturas;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.orm.empresarial.almacen;
-using eEmpresaPyME.entities.orm.essentials;
-using eEmpresaPyME.entities.orm.facturas_ventas;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.forms.basculas;
 using eEmpresaPyME.forms.bodega;
-using eEmpresaPyME.forms.bodega.CodigoBarras;
-using eEmpresaPyME.forms.empresarial.administracion.catalogo;
-using eEmpresaPyME.forms.empresarial.administracion.finanzas;
-using eEmpresaPyME.forms.empresarial.administracion.usuarios;
-using eEmpresaPyME.forms.empresarial.administracion.usuarios.login;
-using eEmpresaPyME.forms.empresarial.administracion.utilerias;
-using eEmpresaPyME.forms.empresarial.catalogos;
-using eEmpresaPyME.forms.empresarial.catalogos.sat;
 using eEmpresaPyME.forms.empresarial.compras;
 using eEmpresaPyME.forms.empresarial.devoluciones;
 using eEmpresaPyME.forms.empresarial.facturacion;
 using eEmpresaPyME.forms.essentials;
-using eEmpresaPyME.forms.helpdesk.quejas;
-using eEmpresaPyME.forms.helpdesk.reportes;
-using eEmpresaPyME.sinc;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.dao.bodega;
-using eEmpresaPyME.utils.dao.essentials;
-using Framework.Enum.PersonasRF;
-using Framework.Enum.sinc;
 using log4net;
-using MenuMensajes;
 using MySql.Data.MySqlClient;
-using NominaKernel.formas.cfdiScan;
-using NominaKernel.formas.Nomina12;
 using pymeClient.Bc.Cfd32;
 using pymeClient.Bc.Nomina12;
 using pymeClient.entities.dao.ef.Cfd32;
 using pymeClient.entities.orm.ef.Cfd32;
-using pymeClient.forms.empresarial.facturacion;
-using pymeClientPerformance.forms.empresarial.facturacion;
-using sepomex;
-using sepomex.dao.mapping;
 using System.Speech.Synthesis;
 using DRATELIN.Process;
 
@@ -271,7 +243,7 @@ namespace eEmpresaPyME
             {
                 // The same FacturasCFDI form is used for payroll and for invoices. The Nomina
                 // prefix and a separate field keep the two windows apart.
-                _facturasCfdiNomina = new FacturasCFDI(true, TypeBatchExportPrefix.Nomina);
+                _facturasCfdiNomina = new FacturasCFDI(true, TypeBatchExportPrefix.ComprobantesNomina);
                 _facturasCfdiNomina.MdiParent = this;
                 _facturasCfdiNomina.Show();
             }
@@ -341,7 +313,7 @@ namespace eEmpresaPyME
             {
                 // The Fact prefix opens the invoice list. Its window lives in a separate field
                 // from the payroll list, so both can be open at once.
-                _facturasCfdi = new FacturasCFDI(true, TypeBatchExportPrefix.Fact);
+                _facturasCfdi = new FacturasCFDI(true, TypeBatchExportPrefix.ComprobantesEmitidos);
                 _facturasCfdi.MdiParent = this;
                 _facturasCfdi.Show();
             }

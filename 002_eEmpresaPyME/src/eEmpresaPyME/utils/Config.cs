@@ -25,7 +25,6 @@ using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Compras;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.empresarial;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;
-using route;
 using DevExpress.Data.Filtering;
 
 namespace eEmpresaPyME.utils
@@ -386,7 +385,7 @@ namespace eEmpresaPyME.utils
             var user = new UsuarioXpo(unitOfWork)
             {
                 Login = "admin",
-                Password = MD5.Cifrar("123456"),
+                Password = brateVex.utils.MD5.Cifrar("123456"),
                 Perfil = accessAdmin,
                 Nombre = "Administrador",
                 NombreCompleto = "Administrador",
@@ -452,7 +451,7 @@ namespace eEmpresaPyME.utils
                 var user = new UsuarioXpo(unitOfWork)
                 {
                     Login = "admin",
-                    Password = MD5.Cifrar("123456"),
+                    Password = brateVex.utils.MD5.Cifrar("123456"),
                     Perfil = accessAdmin,
                     Nombre = "Administrador",
                     NombreCompleto = "Administrador",

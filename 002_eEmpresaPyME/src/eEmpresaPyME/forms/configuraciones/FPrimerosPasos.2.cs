@@ -7,14 +7,10 @@ namespace eEmpresaPyME.forms.configuraciones
     using System.Windows.Forms;
     using eEmpresaPyME.entities.dao.empresarial;
     using eEmpresaPyME.entities.dao.essentials;
-    using eEmpresaPyME.entities.fk;
     using eEmpresaPyME.entities.orm.empresarial;
-    using eEmpresaPyME.entities.orm.essentials;
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;
-    using eEmpresaPyME.utils.Auxiliares;
-    using eEmpresaPyME.utils.Constant;
-    using eEmpresaPyME.utils.Functions;
+    using static eEmpresaPyME.utils.Auxiliares;
     using pymeClient.entities.orm.essentials;
     using UtilCODE;
     using KernelSOPyME = global::entities.orm;
@@ -22,13 +18,10 @@ namespace eEmpresaPyME.forms.configuraciones
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraTab;
     using DevExpress.Xpo;
-    using entities.orm.essentials;
     using System.Linq;
-    using eEmpresaPyME.forms.Auxiliar;
     using entities.orm.empresarial;
     using global::entities.dao.empresarial;
     using global::entities.dao.essentials;
-    using pymeEntities.entities.corrupt;
     using NominaKernel.entities.orm;
 
 
@@ -432,7 +425,7 @@ namespace eEmpresaPyME.forms.configuraciones
                     _usuLog.Login = teUsuarioUsu.Text.Trim();
                     if (!teContraUsu.Text.Trim().Equals(_usuLog.Password))
                     {
-                        var newpass = MD5.Cifrar(teContraUsu.Text.Trim());
+                        var newpass = brateVex.utils.MD5.Cifrar(teContraUsu.Text.Trim());
                         if (!newpass.Equals(_usuLog.Password))
                             _usuLog.Password = newpass;
                     }

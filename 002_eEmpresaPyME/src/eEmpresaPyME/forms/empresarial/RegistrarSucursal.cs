@@ -1,6 +1,7 @@
 #region
 
 using System;
+using NominaKernel.formas.CsdUtil;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -20,11 +21,9 @@ using eEmpresaPyME.forms.essentials;
 using entities.dao.empresarial;
 using entities.dao.empresarial.facturacion;
 using entities.dao.essentials;
-using eEmpresaPyME.entities.XpoDB.factura;
 using NominaKernel.entities.orm;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using NominaKernel.formas.CsdUtil;
+using static eEmpresaPyME.utils.Auxiliares;
 using DevExpress.Xpo;
 
 #endregion
@@ -52,15 +51,15 @@ namespace eEmpresaPyME.forms.empresarial
             // invoice footer, the "expedido en" address option and the progress bar.
             switch (EmpresaSingleton.Configuracion.TipoSoft)
             {
-                case SoftwareType.Basico:
+                case (int)TipoSoftware.Repeco:
                     lcgLeyendaFac.Visibility = lcDireccionFac.Visibility = lciCargar.Visibility = LayoutVisibility.Never;
                     break;
-                case SoftwareType.Encryptix:
+                case (int)TipoSoftware.Cbb:
                     lciCargar.Visibility = LayoutVisibility.Never;
                     break;
-                case SoftwareType.Bol:
+                case (int)TipoSoftware.Cfd:
                     break;
-                case SoftwareType.COVITECH:
+                case (int)TipoSoftware.Cfdi:
                     break;
             }
 

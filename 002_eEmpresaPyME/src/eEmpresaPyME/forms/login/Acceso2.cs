@@ -16,10 +16,8 @@ using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.login;
-using eEmpresaPyME.forms.PuntoVenta.formatoTicket;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.utils.Forms;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClient.entities.orm.essentials;
 using pymeClientPerformance.utilsStandalone;
 using entities.orm.essentials;
@@ -98,7 +96,7 @@ namespace eEmpresaPyME.forms.login
 
                 if (_usuarioXpo != null)
                 {                    
-                    if (_usuarioXpo.Password.Equals(UtilCODE.MD5.Cifrar(txtPwd.Text.Trim())))
+                    if (_usuarioXpo.Password.Equals(brateVex.utils.MD5.Cifrar(txtPwd.Text.Trim())))
                     {
                         long idSucursal = _usuarioXpo.Sucursal != null ? _usuarioXpo.Sucursal.IdSucursal : 0;
                         if (_usuarioXpo.Sucursal != null)

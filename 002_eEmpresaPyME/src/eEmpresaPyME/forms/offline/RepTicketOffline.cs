@@ -1,18 +1,18 @@
 #region
 
 using System;
+
+using eEmpresaPyME.entities.dataset;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.daoLite;
 using eEmpresaPyME.entities.XpoDbLite;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.utils;
 using pymeClient.entities.orm.essentials;

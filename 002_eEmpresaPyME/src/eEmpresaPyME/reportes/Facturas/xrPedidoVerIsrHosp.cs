@@ -1,11 +1,11 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
 using System.Data;
 using System.Linq;
 using UtilCODE;

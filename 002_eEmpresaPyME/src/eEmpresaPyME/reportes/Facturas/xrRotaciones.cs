@@ -1,10 +1,10 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 
 namespace eEmpresaPyME.reportes.Facturas

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +9,6 @@ using System.Xml.Serialization;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Schemas;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;

@@ -1,6 +1,7 @@
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {
     using System;
+    using eEmpresaPyME.entities.dataset;
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Printing;
@@ -9,7 +10,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
     using DevExpress.XtraReports.UI;
     using System.Data;
     using System.Windows.Forms;
-    using eEmpresaPyME.entities.dataset;
     using System.Data.SqlClient;
     using UtilCODE;
     using System.Drawing.Imaging;

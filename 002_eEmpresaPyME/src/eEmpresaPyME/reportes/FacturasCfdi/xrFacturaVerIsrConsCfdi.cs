@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.ComponentModel;
 using System.Data;
 using LandaNia.Cfdi.v32;
@@ -12,7 +13,6 @@ using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.utils;
 using System.Collections.Generic;
 using System.Linq;
-using eEmpresaPyME.entities.dataset;
 using UtilCODE;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi

@@ -1,11 +1,11 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;

@@ -9,8 +9,6 @@ using DevExpress.XtraEditors;
 using DRATELIN.Process;
 using LandaNia.Utils;
 using LandaNia.Cfdi.v33;
-using LandaNia.XmlCertData;
-using LandaNia.CustomException;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Xpo;
 using DevExpress.Utils;
@@ -19,32 +17,20 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Xpo.Logger;
 using DevExpress.XtraGrid.Views.Card.Helpers;
-using eEmpresaPyME.core;
-using LandaNia.Cfdi.v33.Complemento.Nomina;
-using LandaNia.Cfdi.v33.Complemento.TimbreFiscal;
 using ResourcesManager = global::Dratelin.Core.FormatResources.CDMX_Resources;
-using eEmpresaPyME.carta_porte;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.entities.dao.empresarial.facturacion;
-using pymeClient.Security;
 using pymeClient.entities.dao.essentials;
 using pymeClient.Bc;
 using pymeClient.entities.orm.empresarial;
-using pymeClient.entities.orm.catalogo;
-using pymeClient.entities.parameters;
-using eEmpresaPyME.carta_porte.Cce11;
-using LandaNia.Cfdi.v33.Complemento.CartaPorte.v11.CatalogosCartaPorte;
 using pymeClient.entities.orm.ef.Cfd33;
-using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
+using static Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
 using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Compras;
 using Torrivia.eEmpresaPyMEKernel.entities.dao.essentials;
-using pymeClient.entities.orm.ef.CompraModPyme;
-using Dratelin.Core.FormatResources;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
-using LandaNia.Cfdi.v33.Complemento.TimbreFiscalDigital;
 
 namespace eEmpresaPyME.forms.empresarial.compras
 {
@@ -523,7 +509,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                             itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                             {
                                 Importe = decimal.Round((item.PrecioDeCompra * ((item.IvaCompra) / 100) * itemCompra.CantidadNeta), 2),
-                                Impuesto = c_Impuesto._002_IVA,
+                                Impuesto = c_Impuesto.Iva,
                                 TasaOCuota = tipoTasaIva.Value,
                                 TipoFactor = c_TipoFactor.Tasa,
                                 Tasa = item.IvaCompra,
@@ -535,8 +521,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
                         itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                         {
                             Importe = 0,
-                            Impuesto = c_Impuesto._002_IVA,
-                            TasaOCuota = c_TasaOCuota._0_000000,
+                            Impuesto = c_Impuesto.Iva,
+                            TasaOCuota = c_TasaOCuota.Item0000000,
                             TipoFactor = c_TipoFactor.Tasa,
                             Tasa = 0,
                         });
@@ -553,7 +539,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                             itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                             {
                                 Importe = decimal.Round((item.PrecioDeCompra * ((item.TasaIepsCompra) / 100) * itemCompra.CantidadNeta), 2),
-                                Impuesto = c_Impuesto._003_IEPS,
+                                Impuesto = c_Impuesto.Ieps,
                                 TasaOCuota = tipoTasaIeps.Value,
                                 TipoFactor = c_TipoFactor.Tasa,
                                 Tasa = item.TasaIepsCompra,

@@ -9,8 +9,7 @@ using eEmpresaPyME.entities.dao.especial;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.reportes.CortesCaja;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.utils.Dao;
+using static eEmpresaPyME.utils.Auxiliares;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.empresarial.cortecaja
@@ -303,14 +302,14 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                     CorteDe = _session.GetObjectByKey<UsuarioXpo>(EmpresaSingleton.UsuarioXpoLogueado.IdPersona),
                     Utilidad = 0.0m,
                     EfectivoCaja = _corteCajaAux.EfectivoCaja,
-                    NoAbonos = _corteCajaAux.NoAbonos,
-                    NoCompras = _corteCajaAux.NoCompras,
-                    NoFacturas = _corteCajaAux.NoFacturas,
-                    NoIngresosEfe = _corteCajaAux.NoIngresosEfectivo,
-                    NoPedidos = _corteCajaAux.NoPedidos,
-                    NoRetirosEfe = _corteCajaAux.NoRetirosEfe,
-                    NoVentas = _corteCajaAux.NoVentas,
-                    NoVentasCre = _corteCajaAux.NoVentasCre,
+                    NoAbonos = (int)_corteCajaAux.NoAbonos,
+                    NoCompras = (int)_corteCajaAux.NoCompras,
+                    NoFacturas = (int)_corteCajaAux.NoFacturas,
+                    NoIngresosEfe = (int)_corteCajaAux.NoIngresosEfectivo,
+                    NoPedidos = (int)_corteCajaAux.NoPedidos,
+                    NoRetirosEfe = (int)_corteCajaAux.NoRetirosEfe,
+                    NoVentas = (int)_corteCajaAux.NoVentas,
+                    NoVentasCre = (int)_corteCajaAux.NoVentasCre,
                     TotalAbonos = _corteCajaAux.TotalAbonos,
                     TotalCompras = _corteCajaAux.TotalCompras,
                     TotalFacturas = _corteCajaAux.TotalFacturas,
