@@ -1,0 +1,167 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.bodega.Almacenes;
+using eEmpresaPyME.forms.bodega.Merma;
+using eEmpresaPyME.forms.essentials;
+using pymeClient.Bc.Cfd33;
+using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares;
+using Xunit;
+
+namespace Enterprise.Tests.Bodega
+{
+    /// <summary>
+    /// The inventory jobs of the products catalog's toolbar: losses (mermas), warehouses in "0" for every branch, and
+    /// the catalog import of products and of warehouse stock.
+    /// </summary>
+    public class InventarioTests
+    {
+        private static ItemXpo Producto(EmpresaBodega empresa, string codigo, decimal existencia)
+        {
+            var item = new ItemXpo(empresa.Sesion)
+            {
+                Codigo = codigo, Nombre = "CAFE 250 G", TipoItem = 1, Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad, PrecioDeCompra = 50m,
+                PrecioDeCompraIva = 58m, PrecioUnitario = 80m, PrecioPublico = 92.80m, FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now
+            };
+            new AlmacenXpo(empresa.Sesion) { Producto = item, Sucursal = empresa.Sucursal, Cantidad = existencia, PrecioUnitario = 80m, PrecioVentaPublico = 92.80m };
+            empresa.Sesion.CommitChanges();
+            return item;
+        }
+
+        /// <summary>A loss of 3 of 10 in stock: the stock goes down and the loss keeps the product at its cost.</summary>
+        [Fact]
+        public void NuevaMermaRestaLaExistenciaYGuardaLaMerma()
+        {
+            using (var empresa = new EmpresaBodega("merma"))
+            using (var ventanas = new Ventanas())
+            {
+                var item = Producto(empresa, "CAF-250", 10m);
+                using (var forma = new FNuevaMerma(empresa.Sesion, empresa.Usuario))
+                {
+                    forma.Show();
+                    Ventanas.Campo<TextEdit>(forma, "teCodigo").Text = "CAF-250";
+                    Ventanas.Campo<SpinEdit>(forma, "seCantidad").Value = 3m;
+                    Ventanas.Campo<SimpleButton>(forma, "sbAgregar").PerformClick();
+                    Ventanas.Campo<MemoEdit>(forma, "meDescripcion").Text = "Bolsas rotas";
+                    Ventanas.Campo<SimpleButton>(forma, "sbGuardar").PerformClick();
+                    Assert.NotNull(forma.MermaGuardada);
+                }
+                Assert.StartsWith("Merma No. ", ventanas.Mensajes.Single());
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    Assert.Equal(7m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.IdItem == item.IdItem).Cantidad);
+                    var merma = sesion.Query<MermaXpo>().Single();
+                    Assert.Equal(new object[] { "Bolsas rotas", 174m, "CAF-250", 3m }, new object[] { merma.Descripcion, merma.Total,
+                        merma.ProductosMerma.Single().Codigo, merma.ProductosMerma.Single().TotalProductos });
+                }
+            }
+        }
+
+        /// <summary>A product with no warehouse in a second branch gets one there in "0"; the one it has stays.</summary>
+        [Fact]
+        public void CrearAlmacenesEnCerosCreaLosQueFaltan()
+        {
+            using (var empresa = new EmpresaBodega("ceros"))
+            {
+                var item = Producto(empresa, "CAF-250", 10m);
+                var norte = new SucursalXpo(empresa.Sesion) { Nombre = "NORTE" };
+                empresa.Sesion.CommitChanges();
+                using (var forma = new FCrearAlamcenesEnCeros(empresa.Sesion, 0))
+                {
+                    Assert.Equal(1, forma.CrearAlmacenes());
+                    Assert.Equal(0, forma.CrearAlmacenes());
+                }
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var almacenes = sesion.Query<AlmacenXpo>().Where(a => a.Producto.IdItem == item.IdItem).ToList();
+                    Assert.Equal(new[] { "MATRIZ:10", "NORTE:0" }, almacenes.Select(a => a.Sucursal.Nombre + ":" + a.Cantidad.ToString("0")).OrderBy(s => s).ToArray());
+                    Assert.Equal(80m, almacenes.Single(a => a.Sucursal.IdSucursal == norte.IdSucursal).PrecioUnitario);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The products file (one row a product, comma separated): each new product is saved with its taxes and its
+        /// stock in the chosen branch; a row whose code exists is left out.
+        /// </summary>
+        [Fact]
+        public void ImportarProductosGuardaLosProductosDelArchivo()
+        {
+            using (var empresa = new EmpresaBodega("importa"))
+            using (var ventanas = new Ventanas())
+            {
+                new ClaveProdServSatBc().CheckCatalogo();
+                Producto(empresa, "CAF-250", 10m);
+                var archivo = Path.GetTempFileName();
+                File.WriteAllLines(archivo, new[]
+                {
+                    "CODIGO,NOMBRE,UNIDAD,DEPARTAMENTO,PRECIO COMPRA,PRECIO SIN IVA,IVA,IEPS,DESCUENTO,CANTIDAD,CLAVE SAT",
+                    "REF-600,REFRESCO 600 ML,PZA,BEBIDAS,10,15,16,0,0,24,50202306",
+                    "CAF-250,CAFE 250 G,PZA,ABARROTES,50,80,16,0,0,5,50202306"
+                });
+                using (var forma = new FImportaCat(Enums.TypeImport.PRODUCTOS))
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy);
+                    Ventanas.Invoca(forma, "CargaProducto", true, ',', archivo);
+                    var sucursales = Ventanas.Campo<ComboBoxEdit>(forma, "cbSucursales");
+                    sucursales.SelectedItem = sucursales.Properties.Items.Cast<object>().OfType<SucursalXpo>().Single();
+                    Ventanas.Campo<SimpleButton>(forma, "sbImporPro").PerformClick();
+                    var worker = Ventanas.Campo<BackgroundWorker>(forma, "WorkerImportarProductos");
+                    Ventanas.Espera(() => !worker.IsBusy);
+                    Assert.Contains("ya esta registrado", Ventanas.Campo<MemoEdit>(forma, "meLogProductos").Text);
+                }
+                File.Delete(archivo);
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var item = sesion.Query<ItemXpo>().Single(i => i.Codigo == "REF-600");
+                    Assert.Equal(new object[] { 15m, 17.40m, "BEBIDAS", "50202306" }, new object[] { item.PrecioUnitario, item.PrecioPublico, item.Categoria.Nombre, item.ClaveProdServSat });
+                    Assert.Equal(24m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.IdItem == item.IdItem).Cantidad);
+                    Assert.Equal(10m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.Codigo == "CAF-250").Cantidad);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The warehouse template goes out with every warehouse of the branch and nothing to add; filled in, its
+        /// quantities are added to each warehouse, as a purchase where the row says so.
+        /// </summary>
+        [Fact]
+        public void PlantillaDeAlmacenesSumaLasCantidadesCapturadas()
+        {
+            using (var empresa = new EmpresaBodega("plantilla"))
+            using (var ventanas = new Ventanas())
+            {
+                Producto(empresa, "CAF-250", 10m);
+                Producto(empresa, "TE-100", 4m);
+                var archivo = Path.GetTempFileName();
+                FImportaCat.EscribePlantillaAlmacenes(archivo, eEmpresaPyME.entities.dao.empresarial.Bodega.AlmacenManagementXpo.GetExistenciasForPlantilla(empresa.Sucursal.IdSucursal));
+                var lineas = File.ReadAllLines(archivo);
+                Assert.Equal(3, lineas.Length);
+                File.WriteAllLines(archivo, lineas.Select(l => l.Contains(",CAF-250,") ? l.Replace(",0,50,0,1", ",6,50,16,1")
+                    : l.Contains(",TE-100,") ? l.Replace(",0,50,0,1", ",2,50,0,0") : l));
+                using (var forma = new FImportaCat(Enums.TypeImport.ALMACENES))
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy);
+                    forma.CargaAlmacenes(archivo);
+                    Ventanas.Campo<SimpleButton>(forma, "sbImportarAlmacenes").PerformClick();
+                    var worker = Ventanas.Campo<BackgroundWorker>(forma, "workerAlamcenes");
+                    Ventanas.Espera(() => !worker.IsBusy);
+                }
+                File.Delete(archivo);
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    Assert.Equal(16m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.Codigo == "CAF-250").Cantidad);
+                    Assert.Equal(6m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.Codigo == "TE-100").Cantidad);
+                    var compra = sesion.Query<CompraXpoV2>().Single();
+                    Assert.Equal(348m, compra.Total);
+                }
+            }
+        }
+    }
+}

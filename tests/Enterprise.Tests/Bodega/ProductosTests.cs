@@ -1,0 +1,145 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.bodega;
+using NominaKernel.formas.PuntoVenta;
+using pymeClient.entities.orm.ef.Cfd33;
+using Xunit;
+
+namespace Enterprise.Tests.Bodega
+{
+    /// <summary>
+    /// Catálogos > Productos (FRegistroProductos) and Servicios (RegistrarServicio), driven as a user does.
+    /// </summary>
+    public class ProductosTests
+    {
+        private static readonly ClaveProdServSat Refrescos = new ClaveProdServSat { IdClaveProdServSat = 3, Clave = "50202306", Descripcion = "Refrescos" };
+
+        private static FRegistroProductos AbreRegistroProductos(EmpresaBodega empresa)
+        {
+            var forma = new FRegistroProductos(empresa.Sesion);
+            forma.Show();
+            var layout = Ventanas.Campo<DevExpress.XtraLayout.LayoutControl>(forma, "layoutControl1");
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerCargaCombos").IsBusy && layout.Enabled);
+            return forma;
+        }
+
+        private static void Captura(FRegistroProductos forma, EmpresaBodega empresa, string codigo, decimal precioCompra, decimal precioUnitario, decimal cantidad)
+        {
+            Ventanas.Campo<TextEdit>(forma, "teCodigo").Text = codigo;
+            Ventanas.Campo<TextEdit>(forma, "teNombre").Text = "REFRESCO DE COLA 600 ML";
+            Ventanas.Campo<ComboBoxEdit>(forma, "cbeUdm").SelectedIndex = 0;
+            Ventanas.Campo<SpinEdit>(forma, "sePrecioCompra").Value = precioCompra;
+            Ventanas.Invoca(forma, "SePrecioCompraLeave", forma, EventArgs.Empty);
+            Ventanas.Campo<SpinEdit>(forma, "sePrecioUnitario").Value = precioUnitario;
+            Ventanas.Campo<SpinEdit>(forma, "seCantidad").Value = cantidad;
+            Ventanas.Asigna(forma, "_claveProdServSat", Refrescos);
+        }
+
+        /// <summary>
+        /// A new product bought for cash: the product with its prices and taxes, its stock in the branch, the purchase
+        /// and the cash withdrawal that pays it.
+        /// </summary>
+        [Fact]
+        public void GuardarRegistraElProductoConSuCompraDeContado()
+        {
+            using (var empresa = new EmpresaBodega("producto", "CATALOGOS-02-06-01"))
+            using (var ventanas = new Ventanas())
+            {
+                using (var forma = AbreRegistroProductos(empresa))
+                {
+                    Captura(forma, empresa, "REF-600", 10m, 15m, 24m);
+                    Assert.Equal(17.40m, Ventanas.Campo<SpinEdit>(forma, "sePrecioAlPublico").Value);
+                    Ventanas.Campo<BarButtonItem>(forma, "barButtonItemGuardar").PerformClick();
+                    Ventanas.Espera(() => ventanas.Mensajes.Count > 0);
+                }
+                Assert.Equal("El producto se guardó correctamente.", ventanas.Mensajes.Single());
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var item = sesion.Query<ItemXpo>().Single(i => i.Codigo == "REF-600");
+                    Assert.Equal(new object[] { 1, 10m, 11.60m, 15m, 17.40m, 2.40m, 24m, "50202306" },
+                        new object[] { item.TipoItem, item.PrecioDeCompra, item.PrecioDeCompraIva, item.PrecioUnitario, item.PrecioPublico, item.TotalIvaUnitario, item.CantidadDisp, item.ClaveProdServSat });
+                    Assert.Equal(24m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.IdItem == item.IdItem && a.Sucursal.IdSucursal == empresa.Sucursal.IdSucursal).Cantidad);
+                    var compra = sesion.Query<CompraXpoV2>().Single();
+                    Assert.Equal(278.40m, compra.Total);
+                    Assert.Equal(278.40m, compra.RetiroEfectivoCaja.Monto);
+                }
+            }
+        }
+
+        /// <summary>A code that another product already has is refused, and nothing is saved.</summary>
+        [Fact]
+        public void GuardarRechazaUnCodigoRepetido()
+        {
+            using (var empresa = new EmpresaBodega("codigo", "CATALOGOS-02-06-01"))
+            using (var ventanas = new Ventanas())
+            {
+                new ItemXpo(empresa.Sesion) { Codigo = "REF-600", Nombre = "OTRO", TipoItem = 1, Impuesto = empresa.Iva, FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+                using (var forma = AbreRegistroProductos(empresa))
+                {
+                    Captura(forma, empresa, "REF-600", 10m, 15m, 0m);
+                    Ventanas.Campo<BarButtonItem>(forma, "barButtonItemGuardar").PerformClick();
+                    var errores = Ventanas.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(forma, "epValidacion");
+                    Assert.StartsWith("* Ya existe un producto registrado con este mismo Código", errores.GetError(Ventanas.Campo<TextEdit>(forma, "teCodigo")));
+                    Assert.False(Ventanas.Campo<BackgroundWorker>(forma, "workerGuardar").IsBusy);
+                }
+                Assert.Empty(ventanas.Mensajes);
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(1, sesion.Query<ItemXpo>().Count());
+            }
+        }
+
+        /// <summary>
+        /// The price from the public price: the unit price that, less the discount and plus IVA and IEPS on the
+        /// discounted price, gives it back (public price, IVA %, IEPS %, discount %, unit price, discount, IVA, IEPS).
+        /// </summary>
+        [Theory]
+        [InlineData(116, 16, 0, 0, 100, 0, 16, 0)]
+        [InlineData(104.40, 16, 0, 10, 100, 10, 14.40, 0)]
+        [InlineData(111.60, 16, 8, 10, 100, 10, 14.40, 7.20)]
+        [InlineData(50, 0, 0, 0, 50, 0, 0, 0)]
+        [InlineData(10, 16, 0, 100, 0, 0, 0, 0)]
+        public void CalculaPrecioUnitarioDesdeElPrecioAlPublico(decimal publico, decimal iva, decimal ieps, decimal descuento,
+            decimal unitario, decimal totalDescuento, decimal totalIva, decimal totalIeps)
+        {
+            var precio = FCalculaPrecioVenta.CalculaPrecioUnitario(publico, iva, ieps, descuento);
+            Assert.Equal(new[] { unitario, totalDescuento, totalIva, totalIeps },
+                new[] { decimal.Round(precio.PrecioDeseadoSinImpuestos, 2), precio.Descuento, precio.Iva, precio.Ieps });
+            if (descuento < 100) Assert.Equal(publico, precio.GetPrecioAlPublico);
+        }
+
+        /// <summary>A new service, saved by the services catalog with its SAT key.</summary>
+        [Fact]
+        public void RegistrarServicioGuardaElServicio()
+        {
+            using (var empresa = new EmpresaBodega("servicio", "CATALOGOS-02-07-01"))
+            using (var ventanas = new Ventanas())
+            {
+                using (var forma = new RegistrarServicio(empresa.Sesion))
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerRecargaGrid").IsBusy
+                        && Ventanas.Campo<SimpleButton>(forma, "btnGuardar").Enabled);
+                    Ventanas.Campo<TextEdit>(forma, "txtCodigo").Text = "SRV-INST";
+                    Ventanas.Campo<TextEdit>(forma, "txtNombre").Text = "INSTALACION";
+                    Ventanas.Campo<SearchLookUpEdit>(forma, "searchUnidadMedida").EditValue = empresa.Unidad;
+                    Ventanas.Campo<ComboBoxEdit>(forma, "cbeIva").SelectedIndex = 0;
+                    Ventanas.Campo<SpinEdit>(forma, "sePrecioUnitario").Value = 250m;
+                    Ventanas.Asigna(forma, "_claveProdServSat", new ClaveProdServSat { IdClaveProdServSat = 4, Clave = "84111506", Descripcion = "Servicios de facturación" });
+                    Ventanas.Campo<SimpleButton>(forma, "btnGuardar").PerformClick();
+                }
+                Assert.Equal("El Servicio se ha registrado satisfactoriamente.", ventanas.Mensajes.Single());
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var servicio = sesion.Query<ItemXpo>().Single(i => i.Codigo == "SRV-INST");
+                    Assert.Equal(new object[] { 2, 250m, 290m, "84111506" }, new object[] { servicio.TipoItem, servicio.PrecioUnitario, servicio.PrecioPublico, servicio.ClaveProdServSat });
+                }
+            }
+        }
+    }
+}
