@@ -57,7 +57,7 @@ namespace Enterprise.Tests.Bodega
                 empresa.Sesion.CommitChanges();
                 using (var forma = new FRepIngresoEfectivo())
                 {
-                    Busca(forma, "workerSucursales", "workerIngresos");
+                    Busca(forma, "workerInicial", "workerIngresos");
                     var ingresos = Ventanas.Campo<List<IngresoEfectivoXpo>>(forma, "_listaPersistente");
                     Assert.Equal(500m, ingresos.Single().Monto);
                 }
