@@ -12,7 +12,7 @@ namespace MySQLCODE
     {
         #region Propiedades
 
-        public MySqlConnection Conexion { get; private set; }
+        public MySqlConnection Conexion { get; set; }
 
         public bool IsConnected
         {

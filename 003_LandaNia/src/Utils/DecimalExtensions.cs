@@ -26,4 +26,13 @@ public static class DecimalExtensions
     {
         return value.ToString("F" + decimals, CultureInfo.InvariantCulture);
     }
+
+    /// <summary>
+    /// Valor redondeado al número de decimales dado y escrito con ellos, como va en la cadena original y en
+    /// los atributos del XML, por ejemplo 12.345 con 2 da "12.35".
+    /// </summary>
+    public static string ToString(this decimal value, int decimals)
+    {
+        return decimal.Round(value, decimals, System.MidpointRounding.AwayFromZero).ToString("F" + decimals, CultureInfo.InvariantCulture);
+    }
 }

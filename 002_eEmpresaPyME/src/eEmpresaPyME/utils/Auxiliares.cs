@@ -507,6 +507,30 @@ namespace eEmpresaPyME.utils
         }
 
         /// <summary>
+        /// Toma los datos de un pago capturado en pantalla (lo contrario de PagoAuxPagVen.AsignaPago). La
+        /// fecha es la del pago capturado; quien llama fija PagoA y a qué documento se aplica.
+        /// </summary>
+        public static void AsignaAux(this PagoXpo pago, PagoAuxPagVen pagoAux)
+        {
+            pago.Sucursal = pagoAux.Sucursal;
+            pago.Usuario = pagoAux.Usuario;
+            pago.Referencia = pagoAux.Referencia;
+            pago.Fecha = pagoAux.Fecha;
+            pago.IdSucursal = pagoAux.IdSucursal;
+            pago.IsCancelado = false;
+            pago.Monto = pagoAux.Monto;
+            pago.IdUsuario = pagoAux.IdUsuario;
+            pago.PagoA = pagoAux.PagoA;
+            pago.TTipoPago = pagoAux.TTipoPago;
+            pago.TipoCambio = pagoAux.TipoCambio;
+            pago.TipoPago = pagoAux.TipoPago;
+            pago.Cambio = pagoAux.Cambio;
+            pago.CambiaFecha = false;
+            pago.NumCtaPago = pagoAux.NumCtaPago;
+            pago.ClaveSatMetodoPago = pagoAux.ClaveSatMetodoPago;
+        }
+
+        /// <summary>
         /// Same as the ExplicitUnitOfWork overload, for a plain UnitOfWork. It also clears IsNvo on
         /// the source objects.
         /// </summary>
@@ -550,7 +574,7 @@ namespace eEmpresaPyME.utils
             var listaImprimir = new List<PvAux>();
             foreach (var producto in lista)
             {
-                listaImprimir.Add(new PvAux(producto.Codigo, producto.TotalProductos, producto.UnidadMedida, producto.Descripcion, producto.PrecioUnitario, producto.Importe));
+                listaImprimir.Add(new PvAux { Codigo = producto.Codigo, Cantidad = producto.TotalProductos, UDM = producto.UnidadMedida, Descripcion = producto.Descripcion, PrecioUnitario = producto.PrecioUnitario, Importe = producto.Importe });
             }
             return listaImprimir;
         }
@@ -560,7 +584,7 @@ namespace eEmpresaPyME.utils
             var listaImprimir = new List<PvAux>();
             foreach (var producto in lista)
             {
-                listaImprimir.Add(new PvAux(producto.Codigo, producto.TotalProductos, producto.UnidadMedida, producto.Descripcion, producto.PrecioUnitario, producto.Importe));
+                listaImprimir.Add(new PvAux { Codigo = producto.Codigo, Cantidad = producto.TotalProductos, UDM = producto.UnidadMedida, Descripcion = producto.Descripcion, PrecioUnitario = producto.PrecioUnitario, Importe = producto.Importe });
             }
             return listaImprimir;
         }

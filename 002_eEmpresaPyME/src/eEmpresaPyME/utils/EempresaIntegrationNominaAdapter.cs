@@ -66,7 +66,7 @@ namespace eEmpresaPyME.utils
                 cfd.IsEliminado = false; 
                 cfd.FolioCfdi.IsActive = false;
                 cfd.UUID = cp.UUID;
-                cfd.FechaTimbrado = cp.FechaTimbrado.Value.ToString("dd-MM-yyyyThh:mm:ss");
+                cfd.FechaTimbrado = cp.FechaTimbrado.Value;
                 uow.CommitChanges();
 
                 return true;

@@ -23,10 +23,10 @@ using LandaNia.Utils;
 
 namespace eEmpresaPyME.utils
 {
-    public class ExceptionUtil
+    public static class ExceptionUtil
     {
 
-        public static DialogResult HandleException(Exception excepcion, bool detallado = false)
+        public static DialogResult HandleException(this Exception excepcion, bool detallado = false)
         {
             DialogResult dialogResult = DialogResult.OK;
             string err = "Descripción detallada:" + Environment.NewLine + Environment.NewLine;

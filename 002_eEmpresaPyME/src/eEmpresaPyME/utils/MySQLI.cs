@@ -646,7 +646,7 @@ namespace eEmpresaPyME.utils
                     EmpresaSingleton.Configuracion.NombreBD,
                     EmpresaSingleton.Configuracion.UsuarioBD,
                     EmpresaSingleton.Configuracion.PasswordBD, "ClaveInternalTimbradoIndex", "`cfds`",
-                    "ClaveInternaTimbrado", TypeIndex.Normal,
+                    "ClaveInternaTimbrado", TypeIndex.Default,
                     indexes);
 
                 ConnectionUtil.CreateIndex(
@@ -655,7 +655,7 @@ namespace eEmpresaPyME.utils
                     EmpresaSingleton.Configuracion.NombreBD,
                     EmpresaSingleton.Configuracion.UsuarioBD,
                     EmpresaSingleton.Configuracion.PasswordBD, "VersionComplementoNominaIndex", "`cfds`",
-                    "VersionComplementoNomina", TypeIndex.Normal,
+                    "VersionComplementoNomina", TypeIndex.Default,
                     indexes);
 
                 return true;

@@ -111,4 +111,14 @@ namespace eEmpresaPyME.utils
             return (int)EErrorReturn.Ok;
         }
     }
+
+    /// <summary>
+    /// Resultado de la instalación desatendida (0 es correcto; ConfigLite lo compara con 0).
+    /// </summary>
+    public enum EErrorReturn
+    {
+        Ok = 0,
+        VersionNoSoportada = 1,
+        ErrorProcesoSilencioso = 2
+    }
 }

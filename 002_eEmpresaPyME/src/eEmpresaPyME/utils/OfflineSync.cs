@@ -132,7 +132,7 @@ namespace eEmpresaPyME.utils
             // sessions.
             using (pymeClient.entities.Context.EntityContext context = new pymeClient.entities.Context.EntityContext(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
             {
-                List<pymeClient.entities.orm.ef.Cfd33.MetodoPagoSat> list = new pymeClient.Bc.Cfd33.MetodoPagoSatBc(context).ToSelectAllList(x => x.IdMetodoPagoSat);
+                List<pymeClient.entities.orm.ef.Cfd33.MetodoPagoSat> list = new pymeClient.Bc.Cfd33.MetodoPagoSatBc(context).ToSelectAllList(x => x.IdMetodoPagoSat, x => true);
                 if (list.Any())
                 {
                     List<MetodoPagoSatLiteXpo> listLite = new XPCollection<MetodoPagoSatLiteXpo>(sesionlite).ToList();
@@ -170,7 +170,7 @@ namespace eEmpresaPyME.utils
         {
             using (pymeClient.entities.Context.EntityContext context = new pymeClient.entities.Context.EntityContext(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
             {
-                List<pymeClient.entities.orm.ef.Cfd33.FormaPagoSat> list = new pymeClient.Bc.Cfd33.FormaPagoSatBc(context).ToSelectAllList(x => x.IdFormaPagoSat);
+                List<pymeClient.entities.orm.ef.Cfd33.FormaPagoSat> list = new pymeClient.Bc.Cfd33.FormaPagoSatBc(context).ToSelectAllList(x => x.IdFormaPagoSat, x => true);
                 if (list.Any())
                 {
                     List<FormaPagoSatLiteXpo> formaPagoLitelist = new XPCollection<FormaPagoSatLiteXpo>(sesionlite).ToList();

@@ -47,6 +47,42 @@ namespace Torrivia.eEmpresaPyMEKernel.Properties {
             }
         }
 
+        /// <summary>
+        ///   Looks up the permission matrix (CSV: parent key, key, name, description) that CustomizeTool.LoadPermisosBase loads.
+        /// </summary>
+        internal static string matriz_permiso_sofi_empresarial_2018 {
+            get {
+                return ResourceManager.GetString("matriz_permiso_sofi_empresarial_2018", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up the script that creates the folio table of CFDI 3.2 (MySQLI, version 1.6 of the database).
+        /// </summary>
+        internal static string createTableFolioUtf8 {
+            get {
+                return ResourceManager.GetString("createTableFolioUtf8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up the script that creates the table of issued CFDI (MySQLI, version 1.6 of the database).
+        /// </summary>
+        internal static string createTableCfdsUtf8 {
+            get {
+                return ResourceManager.GetString("createTableCfdsUtf8", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up the query of the credit sales of a user and branch in a period (parameters fini, ffin, idusuario, idsucursal).
+        /// </summary>
+        internal static string GetTotalVentasCredito {
+            get {
+                return ResourceManager.GetString("GetTotalVentasCredito", resourceCulture);
+            }
+        }
+
         private static Bitmap EnBlanco(int ancho, int alto, Color color) {
             var imagen = new Bitmap(ancho, alto);
             using (var g = Graphics.FromImage(imagen))

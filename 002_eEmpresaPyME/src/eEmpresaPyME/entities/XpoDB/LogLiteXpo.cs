@@ -149,4 +149,14 @@ namespace eEmpresaPyME.entities.XpoDB
             : base(session)
         { }
     }
+
+    /// <summary>
+    /// Qué quedó pendiente de sincronizar en la bitácora local (columna Tipo de loglite).
+    /// </summary>
+    public enum TypeLog
+    {
+        FolioCFDI = 0,
+        SumaAlmacen = 1,
+        RestaAlmacen = 2
+    }
 }

@@ -261,6 +261,19 @@ namespace eEmpresaPyME.entities.XpoDB
         ProductoCompuesto = 3
     }
 
+    /// <summary>
+    /// Los mismos números de TipoItem con los nombres que usan el almacén y la factura: el producto (1) lleva
+    /// existencias, el combo o producto compuesto (3) las toma de sus componentes.
+    /// </summary>
+    public enum ItemType
+    {
+        PRODUCTO = TipoItem.Articulo,
+        Producto = PRODUCTO,
+        SERVICIO = TipoItem.Servicio,
+        COMBO = TipoItem.ProductoCompuesto,
+        Componente = COMBO
+    }
+
     public enum TypeItemCompraImpuesto
     {
         Traslado = 0,

@@ -54,7 +54,7 @@ namespace eEmpresaPyME.entities.daoLite
                     sel.Where(
                         alm =>
                             alm.Producto != null && !alm.IsEliminado && alm.Producto.IdItemLite == temp1.IdProducto &&
-                            alm.Producto.TipoItem == (int) Enums.TipoItem.producto);
+                            alm.Producto.TipoItem == (int) TipoItem.Articulo);
                 var almacen = listaAlm.FirstOrDefault();
 
                 if (almacen != null)

@@ -56,7 +56,9 @@ namespace eEmpresaPyME.forms.login
             if (_rfc != null)
                 e.Result = DrateLinSessionApi.AutenticarCodeId(cuenta.CodeId, cuenta.PasswordCodeId, _rfc);
             else
-                e.Result = DrateLinApiClient.ObtenerClientesCodeId(cuenta)
+                e.Result = new pymeClient.Brokers.Rest.Clientes.ClientesCodeEmpresarial(
+                        System.Configuration.ConfigurationManager.AppSettings["DrateLinApiUrl"], cuenta.CodeId, cuenta.PasswordCodeId)
+                    .ObtenerClientesCodeId()
                     .Where(c => !_rfcsInstalados.Contains(c.Rfc, StringComparer.OrdinalIgnoreCase)).ToList();
         }
 

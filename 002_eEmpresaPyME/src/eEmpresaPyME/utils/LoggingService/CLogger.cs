@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using log4net;
+using eEmpresaPyME.entities.orm.empresarial;
 using log4net.Config;
 using log4net.Layout;
 using log4net.Appender;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using iCrypto;
 using UtilCODE;
+using pymeClient.utils;
 using System.Xml.Serialization;
 using System.Xml;
 using eEmpresaPyME.entities.orm.empresarial;

@@ -14,6 +14,7 @@ using System.Data;
 using MySQLCODE;
 using MySql.Data.MySqlClient;
 using entities.dao;
+using eEmpresaPyME.entities.dao.especial;
 using static eEmpresaPyME.utils.Auxiliares;
 
 namespace entities.dao.empresarial

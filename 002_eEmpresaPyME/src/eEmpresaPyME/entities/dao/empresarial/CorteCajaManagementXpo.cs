@@ -267,12 +267,12 @@ namespace eEmpresaPyME.entities.dao.empresarial
                 // recalculation carries on.
                 switch (EmpresaSingleton.Configuracion.TipoSoft)
                 {
-                    case (int)TipoSoft.ESCRITORIO:
+                    case (int)TipoSoftware.Repeco:
                         break;
-                    case (int)TipoSoft.WEB:
+                    case (int)TipoSoftware.Cbb:
                         break;
-                    case (int)TipoSoft.CLOUD:
-                    case (int)TipoSoft.WEBPREMIUM:
+                    case (int)TipoSoftware.Cfd:
+                    case (int)TipoSoftware.Cfdi:
                         var cfds = new facturacion.FeCfdiManagementXpo(sesion).ToSelectAllFacturaCfdiForCorte(corteOriginal.Usuario.IdPersona, corteOriginal.Sucursal.IdSucursal, corteOriginal.FechaDe, corteOriginal.FechaHasta, sesion);
                         if (cfds != null)
                         {
@@ -510,8 +510,26 @@ namespace eEmpresaPyME.entities.dao.empresarial
             detalleFacturacion.Retiros = (new XPCollection<RetiroEfectivoXpo>(session, session.Query<RetiroEfectivoXpo>().TransformExpression(r => r.FechaRetiro >= fIni && r.FechaRetiro <= fFin && r.Usuario.IdPersona == idUsuario && r.Sucursal.IdSucursal == idSucursal && (r.FechaCan == null || r.FechaCan < fIni || r.FechaCan > fFin)))).ToList();
             // Invoices are selected by the company RFC in upper case for the same branch, user and
             // range.
-            detalleFacturacion.Facturas = new CfdBc().ToSelectAllCfdsFromTypeParaCorte(idSucursal, idUsuario, EmpresaSingleton.Configuracion.RfcEmpresa.ToUpper(), fIni, fFin, CFDIType.FACTURA, null);
+            detalleFacturacion.Facturas = new CfdBc().ToSelectAllCfdsFromTypeParaCorte(idSucursal, idUsuario, EmpresaSingleton.Configuracion.RfcEmpresa.ToUpper(), fIni, fFin, CFDIType.CfdiEmitidoAplicaCorte, null);
             return detalleFacturacion;
         }
+    }
+
+    /// <summary>
+    /// Medio de pago con que el corte agrupa los pagos (el número de PagoXpo.TTipoPago, como TTipoPago:
+    /// 1 efectivo, 2 crédito, 3 el anticipo que se cuenta como efectivo, 4 tarjeta, 5 cheque, 6 vale,
+    /// 7 transferencia, 8 otro).
+    /// </summary>
+    public enum TipoPago
+    {
+        NO_DEFINIDO = TTipoPago.NoEspecificado,
+        CONTADO = TTipoPago.Efectivo,
+        CREDITO = TTipoPago.Credito,
+        ANTICIPO = TTipoPago.Dolares,
+        TARJETA_CREDITO = TTipoPago.Tarjeta_Credito,
+        CHEQUES = TTipoPago.Cheque,
+        VALE = TTipoPago.Vale,
+        TRANSFERENCIA = TTipoPago.TransferenciaElect,
+        OTRO = TTipoPago.Otro
     }
 }

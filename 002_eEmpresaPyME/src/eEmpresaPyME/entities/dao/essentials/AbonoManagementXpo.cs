@@ -454,7 +454,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        Monto = pendiente,
                                                        IdSucursal = sucursal.IdSucursal,
                                                        IdUsuario = usuario.IdPersona,
-                                                       PagoA = (byte)EpagosA.ABRE,
+                                                       PagoA = (byte)TipoPagoA.ABONO,
                                                        Referencia = "Abono",
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
@@ -493,7 +493,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        Monto = abono,
                                                        IdSucursal = sucursal.IdSucursal,
                                                        IdUsuario = usuario.IdPersona,
-                                                       PagoA = (byte)EpagosA.ABRE,
+                                                       PagoA = (byte)TipoPagoA.ABONO,
                                                        Referencia = "Abono",
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
@@ -545,7 +545,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                      Monto = pendiente,
                                                      IdSucursal = sucursal.IdSucursal,
                                                      IdUsuario = usuario.IdPersona,
-                                                     PagoA = (byte)EpagosA.ABRE,
+                                                     PagoA = (byte)TipoPagoA.ABONO,
                                                      Referencia = "Pago realizado a travez de un Abono",
                                                      IsCancelado = false,
                                                      TTipoPago = 1,
@@ -573,7 +573,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        Monto = abono,
                                                        IdSucursal = sucursal.IdSucursal,
                                                        IdUsuario = usuario.IdPersona,
-                                                       PagoA = (byte)EpagosA.ABRE,
+                                                       PagoA = (byte)TipoPagoA.ABONO,
                                                        Referencia = "Pago realizado a travez de un Abono",
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
@@ -600,7 +600,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                         Monto = pendiente,
                         IdSucursal = sucursal.IdSucursal,
                         IdUsuario = usuario.IdPersona,
-                        PagoA = (byte)EpagosA.ABRE,
+                        PagoA = (byte)TipoPagoA.ABONO,
                         Referencia = "Abono a Deuda Inicial",
                         IsCancelado = false,
                         TTipoPago = 1,
@@ -696,7 +696,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        Monto = pendiente,
                                                        IdSucursal = sucursal.IdSucursal,
                                                        IdUsuario = usuario.IdPersona,
-                                                       PagoA = (byte)EpagosA.ABRE,
+                                                       PagoA = (byte)TipoPagoA.ABONO,
                                                        Referencia = "Abono",
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
@@ -728,7 +728,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        Monto = abono,
                                                        IdSucursal = sucursal.IdSucursal,
                                                        IdUsuario = usuario.IdPersona,
-                                                       PagoA = (byte)EpagosA.ABRE,
+                                                       PagoA = (byte)TipoPagoA.ABONO,
                                                        Referencia = "Abono",
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
@@ -773,7 +773,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                      Monto = pendiente,
                                                      IdSucursal = sucursal.IdSucursal,
                                                      IdUsuario = usuario.IdPersona,
-                                                     PagoA = (byte)EpagosA.ABRE,
+                                                     PagoA = (byte)TipoPagoA.ABONO,
                                                      Referencia = "Pago realizado a travez de un Abono",
                                                      IsCancelado = false,
                                                      TTipoPago = 1,
@@ -800,7 +800,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        Monto = abono,
                                                        IdSucursal = sucursal.IdSucursal,
                                                        IdUsuario = usuario.IdPersona,
-                                                       PagoA = (byte)EpagosA.ABRE,
+                                                       PagoA = (byte)TipoPagoA.ABONO,
                                                        Referencia = "Pago realizado a travez de un Abono",
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
@@ -920,7 +920,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                     PagoXpo pagox = new PagoXpo(sesion);
                     pagox.AsignaAux(pg);
                     pagox.Descripcion += pagox.Referencia;
-                    pagox.PagoA = (int) EpagosA.ABRE;
+                    pagox.PagoA = (int) TipoPagoA.ABONO;
                     pagox.Abono = abonoXpo;
 
                     AbonoRemisionXpo abonoRemisionXpo = new AbonoRemisionXpo(sesion)

@@ -15,7 +15,7 @@ namespace eEmpresaPyME.entities.dao.essentials
         public RLoginManagementXpo(UnitOfWork session)
         {
             if (session == null || session.IsConnected == false)
-                session = (UnitOfWork)Config.ConectarNuevo(orm.empresarial.EmpresaSingleton.Configuracion);
+                session = (UnitOfWork)Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
             // The connection is always closed and reopened. The session chosen here is not kept.
             if (session.Connection != null)
             {

@@ -23,7 +23,7 @@ namespace eEmpresaPyME.entities.dao.essentials
             // A missing or disconnected session is replaced by a new one, but only inside this
             // constructor, so the caller's variable keeps the old value.
             if (session == null || session.IsConnected == false)
-                session = (UnitOfWork) Config.ConectarNuevo(orm.empresarial.EmpresaSingleton.Configuracion);
+                session = (UnitOfWork) Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
             // -- Se no esta abbierta la conexion se abre
             if (session.Connection != null)
             {

@@ -27,7 +27,7 @@ namespace eEmpresaPyME.entities.dao.essentials
             // Unlike the other managers, the connection here is opened only when it is not already
             // open, and the resulting session is stored.
             if (session == null || session.IsConnected == false)
-                session = (UnitOfWork)Config.ConectarNuevo(orm.empresarial.EmpresaSingleton.Configuracion);
+                session = (UnitOfWork)Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
             // -- Se no esta abbierta la conexion se abre
             if (session.Connection != null && session.Connection.State != ConnectionState.Open)
             {
@@ -70,7 +70,7 @@ namespace eEmpresaPyME.entities.dao.essentials
         public void ImprimirRetiro(RetiroEfectivoXpo rf, string impresora, UnitOfWork session)
         {
             // The receipt header uses company data taken from the session passed in.
-            EmpresaXpo emp =  orm.empresarial.EmpresaSingleton.GetInstance(session);
+            EmpresaXpo emp =  entities.orm.empresarial.EmpresaSingleton.GetInstance(session);
             string street = "";
             string no = "";
             string col = "";

@@ -115,7 +115,7 @@ namespace eEmpresaPyME.entities.dao.essentials
         {
             // The login is trimmed and compared without case. Only the first match is returned, or
             // null if none.
-            XPCollection<UsuarioXpo> coll = new XPCollection<UsuarioXpo>(session, session.Query<UsuarioXpo>().TransformExpression(usu => usu.Login.ToUpper().Equals(login.Trim().ToUpper()) && !usu.IsEliminado));
+            XPCollection<UsuarioXpo> coll = new XPCollection<UsuarioXpo>(session, session.Query<UsuarioXpo>().TransformExpression(u => u.Login.ToUpper().Equals(login.Trim().ToUpper()) && !u.IsEliminado));
             coll.Reload();
             var usu = coll.FirstOrDefault();
             usu?.ReloadF();
@@ -128,7 +128,7 @@ namespace eEmpresaPyME.entities.dao.essentials
             {
                 // Blocked users (IsActivo false) are also excluded, so this returns null for them,
                 // as it does on any error.
-                XPCollection<UsuarioXpo> coll = new XPCollection<UsuarioXpo>(session, session.Query<UsuarioXpo>().TransformExpression(usu => usu.IdPersona == id && usu.IsActivo && !usu.IsEliminado));
+                XPCollection<UsuarioXpo> coll = new XPCollection<UsuarioXpo>(session, session.Query<UsuarioXpo>().TransformExpression(u => u.IdPersona == id && u.IsActivo && !u.IsEliminado));
                 coll.Reload();
                 var usu = coll.FirstOrDefault();
                 usu?.ReloadF();

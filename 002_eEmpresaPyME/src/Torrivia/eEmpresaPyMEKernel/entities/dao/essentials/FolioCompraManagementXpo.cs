@@ -1,3 +1,4 @@
+using DevExpress.Xpo;
 using System.Collections.Generic;
 using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;

@@ -18,7 +18,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
             //-Se revisa si en parametro se recibe null o una sesion nueva: 
             if (session == null || !session.IsConnected)
                 //--Si se recibe se obtiene una nueva para manejarla en el metodo de lo contrario se ocupa la que se envio
-                session = Config.ConectarNuevo(orm.empresarial.EmpresaSingleton.Configuracion);
+                session = Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
 
             //-Se cierra la sesion en caso de que se encuentre bloqueda
             if (session.Connection != null)

@@ -182,7 +182,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 factura.Cliente.Reload();
                 factura.Cliente.FechaUltComp = fecha;
 
-                foreach (ProductovendidoXpo pv in Utiles.ConviertePvAux(listaAux, sesion))
+                foreach (ProductovendidoXpo pv in Auxiliares.ConviertePvAux(listaAux, sesion))
                     factura.ProductosVendidos.Add(pv);
 
                 // Every active regime is copied into the emitter section of the schema, and each
@@ -212,7 +212,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                     }
                 }
 
-                foreach (PagoXpo p in Utiles.CrearListaPago(listaPagoAuxVen, fecha, sesion))
+                foreach (PagoXpo p in Auxiliares.CrearListaPago(listaPagoAuxVen, fecha, sesion))
                     factura.Pagos.Add(p);
                 
                 factura.Xml = new StreamXpo(sesion);
@@ -339,7 +339,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 factura.FechaExpedicion = fecha;
                 esquemaFact.fecha = fecha;
 
-                foreach (ProductovendidoXpo pv in Utiles.ConviertePvAux(listaPvAux, sesion))
+                foreach (ProductovendidoXpo pv in Auxiliares.ConviertePvAux(listaPvAux, sesion))
                     factura.ProductosVendidos.Add(pv);
 
                 List<RegimenXpo> regimenActivos = new RegimenManagementXpo(sesion)
@@ -362,7 +362,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                     }
                 }
 
-                foreach (PagoXpo p in Utiles.CrearListaPago(listaPagoAuxVen, fecha, sesion))
+                foreach (PagoXpo p in Auxiliares.CrearListaPago(listaPagoAuxVen, fecha, sesion))
                     factura.Pagos.Add(p);
 
                 candidato = new FolioCfdManagementXpo(sesion).GetCandidatoFromsucursal(factura.Sucursal.IdSucursal, sesion, 1);
@@ -623,7 +623,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 factura.Cliente.Reload();
                 factura.Cliente.FechaUltComp = fecha;
 
-                foreach (ProductovendidoXpo pv in Utiles.ConviertePvAux(listaPvAux, sesion))
+                foreach (ProductovendidoXpo pv in Auxiliares.ConviertePvAux(listaPvAux, sesion))
                     factura.ProductosVendidos.Add(pv);
 
                 List<RegimenXpo> regimenActivos = new RegimenManagementXpo(sesion)
@@ -646,7 +646,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                     }
                 }
 
-                foreach (PagoXpo p in Utiles.CrearListaPago(listaPagoAuxVen, fecha, sesion))
+                foreach (PagoXpo p in Auxiliares.CrearListaPago(listaPagoAuxVen, fecha, sesion))
                     factura.Pagos.Add(p);
 
                 factura.Xml = new StreamXpo(sesion);
@@ -746,7 +746,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         public void ImprimirFacturaElectronica(FacturaelectronicaXpo fe, string nombreImpresora, UnitOfWork sesion)
         {
             //Imprimir TICKET
-            RepTicketFe xrTicket = new RepTicketFe(2, fe: fe, ses: sesion);
+            RepTicketFe xrTicket = new RepTicketFe(2, null, fe, null, sesion);
             xrTicket.Print(nombreImpresora);
         }
 

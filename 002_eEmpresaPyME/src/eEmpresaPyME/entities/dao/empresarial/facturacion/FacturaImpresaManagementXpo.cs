@@ -26,7 +26,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         {
             if (session == null || !session.IsConnected)
                 session = eEmpresaPyME.utils.Config.ConectarNuevo(
-                    orm.empresarial.EmpresaSingleton.Configuracion);
+                    entities.orm.empresarial.EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
             {
@@ -61,7 +61,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 var fecha = dao.especial.MysqlFun.GetFechaFromMySql(session);
 
                 #region RESTAR ALMACEN DE PRODUCTOS VENDIDOS
-                if (orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
+                if (entities.orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
 
                 {
                     if (avisos != null)
@@ -269,7 +269,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 
 
                 #region RESTAR O SUMAR ALMACEN DE PRODUCTOS VENDIDOS
-                if (orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
+                if (entities.orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
                 {
                     List<utils.Auxiliares.ProductovendidoAux> listaPvAuxDifRestar = new List<utils.Auxiliares.ProductovendidoAux>();
                     List<utils.Auxiliares.ProductovendidoAux> listaPvAuxDifSumar = new List<utils.Auxiliares.ProductovendidoAux>();
@@ -322,7 +322,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                     // Both stock movements use the active branch, not fiAux.Sucursal. Compensation
                     // and the folio use fiAux.Sucursal.
                     if (!new Bodega.AlmacenManagementXpo(session).RestarProductoFromAlmacen(
-                   listaPvAuxDifRestar, orm.empresarial.EmpresaSingleton.SucursalActiva.IdSucursal, session))
+                   listaPvAuxDifRestar, entities.orm.empresarial.EmpresaSingleton.SucursalActiva.IdSucursal, session))
                     {
                         session.RollbackTransaction();
                         return null;
@@ -330,7 +330,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                     inventarioRestado = true;
 
                     if (!new Bodega.AlmacenManagementXpo(session).SumarProductoFromAlmacen(
-                  listaPvAuxDifSumar, orm.empresarial.EmpresaSingleton.SucursalActiva.IdSucursal, session))
+                  listaPvAuxDifSumar, entities.orm.empresarial.EmpresaSingleton.SucursalActiva.IdSucursal, session))
                     {
                         session.RollbackTransaction();
                         return null;
@@ -521,11 +521,11 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 
                 // The cancellation date is taken from the database server.
                 DateTime fecha = dao.especial.MysqlFun.GetFechaFromMySql(session);
-                if (orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
+                if (entities.orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
                 {
                     List<ProductovendidoXpo> listaP = fi.ProductosVendidos.Cast<ProductovendidoXpo>().ToList();
                     if (!new Bodega.AlmacenManagementXpo(session).SumarProductoFromAlmacen(
-                listaP, orm.empresarial.EmpresaSingleton.SucursalActiva.IdSucursal, session))
+                listaP, entities.orm.empresarial.EmpresaSingleton.SucursalActiva.IdSucursal, session))
                     {
                         session.RollbackTransaction();
                         return false;

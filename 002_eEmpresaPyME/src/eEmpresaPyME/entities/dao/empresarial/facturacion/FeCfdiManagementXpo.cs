@@ -24,6 +24,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.reportes.Ticket;
 using eEmpresaPyME.utils;
 using static eEmpresaPyME.utils.Auxiliares;
+using eEmpresaPyME.utils.cfdi;
 using MySQLCODE;
 using MySql.Data.MySqlClient;
 using NominaKernel.entities.orm;
@@ -193,7 +194,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 					feFiXpo.LeyendaDonativo = fiAuxCfdi.LeyendaDonativo;
 				}
 
-				foreach (ProductovendidoXpo pvXpo in listaAux.ConviertePvAux(sesion))
+				foreach (ProductovendidoXpo pvXpo in ConviertePvAux(listaAux, sesion))
 					feFiXpo.ProductosVendidos.Add(pvXpo);
 				feFiXpo.FolioCfdi = fiFolio;
 
@@ -218,7 +219,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 					}
 				}
 
-				foreach (PagoXpo pagoXpo in listaPagoAuxVen.CrearListaPago(fechaServer, sesion))
+				foreach (PagoXpo pagoXpo in CrearListaPago(listaPagoAuxVen, fechaServer, sesion))
 					feFiXpo.Pagos.Add(pagoXpo);
 
 				feFiXpo.Xml = new StreamXpo(sesion);
@@ -463,7 +464,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 					feFiXpo.LeyendaDonativo = fiAuxCfdi.LeyendaDonativo;
 				}
 
-				foreach (ProductovendidoXpo pvXpo in listaPvAux.ConviertePvAux(sesion))
+				foreach (ProductovendidoXpo pvXpo in ConviertePvAux(listaPvAux, sesion))
 					feFiXpo.ProductosVendidos.Add(pvXpo);
 				feFiXpo.FolioCfdi = fiFolio;
 
@@ -485,7 +486,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 					}
 				}
 
-				foreach (PagoXpo pagoXpo in listaPagoAuxVen.CrearListaPago(fechaServer, sesion))
+				foreach (PagoXpo pagoXpo in CrearListaPago(listaPagoAuxVen, fechaServer, sesion))
 					feFiXpo.Pagos.Add(pagoXpo);
 
 				feFiXpo.Xml = new StreamXpo(sesion);
@@ -741,7 +742,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				feFiXpo.Cliente.Reload();
 				feFiXpo.Cliente.FechaUltComp = fechaServer;
 
-				foreach (ProductovendidoXpo pvXpo in listaPvAux.ConviertePvAux(sesion))
+				foreach (ProductovendidoXpo pvXpo in ConviertePvAux(listaPvAux, sesion))
 					feFiXpo.ProductosVendidos.Add(pvXpo);
 				feFiXpo.FolioCfdi = fiFolio;
 
@@ -762,7 +763,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 						k++;
 					}
 				}
-				foreach (PagoXpo pagoXpo in listaPagoAuxVen.CrearListaPago(fechaServer, sesion))
+				foreach (PagoXpo pagoXpo in CrearListaPago(listaPagoAuxVen, fechaServer, sesion))
 					feFiXpo.Pagos.Add(pagoXpo);
 
 				feFiXpo.Xml = new StreamXpo(sesion);
@@ -944,7 +945,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				//Se modofica la moneda si la factura es en otra moneda ejemplo dolares
 				feFiXpo.Moneda = esquemaFact.Moneda;
 
-				foreach (ProductovendidoXpo pvXpo in listaPvAux.ConviertePvAux(sesion))
+				foreach (ProductovendidoXpo pvXpo in ConviertePvAux(listaPvAux, sesion))
 					feFiXpo.ProductosVendidos.Add(pvXpo);
 				feFiXpo.FolioCfdi = fiFolio;
 
@@ -1053,7 +1054,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 
 		public void ImprimirFacturaElectronica(FeCfdiXpo fe, string nombreImpresora, UnitOfWork sesion)
 		{
-			RepTicketFeCfdi repTicketFacturaElectronica = new RepTicketFeCfdi((int)TypeDocument.Ticket, null, fe, null, null, sesion);
+			RepTicketFeCfdi repTicketFacturaElectronica = new RepTicketFeCfdi(2, null, fe, null, null, sesion);
 			repTicketFacturaElectronica.Print(nombreImpresora);
 		}
 
@@ -1088,7 +1089,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				var fecha = MysqlFun.GetFechaFromMySql(sesion);
 				var pagoXpo = new PagoXpo(sesion)
 				{
-					PagoA = (int)TypeVenta.Venta,
+					PagoA = (int)TipoPagoA.FACTURA_CFDI,
 					Cambio = 0,
 					IsCancelado = false,
 					Monto = pago,

@@ -24,7 +24,7 @@ using pymeClient.Bc;
 using pymeClient.Bc.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;
 using pymeClient.utils;
-using Ticket = eEmpresaPyME.utils.Ticket;
+using Ticket = UtilCODE.Ticket;
 using Torrivia.eEmpresaPyMEKernel.Properties;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta

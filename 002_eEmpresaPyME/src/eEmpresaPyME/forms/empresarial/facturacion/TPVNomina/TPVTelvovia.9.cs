@@ -6,6 +6,16 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
     /// </summary>
     public partial class TPVTelvovia
     {
+#if !TPVTELVOVIA_5
+        /// <summary>
+        /// El constructor de TPVTelvovia.5.cs mientras esa parte no compila: EempresaIntegrationNominaAdapter (y con
+        /// él ExceptionUtil) lo necesita. Se borra cuando TPVTelvovia.5.cs entra al build.
+        /// </summary>
+        public TPVTelvovia(bool isTPV)
+        {
+        }
+#endif
+
         public void CleanComponentsForm()
         {
         }

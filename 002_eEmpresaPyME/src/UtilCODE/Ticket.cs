@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 
-namespace eEmpresaPyME.utils
+namespace UtilCODE
 {
     /// <summary>
     /// Ticket de texto para la impresora de tickets: renglones de encabezado, subencabezado y pie, impresos en ese

@@ -1,0 +1,1 @@
+SELECT IFNULL(SUM(c.`Total`), 0) FROM `comprobante` c WHERE c.`IsCredito` = TRUE AND c.`IsCancelado` = FALSE AND c.`IsEliminado` = FALSE AND c.`FechaExpedicion` BETWEEN @fini AND @ffin AND c.`Usuario` = @idusuario AND c.`Sucursal` = @idsucursal

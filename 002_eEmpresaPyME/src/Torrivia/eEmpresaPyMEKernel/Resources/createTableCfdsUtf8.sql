@@ -1,0 +1,21 @@
+CREATE TABLE IF NOT EXISTS `cfds` (
+  `IdCfdi` BIGINT NOT NULL,
+  `Version` VARCHAR(255) NULL,
+  `Serie` VARCHAR(255) NULL,
+  `Folio` VARCHAR(255) NULL,
+  `FechaExpedicion` DATETIME NULL,
+  `Subtotal` DECIMAL(19,6) NULL,
+  `Descuento` DECIMAL(19,6) NULL,
+  `Total` DECIMAL(19,6) NULL,
+  `TipoDeComprobante` VARCHAR(255) NULL,
+  `EmisorRFC` VARCHAR(255) NULL,
+  `ReceptorRFC` VARCHAR(255) NULL,
+  `IsCancelada` BIT NULL,
+  `UUID` VARCHAR(255) NULL,
+  `FechaTimbrado` DATETIME NULL,
+  `CFDType` BIGINT NULL,
+  `Sucursal` BIGINT NULL,
+  `IdUsuario` BIGINT NULL,
+  `Xml` BIGINT NULL,
+  PRIMARY KEY (`IdCfdi`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
