@@ -17,19 +17,48 @@ namespace Enterprise.Tests.Database
 
         public string Name { get; private set; }
 
+        /// <summary>
+        /// A new company database made by the code's own path (ConnectionUtil.CreateDatabaseSingleIfNotExistMysqlEfacturacion,
+        /// as EmpresaSingleton.LoadSingleton asks for it), set as the current one.
+        /// </summary>
+        public static TestDatabase Empresa(string name)
+        {
+            var db = new TestDatabase(name);
+            brateVex.utils.ConnectionUtil.CreateDatabaseSingleIfNotExistMysqlEfacturacion(Host, Port, db.Name, User, Password, "admin",
+                brateVex.utils.MD5.Cifrar("123456"), "EKU9003173C9", "ESCUELA KEMPER URGATE", "contacto@kemper.mx", string.Empty,
+                string.Empty, string.Empty, string.Empty, string.Empty, 30, string.Empty, string.Empty);
+            db.Configuracion();
+            return db;
+        }
+
         public static string Host { get { return Setting("HOST", "127.0.0.1"); } }
         public static int Port { get { return int.Parse(Setting("PORT", "3306")); } }
         public static string User { get { return Setting("USER", "enterprise"); } }
         public static string Password { get { return Setting("PASSWORD", "enterprise"); } }
 
-        /// <summary>The connection string the code builds for a company (EmpresaSingleton.GetConnectionStringMYSQL).</summary>
+        /// <summary>The connection string the code builds for the company (EmpresaSingleton.GetConnectionStringMYSQL).</summary>
         public string ConnectionString
         {
             get
             {
-                return string.Format("Server={0};Port={1};Database={2};UID={3};Password={4};Connection Timeout=200;default command timeout=200;",
-                    Host, Port, Name, User, Password);
+                Configuracion();
+                return global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL();
             }
+        }
+
+        /// <summary>
+        /// The company settings the program keeps (DatosConfiguracion) for this database, set as the current ones in
+        /// EmpresaSingleton, as a loaded configuration file leaves them.
+        /// </summary>
+        public pymeClient.entities.orm.essentials.DatosConfiguracion Configuracion()
+        {
+            var configuracion = new pymeClient.entities.orm.essentials.DatosConfiguracion
+            {
+                IpServidorBD = Host, PuertoBD = Port, UsuarioBD = User, PasswordBD = Password, NombreBD = Name,
+                RfcEmpresa = "EKU9003173C9", NombreRazonSocial = "ESCUELA KEMPER URGATE", CorreoContacto = "contacto@kemper.mx"
+            };
+            global::entities.orm.empresarial.EmpresaSingleton.Configuracion = configuracion;
+            return configuracion;
         }
 
         /// <summary>Runs SQL on this database; returns the rows.</summary>

@@ -116,7 +116,7 @@ namespace brateVex.utils
                 {
                     conn.Open();    
                 }
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
                 
                 // A local transaction is started only when the caller supplied none. Only a local
                 // transaction is committed or rolled back here, so a caller's transaction stays
@@ -198,7 +198,7 @@ namespace brateVex.utils
                     }
                 }
 
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 //Adaptador de la consulta padre
                 MySqlDataAdapter adapterQueryPading = new MySqlDataAdapter(command);
@@ -367,7 +367,7 @@ namespace brateVex.utils
                     }
                 }
 
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 //Adaptador de la consulta padre
                 MySqlDataAdapter adapterQueryPading = new MySqlDataAdapter(command);
@@ -515,7 +515,7 @@ namespace brateVex.utils
                         command.Parameters.Add(parameter);
                     }
                 }
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 transac = transaction ?? conn.BeginTransaction();
 
@@ -665,7 +665,7 @@ namespace brateVex.utils
                         command.Parameters.Add(parameter);
                     }
                 }
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 transac = transaction ?? conn.BeginTransaction();
 
@@ -1138,7 +1138,7 @@ namespace brateVex.utils
                     }
                 }
 
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 long totalRows = -1;
 
@@ -1293,7 +1293,7 @@ namespace brateVex.utils
                     }
                 }
 
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 long totalRows = -1;
 

@@ -129,7 +129,7 @@ namespace pymeClient.entities.dao.Comisiones
                 command.Parameters.AddWithValue("@Tarifa", catGastos.Tarifa);
                 command.Parameters.AddWithValue("@IsCalcularPorDia", catGastos.IsCalcularPorDia);
                 connection.Open();
-                command.Prepare();
+                // Sin Prepare(): el script lleva el INSERT y el SELECT del id, que Connector/NET 8 no prepara en el servidor.
                 transaction = connection.BeginTransaction();
                 object ob = command.ExecuteScalar();
                 // A null scalar or non-numeric text throws. The handler catches it, the

@@ -393,7 +393,7 @@ namespace pymeClient.entities.dao.Comisiones
                 command.Parameters.AddWithValue("@IsComprobado", comision.IsComprobado);
 
                 conn.Open();
-                command.Prepare();
+                // Sin Prepare(): el script lleva el INSERT y el SELECT del id, que Connector/NET 8 no prepara en el servidor.
 
                 transaction = conn.BeginTransaction();
                 object result = command.ExecuteScalar();

@@ -133,7 +133,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     transactionContainer);
                 foreach (MySqlParameter param in parameters)
                     command.Parameters.Add(param);
-                command.Prepare();
+                // Sin Prepare(): el script lleva el INSERT y el SELECT del id, que Connector/NET 8 no prepara en el servidor.
                 // The insert script is expected to return the new id as a scalar. A value that
                 // does not parse leaves the id at 0.
                 var obj = command.ExecuteScalar();

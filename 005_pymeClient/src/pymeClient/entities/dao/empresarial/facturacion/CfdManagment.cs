@@ -703,7 +703,7 @@ cmd.Parameters.AddWithValue("@CFDType", cfd.CfdiType);
  cmd.Parameters.AddWithValue ( "@VersionComplementoNomina", cfd.VersionComplementoNomina );
  cmd.Parameters.AddWithValue ( "@ClaveInternaTimbrado", cfd.ClaveInternaTimbrado );
  cmd.Parameters.AddWithValue ( "@DescripcionInternaTimbrado", cfd.DescripcionInternaTimbrado );
- cmd.Prepare();
+ // Sin Prepare(): el script lleva el INSERT y el SELECT del id, que Connector/NET 8 no prepara en el servidor.
  // The insert script must return the new id as a scalar. A null result throws and goes to the
  // catch below.
  object scalarId = cmd.ExecuteScalar();

@@ -1,0 +1,83 @@
+using System;
+using System.Text;
+using entities.dao.empresarial;
+using entities.orm.empresarial;
+using pymeClient.entities.dao.empresarial.facturacion;
+using pymeClient.entities.orm.empresarial.facturacion;
+using Xunit;
+
+namespace Enterprise.Tests.Database
+{
+    /// <summary>Billing: an issued CFDI with its XML stored (cfds + stream), read back by id and by UUID; payroll data on it.</summary>
+    public class BillingTests
+    {
+        private static CFD Cfdi(string uuid)
+        {
+            return new CFD
+            {
+                Version = "3.3", Serie = "A", Folio = "15", FechaExpedicion = new DateTime(2018, 3, 1, 10, 30, 0), Subtotal = 100m, Descuento = 0m,
+                Total = 116m, TipoDeComprobante = "I", MetodoDePago = "PUE", FormaDePago = "01", LugarExpedicion = "06000",
+                EmisorRFC = "EKU9003173C9", EmisorRazonSocial = "ESCUELA KEMPER URGATE", ReceptorRFC = "XAXX010101000",
+                ReceptorRazonSocial = "PUBLICO EN GENERAL", Uuid = uuid, TotalImpuestosTrasladados = 16m, Sucursal = 1, Login = "admin",
+                CfdiStream = new global::entities.orm.essentials.Stream { Nombre = "A15.xml", ContentBytes = Encoding.UTF8.GetBytes("<cfdi:Comprobante/>") }
+            };
+        }
+
+        [Fact]
+        public void AnIssuedCfdiIsSavedAndReadBackByIdAndUuid()
+        {
+            using (var db = TestDatabase.Empresa("billing_cfdi"))
+            {
+                var dao = new CfdManagment();
+                long id = dao.ToSave(db.ConnectionString, Cfdi("4A1B43E2-1183-4AD4-A3DE-C2DA787AE56A"));
+                Assert.True(id > 0);
+
+                CFD leido = dao.ToSelectById(db.ConnectionString, id);
+                Assert.Equal(116m, leido.Total);
+                Assert.Equal("XAXX010101000", leido.ReceptorRFC);
+                Assert.Equal("<cfdi:Comprobante/>", Encoding.UTF8.GetString(leido.CfdiStream.ContentBytes));
+                Assert.Equal(id, dao.ToSelectByUuid(db.ConnectionString, "4A1B43E2-1183-4AD4-A3DE-C2DA787AE56A").IdCfdi);
+                Assert.Null(dao.ToSelectByUuid(db.ConnectionString, "00000000-0000-0000-0000-000000000000"));
+            }
+        }
+
+        [Fact]
+        public void PayrollDataIsStoredOnTheReceipt()
+        {
+            using (var db = TestDatabase.Empresa("payroll_receipt"))
+            {
+                var dao = new CfdManagment();
+                CFD recibo = Cfdi("9B2C1D3E-0000-4F00-8000-000000000012");
+                recibo.IdCfdi = dao.ToSave(db.ConnectionString, recibo);
+                recibo.HaveNominaComplement = true;
+                recibo.Curp = "XEXX010101HNEXXXA4";
+                recibo.Departamento = "DOCENCIA";
+                recibo.FechaPago = new DateTime(2018, 3, 15);
+                recibo.VersionComplementoNomina = "1.2";
+                Assert.True(dao.ToUpdateNomina12(db.ConnectionString, recibo));
+
+                CFD leido = dao.ToSelectById(db.ConnectionString, recibo.IdCfdi);
+                Assert.True(leido.HaveNominaComplement);
+                Assert.Equal("XEXX010101HNEXXXA4", leido.Curp);
+                Assert.Equal("DOCENCIA", leido.Departamento);
+                Assert.Equal(new DateTime(2018, 3, 15), leido.FechaPago);
+            }
+        }
+
+        [Fact]
+        public void ASecondCustomerWithTheSameCodeIsRolledBackAndReported()
+        {
+            using (var db = TestDatabase.Empresa("billing_customer"))
+            {
+                var dao = new ClienteManagement();
+                Func<string, Cliente> cliente = rfc => new Cliente { Nombre = "CLIENTE", NombreCompleto = "CLIENTE " + rfc, RFC = rfc, CodigoCliente = "C-001" };
+                long primero = dao.ToSaveSQL(db.ConnectionString, cliente("XAXX010101000"));
+                Assert.True(primero > 0);
+                Assert.Throws<MySql.Data.MySqlClient.MySqlException>(() => dao.ToSaveSQL(db.ConnectionString, cliente("XEXX010101000")));
+
+                Assert.Equal("XAXX010101000", dao.ToSelectById(db.ConnectionString, primero).RFC);
+                Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM cliente")));
+            }
+        }
+    }
+}
