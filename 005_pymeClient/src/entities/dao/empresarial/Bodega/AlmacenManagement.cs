@@ -71,7 +71,7 @@ namespace entities.dao.empresarial.Bodega
                 command.Parameters.AddWithValue("@StockMin", almacen.StockMin);
                 command.Parameters.AddWithValue("@Cantidad", almacen.Cantidad);
                 command.Parameters.AddWithValue("@Descuento", almacen.Descuento);
-                command.Parameters.AddWithValue("@Impuesto", almacen.Impuesto);
+                command.Parameters.AddWithValue("@Impuesto", almacen.Impuesto?.IdImpuesto);
                 command.Parameters.AddWithValue("@IsEliminado", almacen.IsEliminado);
                 command.Parameters.AddWithValue("@VenderSinExistencia", almacen.VenderSinExistencia);
                 command.Parameters.AddWithValue("@TipoOrdenamientoCompra", almacen.TipoOrdenamientoCompra);
@@ -122,7 +122,7 @@ namespace entities.dao.empresarial.Bodega
             parametros.Add(new MySqlParameter("@StockMin", almacen.StockMin));
             parametros.Add(new MySqlParameter("@Cantidad", almacen.Cantidad));
             parametros.Add(new MySqlParameter("@Descuento", almacen.Descuento));
-            parametros.Add(new MySqlParameter("@Impuesto", almacen.Impuesto));
+            parametros.Add(new MySqlParameter("@Impuesto", almacen.Impuesto?.IdImpuesto));
             parametros.Add(new MySqlParameter("@IsEliminado", almacen.IsEliminado));
             parametros.Add(new MySqlParameter("@VenderSinExistencia", almacen.VenderSinExistencia));
             parametros.Add(new MySqlParameter("@TipoOrdenamientoCompra", almacen.TipoOrdenamientoCompra));

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using Com.TorriVia.Utils;
+using entities.dao.empresarial.contabilidad;
+using entities.orm.empresarial.contabilidad;
+using Xunit;
+
+namespace Enterprise.Tests.Database
+{
+    /// <summary>Accounting: a chart of accounts stored with its closing log, read back as the current one, and a repeated code refused.</summary>
+    public class AccountingTests
+    {
+        private static Cuenta Cuenta(string codigo, string nombre, string agrupador, TypeCuenta tipo, int nivel)
+        {
+            return new Cuenta
+            {
+                Codigo = codigo, Nombre = nombre, CodigoAgrupador = agrupador, Tipo = tipo, Nivel = nivel, IsActiva = true,
+                IsNaturaleza = TypeNaturaleza.Deudora, DateRegister = new DateTime(2018, 1, 1), CodigoAgrupadorSat = "101.01", Moneda = "MXN"
+            };
+        }
+
+        [Fact]
+        public void AChartOfAccountsIsStoredAndReadBack()
+        {
+            using (var db = TestDatabase.Empresa("accounting"))
+            {
+                var catalogo = new Catalogo
+                {
+                    Nombre = "CATALOGO 2018", Descripcion = "EMPRESARIAL", Estructura = "999-99", Separador = "-", ExpresionRegular = "^[0-9]{3}-[0-9]{2}$",
+                    IsActivo = true, IsCurrent = true, DateRegister = new DateTime(2018, 1, 1), TipoCatalogo = TypeCatalogo.PERSONALIZADO, IdSucursal = 1
+                };
+                var cuentas = new List<Cuenta> { Cuenta("100", "ACTIVO", null, TypeCuenta.TITULO, 1), Cuenta("100-01", "CAJA", "100", TypeCuenta.AFECTABLE, 2) };
+                var progreso = new List<float>();
+                long id = new CatalogoManagement().Stored(db.ConnectionString, catalogo, new CierreLog { FechaCorte = new DateTime(2018, 1, 1),
+                    DateEjercicio = new DateTime(2018, 1, 1), IsActivo = true }, cuentas, progreso.Add);
+                Assert.True(id > 0);
+                Assert.Equal(100f, progreso[progreso.Count - 1]);
+
+                Assert.Equal("CATALOGO 2018", new CatalogoManagement().ToSelectCurrent(db.ConnectionString).Nombre);
+                var leidas = new List<Cuenta>();
+                new CuentaManagement().ToSelectAll(db.ConnectionString, id, (porcentaje, pagina) => leidas.AddRange(pagina));
+                Assert.Equal(new[] { "100", "100-01" }, leidas.ConvertAll(c => c.Codigo).ToArray());
+                Cuenta caja = leidas.Find(c => c.Codigo == "100-01");
+                Assert.Equal("100", caja.CodigoAgrupador);
+                Assert.Equal(TypeNaturaleza.Deudora, caja.IsNaturaleza);
+
+                // A second catalog that repeats a code: the validation refuses it inside the save, and the whole catalog is rolled back.
+                var repetidas = new List<Cuenta> { Cuenta("200", "PASIVO", null, TypeCuenta.TITULO, 1), Cuenta("200", "PROVEEDORES", null, TypeCuenta.TITULO, 1) };
+                catalogo.Nombre = "CATALOGO 2019";
+                Assert.Throws<CodeException>(() => new CatalogoManagement().Stored(db.ConnectionString, catalogo, new CierreLog(), repetidas, progreso.Add));
+                Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM catalogo")));
+                Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM cuenta")));
+            }
+        }
+    }
+}
