@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using pymeClient.entities.dao.OrdenesCompra;
+using pymeClient.entities.orm.empresarial.OrdenesCompra;
+using Xunit;
+
+namespace Enterprise.Tests.Database
+{
+    /// <summary>Purchase orders: an order with its supplier's receipt and tax stored, read back by period and by id.</summary>
+    public class PurchaseOrdersTests
+    {
+        [Fact]
+        public void AnOrderWithItsReceiptIsStoredAndReadBack()
+        {
+            using (var db = TestDatabase.Empresa("purchase_orders"))
+            {
+                var comprobante = new OrdenCompraComprobante
+                {
+                    RfcBeneficiario = "AAA010101AAA", RazonSocialBeneficiario = "PAPELERA DEL CENTRO", SubTotalBuenoPor = 1000m, BuenoPor = 1160m,
+                    TotalBuenoPor = 1160m, FechaExpedicion = new DateTime(2018, 4, 2), DescripcionComprobante = "PAPELERIA"
+                };
+                comprobante.Impuestos.Add(new ImpuestoAplicado { Nombre = "IVA", Tasa = 0.16m, IsTrasladado = true, Importe = 160m, BuenoPor = 160m });
+                var orden = new OrdenCompra
+                {
+                    Oc = "OC-2018-001", NumeroTramite = "T-15", FechaElaboracion = new DateTime(2018, 4, 3), Total = 1160m, IdUsuarioRegistro = 1,
+                    NombreUsuarioRegistro = "admin", Estatus = TypeEstatusOrdenCompra.Por_Pagar
+                };
+                orden.Comprobantes.Add(comprobante);
+                var dao = new OrdenCompraManagment();
+                Assert.True(dao.Persists(db.ConnectionString, new List<OrdenCompra> { orden }, porcentaje => { }));
+                Assert.True(orden.IdOrdenCompra > 0);
+
+                var leidas = new List<OrdenCompra>();
+                dao.ToSelectAllByPeriodo(db.ConnectionString, new DateTime(2018, 4, 1), new DateTime(2018, 4, 30), (porcentaje, pagina) => leidas.AddRange(pagina));
+                OrdenCompra leida = Assert.Single(leidas);
+                Assert.Equal("OC-2018-001", leida.Oc);
+                Assert.Equal(1160m, leida.PorPagar);
+                OrdenCompraComprobante leido = Assert.Single(leida.Comprobantes);
+                Assert.Equal("AAA010101AAA", leido.RfcBeneficiario);
+                Assert.Equal(160m, Assert.Single(leido.Impuestos).Importe);
+
+                Assert.Equal("T-15", dao.ToSelectById(db.ConnectionString, orden.IdOrdenCompra).NumeroTramite);
+                // A missing order: the DAO hands back an empty one.
+                Assert.Equal(0L, dao.ToSelectById(db.ConnectionString, orden.IdOrdenCompra + 100).IdOrdenCompra);
+            }
+        }
+    }
+}
