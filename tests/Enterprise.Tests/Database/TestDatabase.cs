@@ -31,6 +31,20 @@ namespace Enterprise.Tests.Database
             return db;
         }
 
+        /// <summary>
+        /// The company's budget (government accounting) database, named as the code reads it (NombreBD + "_cg",
+        /// EmpresaSingleton.GetConnectionStringCgMysql). Nothing in the program creates it, so it is made here from the
+        /// structure the program ships (RecursosCg.estructurabase); Dispose drops it too.
+        /// </summary>
+        public string CreaPresupuesto()
+        {
+            string nombre = Configuracion().NombreBdContabilidadGubernamental;
+            Execute("DROP DATABASE IF EXISTS `" + nombre + "`; CREATE DATABASE `" + nombre + "`", null);
+            var recursos = new System.Resources.ResourceManager("pymeClient.RecursosCg", typeof(global::entities.orm.empresarial.EmpresaSingleton).Assembly);
+            Execute(null, command => new MySqlScript(command.Connection, recursos.GetString("estructurabase")).Execute(), nombre);
+            return global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringCgMysql();
+        }
+
         public static string Host { get { return Setting("HOST", "127.0.0.1"); } }
         public static int Port { get { return int.Parse(Setting("PORT", "3306")); } }
         public static string User { get { return Setting("USER", "enterprise"); } }
@@ -111,7 +125,7 @@ namespace Enterprise.Tests.Database
 
         public void Dispose()
         {
-            Execute("DROP DATABASE IF EXISTS `" + Name + "`", null);
+            Execute("DROP DATABASE IF EXISTS `" + Name + "`; DROP DATABASE IF EXISTS `" + Name + "_cg`", null);
         }
     }
 }
