@@ -7,13 +7,11 @@ using Torrivia.eEmpresaPyMEKernel.Properties;
 using brateVex.utils;
 using MySql.Data.MySqlClient;
 using Torrivia.eEmpresaPyMEKernel.entities.dao.essentials;
-using Torrivia.eEmpresaPyMEKernel.utils.config;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.orm.essentials;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils.mysqldb;
 using MySQLCODE;
@@ -24,10 +22,6 @@ using pymeClient.utils;
 using pymeClient.Bc.Cfd33;
 using brateVex.utils;
 using Torrivia.eEmpresaPyMEKernel.entities.dao.essentials;
-using eEmpresaPyME.entities.dao.model_quavilio;
-using eEmpresaPyME.entities.dao.quavilio;
-using eEmpresaPyME.entities.dao.system_configuration;
-using pymeClientPerformance.utils;
 using pymeClientPerformance.utilsStandalone;
 using Version = pymeClient.entities.orm.essentials.Version;
 using pymeClient.entities.orm.essentials;
@@ -115,7 +109,7 @@ namespace eEmpresaPyME.utils
                 EmpresaSingleton.UsuarioXpoLogueado == null ? 0 : EmpresaSingleton.UsuarioXpoLogueado.IdPersona,
                 EmpresaSingleton.UsuarioXpoLogueado == null ? "" : EmpresaSingleton.UsuarioXpoLogueado.Login,
                 new List<string>(),
-                global::entities.orm.empresarial.TypeDistribucion.PYME,
+                global::entities.orm.empresarial.TypeDistribucion.EEmpresaPyme,
                 EmpresaSingleton.Configuracion.CorreoContacto);
 
 

@@ -282,4 +282,40 @@ namespace eEmpresaPyME.entities.XpoDB
         [Description("Pago de proveedor.")]
         Pago = 2
     }
+
+    /// <summary>
+    /// Estado de un comprobante (columna comprobante.StatusComprobante). CANCELADO y CANCELADA son el mismo
+    /// estado que Cancelado, con los nombres que usan el corte de caja y el corte del día.
+    /// </summary>
+    [Obfuscation(Exclude = true, ApplyToMembers = true)]
+    public enum TypeStatusComprobante
+    {
+        Vigente = 0,
+        Pagado = 1,
+        PPD = 2,
+        Cancelado = 3,
+        CANCELADO = Cancelado,
+        CANCELADA = Cancelado
+    }
+
+    /// <summary>
+    /// A qué se aplica un pago (columna PagoA de pago): el punto de venta escribe 1 en las notas de venta, 2 en
+    /// los pedidos y 5 en las facturas; la factura de notas de venta escribe 7 y las compras a proveedores 9.
+    /// Los cortes de caja agrupan los pagos por este número.
+    /// </summary>
+    [Obfuscation(Exclude = true, ApplyToMembers = true)]
+    public enum TipoPagoA
+    {
+        VENTA = 1,
+        REMISION = VENTA,
+        PEDIDO = 2,
+        CBB = 3,
+        CFD = 4,
+        CFDI = 5,
+        FACTURA_CFDI = CFDI,
+        ABONO = 6,
+        NOTA_VENTA_CFDI = 7,
+        ESTADO_CUENTA_CFDI = 8,
+        PROVEEDOR = 9
+    }
 }

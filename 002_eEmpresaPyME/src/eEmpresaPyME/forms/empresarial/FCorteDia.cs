@@ -7,12 +7,10 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.reportes.CortesCaja;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Auxiliares;
-using eEmpresaPyME.entities.dao.basedatos;
+using static eEmpresaPyME.utils.Auxiliares;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.dao.empresarial;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
-using eEmpresaPyME.forms.clientes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.Xpo;
@@ -20,7 +18,6 @@ using DevExpress.Utils;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using global::entities.dao.empresarial.facturacion;
-using global::entities.dao.login;
 using global::entities;
 using pymeClient.utils;
 using pymeClientPerformance.utilsStandalone;
@@ -163,7 +160,7 @@ namespace eEmpresaPyME.forms.empresarial
                 var pagos = new PagoManagementXpo(_session).ToSelectAllForCorteByFechaUsuarioSuc(_fechaDesde, _fechaActual, idUsuario, idSucursal);
 
                 #region INGRESOS POR VENTAS CONTADO
-                var pagoVentasContado = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.VENTA); 
+                var pagoVentasContado = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.VENTA); 
 
                 //OBTENEMOS AGRUPADOS POR MEDIO DE PAGO
                 var pagoVentasEfectivo = pagoVentasContado.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
@@ -179,7 +176,7 @@ namespace eEmpresaPyME.forms.empresarial
 
                 #region INGRESOS POR PEDIDO
                 //OBTENEMOS AGRUPADOS POR MEDIO DE PAGO
-                var pagospedido = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.PEDIDO);
+                var pagospedido = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.PEDIDO);
                 var pagospedidoEfectivo = pagospedido.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
                 var pagospedidoCheque = pagospedido.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.CHEQUE).Sum(x => x.Monto - x.Cambio);
                 var pagospedidoTarjeta = pagospedido.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.TARJETA).Sum(x => x.Monto - x.Cambio);
@@ -193,9 +190,9 @@ namespace eEmpresaPyME.forms.empresarial
 
                 #region INGRESOS POR FACTURAS
                 //OBTENEMOS AGRUPADOS POR MEDIO DE PAGO
-                var pagoscbb = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.CBB);
-                var pagoscfd = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.CFD);
-                var pagoscfdi = pagos.FindAll(x => x.PagoA == (int)PagoXpo.TipoPago.CFDI);
+                var pagoscbb = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CBB);
+                var pagoscfd = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CFD);
+                var pagoscfdi = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.CFDI);
                 var pagoscfdiEfectivo = pagoscfdi.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
                 var pagoscfdiCheque = pagoscfdi.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.CHEQUE).Sum(x => x.Monto - x.Cambio);
                 var pagoscfdiTarjeta = pagoscfdi.FindAll(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.TARJETA).Sum(x => x.Monto - x.Cambio);
@@ -272,14 +269,14 @@ namespace eEmpresaPyME.forms.empresarial
                 // 0. Any other value shows a warning and also leaves invoices at 0.
                 switch (EmpresaSingleton.Configuracion.TipoSoft)
                 {
-                    case (int)TypeSoftware.SIMPLES:
+                    case (int)TipoSoftware.Repeco:
                         seVentasCon.Invoke(new Action(() =>
                         {
                             lcNumeroFact.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                             lcTotalFact.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                         }));
                         break;
-                    case (int)TypeSoftware.EMPRESARIAL:
+                    case (int)TipoSoftware.Cbb:
                         var facturasCbb = new FacturaImpresaManagementXpo(_session).ToSelectAllFacturaCbbForCorte(idUsuario, idSucursal, _fechaDesde, _fechaActual, _session);
                         seVentasCon.Invoke(new Action(() =>
                         {
@@ -300,7 +297,7 @@ namespace eEmpresaPyME.forms.empresarial
                             }
                         }));
                         break;
-                    case (int)TypeSoftware.ELECTRONICO:
+                    case (int)TipoSoftware.Cfd:
                         var facturasCfd = new FacturaElectronicaManagementXpo(_session).ToSelectAllFacturaCfdForCorte(idUsuario, idSucursal, _fechaDesde, _fechaActual, _session);
                         seVentasCon.Invoke(new Action(() =>
                         {
@@ -318,7 +315,7 @@ namespace eEmpresaPyME.forms.empresarial
                             }
                         }));
                         break;
-                    case (int)TypeSoftware.CFDI:
+                    case (int)TipoSoftware.Cfdi:
                         var facturasCfdi = new FeCfdiManagementXpo(_session).ToSelectAllFacturaCfdiForCorte(idUsuario, idSucursal, _fechaDesde, _fechaActual, _session);
                         seVentasCon.Invoke(new Action(() =>
                         {

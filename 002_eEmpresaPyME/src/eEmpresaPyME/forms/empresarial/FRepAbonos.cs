@@ -12,13 +12,9 @@ using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.forms.essentials;
 using entities.dao.empresarial;
-using entities.orm.empresarial;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
-using eEmpresaPyME.reportes.Empresa;
-using eEmpresaPyME.reportesSofi2017.Empresa;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Perfil;
-using eEmpresaPyME.entities.dao.Reportes;
 using pymeClientPerformance.utilsStandalone;
 
 namespace eEmpresaPyME.forms.empresarial

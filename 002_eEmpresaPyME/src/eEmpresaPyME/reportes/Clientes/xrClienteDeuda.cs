@@ -1,13 +1,14 @@
 #region
 
 using System;
+
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using UtilCODE;
 
 #endregion

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using UtilCODE;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +7,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Drawing;
 using System.Drawing.Printing;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -9,7 +10,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;
 using eEmpresaPyME.utils;
 using DevExpress.XtraReports;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;

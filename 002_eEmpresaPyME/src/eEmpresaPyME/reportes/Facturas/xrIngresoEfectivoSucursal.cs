@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -7,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using XPO = DevExpress.Xpo;
 using System.Data;

@@ -1,8 +1,8 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.orm.empresarial;

@@ -1,12 +1,12 @@
 namespace eEmpresaPyME.reportes.Facturas
 {
     using DevExpress.Utils;
+    using eEmpresaPyME.entities.dataset;
     using DevExpress.Xpo;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrinting.Shape;
     using DevExpress.XtraReports.UI;
     using eEmpresaPyME.entities;
-    using eEmpresaPyME.entities.dataset;
     using eEmpresaPyME.entities.orm.empresarial;
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;

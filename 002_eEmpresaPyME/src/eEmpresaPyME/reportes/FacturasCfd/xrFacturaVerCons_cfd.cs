@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
 
 using eEmpresaPyME.utils;
 

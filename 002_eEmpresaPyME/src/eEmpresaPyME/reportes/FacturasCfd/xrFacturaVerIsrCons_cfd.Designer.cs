@@ -1,9 +1,9 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.IO;
 using System.Linq;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfd
 {

@@ -1,12 +1,11 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using DevExpress.Xpo;
 using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.dataset;
-using eEmpresaPyME.core;
 using LandaNia.Cfdi.v32;
 
 

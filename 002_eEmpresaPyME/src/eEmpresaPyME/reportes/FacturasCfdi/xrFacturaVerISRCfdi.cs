@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -6,10 +7,8 @@ using System.Linq;
 using System.Xml.Serialization;
 using DevExpress.XtraReports.UI;
 using LandaNia.Cfdi.v32;
-using eEmpresaPyME.entities.Extensions;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
 using UtilCODE;

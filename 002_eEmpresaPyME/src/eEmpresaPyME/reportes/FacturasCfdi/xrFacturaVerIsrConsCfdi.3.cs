@@ -1,11 +1,11 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using LandaNia.Cfdi.v32;
 using DevExpress.XtraReports.UI;
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;

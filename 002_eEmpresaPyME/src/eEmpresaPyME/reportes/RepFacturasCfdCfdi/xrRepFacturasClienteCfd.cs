@@ -1,12 +1,12 @@
 namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi {
     using System;
+    using eEmpresaPyME.entities.dataset;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using DevExpress.Xpo;
     using DevExpress.XtraReports.UI;
-    using eEmpresaPyME.entities.dataset;
     using eEmpresaPyME.entities.orm.empresarial;
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;

@@ -1,11 +1,11 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using eEmpresaPyME.entities.dataset;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;

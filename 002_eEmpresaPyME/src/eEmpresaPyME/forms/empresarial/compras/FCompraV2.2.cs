@@ -17,62 +17,22 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
-using eEmpresaPyME.entities.Helpers;
-using eEmpresaPyME.entities.Indices.Empresarial.Bodega.Compra;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.Querys.Catalogos;
-using eEmpresaPyME.entities.Querys.Empresarial;
-using eEmpresaPyME.entities.rowmanager.empresarial.Bodega;
-using eEmpresaPyME.entities.rowmanager.empresarial.Catalogo;
-using eEmpresaPyME.Kernel.utils.DisenoGenerico;
 using pymeClient.Bc;
 using pymeClient.entities.orm.ef.Cfd33;
-using pymeLogic.LogicCfdi;
-using pymeClient.Bc.Inventario;
 using pymeClient.Bc.Facturacion;
 using pymeClient.entities.orm.empresarial.facturacion;
-using pymeClient.entities.orm.empresarial.inventario;
 using pymeClientPerformance.utilsStandalone;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.entities.utils;
 using pymeClient.entities.orm.empresarial;
-using pymeClientPerformance.utilsWeb;
-using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
-using eEmpresaPyMEKernel.reportes.Empresarial.compras;
+using static Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME;
-using eEmpresaPyME.Comun.Empresa;
-using eEmpresaPyME.datos;
-using eEmpresaPyME.entities.Aplicacion;
-using eEmpresaPyME.entities.Comun;
-using eEmpresaPyME.entities.Comun.Empresa;
-using eEmpresaPyME.entities.Empresarial.Bodega;
-using eEmpresaPyME.entities.Enums;
-using eEmpresaPyME.entities.fdb;
-using eEmpresaPyME.entities.fdb.Empresarial;
-using eEmpresaPyME.Facturacion33;
-using eEmpresaPyME.Inventario;
-using eEmpresaPyME.Kernel;
-using eEmpresaPyME.Kernel.datos;
-using eEmpresaPyME.Kernel.utils;
-using eEmpresaPyME.Kernel.utils.Controles;
-using eEmpresaPyME.Kernel.utils.Ctrl_Configuraciones;
-using eEmpresaPyME.producto;
-using eEmpresaPyME.reportes.Comun.reports;
-using eEmpresaPyME.reportes.Comun.reports.logic;
-using eEmpresaPyME.reportes.Empresarial.logic.rptDataExtracts;
-using eEmpresaPyME.reportes.Empresarial.reports.util;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.Catalogos;
-using eEmpresaPyME.utils.Comun;
-using eEmpresaPyME.utils.Comun.InformesComunesMejorados;
-using eEmpresaPyME.utils.Comun.Personas;
-using eEmpresaPyME.utils.Comun.Reporte;
-using eEmpresaPyME.utils.Controles;
 using pymeClient;
 
 namespace eEmpresaPyME.forms.empresarial.compras
@@ -125,7 +85,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
 
             // A CFDI passed in for a new purchase is applied only after the combos are filled,
             // because loading it selects values from those lists.
-            if (_accion == TypeCompraAccion.NUEVO && _cfdiCargado!=null)
+            if (_accion == TypeCompraAccion.NUEVA && _cfdiCargado!=null)
             {
                 CargaInfoFromCFD();
             }
@@ -430,7 +390,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                     {
                         Importe = decimal.Round((itm.PrecioDeCompra * (itm.IvaCompra / 100)) * itmcomp.CantidadNeta, 2),
-                        Impuesto = c_Impuesto.Item002,
+                        Impuesto = c_Impuesto.Iva,
                         TasaOCuota = cTiposTasa.Value,
                         TipoFactor = c_TipoFactor.Tasa,
                         Tasa = itm.IvaCompra
@@ -442,8 +402,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                 {
                     Importe=0M,
-                    Impuesto=c_Impuesto.Item002,
-                    TasaOCuota = c_TasaOCuota.Item0000,
+                    Impuesto=c_Impuesto.Iva,
+                    TasaOCuota = c_TasaOCuota.Item0000000,
                     TipoFactor = c_TipoFactor.Tasa,
                     Tasa=0M
                 });
@@ -458,7 +418,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                     {
                         Importe = decimal.Round((itm.PrecioDeCompra * (itm.TasaIepsCompra / 100)) * itmcomp.CantidadNeta, 2),
-                        Impuesto = c_Impuesto.Item003,
+                        Impuesto = c_Impuesto.Ieps,
                         TasaOCuota = cTiposTasa.Value,
                         TipoFactor = c_TipoFactor.Tasa,
                         Tasa = itm.TasaIepsCompra

@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using DRATELIN.Framework.Kernel.Utils;
-using DRATELIN.ProcesoSat.Cfdi;
 using DRATELIN.Process;
 using LandaNia.Cfdi.v33;
-using ZenmeRex.Report.dratelin.firmadigital.formatos;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -19,14 +16,10 @@ using eEmpresaPyME.entities.daoLite;
 using eEmpresaPyME.entities.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.forms.admin.producto;
-using eEmpresaPyME.forms.empresarial.proveedor;
 using eEmpresaPyME.utils;
 using entities.dao.empresarial;
-using paymentConfigurator.entities.dao;
 using pymeClient.Bc;
 using pymeClient.Bc.Cfd33;
-using pymeClient.comun.bc.Impl;
 using pymeClient.entities.Context;
 using pymeClient.entities.dao.ef.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;
@@ -34,8 +27,7 @@ using pymeClientPerformance.utilsStandalone;
 using Torrivia.eEmpresaPyMEKernel.entities.daoLite;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;
 using Torrivia.eEmpresaPyMEKernel.utils;
-using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
-using Torrivia.eEmpresaPyMEKernel.utils.w32;
+using static Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
 
 namespace eEmpresaPyME.forms.empresarial.compras
 {
@@ -239,8 +231,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
 
                     // Only taxes whose type is IVA or IEPS reach the totals; any other tax type on
                     // a line is computed above but summed nowhere.
-                    ivaTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.IVA).Sum(x => x.Importe);
-                    iepsTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.IEPS).Sum(x => x.Importe);
+                    ivaTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.Iva).Sum(x => x.Importe);
+                    iepsTotal += item.Impuestos.Where(x => x.Impuesto == c_Impuesto.Ieps).Sum(x => x.Importe);
                 }
 
                 // The line amount uses Cantidad, while taxes above use CantidadNeta, so the two

@@ -4,27 +4,19 @@ using System.Linq;
 using System.Windows.Forms;
 using DRATELIN.Process;
 using LandaNia.Cfdi.v33;
-using ZenmeRex.Cfd.CadenaOriginal40;
-using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
+using static Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.dao.essentials;
-using eEmpresaPyME.entities.forms;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
-using eEmpresaPyME.mQuery.Dto;
-using eEmpresaPyME.reportes.empresarial.compras;
-using eEmpresaPyME.tiempoAire;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.utils.ClasesAuxiliares;
-using ICrypto;
 using Microsoft.Win32;
 using DevExpress.XtraEditors;
 using entities.dao.empresarial;
 using pymeClient.Bc.Cfd33;
 using pymeClient.entities.orm.ef.Cfd33;
 using pymeClientPerformance.utilsStandalone;
-using LandaNia.Cfdi.v40;
 using Torrivia.eEmpresaPyMEKernel.entities.dao.empresarial;
 using Torrivia.eEmpresaPyMEKernel.entities.daoLite;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;
@@ -274,12 +266,12 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     }
                     // ITEM IMPUESTOS
 
-                    impuestoIva += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.IVA)
+                    impuestoIva += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Iva)
                                                 .Sum(x => x.Importe);
                                             
                     // Excise tax is added up apart from VAT so each has its own editor; taxes of
                     // any other kind are counted in neither.
-                    impuestoIeps += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.IEPS)
+                    impuestoIeps += item.Impuestos.Where(x => x.Impuesto == LandaNia.Cfdi.v33.c_Impuesto.Ieps)
                                                 .Sum(x => x.Importe);
 
                 }
