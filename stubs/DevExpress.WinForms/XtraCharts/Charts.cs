@@ -231,6 +231,9 @@ namespace DevExpress.XtraCharts
         public object MaxValue { get; set; }
     }
 
+    /// <summary>The dash pattern of a chart line (a name of System.Drawing's DashStyle but Empty).</summary>
+    public enum DashStyle { Empty, Solid, Dash, Dot, DashDot, DashDotDot }
+
     public class LineStyle
     {
         public DashStyle DashStyle { get; set; }
@@ -490,7 +493,7 @@ namespace DevExpress.XtraCharts
                 foreach (var line in xy.AxisY.ConstantLines)
                 {
                     var v = y(Convert.ToDouble(line.AxisValue, CultureInfo.InvariantCulture));
-                    using (var pen = new Pen(line.Color.IsEmpty ? Color.Red : line.Color, Math.Max(1, line.LineStyle.Thickness)) { DashStyle = line.LineStyle.DashStyle })
+                    using (var pen = new Pen(line.Color.IsEmpty ? Color.Red : line.Color, Math.Max(1, line.LineStyle.Thickness)) { DashStyle = line.LineStyle.DashStyle == DashStyle.Empty ? System.Drawing.Drawing2D.DashStyle.Solid : (System.Drawing.Drawing2D.DashStyle)(line.LineStyle.DashStyle - 1) })
                         g.DrawLine(pen, plot.Left, v, plot.Right, v);
                     TextRenderer.DrawText(g, line.Name, Font, new Point(plot.Left + 4, (int)v - 14), line.Color.IsEmpty ? Color.Red : line.Color);
                 }
