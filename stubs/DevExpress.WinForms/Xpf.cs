@@ -178,7 +178,9 @@ namespace DevExpress.Xpf.Grid
     public class GridControl : Control
     {
         public object ItemsSource { get; set; }
+        private TableView _view;
         public object SelectedItem { get; set; }
+        public TableView View { get { return _view; } set { _view = value; if (value != null) value.DataControl = this; } }
         public void RefreshData() { }
         public object GetRow(int rowHandle)
         {
@@ -197,7 +199,7 @@ namespace DevExpress.Xpf.Grid
         public event CellValueChangedEventHandler CellValueChanging;
         public event CellValueChangedEventHandler CellValueChanged;
         public event ShowingEditorEventHandler ShowingEditor;
-        public GridControl DataControl { get; set; }
+        public GridControl DataControl { get; internal set; }
     }
 }
 
