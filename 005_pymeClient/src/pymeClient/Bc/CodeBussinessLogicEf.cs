@@ -210,7 +210,7 @@ namespace pymeClient.Bc
 	    /// are read.
 	    /// </summary>
 	    public List<T> ToSelectAllList(Expression<Func<T, long>> orderByExpression,
-            Expression<Func<T, bool>> predicate, bool isOrderByDesc = false,
+            Expression<Func<T, bool>> predicate = null, bool isOrderByDesc = false,
                               int pageSize = 200,bool loadLazy=false,params Expression<Func<T, Object>>[] includeExpressions)
 	    {
             var box = new{list = new List<T>()};

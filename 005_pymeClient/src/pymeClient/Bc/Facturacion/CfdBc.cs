@@ -55,6 +55,9 @@ namespace pymeClient.Bc.Facturacion
                 if (adendas != null && adendas.Count > 0)
                     Cfdi33Serializer.AgregaAddendas(comprobante, adendas);
 
+                // El folio queda usado desde antes de timbrar; si el timbrado falla, el programa libera los
+                // folios usados que no tienen CFDI guardado.
+                MarcaFolioUsado(comprobante.Serie, comprobante.Folio);
                 byte[] xmlTimbrado = DrateLinApiClient.TimbrarCfdi(EmpresaSingleton.Configuracion.CodeAuth, Cfdi33Serializer.Serialize(comprobante), isTest);
                 if (xmlTimbrado == null)
                     throw new Exception("El proveedor no regresó el cfdi timbrado.");
@@ -139,6 +142,21 @@ namespace pymeClient.Bc.Facturacion
             if (idTerminal.HasValue)
                 consulta = consulta.Where(c => c.IdTerminal == idTerminal.Value);
             return consulta.OrderBy(c => c.FechaExpedicion).ToList();
+        }
+
+        /// <summary>
+        /// Marca como usado el folio libre de la serie con ese número, si la serie lo tiene.
+        /// </summary>
+        private void MarcaFolioUsado(string serie, string folio)
+        {
+            long numero;
+            if (string.IsNullOrEmpty(serie) || !long.TryParse(folio, out numero)) return;
+            var s = serie.Trim().ToUpper();
+            var usado = EntityContext.Folios.FirstOrDefault(f => f.IsLibre && f.Serie.ToUpper() == s && f.Numero == numero);
+            if (usado == null) return;
+            usado.IsLibre = false;
+            usado.FechaUso = DateTime.Now;
+            EntityContext.SaveChanges();
         }
 
         /// <summary>
