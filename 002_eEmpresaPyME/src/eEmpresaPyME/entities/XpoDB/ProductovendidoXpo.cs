@@ -59,10 +59,10 @@ namespace eEmpresaPyME.entities.XpoDB
         private decimal _tasaIsh;
         private decimal _totalIsh;
         private long? _cfdsRefId;
-        private long _idSucursal;
-        private long _idCliente;
-        private long _idUsuario;
-        private DateTime _fechaExpedicionCfdi;
+        private long? _idSucursal;
+        private long? _idCliente;
+        private long? _idUsuario;
+        private DateTime? _fechaExpedicionCfdi;
         private long _idHistoricoConsumoHabitacionOcupada;
         private bool _isEliminado;
 
@@ -656,7 +656,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public long IdSucursal
+        public long? IdSucursal
         {
             get
             {
@@ -668,7 +668,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public long IdCliente
+        public long? IdCliente
         {
             get
             {
@@ -680,7 +680,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public long IdUsuario
+        public long? IdUsuario
         {
             get
             {
@@ -692,7 +692,7 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public DateTime FechaExpedicionCfdi
+        public DateTime? FechaExpedicionCfdi
         {
             get
             {
