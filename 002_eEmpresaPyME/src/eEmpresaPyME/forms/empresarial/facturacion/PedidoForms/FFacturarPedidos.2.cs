@@ -18,6 +18,7 @@ using eEmpresaPyME.utils;
 using static eEmpresaPyME.utils.Auxiliares;
 using eEmpresaPyME.utils.mysqldb;
 using NominaKernel.utils;
+using Config = eEmpresaPyME.utils.Config;
 using RestSharp;
 using Comprobante = LandaNia.Cfdi.v32.Comprobante;
 
@@ -507,8 +508,8 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms
             sbCancelar.Enabled = false;
             // Unhooking the handlers and turning off KeyPreview stops the same orders from being
             // invoiced again from this form.
-            sbAceptar.Click -= BSaveClick;
-            sbCancelar.Click -= ClickCancelar;
+            sbAceptar.Click -= SbAceptarClick;
+            sbCancelar.Click -= SbCancelarClick;
             KeyPreview = false;
             if (XtraMessageBox.Show("¡DESEA ENVIAR LA FACTURA POR CORREO ELECTRÓNICO?", "Notificación",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -544,7 +545,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms
                     // The report is built without a logo when the form has no company or the
                     // company has no image.
                     var bytes = _empresa != null && _empresa.Imagen != null ? _empresa.Imagen.ContentBytes : null;
-                    var cfdiProcess = new CFDIProcess(_facElecCfdi.Xml.ContentBytes, bytes, _facElecCfdi.LeyendaFactura, _facElecCfdi.IsCancelado, "", _facElecCfdi.Estimacion, _facElecCfdi.Amortizacion, !EmpresaSingleton.Configuracion.NominaImpresionCorta, false, ReportesProc.GeneraListaPvAuxParaImprimir(_facElecCfdi.GetProductosVendidos));
+                    var cfdiProcess = new CFDIProcess(_facElecCfdi.Xml.ContentBytes, bytes, _facElecCfdi.LeyendaFactura, _facElecCfdi.IsCancelado, "", _facElecCfdi.Estimacion, _facElecCfdi.Amortizacion, !EmpresaSingleton.Configuracion.NominaImpresionCorta, false, GeneraListaPvAuxParaImprimir(_facElecCfdi.GetProductosVendidos));
                     // The note lists the invoiced order ids separated by commas. For example,
                     // orders 12 and 15 give "12,15".
                     var sb = ListaAFacturar.Aggregate(new StringBuilder(),

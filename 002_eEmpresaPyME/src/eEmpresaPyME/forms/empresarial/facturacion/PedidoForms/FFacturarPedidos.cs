@@ -8,6 +8,7 @@ using DevExpress.XtraPrinting;
 using eEmpresaPyME.entities.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.essentials;
 using static eEmpresaPyME.utils.Auxiliares;
 using entities.dao.empresarial;
 using log4net;

@@ -1064,7 +1064,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms
         private void btnImprimir_Click(object sender, EventArgs e)
         {
             var usuarioAutoriza = _usuLogeado;
-            if (!_usuLogeado.Perfil.Permisos.Any(x => x.Clave.Equals("REPORTES-04-04-06")))
+            if (!_usuLogeado.Perfil.Permisos.Any(p => p.Clave.Equals("REPORTES-04-04-06")))
             {
                 var fAutoriza = new FAutoriza(_session, "REPORTES-04-04-06")
                 {

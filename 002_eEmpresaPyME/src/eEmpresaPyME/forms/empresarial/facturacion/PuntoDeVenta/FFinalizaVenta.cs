@@ -13,6 +13,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraWaitForm;
 using DevExpress.Xpo;
 using NominaKernel.utils;
+using NominaKernel.formas.Custom;
 using pymeClient.Bc;
 using pymeClient.Bc.Facturacion;
 using pymeClient.entities.orm.empresarial.facturacion;
@@ -21,6 +22,7 @@ using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using Torrivia.eEmpresaPyMEKernel.entities.orm;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.contingencia;
 using eEmpresaPyME.entities.dao.essentials;
+using eEmpresaPyME.entities.dao.orm;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
@@ -193,7 +195,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                         // without its stock change. Only CFDI passes the public-general type;
                         // CFDI_NO_CUENTA_CORTE passes null.
                         _codeResponse = new CfdBc().TimbrarCfdi33(Sucursal.CertificadoDigital.ContentBytes, 
-                            Sucursal.LlavePrivada.ContentBytes, Sucursal.PasswordFactura, _comprobantev33, Sucursal.IdSucursal, false, _leyendaAlPie, null, null,_listaComplementos,_listaAdendas, 0, "", TipoVentaFin == TipoVentaTpv.CFDI? CFDIType.SUMINISTRO_DE_BIENES_O_SERVICIOS_AL_PUBLICO_EN_GENERAL:(CFDIType?)null, Cliente?.IdPersona
+                            Sucursal.LlavePrivada.ContentBytes, Sucursal.PasswordFactura, _comprobantev33, Sucursal.IdSucursal, false, _leyendaAlPie, null, null,_listaComplementos,_listaAdendas, 0, "", TipoVentaFin == TipoVentaTpv.CFDI? CFDIType.CfdiEmitidoAplicaCorte:(CFDIType?)null, Cliente?.IdPersona
                             ); 
                         // The movement is replaced by the stamping result even on failure, so the
                         // caller then holds the CFDI object rather than the input.

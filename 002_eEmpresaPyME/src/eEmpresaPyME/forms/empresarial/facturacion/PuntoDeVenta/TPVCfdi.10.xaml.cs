@@ -142,7 +142,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                     return;
                 // A composite product's unit price comes from its components, so it cannot be
                 // edited here.
-                if (row.TipoItem == (int)TipoItem.PComp)
+                if (row.TipoItem == (int)TipoItem.ProductoCompuesto)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Para modificar el Precio Unitario de un \"PRODUCTO COMPUESTO\" debe hacerlo en el modulo correspondiente, utilice el menu de arriba.",
                    "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -176,7 +176,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
                     ComprobanteConceptoImpuestosTraslado impuestoIva = new ComprobanteConceptoImpuestosTraslado()
                     {
-                        Impuesto = c_Impuesto.ID_002,
+                        Impuesto = c_Impuesto.Iva,
                         Importe = pv.IVA.ToXmlDecimal(),
                         Base = (pv.Importe - (pv.IsDescuentoExcento ? 0 : pv.DescuentoTotal)).ToXmlDecimal()
                     };
@@ -188,7 +188,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
                         impuestoIva.ImporteSpecified = true;
                         impuestoIva.TipoFactor = c_TipoFactor.Tasa;
-                        impuestoIva.TasaOCuota = c_TasaOCuota.Item160000;
+                        impuestoIva.TasaOCuota = c_TasaOCuota.Item0160000;
                         impuestoIva.TasaOCuotaSpecified = true;
                     }
 
@@ -206,7 +206,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                         {
                             impuestoIva.ImporteSpecified = true;
                             impuestoIva.TipoFactor = c_TipoFactor.Tasa;
-                            impuestoIva.TasaOCuota = c_TasaOCuota.Item000000;
+                            impuestoIva.TasaOCuota = c_TasaOCuota.Item0000000;
                             impuestoIva.TasaOCuotaSpecified = true; //No se puede cuando es exento el iva 
                         }
 
@@ -221,7 +221,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                         impuestoIva.Base = pv.Importe;
                         impuestoIva.ImporteSpecified = true;
                         impuestoIva.TipoFactor = c_TipoFactor.Tasa;
-                        impuestoIva.TasaOCuota = c_TasaOCuota.Item000000;
+                        impuestoIva.TasaOCuota = c_TasaOCuota.Item0000000;
                         impuestoIva.TasaOCuotaSpecified = true; //No se puede cuando es exento el iva 
                     }
 
@@ -258,7 +258,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                     {
                         ComprobanteConceptoImpuestosTraslado impuestoIeps = new ComprobanteConceptoImpuestosTraslado()
                         {
-                            Impuesto = c_Impuesto.ID_003,
+                            Impuesto = c_Impuesto.Ieps,
                             Importe = pv.IEPS.ToXmlDecimal(),
                             Base = decimal.Round(pv.Importe - (pv.IsDescuentoExcento ? decimal.Zero : pv.DescuentoTotal), 2, MidpointRounding.AwayFromZero).ToXmlDecimal(),
                             ImporteSpecified = pv.Importe > 0,
@@ -296,7 +296,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
                         var nuevoImpuestoIvaRet = new ComprobanteConceptoImpuestosRetencion()
                         {
-                            Impuesto = c_Impuesto.ID_002,
+                            Impuesto = c_Impuesto.Iva,
                             Importe = pv.TotalIvaRet.ToXmlDecimal(),
                             Base = (pv.Importe - (pv.IsDescuentoExcento ? decimal.Zero : pv.DescuentoTotal)).ToXmlDecimal(),
                             TipoFactor = c_TipoFactor.Tasa,
@@ -327,7 +327,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                     {
                         var nuevoImpuestoIsrRet = new ComprobanteConceptoImpuestosRetencion()
                         {
-                            Impuesto = c_Impuesto.ID_001,
+                            Impuesto = c_Impuesto.Isr,
                             Importe = pv.TotalIsrRet.ToXmlDecimal(),
                             Base = (pv.Importe - (pv.IsDescuentoExcento ? decimal.Zero : pv.DescuentoTotal)).ToXmlDecimal(),
                             TipoFactor = c_TipoFactor.Tasa,

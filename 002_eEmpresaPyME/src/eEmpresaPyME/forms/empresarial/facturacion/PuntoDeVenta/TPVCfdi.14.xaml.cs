@@ -15,7 +15,6 @@ using DevExpress.XtraPrinting;
 using LandaNia.Utils;
 using pymeClient.entities.orm.ef.Cfd33;
 using pymeClient.utils;
-using ComprobanteV32 = DRATELIN.Cfdi33.Comprobante32;
 using DevExpress.Xpf.Grid.LookUp;
 using ColorChangedEventArgs = DevExpress.Xpf.Editors.ColorChangedEventArgs;
 using DataFormats = System.Windows.DataFormats;

@@ -226,13 +226,13 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                             comboSerie.EditValue = DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.Serie;
                             this.searchTipoComprobante.EditValue =
                                 this._listaTipoComprobanteSat.FirstOrDefault(x => x.Clave.Equals(
-                                        DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.TipoDeComprobante ?? "I"));
+                                        DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.TipoDeComprobante.ToString() ?? "I"));
                             this.searchMetodoPagoSat.EditValue =
                                 this._listaMetodoPagoSat.FirstOrDefault(
-                                    x => x.Clave == DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.MetodoPago);
+                                    x => x.Clave == DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.MetodoPago.ToString());
                             this.searchUsoCfdi.EditValue =
                                 this._listaUsoCfdiSat.FirstOrDefault(
-                                    x => x.Clave == DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.Receptor.UsoCfdi);
+                                    x => x.Clave == DocumentosRelacionados.FirstOrDefault()?.ComprobanteV33.Receptor.UsoCFDI.ToString());
                         }
                         if (DocumentosRelacionados.FirstOrDefault()?.ComprobanteV32 != null)
                         {
@@ -240,7 +240,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                             comboSerie.EditValue = DocumentosRelacionados.FirstOrDefault()?.ComprobanteV32.serie;
                             this.searchTipoComprobante.EditValue =
                                 this._listaTipoComprobanteSat.FirstOrDefault(
-                                    x => x.Clave.Equals(DocumentosRelacionados.FirstOrDefault()?.ComprobanteV32.tipoDeComprobante ?? "I"));
+                                    x => x.Clave.Equals(DocumentosRelacionados.FirstOrDefault()?.ComprobanteV32.tipoDeComprobante.ToString() ?? "I"));
                         }
 
                     }

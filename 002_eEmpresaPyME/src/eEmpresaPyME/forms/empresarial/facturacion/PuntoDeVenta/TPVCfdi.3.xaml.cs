@@ -233,7 +233,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                 // CalculoSobrePU is set to false at the start of every line. Because of that, the
                 // branches below that test it true only matter if it changes later.
                 productos.CalculoSobrePU = false;
-                bool tieneDosDecImporte = productos.PrecioUnitario.TieneDosDecimales();
+                bool tieneDosDecImporte = TieneDosDecimales(productos.PrecioUnitario);
                 // The line is recomputed from its rates when the unit price differs from the
                 // original price and recalcularImpuestos is set, or when the general discount is
                 // checked and the total discount is positive. Because && binds tighter than ||,

@@ -145,7 +145,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                 // A sale counts as CFDI_NO_CUENTA_CORTE only when there are no delivery notes and
                 // no orders to invoice; a null list and an empty list are treated the same. Having
                 // either one is enough to use CFDI_PEDIDOS_VENTAS_GENERALES.
-                var tipoVentaTpv = (VentasAFacturar == null || !VentasAFacturar.Any()) && (PedidosFacturar == null || !PedidosFacturar.Any()) ? FFinalizaVenta.TipoVentaTpv.CFDI_NO_CUENTA_CORTE : FFinalizaVenta.TipoVentaTpv.CFDI_PEDIDOS_VENTAS_GENERALES;
+                var tipoVentaTpv = (VentasAFacturar == null || !VentasAFacturar.Any()) && (PedidosFacturar == null || !PedidosFacturar.Any()) ? FFinalizaVenta.TipoVentaTpv.CFDI_NO_CUENTA_CORTE : FFinalizaVenta.TipoVentaTpv.CFDI;
 
                 // Payments captured at checkout go to the finishing dialog only when the status is
                 // not PPD. A PPD invoice gets an empty payment list, so nothing is recorded as

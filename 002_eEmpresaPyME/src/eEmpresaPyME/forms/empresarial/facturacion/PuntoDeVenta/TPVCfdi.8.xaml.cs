@@ -23,8 +23,8 @@ using eEmpresaPyME.utils;
 using static eEmpresaPyME.utils.Auxiliares;
 using pymeClient.entities.orm.ef.Cfd33;
 using Schemas;
+using Schemas.CFD;
 using iCrypto;
-using Message = pymeClient.entities.orm.Message;
 using pymeClientPerformance.utilsStandalone;
 using System.Windows.Threading;
 

@@ -18,10 +18,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.essentials;
 using static eEmpresaPyME.utils.Auxiliares;
-using TipoFormaPago = LandaNia.TipoFormaPago;
-using UsoCfdi = LandaNia.UsoCfdi;
-using PeriodicidadMeses = LandaNia.PeriodicidadMeses;
-using TipoRelacion = LandaNia.TipoRelacion;
 
 #endregion
 

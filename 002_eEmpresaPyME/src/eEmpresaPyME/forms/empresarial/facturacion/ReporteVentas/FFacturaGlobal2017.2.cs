@@ -137,11 +137,11 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 if (productosSinIva.Any())
                     listaImpuestosTrasladosConcepto.Add(new ComprobanteConceptoImpuestosTraslado
                     {
-                        Impuesto = c_Impuesto.Item002SpecifiedValue,
+                        Impuesto = c_Impuesto.Iva,
                         Importe = 0.00M.ToXmlDecimal(),
                         Base = productosSinIva.Sum(x => x.Importe - x.TotalDescuento).ToXmlDecimal(),
                         ImporteSpecified = true,
-                        TasaOCuota = c_TasaOCuota.Item0000,
+                        TasaOCuota = c_TasaOCuota.Item0000000,
                         TipoFactor = c_TipoFactor.Tasa,
                         TasaOCuotaSpecified = true
                     });
@@ -151,16 +151,16 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 // when no product falls in that group.
                 if (_listaImpuestosTrasladosTotalesSat.FirstOrDefault(
                     x =>
-                        x.Impuesto == c_Impuesto.Item002SpecifiedValue
-                        && x.TasaOCuota == c_TasaOCuota.Item0000
+                        x.Impuesto == c_Impuesto.Iva
+                        && x.TasaOCuota == c_TasaOCuota.Item0000000
                         && x.TipoFactor == c_TipoFactor.Tasa) is var impSat1 && impSat1 != null)
                     impSat1.Importe += productosSinIva.Sum(x => x.IVA).ToXmlDecimal();
                 else
                 {
                     _listaImpuestosTrasladosTotalesSat.Add(new ComprobanteImpuestosTraslado
                     {
-                        Impuesto = c_Impuesto.Item002SpecifiedValue,
-                        TasaOCuota = c_TasaOCuota.Item0000,
+                        Impuesto = c_Impuesto.Iva,
+                        TasaOCuota = c_TasaOCuota.Item0000000,
                         TipoFactor = c_TipoFactor.Tasa
                     });
                 } 
@@ -193,17 +193,17 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 {
                     var impuestoIva16 = listaImpuestosTrasladosConcepto.FirstOrDefault(
                         x =>
-                            x.Impuesto == c_Impuesto.Item002SpecifiedValue
-                            && x.TasaOCuota == c_TasaOCuota.Item16
+                            x.Impuesto == c_Impuesto.Iva
+                            && x.TasaOCuota == c_TasaOCuota.Item0160000
                             && x.TipoFactor == c_TipoFactor.Tasa);
                     if (impuestoIva16 == null)
                     {
                         impuestoIva16 = new ComprobanteConceptoImpuestosTraslado
                         {
-                            Impuesto = c_Impuesto.Item002SpecifiedValue,
+                            Impuesto = c_Impuesto.Iva,
                             Importe = productosConIva.Sum(x => x.IVA).ToXmlDecimal(),
                             Base = productosConIva.Sum(x => x.Importe - (x.IsDescuentoExento ? 0.00M : x.TotalDescuento)).ToXmlDecimal(),
-                            TasaOCuota = c_TasaOCuota.Item16,
+                            TasaOCuota = c_TasaOCuota.Item0160000,
                             ImporteSpecified = true,
                             TasaOCuotaSpecified = true,
                             TipoFactor = c_TipoFactor.Tasa,
@@ -255,13 +255,13 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                     impuestoIeps =
                         listaImpuestosTrasladosConcepto.FirstOrDefault(
                             x =>
-                                x.Impuesto == c_Impuesto.Item003SpecifiedValue
+                                x.Impuesto == c_Impuesto.Ieps
                                 && x.TasaOCuota == iepsSat.Value);
                     if (impuestoIeps == null)
                     {
                         impuestoIeps = new ComprobanteConceptoImpuestosTraslado
                         {
-                            Impuesto = c_Impuesto.Item003SpecifiedValue,
+                            Impuesto = c_Impuesto.Ieps,
                             Importe = productoIeps.TotalIeps.ToXmlDecimal(),
                             Base = (productoIeps.Importe - (productoIeps.IsDescuentoExento ? 0.00M : productoIeps.TotalDescuento)).ToXmlDecimal(),
                             TasaOCuota = iepsSat.Value,

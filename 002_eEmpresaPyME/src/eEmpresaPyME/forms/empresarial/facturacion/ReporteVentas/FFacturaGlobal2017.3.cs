@@ -25,6 +25,7 @@ using Timer = System.Timers.Timer;
 
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.utils;
 
@@ -32,6 +33,8 @@ using LandaNia.Complementos.ImpuestosLocales.v10;
 using LandaNia.Complementos.LeyendasFiscales.v10;
 using LandaNia.Cfdi.v33;
 using NominaKernel.utils;
+using NominaKernel.formas.Custom;
+using Config = eEmpresaPyME.utils.Config;
 using pymeClient.utils;
 using iCrypto;
 
@@ -52,7 +55,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
             {
                 foreach (var impuesto in concepto.Traslados)
                 {
-                    if (impuesto.TasaOCuota != c_TasaOCuota.Item160000 || impuesto.TipoFactor != c_TipoFactor.Tasa || impuesto.Impuesto != c_Impuesto.Item002)
+                    if (impuesto.TasaOCuota != c_TasaOCuota.Item0160000 || impuesto.TipoFactor != c_TipoFactor.Tasa || impuesto.Impuesto != c_Impuesto.Iva)
                         continue;
 
                     // Example: take a base of 100.00 where GetNumeroDecimales gives 2. The lower

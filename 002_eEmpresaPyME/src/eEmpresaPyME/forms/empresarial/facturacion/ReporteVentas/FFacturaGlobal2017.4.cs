@@ -28,7 +28,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 {
                     // Only the entry matching Item002 with rate Item160000 is overwritten; entries
                     // for other taxes or rates keep their previous Importe.
-                    var Iva = _listaImpuestosTrasladosTotalesSat.Find(x => x.Impuesto == c_Impuesto.Item002 && x.TasaOCuota == c_TasaOCuota.Item160000);
+                    var Iva = _listaImpuestosTrasladosTotalesSat.Find(x => x.Impuesto == c_Impuesto.Iva && x.TasaOCuota == c_TasaOCuota.Item0160000);
                     if (Iva != null)
                     {
                         Iva.Importe = importeImpuestoIva.Value;

@@ -197,7 +197,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
 
             // FirstOrDefault yields null when no folio matches the series, so a caller must check
             // for null before reading the folio.
-            return folioBc.ObtenerFolios(idTipoDocumentoFiscal: 1, serie: comboSerie.Text.Trim()).FirstOrDefault();
+            return folioBc.ObtenerFolios(numeroFolios: 1, serie: comboSerie.Text.Trim()).FirstOrDefault();
         }
 
         #endregion

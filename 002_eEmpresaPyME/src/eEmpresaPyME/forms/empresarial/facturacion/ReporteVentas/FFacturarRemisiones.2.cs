@@ -15,6 +15,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using MySql.Data.MySqlClient;
 using NominaKernel.utils;
+using Config = eEmpresaPyME.utils.Config;
 using entities.dao.empresarial.contabilidad;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.dao.especial;

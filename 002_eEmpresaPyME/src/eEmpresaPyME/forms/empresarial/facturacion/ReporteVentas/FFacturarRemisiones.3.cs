@@ -18,6 +18,8 @@ using LandaNia.Cfdi.v32;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using NominaKernel.utils;
+using NominaKernel.formas.Custom;
+using Config = eEmpresaPyME.utils.Config;
 
 #endregion
 
@@ -82,16 +84,16 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
             switch (facElectronica.Tipo)
             {
                 case 1:
-                    comprobante.tipoDeComprobante = Schemas.ComprobanteTipoDeComprobante.ingreso;
+                    comprobante.tipoDeComprobante = Schemas.CFD.ComprobanteTipoDeComprobante.ingreso;
                     break;
                 case 2:
-                    comprobante.tipoDeComprobante = Schemas.ComprobanteTipoDeComprobante.egreso;
+                    comprobante.tipoDeComprobante = Schemas.CFD.ComprobanteTipoDeComprobante.egreso;
                     break;
                 case 3:
-                    comprobante.tipoDeComprobante = Schemas.ComprobanteTipoDeComprobante.traslado;
+                    comprobante.tipoDeComprobante = Schemas.CFD.ComprobanteTipoDeComprobante.traslado;
                     break;
                 default:
-                    comprobante.tipoDeComprobante = Schemas.ComprobanteTipoDeComprobante.ingreso;
+                    comprobante.tipoDeComprobante = Schemas.CFD.ComprobanteTipoDeComprobante.ingreso;
                     break;
             }
 

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.essentials;
 using entities.dao.empresarial;
 using entities.dao.empresarial.contabilidad;
 using static eEmpresaPyME.utils.Auxiliares;

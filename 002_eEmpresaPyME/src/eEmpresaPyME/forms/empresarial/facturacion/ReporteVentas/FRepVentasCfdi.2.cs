@@ -19,6 +19,7 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.reportes.Facturas;
 using DevExpress.Xpo;
 using NominaKernel.utils;
+using Config = eEmpresaPyME.utils.Config;
 using pymeClientPerformance.utilsStandalone;
 using UtilCODE;
 
