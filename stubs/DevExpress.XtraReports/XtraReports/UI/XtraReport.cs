@@ -19,6 +19,8 @@ namespace DevExpress.XtraReports.UI
         private int pageWidth = 850;
         private int pageHeight = 1100;
         private List<ReportPage> pages;
+        private PreviewForm preview;
+        private bool previewClosed;
 
         public XtraReport()
         {
@@ -120,12 +122,28 @@ namespace DevExpress.XtraReports.UI
 
         public void ShowPreview()
         {
-            new PreviewForm(Pages, Name).Show();
+            PreviewForm form = Preview();
+            if (form != null) form.Show();
         }
 
         public void ShowPreviewDialog()
         {
-            using (PreviewForm form = new PreviewForm(Pages, Name)) form.ShowDialog();
+            PreviewForm form = Preview();
+            if (form != null) using (form) form.ShowDialog();
+        }
+
+        /// <summary>Closes the report's preview; called while the document is built, no preview is shown.</summary>
+        public void ClosePreview()
+        {
+            previewClosed = true;
+            if (preview != null) preview.Close();
+        }
+
+        private PreviewForm Preview()
+        {
+            previewClosed = false;
+            List<ReportPage> built = Pages;
+            return previewClosed ? null : preview = new PreviewForm(built, Name);
         }
         #endregion
 
