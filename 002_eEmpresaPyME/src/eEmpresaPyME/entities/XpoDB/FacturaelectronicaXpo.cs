@@ -43,7 +43,7 @@ namespace eEmpresaPyME.entities.XpoDB
         private string _noAutorizacion;
         private string _leyendaDonativo;
         private string _versionDonativo;
-        private StreamXpo _imagenCedula;
+        private byte[] _imagenCedula;
 
         public decimal SubTotal
         {
@@ -433,7 +433,8 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public StreamXpo ImagenCedula
+        [Size(2147483647)]
+        public byte[] ImagenCedula
         {
             get
             {

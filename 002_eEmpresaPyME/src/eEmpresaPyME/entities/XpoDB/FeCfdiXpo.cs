@@ -58,7 +58,7 @@ namespace eEmpresaPyME.entities.XpoDB
         private bool _isDonativo;
         private string _leyendaDonativo;
         private string _versionDonativo;
-        private StreamXpo _imagenCedula;
+        private byte[] _imagenCedula;
         private Empleado _empleado;
         private ReciboNomina _reciboNomina;
 
@@ -622,7 +622,8 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
-        public StreamXpo ImagenCedula
+        [Size(2147483647)]
+        public byte[] ImagenCedula
         {
             get
             {

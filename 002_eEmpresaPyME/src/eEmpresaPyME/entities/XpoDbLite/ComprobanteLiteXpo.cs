@@ -11,7 +11,7 @@ namespace eEmpresaPyME.entities.XpoDbLite
     public class ComprobanteLiteXpo : XPBaseObject
     {
         private long _idComprobante;
-        private long _cliente;
+        private ClienteLiteXpo _cliente;
         private long _sucursal;
         private long _usuario;
         private DateTime _fechaExpedicion;
@@ -35,7 +35,7 @@ namespace eEmpresaPyME.entities.XpoDbLite
             }
         }
 
-        public long Cliente
+        public ClienteLiteXpo Cliente
         {
             get
             {
