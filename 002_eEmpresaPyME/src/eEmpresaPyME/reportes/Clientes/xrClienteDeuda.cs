@@ -8,6 +8,7 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using UtilCODE;
+using eEmpresaPyME.entities.dataset;
 
 #endregion
 

@@ -10,6 +10,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -9,6 +9,7 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.XpoDB;
 using UtilCODE;
+using dataset = eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -17,6 +17,7 @@ using System.Drawing.Imaging;
 
 
 using UtilCODE;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -13,6 +13,7 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
+using eEmpresaPyME.entities.dataset;
 namespace eEmpresaPyME.reportes.Facturas {
     /// <summary>
     /// Formato de factura versión 1.

@@ -12,6 +12,7 @@ using XPO = DevExpress.Xpo;
 using System.Data;
 using UtilCODE;
 using eEmpresaPyME.utils;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -10,6 +10,7 @@ using System.Linq;
 using UtilCODE;
 using eEmpresaPyME.utils;
 using MySql.Data.MySqlClient;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

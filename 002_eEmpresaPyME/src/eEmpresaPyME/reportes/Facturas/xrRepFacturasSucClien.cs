@@ -14,6 +14,7 @@ namespace eEmpresaPyME.reportes.Facturas
     using System.ComponentModel;
     using System.Drawing;
     using UtilCODE;
+    using eEmpresaPyME.entities.dataset;
 
     /// <summary>
     /// Report of issued invoices with a company header, one row per invoice and footer totals for

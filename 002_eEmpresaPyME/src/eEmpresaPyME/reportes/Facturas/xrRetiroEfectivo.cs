@@ -10,6 +10,7 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using eEmpresaPyME.utils;
 using UtilCODE;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

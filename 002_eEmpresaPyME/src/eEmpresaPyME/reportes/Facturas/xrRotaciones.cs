@@ -5,6 +5,7 @@ using System.Drawing;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

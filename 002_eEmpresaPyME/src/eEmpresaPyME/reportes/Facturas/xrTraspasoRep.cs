@@ -11,6 +11,7 @@ using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas {
     /// <summary>

@@ -12,6 +12,7 @@ using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
 
 using eEmpresaPyME.utils;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfd {
     /// <summary>

@@ -12,6 +12,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using UtilCODE;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfd
 {

@@ -6,6 +6,7 @@ using DevExpress.Xpo;
 using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using LandaNia.Cfdi.v32;
+using eEmpresaPyME.entities.dataset;
 
 
 namespace eEmpresaPyME.reportes.FacturasCfdi

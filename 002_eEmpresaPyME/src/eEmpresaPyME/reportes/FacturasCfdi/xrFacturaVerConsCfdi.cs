@@ -14,6 +14,7 @@ using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using LandaNia.Cfdi.v32;
 using DevExpress.Xpo;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

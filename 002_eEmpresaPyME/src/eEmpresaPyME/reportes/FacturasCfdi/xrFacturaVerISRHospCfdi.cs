@@ -12,6 +12,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
 using UtilCODE;
 using Comprobante=LandaNia.Cfdi.v32.Comprobante;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

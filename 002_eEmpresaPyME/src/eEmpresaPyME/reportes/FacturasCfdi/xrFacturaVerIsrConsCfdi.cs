@@ -13,6 +13,7 @@ using eEmpresaPyME.utils;
 using System.Collections.Generic;
 using System.Linq;
 using UtilCODE;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {
@@ -480,9 +481,9 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 }
                 // Any type other than Egreso or Traslado is printed as "Ingreso".
                 String tipoComprobante = "Ingreso";
-                if (FacElectronica.Tipo == (int)eTipoComprobante.tcEgreso)
+                if (FacElectronica.Tipo == (int)TipoFacturaFeCfdi.Egreso)
                     tipoComprobante = "Egreso";
-                if (FacElectronica.Tipo == (int)eTipoComprobante.tcTraslado)
+                if (FacElectronica.Tipo == (int)TipoFacturaFeCfdi.Transferencia)
                     tipoComprobante = "Traslado";
                 lbFolioFiscal.Text = FacElectronica.UUID;
                 lbSelloDigitalEmisor.Text = FacElectronica.SelloCFD;

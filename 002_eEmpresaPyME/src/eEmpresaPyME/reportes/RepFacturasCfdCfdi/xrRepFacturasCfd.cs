@@ -11,6 +11,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;
 using eEmpresaPyME.utils;
+using eEmpresaPyME.entities.dataset;
 #endregion
 
 namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi

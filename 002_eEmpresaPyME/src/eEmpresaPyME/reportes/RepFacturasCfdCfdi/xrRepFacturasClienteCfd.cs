@@ -10,6 +10,7 @@ namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi {
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;
     using UtilCODE;
+    using eEmpresaPyME.entities.dataset;
 
     /// <summary>
     /// Reporte de Facturas por Cliente

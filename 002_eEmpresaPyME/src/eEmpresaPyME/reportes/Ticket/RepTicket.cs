@@ -13,6 +13,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using System.Drawing.Imaging;
 using eEmpresaPyME.utils;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Ticket {
     /// <summary>

@@ -8,6 +8,7 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
+using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Ticket {
   /// <summary>
