@@ -1,6 +1,8 @@
 #region
 
 using System;
+
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Linq;
 using eEmpresaPyME.entities.orm.empresarial;
@@ -8,7 +10,6 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 
 #endregion
 

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using UtilCODE;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -17,7 +18,6 @@ using System.Drawing.Imaging;
 
 
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -13,7 +14,6 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
-using eEmpresaPyME.entities.dataset;
 namespace eEmpresaPyME.reportes.Facturas {
     /// <summary>
     /// Formato de factura versión 1.

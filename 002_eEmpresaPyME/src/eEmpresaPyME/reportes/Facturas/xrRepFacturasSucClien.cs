@@ -1,6 +1,7 @@
 namespace eEmpresaPyME.reportes.Facturas
 {
     using DevExpress.Utils;
+    using eEmpresaPyME.entities.dataset;
     using DevExpress.Xpo;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrinting.Shape;
@@ -14,7 +15,6 @@ namespace eEmpresaPyME.reportes.Facturas
     using System.ComponentModel;
     using System.Drawing;
     using UtilCODE;
-    using eEmpresaPyME.entities.dataset;
 
     /// <summary>
     /// Report of issued invoices with a company header, one row per invoice and footer totals for

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,7 +11,6 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using eEmpresaPyME.utils;
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -1,11 +1,11 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,7 +13,6 @@ using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
 
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfd {
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -12,7 +13,6 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfd
 {

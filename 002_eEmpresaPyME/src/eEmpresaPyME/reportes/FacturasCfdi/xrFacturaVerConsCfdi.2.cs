@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -6,7 +7,6 @@ using DevExpress.Xpo;
 using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using LandaNia.Cfdi.v32;
-using eEmpresaPyME.entities.dataset;
 
 
 namespace eEmpresaPyME.reportes.FacturasCfdi

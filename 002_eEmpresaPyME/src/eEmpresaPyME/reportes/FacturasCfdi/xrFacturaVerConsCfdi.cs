@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -14,7 +15,6 @@ using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using LandaNia.Cfdi.v32;
 using DevExpress.Xpo;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,7 +13,6 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
 using UtilCODE;
 using Comprobante=LandaNia.Cfdi.v32.Comprobante;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

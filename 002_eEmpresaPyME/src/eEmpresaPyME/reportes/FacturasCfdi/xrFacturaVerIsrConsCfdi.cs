@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.ComponentModel;
 using System.Data;
 using LandaNia.Cfdi.v32;
@@ -13,7 +14,6 @@ using eEmpresaPyME.utils;
 using System.Collections.Generic;
 using System.Linq;
 using UtilCODE;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

@@ -1,5 +1,6 @@
 #region using
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Xpo;
@@ -11,7 +12,6 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.dataset;
 #endregion
 
 namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi

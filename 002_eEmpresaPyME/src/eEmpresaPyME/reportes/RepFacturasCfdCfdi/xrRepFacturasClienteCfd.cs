@@ -1,5 +1,6 @@
 namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi {
     using System;
+    using eEmpresaPyME.entities.dataset;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
@@ -10,7 +11,6 @@ namespace eEmpresaPyME.reportes.RepFacturasCfdCfdi {
     using eEmpresaPyME.entities.XpoDB;
     using eEmpresaPyME.utils;
     using UtilCODE;
-    using eEmpresaPyME.entities.dataset;
 
     /// <summary>
     /// Reporte de Facturas por Cliente

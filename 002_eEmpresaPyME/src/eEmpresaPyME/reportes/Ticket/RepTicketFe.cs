@@ -1,4 +1,5 @@
 using System;
+using eEmpresaPyME.entities.dataset;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -8,7 +9,6 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Ticket {
   /// <summary>
