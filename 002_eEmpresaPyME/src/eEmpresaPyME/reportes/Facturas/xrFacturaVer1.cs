@@ -9,7 +9,6 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.XpoDB;
 using UtilCODE;
-using dataset = eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas
 {
@@ -1612,7 +1611,7 @@ namespace eEmpresaPyME.reportes.Facturas
         private DevExpress.XtraReports.UI.XRShape xrShape13;
         private DevExpress.XtraReports.UI.XRLabel lbTituloS1;
         private DevExpress.XtraReports.UI.XRLabel lbTituloE1;
-        private dataset.dsArticulos dsFactura;
+        private entities.dataset.dsArticulos dsFactura;
 
         private System.ComponentModel.IContainer components = null;
         private GroupHeaderBand ghCancelada;

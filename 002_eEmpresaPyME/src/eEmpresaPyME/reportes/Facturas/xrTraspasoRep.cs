@@ -1,3 +1,4 @@
+using Torrivia.eEmpresaPyMEKernel.entities.dataset;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +12,6 @@ using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
 using DevExpress.Xpo;
-using eEmpresaPyME.entities.dataset;
 
 namespace eEmpresaPyME.reportes.Facturas {
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Data;
+using eEmpresaPyME.entities.dataset;
 
-namespace eEmpresaPyME.entities.dataset
+namespace Torrivia.eEmpresaPyMEKernel.entities.dataset
 {
     /// <summary>
     /// Un traspaso entre almacenes: Transpasos (el traspaso) y Productoenviado (sus productos), unidos por la
