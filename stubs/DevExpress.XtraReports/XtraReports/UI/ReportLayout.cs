@@ -218,6 +218,7 @@ namespace DevExpress.XtraReports.UI
         {
             Content content = new Content { Height = container.HeightF };
             List<KeyValuePair<float, float>> growth = new List<KeyValuePair<float, float>>(); // original bottom, delta
+            SortedDictionary<int, List<Brick>> layers = new SortedDictionary<int, List<Brick>>(); // by z-order: the first control is in front
             foreach (XRControl control in container.Controls.OrderBy(c => c.LocationFloat.Y))
             {
                 if (!control.Visible || !control.RaiseBeforePrint()) continue;
@@ -225,10 +226,11 @@ namespace DevExpress.XtraReports.UI
                 float shift = growth.Where(g => g.Key <= top + 0.5F).Select(g => g.Value).DefaultIfEmpty(0F).Max();
                 Content inner = MeasureControl(control, frame);
                 float x = control.LocationFloat.X;
-                content.Bricks.AddRange(inner.Bricks.Select(b => b.Offset(x, top + shift)));
+                layers[-container.Controls.IndexOf(control)] = inner.Bricks.Select(b => b.Offset(x, top + shift)).ToList();
                 growth.Add(new KeyValuePair<float, float>(top + control.HeightF, shift + inner.Height - control.HeightF));
                 content.Height = Math.Max(content.Height, top + shift + inner.Height);
             }
+            foreach (List<Brick> layer in layers.Values) content.Bricks.AddRange(layer);
             return content;
         }
 
