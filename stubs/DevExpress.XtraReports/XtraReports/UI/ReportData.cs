@@ -77,9 +77,9 @@ namespace DevExpress.XtraReports.UI
             DataSet dataSet = source as DataSet;
             if (dataSet != null)
             {
-                if (path.Length == 0) return dataSet.Tables.Count > 0 ? RowsOf(dataSet.Tables[0]) : new List<object>();
-                DataTable table = dataSet.Tables[path[0]];
-                if (table == null) return new List<object>();
+                // A member that names no table of the DataSet counts as none (the report resets it when its data source is set).
+                DataTable table = path.Length == 0 ? null : dataSet.Tables[path[0]];
+                if (table == null) return dataSet.Tables.Count > 0 ? RowsOf(dataSet.Tables[0]) : new List<object>();
                 return FollowRelations(RowsOf(table), path.Skip(1));
             }
             DataTable dataTable = source as DataTable;
