@@ -743,7 +743,7 @@ namespace eEmpresaPyME.reportes.Facturas
             this.ReportFooter,
             this.DetailReport2,
             this.PageFooter});
-			this.DataMember = "RepIngreso";
+			this.DataMember = "RepRetiro";
 			this.DataSource = this.dsIngresoEfectivo1;
 			this.Margins = new System.Drawing.Printing.Margins(51, 35, 25, 100);
 			this.Version = "11.2";
