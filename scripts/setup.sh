@@ -22,6 +22,8 @@ install_missing() {
     command -v xsltproc >/dev/null 2>&1 || need+=(xsltproc)
     # the offline store (stubs/DevExpress.Xpo on SQLite) binds the system's libsqlite3
     ldconfig -p 2>/dev/null | grep -q 'libsqlite3\.so\.0' || need+=(libsqlite3-0)
+    # the reports name Arial: Liberation Sans has its metrics, so their labels wrap as designed
+    fc-list 2>/dev/null | grep -q 'Liberation Sans' || need+=(fonts-liberation)
     if [ ${#need[@]} -gt 0 ]; then
         echo "== installing: ${need[*]}"
         as_root apt-get update -q
