@@ -42,7 +42,7 @@ namespace DevExpress.XtraWizard
 
     public class WizardControl : Control, ISupportInitialize
     {
-        private readonly Button _prev, _next, _finish;
+        private readonly Button _prev, _next, _finish, _cancel;
         private int _selectedPageIndex;
 
         public WizardControl()
@@ -51,10 +51,12 @@ namespace DevExpress.XtraWizard
             _prev = new Button { Text = "< &Atrás", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             _next = new Button { Text = NextText, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             _finish = new Button { Text = "&Terminar", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            _cancel = new Button { Text = "&Cancelar", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             _prev.Click += (s, e) => Move(-1, PrevClick);
             _next.Click += (s, e) => Move(1, NextClick);
-            _finish.Click += (s, e) => { var h = FinishClick; if (h != null) h(this, new WizardCommandButtonClickEventArgs(SelectedPage)); };
-            Controls.AddRange(new Control[] { _prev, _next, _finish });
+            _finish.Click += (s, e) => { var h = FinishClick; if (h != null) h(this, new CancelEventArgs()); };
+            _cancel.Click += (s, e) => { var h = CancelClick; if (h != null) h(this, new CancelEventArgs()); };
+            Controls.AddRange(new Control[] { _prev, _next, _finish, _cancel });
         }
 
         public string NextText { get; set; }
@@ -76,7 +78,8 @@ namespace DevExpress.XtraWizard
 
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
-        public event WizardCommandButtonClickEventHandler FinishClick;
+        public event CancelEventHandler FinishClick;
+        public event CancelEventHandler CancelClick;
         public event WizardPageChangedEventHandler SelectedPageChanged;
 
         private void Move(int step, WizardCommandButtonClickEventHandler handler)
@@ -102,6 +105,7 @@ namespace DevExpress.XtraWizard
             _finish.Visible = _selectedPageIndex == pages.Length - 1;
             _finish.Location = _next.Location = new Point(Width - 90, Height - 32);
             _prev.Location = new Point(Width - 180, Height - 32);
+            _cancel.Location = new Point(Width - 270, Height - 32);
         }
 
         protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); ShowPage(); }
