@@ -15,7 +15,7 @@ namespace UtilCODE
         /// <summary>
         /// La imagen guardada en los bytes; null si no hay bytes.
         /// </summary>
-        public static Image ByteArrayToImage(byte[] bytes)
+        public static Image ByteArrayToImage(this byte[] bytes)
         {
             if (bytes == null || bytes.Length == 0) return null;
             using (var stream = new MemoryStream(bytes))

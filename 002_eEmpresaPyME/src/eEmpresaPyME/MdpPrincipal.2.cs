@@ -159,7 +159,7 @@ namespace eEmpresaPyME
                 // room module reaches sales, service generation, cash-in, repricing and returns
                 // only through these bd_conexion delegates. They are set only when a new module
                 // instance is created.
-                bd_conexion.delegadoRealizaVenta = entities.dao.empresarial.facturacion.RemisionManagementXpo.DelegadoRealizarVentaParcial;
+                bd_conexion.delegadoRealizaVenta = global::entities.dao.empresarial.facturacion.RemisionManagementXpo.DelegadoRealizarVentaParcial;
                 bd_conexion.delegadoGeneraServiciosFromHabitaciones = eEmpresaPyME.entities.dao.empresarial.Bodega.ItemManagementXpo.DelegadoGeneraServiciosFromHabitaciones;
                 bd_conexion.delegadoAbreIngresoEfectivo = DelegadoAbrirIngresoEfectivo;
                 bd_conexion.delegadoCalculaPrecio = DelegadoRecalculaPrecio;

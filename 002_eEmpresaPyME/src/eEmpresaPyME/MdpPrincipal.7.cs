@@ -116,7 +116,7 @@ namespace eEmpresaPyME
                         // The branch is rebuilt as a new object with fresh stream wrappers. Only
                         // length and bytes are copied from the stored streams; name, content type
                         // and id are reset to empty or zero.
-                        EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal()
+                        global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal()
                         {
                             Nombre = sucursalXpo.Nombre,
                             IdSucursal = sucursalXpo.IdSucursal,
@@ -281,7 +281,7 @@ namespace eEmpresaPyME
             // each Length is taken from them.
             if (EmpresaSingleton.SucursalActiva != null)
             {
-                EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal()
+                global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal()
                 {
                     Nombre = EmpresaSingleton.SucursalActiva.Nombre,
                     IdSucursal = EmpresaSingleton.SucursalActiva.IdSucursal,

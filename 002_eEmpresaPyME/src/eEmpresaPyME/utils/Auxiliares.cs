@@ -531,6 +531,23 @@ namespace eEmpresaPyME.utils
         }
 
         /// <summary>
+        /// Lo mismo para un pago de la venta sin conexión (base local).
+        /// </summary>
+        public static void AsignaAux(this eEmpresaPyME.entities.XpoDbLite.PagoLiteXpo pago, PagoAuxPagVenOffLine pagoAux)
+        {
+            pago.Fecha = pagoAux.Fecha;
+            pago.Monto = pagoAux.Monto;
+            pago.Cambio = pagoAux.Cambio;
+            pago.TipoCambio = pagoAux.TipoCambio;
+            pago.TipoPago = pagoAux.TipoPago;
+            pago.TTipoPago = pagoAux.TTipoPago;
+            pago.PagoA = pagoAux.PagoA;
+            pago.Referencia = pagoAux.Referencia;
+            pago.ClaveSatMetodoPago = pagoAux.ClaveSatMetodoPago;
+            pago.CambiaFecha = false;
+        }
+
+        /// <summary>
         /// Same as the ExplicitUnitOfWork overload, for a plain UnitOfWork. It also clears IsNvo on
         /// the source objects.
         /// </summary>

@@ -17,6 +17,7 @@ using eEmpresaPyME.entities.dao.empresarial;
 using entities.dao.empresarial;
 using entities.orm;
 using NominaKernel.entities.orm;
+using NominaKernel.entities.orm.XpoDB;
 using pymeClient.Bc.Cfd33;
 using pymeClient.utils;
 using pymeClientPerformance.utilsStandalone;

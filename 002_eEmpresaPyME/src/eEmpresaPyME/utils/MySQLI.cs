@@ -47,10 +47,13 @@ namespace eEmpresaPyME.utils
         public static string GetCurrentVersion()
         {
             System.Version version = null;
-            if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
+            try
             {
-                System.Deployment.Application.ApplicationDeployment ad = System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
-                version = ad.CurrentVersion;
+                version = VersionClickOnce();
+            }
+            catch (TypeLoadException)
+            {
+                // Sin ClickOnce (System.Deployment vacío, como en mono) el programa no está desplegado por red.
             }
             string currentVersion = "";
             if (version != null)
@@ -59,6 +62,13 @@ namespace eEmpresaPyME.utils
             else
                 currentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             return currentVersion;
+        }
+
+        private static System.Version VersionClickOnce()
+        {
+            if (!System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed) return null;
+            System.Deployment.Application.ApplicationDeployment ad = System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
+            return ad.CurrentVersion;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace EempresaHospedaje.entities.orm
     /// </summary>
     public class HistoricoConsumoHabitacionOcupada
     {
-        public int IdHistoricoConsumoHabitacionOcupada { get; set; }
+        public long IdHistoricoConsumoHabitacionOcupada { get; set; }
         public long IdItem { get; set; }
         public string Descripcion { get; set; }
         public double CantidadArticulo { get; set; }
@@ -20,5 +20,25 @@ namespace EempresaHospedaje.entities.orm
         /// Verdadero cuando el precio unitario ya incluye los impuestos.
         /// </summary>
         public bool IsCalculadoSobrePu { get; set; }
+
+        public bool IsPagado { get; set; }
+        public bool IsEliminado { get; set; }
+
+        /// <summary>
+        /// Devolución de eEmpresa que redujo la cantidad consumida.
+        /// </summary>
+        public long IdDevolucion { get; set; }
+
+        /// <summary>
+        /// Recalcula el descuento, el IVA y el importe del renglón con su cantidad: sobre el precio unitario
+        /// menos el descuento, o, si el precio ya trae los impuestos, quitándolos de él.
+        /// </summary>
+        public void Calcula()
+        {
+            TotalDescuentoUnitario = PrecioUnitario * TasaDescuento;
+            double baseUnitaria = PrecioUnitario - TotalDescuentoUnitario;
+            TotalIvaUnitario = IsCalculadoSobrePu ? baseUnitaria - baseUnitaria / (1 + TasaIva) : baseUnitaria * TasaIva;
+            Importe = CantidadArticulo * (IsCalculadoSobrePu ? baseUnitaria : baseUnitaria + TotalIvaUnitario);
+        }
     }
 }

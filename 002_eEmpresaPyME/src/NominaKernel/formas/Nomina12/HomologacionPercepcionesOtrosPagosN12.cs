@@ -13,5 +13,12 @@ namespace NominaKernel.formas.Nomina12
         {
             Text = "Homologación de percepciones";
         }
+
+        /// <summary>
+        /// La ventana principal lo llama antes de mostrarla; sin la ventana no hay tablas que actualizar.
+        /// </summary>
+        public void ActualizaSchemaNomina11()
+        {
+        }
     }
 }

@@ -44,6 +44,7 @@ namespace eEmpresaPyME.entities.XpoDB
         private StreamXpo _otroComprobante;
         private long? _cfdRefId;
         private string _cfdUuid;
+        private NominaKernel.entities.orm.XpoDB.CFD _facturaCfdi;
         private RetiroEfectivoXpo _retiroEfectivoCaja;
         private bool _isCancelada;
         private DateTime _fechaCancelacion;
@@ -436,6 +437,27 @@ namespace eEmpresaPyME.entities.XpoDB
                 SetPropertyValue("CfdUuid", ref _cfdUuid, value);
             }
         }
+
+        /// <summary>
+        /// El CFDI del proveedor (cfds) con que se registró la compra.
+        /// </summary>
+        public NominaKernel.entities.orm.XpoDB.CFD FacturaCfdi
+        {
+            get
+            {
+                return _facturaCfdi;
+            }
+            set
+            {
+                SetPropertyValue("FacturaCfdi", ref _facturaCfdi, value);
+            }
+        }
+
+        /// <summary>
+        /// El CFDI leído al registrar la compra, mientras se captura.
+        /// </summary>
+        [NonPersistent]
+        public DRATELIN.Process.CFDIProcess CfdiProcess { get; set; }
 
         public RetiroEfectivoXpo RetiroEfectivoCaja
         {

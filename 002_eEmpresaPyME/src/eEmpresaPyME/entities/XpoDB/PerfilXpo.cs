@@ -90,6 +90,15 @@ namespace eEmpresaPyME.entities.XpoDB
         }
 
         /// <summary>
+        /// Un perfil nuevo nace con su registro de menús (todos cerrados), que quien lo crea va abriendo.
+        /// </summary>
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
+            Menus = new MenusXpo(Session as UnitOfWork);
+        }
+
+        /// <summary>
         /// Da al perfil todos los menús (true) o se los quita (false).
         /// </summary>
         public void SetPermisosAdministrador(bool valor)

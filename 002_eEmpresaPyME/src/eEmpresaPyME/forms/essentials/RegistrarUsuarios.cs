@@ -9,6 +9,10 @@ namespace eEmpresaPyME.forms.essentials
     /// </summary>
     public class RegistrarUsuarios : XtraForm
     {
+        public RegistrarUsuarios() : this(FormWindowState.Normal)
+        {
+        }
+
         public RegistrarUsuarios(FormWindowState estado)
         {
             Text = "Usuarios";

@@ -9,6 +9,7 @@ using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities;
 using eEmpresaPyME.entities.XpoDB;
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

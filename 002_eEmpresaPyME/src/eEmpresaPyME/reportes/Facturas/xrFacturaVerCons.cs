@@ -18,6 +18,7 @@ using System.Drawing.Imaging;
 
 
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

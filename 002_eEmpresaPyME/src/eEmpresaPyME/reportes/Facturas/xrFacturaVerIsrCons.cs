@@ -14,6 +14,7 @@ using eEmpresaPyME.entities.XpoDB;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
+using ZenmeRex.Utilerias;
 namespace eEmpresaPyME.reportes.Facturas {
     /// <summary>
     /// Formato de factura versión 1.

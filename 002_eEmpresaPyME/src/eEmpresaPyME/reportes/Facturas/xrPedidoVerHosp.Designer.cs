@@ -215,7 +215,7 @@ namespace eEmpresaPyME.reportes.Facturas
 
                 if (Pedidoo.MetodoDePago == null || Pedidoo.MetodoDePago.Equals(string.Empty)) lbMetodoPago.Text = "Efectivo";
 
-                var numaletEs = new UtilCODE.Numalet();
+                var numaletEs = new ZenmeRex.Utilerias.Numalet();
                 numaletEs.MascaraSalidaDecimal = "00/100 M.N.";
                 numaletEs.SeparadorDecimalSalida = "pesos";
                 numaletEs.ApocoparUnoParteEntera = true;

@@ -7,6 +7,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.orm.empresarial;
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

@@ -11,6 +11,7 @@ using System.Linq;
 using UtilCODE;
 using eEmpresaPyME.utils;
 using MySql.Data.MySqlClient;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.Facturas
 {

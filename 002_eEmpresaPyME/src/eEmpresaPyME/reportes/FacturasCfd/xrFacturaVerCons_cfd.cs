@@ -350,7 +350,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd {
                 // Hidden when there is neither a legend nor a payment breakdown. The designer also
                 // starts this label hidden.
                 lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
-                var numalet = new UtilCODE.Numalet();
+                var numalet = new ZenmeRex.Utilerias.Numalet();
                     numalet.MascaraSalidaDecimal = "00/100 M.N.";
                     numalet.SeparadorDecimalSalida = "pesos";
                     numalet.ApocoparUnoParteEntera = true;
@@ -547,7 +547,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd {
             lbNumCertificado.Text = _facelec.Sucursal.NumeroCetificado;
             lbAñoAprovacion.Text = _facelec.FolioCfd.AnioAprobacion.ToString();
             lbNumAprovacion.Text = _facelec.FolioCfd.NumeroAprobacion.ToString();
-            var numalet = new UtilCODE.Numalet();
+            var numalet = new ZenmeRex.Utilerias.Numalet();
                 numalet.MascaraSalidaDecimal = "00/100 M.N.";
                 numalet.SeparadorDecimalSalida = "pesos";
                 numalet.ApocoparUnoParteEntera = true;

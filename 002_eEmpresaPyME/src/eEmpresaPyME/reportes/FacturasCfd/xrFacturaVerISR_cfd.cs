@@ -13,6 +13,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.utils;
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.FacturasCfd
 {

@@ -192,7 +192,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd
                 }
                 lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
 
-                var numalet = new UtilCODE.Numalet();
+                var numalet = new ZenmeRex.Utilerias.Numalet();
                 numalet.MascaraSalidaDecimal = "00/100 M.N.";
                 numalet.SeparadorDecimalSalida = "pesos";
                 numalet.ApocoparUnoParteEntera = true;
@@ -446,7 +446,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd
             }
             lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
 
-            var numalet = new UtilCODE.Numalet();
+            var numalet = new ZenmeRex.Utilerias.Numalet();
             numalet.MascaraSalidaDecimal = "00/100 M.N.";
             numalet.SeparadorDecimalSalida = "pesos";
             numalet.ApocoparUnoParteEntera = true;

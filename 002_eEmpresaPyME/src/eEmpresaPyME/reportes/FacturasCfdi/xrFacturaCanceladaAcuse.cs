@@ -12,6 +12,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
     using System.Windows.Forms;
     using System.Data.SqlClient;
     using UtilCODE;
+    using ZenmeRex.Utilerias;
     using System.Drawing.Imaging;
     using LandaNia.Cfdi.v32;
     using DevExpress.XtraPrinting.Shape;

@@ -17,6 +17,7 @@ using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 
 namespace eEmpresaPyME.reportes.FacturasCfdi

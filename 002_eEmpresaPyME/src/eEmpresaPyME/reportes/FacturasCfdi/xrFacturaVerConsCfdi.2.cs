@@ -7,6 +7,7 @@ using DevExpress.Xpo;
 using UtilCODE;
 using eEmpresaPyME.entities.XpoDB;
 using LandaNia.Cfdi.v32;
+using ZenmeRex.Utilerias;
 
 
 namespace eEmpresaPyME.reportes.FacturasCfdi

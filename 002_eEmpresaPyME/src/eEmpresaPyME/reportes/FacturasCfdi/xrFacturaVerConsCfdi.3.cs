@@ -12,6 +12,7 @@ using System.Xml.Serialization;
 using System.IO;
 using ExceptionUtil = eEmpresaPyME.utils.ExceptionUtil;
 using imUit = eEmpresaPyME.entities.dataset.dsArticulos;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

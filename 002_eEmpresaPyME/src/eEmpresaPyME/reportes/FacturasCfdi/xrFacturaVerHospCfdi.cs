@@ -376,7 +376,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     lbMetodoPago.Text = "Efectivo";
                 lbLeyenda.Text = FacElectronica.LeyendaFactura;
 
-                var num = new UtilCODE.Numalet();
+                var num = new ZenmeRex.Utilerias.Numalet();
                 num.MascaraSalidaDecimal = "00/100 M.N.";
                 num.SeparadorDecimalSalida = "pesos";
                 num.ApocoparUnoParteEntera = true;
@@ -608,7 +608,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
             // Hidden when empty, so the designer placeholder "Leyenda" never shows for an invoice
             // without a legend.
             lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
-            var num = new UtilCODE.Numalet();
+            var num = new ZenmeRex.Utilerias.Numalet();
             num.MascaraSalidaDecimal = "00/100 M.N.";
             num.SeparadorDecimalSalida = "pesos";
             num.ApocoparUnoParteEntera = true;
@@ -815,7 +815,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     }
                 }
                 lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
-                var num = new UtilCODE.Numalet();
+                var num = new ZenmeRex.Utilerias.Numalet();
                 num.MascaraSalidaDecimal = "00/100 M.N.";
                 num.SeparadorDecimalSalida = "pesos";
                 num.ApocoparUnoParteEntera = true;
@@ -994,7 +994,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 }
             }
             lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
-            var num = new UtilCODE.Numalet();
+            var num = new ZenmeRex.Utilerias.Numalet();
             num.MascaraSalidaDecimal = "00/100 M.N.";
             num.SeparadorDecimalSalida = "pesos";
             num.ApocoparUnoParteEntera = true;

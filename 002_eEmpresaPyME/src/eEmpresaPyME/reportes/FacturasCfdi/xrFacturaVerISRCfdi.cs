@@ -12,6 +12,7 @@ using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.utils;
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

@@ -13,6 +13,7 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
 using UtilCODE;
 using Comprobante=LandaNia.Cfdi.v32.Comprobante;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

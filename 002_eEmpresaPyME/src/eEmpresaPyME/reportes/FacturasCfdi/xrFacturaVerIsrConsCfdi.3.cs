@@ -203,7 +203,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 this.lbLeyenda.Visible = !string.IsNullOrEmpty(this.lbLeyenda.Text);
 
                 //Convierte el total de la factura a Letras
-                var num = new UtilCODE.Numalet();
+                var num = new ZenmeRex.Utilerias.Numalet();
                 num.MascaraSalidaDecimal = "00/100 M.N.";
                 num.SeparadorDecimalSalida = "pesos";
                 num.ApocoparUnoParteEntera = true;
@@ -454,7 +454,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
 
                 //Convierte el total de la factura a Letras
-                var num = new UtilCODE.Numalet();
+                var num = new ZenmeRex.Utilerias.Numalet();
                 num.MascaraSalidaDecimal = "00/100 M.N.";
                 num.SeparadorDecimalSalida = "pesos";
                 num.ApocoparUnoParteEntera = true;

@@ -14,6 +14,7 @@ using eEmpresaPyME.utils;
 using System.Collections.Generic;
 using System.Linq;
 using UtilCODE;
+using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
 {

@@ -72,6 +72,14 @@ namespace NominaKernel.entities.orm.XpoDB
         public DateTime FechaFinialPago { get; set; }
         public DateTime FechaPago { get; set; }
 
+        /// <summary>
+        /// Saldo por pagar del CFDI recibido de un proveedor, la compra (adm_compra) que lo registró y si esa
+        /// compra ya sumó sus partidas al almacén.
+        /// </summary>
+        public decimal Saldo { get; set; }
+        public long IdCompra { get; set; }
+        public bool ActualizoAlmacenes { get; set; }
+
         public CFD(Session session)
             : base(session)
         {

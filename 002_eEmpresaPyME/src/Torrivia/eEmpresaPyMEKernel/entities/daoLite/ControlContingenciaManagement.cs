@@ -214,7 +214,7 @@ namespace Torrivia.eEmpresaPyMEKernel.entities.daoLite
 	                    }
                         //SE LE DEBE PASSAR LA SUCURSAL DEL ALMACEN DEL MODULO DESDE EL QUE SE INSERTO LA CONTINGENCIA, YA QUE DE AHI EL CAJERO ES COMPATIBLE CON SUCURSAL DE LA BD
                         if (new eEmpresaPyME.entities.dao.empresarial.Bodega.AlmacenManagementXpo(_sessionServidor).SumarProductoFromAlmacen(aux, contingenciasLocal.IdSucursalAfectada,
-                            _sessionServidor, eEmpresaPyME.entities.TipoOperacion.ENTRADA_XCANCELAR, contingenciasLocal))
+                            _sessionServidor, contingenciaLocal: contingenciasLocal))
                             SetContigenciaSincronizada(contingenciasLocal, fecha, usuario.IdPersona, usuario.Login);
                         // Even when stock is applied and the record is marked synced, break leads
                         // to return false; only the already-on-server path returns true.
@@ -244,7 +244,7 @@ namespace Torrivia.eEmpresaPyMEKernel.entities.daoLite
                         }
                         //SE LE DEBE PASSAR LA SUCURSAL DEL ALMACEN DEL MODULO DESDE EL QUE SE INSERTO LA CONTINGENCIA, YA QUE DE AHI EL RETIRO ES COMPATIBLE CON SUCURSAL DE LA BD
                         if (new eEmpresaPyME.entities.dao.empresarial.Bodega.AlmacenManagementXpo(_sessionServidor).RestarProductoFromAlmacen(aux2, contingenciasLocal.IdSucursalAfectada, 
-                            _sessionServidor, eEmpresaPyME.entities.TipoOperacion.ENTRADA_XCANCELAR, contingenciasLocal))
+                            _sessionServidor, contingenciaLocal: contingenciasLocal))
                             SetContigenciaSincronizada(contingenciasLocal, fecha, usuario.IdPersona, usuario.Login);
                         break;
                 }

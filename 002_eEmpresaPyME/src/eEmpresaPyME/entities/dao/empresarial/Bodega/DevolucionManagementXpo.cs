@@ -47,7 +47,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
 
                 if (pbCarga != null)
-                    pbCarga.Invoke((Action)(() => { pbCarga.Text = "Actualizando inventarios ..."; }));
+                    pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Actualizando inventarios ..."; }), pbCarga);
 
                 // Every returned product must have a stock row in this branch before the
                 // quantities are added. A missing row is created from the item's data, and an
@@ -120,7 +120,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
 
                 if (pbCarga != null)
-                    pbCarga.Invoke((Action)(() => { pbCarga.Text = "Generando retiro de efectivo ..."; }));
+                    pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Generando retiro de efectivo ..."; }), pbCarga);
 
                 // Every return made by this method takes its full total out as cash, in the user's
                 // branch, which may differ from the branch that receives the stock.
@@ -141,7 +141,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
 
                 if (pbCarga != null)
-                    pbCarga.Invoke((Action)(() => { pbCarga.Text = "Almacenando cambios ..."; }));
+                    pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Almacenando cambios ..."; }), pbCarga);
 
                 session.CommitTransaction();
                 return devolucion;
@@ -157,7 +157,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     #region Restablecer Stock
 
                     if (pbCarga != null)
-                        pbCarga.Invoke((Action)(() => { pbCarga.Text = "Restableciendo inventarios ..."; }));
+                        pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Restableciendo inventarios ..."; }), pbCarga);
 
                     // If the reverse movement also fails, the stock stays increased. The change is
                     // then logged through a separate connection, so the record survives the
@@ -240,7 +240,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
                 
                 if (pbCarga != null)
-                    pbCarga.Invoke((Action)(() => { pbCarga.Text = "Actualizando inventarios ..."; }));
+                    pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Actualizando inventarios ..."; }), pbCarga);
 
                 foreach (var prodDev in listaPvAux)
                 {
@@ -313,7 +313,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                 {
 
                     if (pbCarga != null)
-                        pbCarga.Invoke((Action)(() => { pbCarga.Text = "Generando retiro de efectivo ..."; }));
+                        pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Generando retiro de efectivo ..."; }), pbCarga);
 
                     RetiroEfectivoXpo retiroEfect = new RetiroEfectivoXpo(session)
                     {
@@ -352,7 +352,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
 
                 if (pbCarga != null)
-                    pbCarga.Invoke((Action)(() => { pbCarga.Text = "Almacenando cambios ..."; }));
+                    pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Almacenando cambios ..."; }), pbCarga);
 
                 remision.Devoluciones.Add(devolucion);
                 // Saves the return and the remission before the hotel records are touched. The new
@@ -416,7 +416,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     #region Restablecer Stock
 
                     if (pbCarga != null)
-                        pbCarga.Invoke((Action)(() => { pbCarga.Text = "Restableciendo inventarios ..."; }));
+                        pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Restableciendo inventarios ..."; }), pbCarga);
 
                     if (!almacenMan.RestarProductoFromAlmacen(listaPvAux, sucursal.IdSucursal, session))
                     {

@@ -396,7 +396,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
             var session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             // With no connection nothing is processed or marked.
             if(session == null || !session.IsConnected) return;
-            var listaCfd = new CfdBc().ToSelectAllList(c => c.IdCfdi, x => (x.IsEliminada == null || !x.IsEliminada.Value) && x.CfdiType != null && x.CfdiType.Value == (int) CfdCfdiType.Egreso && (x.SourceRow==null || x.SourceRow != -1));
+            var listaCfd = new CfdBc().ToSelectAllList(c => c.IdCfdi, x => (x.IsEliminada == null || !x.IsEliminada.Value) && x.CfdiType != null && x.CfdiType.Value == (int) CFDIType.CfdiEmitidoAplicaCorte && (x.SourceRow==null || x.SourceRow != -1));
             if (listaCfd.Any())
             {
                 foreach (var itemCfd in listaCfd)
@@ -408,11 +408,11 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                         var impuestoConcepto = comprobanteV33Concepto.Impuestos;
                         // Only IVA transfers at the 16% rate are summed. When the concept has no
                         // taxes the value is null and IVA falls back to 0.
-                        var tasaIva = impuestoConcepto?.Traslados.Where(x=>x.TasaOCuota==LandaNia.Cfdi.v33.c_TasaOCuota.TASA_16 && x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.IVA).Sum(x=>x.Importe);
+                        var tasaIva = impuestoConcepto?.Traslados.Where(x=>x.TasaOCuota==LandaNia.Cfdi.v33.c_TasaOCuota.Item0160000 && x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Iva).Sum(x=>x.Importe);
                         // This is null when the concept has no taxes, and then both the exempt
                         // flag and the zero-rate flag become false.
-                        var exentoIva =comprobanteV33Concepto.Impuestos?.Traslados.Where(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.IVA && x.TipoFactor==LandaNia.Cfdi.v33.c_TipoFactor.Exento)?.Any();
-                        var tasaIeps =comprobanteV33Concepto.Impuestos?.Traslados.Where(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.IEPS).Sum(x=>x.Importe);
+                        var exentoIva =comprobanteV33Concepto.Impuestos?.Traslados.Where(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Iva && x.TipoFactor==LandaNia.Cfdi.v33.c_TipoFactor.Exento)?.Any();
+                        var tasaIeps =comprobanteV33Concepto.Impuestos?.Traslados.Where(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Ieps).Sum(x=>x.Importe);
                         // When no customer matches the receiver RFC, the row gets customer 0.
                         var cliente = new ClienteManagementXpo(session).ToSelectByRfcXpo(itemCfd.ReceptorRFC, session)?.IdPersona ?? 0;
                         var item = new ItemManagementXpo(session).ToSelectByCodigo(comprobanteV33Concepto.NoIdentificacion, session).FirstOrDefault();
