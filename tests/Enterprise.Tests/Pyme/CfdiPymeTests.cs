@@ -11,7 +11,14 @@ using iCrypto;
 using LandaNia.Cfdi.v33;
 using Comprobante = LandaNia.Cfdi.v33.Comprobante;
 using MySql.Data.MySqlClient;
+using pymeClient.Bc.Cfd32;
+using pymeClient.Bc.Cfd33;
 using pymeClient.Bc.Facturacion;
+using pymeClient.Bc.PuntoVenta;
+using pymeClient.entities.Context;
+using pymeClient.entities.orm.ef.Cfd33;
+using pymeClient.entities.orm.empresarial.PuntoVenta;
+using entities.orm.empresarial.bodega;
 using pymeClient.utils;
 using Enterprise.Tests.Rest;
 using Xunit;
@@ -54,27 +61,69 @@ namespace Enterprise.Tests.Pyme
         }
 
         /// <summary>
-        /// A sale's CFDI 3.3 as the point of sale hands it over (FFinalizaVenta, FFacturaGlobal2017): CfdBc seals it
-        /// with the branch's CSD, has the stand-in stamp it and stores it in cfds with its XML.
-        /// (TransaccionSalidaBc.GenerarCfdiV33 builds the same comprobante from a sale, but it reads the active tax
-        /// regime through EntityContext, whose migrations do not run yet.)
+        /// A point-of-sale invoice saved through TransaccionSalidaBc in the company database (its SAT catalogs loaded
+        /// by the *SatBc, its client by EmpresaSingleton.AddCliente, its item by ItemV2Bc, the company's tax regime
+        /// chosen by RegimenFiscalBc): GenerarCfdiV33 builds its CFDI 3.3 and CfdBc seals it with the branch's CSD,
+        /// has the stand-in stamp it and stores it in cfds with its XML.
         /// </summary>
         [Fact]
-        public void Cfdi33SelladoTimbradoYGuardadoPorCfdBc()
+        public void VentaGuardadaSeTimbraComoCfdi33PorTransaccionSalidaBc()
         {
             var csd = new CertificadoSat(EmpresaPyme.Rfc, "30001000000300023709");
             using (var empresa = new EmpresaPyme("cfdi33", csd))
+            using (var context = new EntityContext(empresa.ConnectionString))
             {
-                var respuesta = new CfdBc().TimbrarCfdi33(csd.Cer, csd.Key, CertificadoSat.Password, Comprobante33(), 1, false, "Gracias por su compra");
+                Assert.True(new FormaPagoSatBc(context).CheckCatalogo() && new MetodoPagoSatBc(context).CheckCatalogo() && new ClaveProdServSatBc(context).CheckCatalogo());
+                var regimenes = new RegimenFiscalBc(context);
+                regimenes.UpdateRegimenFiscal(regimenes.ToSelect("601").IdRegimenFiscal);
+                Assert.True(EmpresaSingleton.AddCliente(new Cliente { Nombre = "PUBLICO EN GENERAL", NombreCompleto = "PUBLICO EN GENERAL", RFC = "XAXX010101000", IdTipoCliente = (int)entities.dao.empresarial.TipoCliente.Cliente, FechaNacimiento = new DateTime(1980, 1, 1) }));
+                var cliente = context.Set<Cliente>().Single(c => c.RFC == "XAXX010101000");
+                var refresco = new ItemV2
+                {
+                    Tipo = ItemType.Producto, Nombre = "REFRESCO DE COLA", Descripcion = "Refresco de cola de 600 ml", CodigoInterno = "R1", ValorUnitario = 25,
+                    ClaveProdServSat = context.Set<ClaveProdServSat>().Single(c => c.Clave == "50202306"),
+                    UnidadMedida = new UnidadDeMedida { Signo = "H87", Descripcion = "Pieza" }
+                };
+                var articulo = new ItemV2Bc(context).ToSave(refresco);
+                Assert.True(articulo.IsDone, articulo.Message + " " + articulo.ExceptionReport);
 
-                Assert.True(respuesta.IsDone, respuesta.Message + " " + respuesta.ExceptionReport);
-                var cfdi = respuesta.ObjectResponse;
-                Assert.Equal("30001000000300023709", cfdi.ComprobanteV33.NoCertificado);
-                Assert.False(string.IsNullOrEmpty(cfdi.UUID));
-                Assert.True(CfdiUtil.ValidaSello(cfdi));
-                Assert.Equal("Gracias por su compra", Convert.ToString(empresa.Scalar(
-                    "SELECT c.LeyendaCfd FROM cfds c INNER JOIN stream s ON s.IdStream = c.Xml WHERE c.Uuid = @uuid AND c.Sucursal = 1",
-                    new MySqlParameter("@uuid", cfdi.UUID))));
+                var transacciones = new TransaccionSalidaBc(context);
+                var venta = new TransaccionSalida
+                {
+                    ClienteRefId = cliente.IdPersona, Documento = DocumentoType.Factura, Serie = "V", Folio = "1", Fecha = DateTime.Now,
+                    MetodoPago = new MetodoPagoTransaccion { MetodoPagoSat = context.Set<MetodoPagoSat>().Single(m => m.Clave == "PUE"), Descripcion = "Pago en una sola exhibición" },
+                    SubTotal = 200, Total = 232, Pago = 250, IsoMoneda = "MXN"
+                };
+                venta.FormasPago.Add(new FormaPagoTransaccion { FormaPagoSat = context.Set<FormaPagoSat>().Single(f => f.Clave == "01"), Descripcion = "Efectivo", Monto = 250, AplicaCfdi = true });
+                venta.Conceptos.Add(new ItemTransaccionSalida
+                {
+                    Item = refresco, Cantidad = 8, ValorUnitario = 25, ImporteTotal = 200,
+                    ImporteImpuestos = new ImpuestoTransaccion { TasaCuotaIvaTrasladado = 0.16m, IvaTrasladado = 32, ClaveFactorIvaTrasladadoSat = "Tasa" }
+                });
+                var guardado = transacciones.ToSave(venta);
+                Assert.True(guardado.IsDone, guardado.Message + " " + guardado.ExceptionReport);
+
+                using (var otro = new TransaccionSalidaBc(new EntityContext(empresa.ConnectionString)))
+                {
+                    var guardada = otro.EntityContext.Set<TransaccionSalida>().Include("Cliente").Include("MetodoPago.MetodoPagoSat").Include("FormasPago.FormaPagoSat")
+                        .Include("Conceptos.Item.ClaveProdServSat").Include("Conceptos.Item.UnidadMedida").Include("Conceptos.ImporteImpuestos")
+                        .Single(t => t.IdTransaccionSalida == venta.IdTransaccionSalida);
+                    var respuesta = otro.GenerarCfdiV33(guardada, "G03", c_TipoDeComprobante.I);
+
+                    Assert.True(respuesta.IsDone, respuesta.Message + " " + respuesta.ExceptionReport);
+                    var cfdi = respuesta.ObjectResponse;
+                    var comprobante = cfdi.ComprobanteV33;
+                    Assert.Equal("30001000000300023709", comprobante.NoCertificado);
+                    Assert.Equal(new object[] { EmpresaPyme.Rfc, "XAXX010101000", "PUBLICO EN GENERAL", c_RegimenFiscal.Item601, c_FormaPago.Item01, c_MetodoPago.PUE },
+                        new object[] { comprobante.Emisor.Rfc, comprobante.Receptor.Rfc, comprobante.Receptor.Nombre, comprobante.Emisor.RegimenFiscal, comprobante.FormaPago, comprobante.MetodoPago });
+                    Assert.Equal("H87", comprobante.Conceptos.Single().ClaveUnidad);
+                    Assert.Equal(32m, comprobante.Impuestos.TotalImpuestosTrasladados);
+                    Assert.False(string.IsNullOrEmpty(cfdi.UUID));
+                    Assert.True(CfdiUtil.ValidaSello(cfdi));
+                    Assert.Equal(232m, Convert.ToDecimal(empresa.Scalar(
+                        "SELECT c.Total FROM cfds c INNER JOIN stream s ON s.IdStream = c.Xml WHERE c.Uuid = @uuid AND c.Sucursal = 1",
+                        new MySqlParameter("@uuid", cfdi.UUID))));
+                }
             }
         }
 

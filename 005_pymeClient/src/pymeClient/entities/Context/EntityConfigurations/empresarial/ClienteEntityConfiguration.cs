@@ -39,7 +39,7 @@ namespace pymeClient.entities.Context.EntityConfigurations.empresarial
 
             Property(p => p.IdTipoCliente).IsOptional();
             Property(p => p.IdPrecioEspecial).IsOptional();
-            Property(p => p.IdNivelEstudio).IsOptional();
+            Property(p => p.IdNivelEstudio).IsOptional().HasColumnName("NivelEducativo");
             Property(p => p.Rvoe).IsOptional().HasMaxLength(255);
 
             // Ignored properties get no column and are not loaded or saved.
