@@ -76,7 +76,8 @@ namespace PresupuestoGobierno
         SEPTIEMBRE,
         OCTUBRE,
         NOVIEMBRE,
-        DICIEMBRE
+        DICIEMBRE,
+        ADICIONALES
     }
 
     /// <summary>

@@ -52,5 +52,38 @@ namespace Enterprise.Tests.Database
                 Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM cuenta")));
             }
         }
+
+        /// <summary>
+        /// A chart loaded one account at a time, as LoadCSVCuentas does, then corrected as a batch: each account's
+        /// validation opens its own connection, which must go back to the pool, or the save after the pool's size
+        /// waits for a connection and stores nothing (here a pool of 2 stands for the driver's 100).
+        /// </summary>
+        [Fact]
+        public void AccountsSavedOneByOneAndUpdatedBeyondThePoolSize()
+        {
+            using (var db = TestDatabase.Empresa("accounting_pool"))
+            {
+                var catalogo = new Catalogo
+                {
+                    Nombre = "CATALOGO 2018", Descripcion = "EMPRESARIAL", Estructura = "999-99", Separador = "-", ExpresionRegular = "^[0-9]{3}-[0-9]{2}$",
+                    IsActivo = true, IsCurrent = true, DateRegister = new DateTime(2018, 1, 1), TipoCatalogo = TypeCatalogo.PERSONALIZADO, IdSucursal = 1
+                };
+                long idCatalogo = new CatalogoManagement().Stored(db.ConnectionString, catalogo, new CierreLog { FechaCorte = new DateTime(2018, 1, 1),
+                    DateEjercicio = new DateTime(2018, 1, 1), IsActivo = true }, new List<Cuenta>(), porcentaje => { });
+                string conexion = db.ConnectionString.Replace("Connection Timeout=200;", "Connection Timeout=5;") + "Max Pool Size=2;";
+
+                var cuentas = new List<Cuenta>();
+                foreach (string codigo in new[] { "100", "200", "300", "400" })
+                {
+                    var cuenta = Cuenta(codigo, "CUENTA " + codigo, null, TypeCuenta.TITULO, 1);
+                    cuenta.Catalogo = idCatalogo;
+                    Assert.True(new CuentaManagement().ToSaveSQL(conexion, cuenta) > 0, codigo);
+                    cuenta.Nombre = "RUBRO " + codigo;
+                    cuentas.Add(cuenta);
+                }
+                Assert.True(new CuentaManagement().ToUpdate(conexion, cuentas, porcentaje => { }));
+                Assert.Equal(4L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM cuenta WHERE Nombre LIKE 'RUBRO %'")));
+            }
+        }
     }
 }

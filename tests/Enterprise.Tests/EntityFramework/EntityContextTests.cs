@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using entities.orm.empresarial.bodega;
 using entities.dao.essentials;
 using pymeClient.Bc.Cfd32;
 using pymeClient.Bc.ControlActivo;
+using pymeClient.Bc.Nomina12;
 using pymeClient.Bc.PuntoVenta;
 using pymeClient.entities.Context;
 using pymeClient.entities.orm.ef.Cfd32;
 using pymeClient.entities.orm.empresarial.ControlActivo;
 using pymeClient.entities.orm.empresarial.PuntoVenta;
+using Schemas.CFDI.Version12;
 using Xunit;
 
 namespace Enterprise.Tests.EntityFramework
@@ -110,6 +113,8 @@ namespace Enterprise.Tests.EntityFramework
                 using (var otro = new EntityContext(db.ConnectionString))
                 {
                     Assert.Equal("Piso 2", otro.Set<CaActivo>().Single(a => a.ClaveInventario == "INV-002").UbicacionFisica);
+                    // The asset's registering user, the admin that the company database was made with.
+                    Assert.Equal("admin", otro.Set<CaActivo>().Include(a => a.UsuarioRegistro).Single(a => a.ClaveInventario == "INV-001").UsuarioRegistro.Login);
                     Assert.True(otro.Set<CaActivo>().Single(a => a.ClaveInventario == "INV-003").IsEliminado);
                 }
             }
@@ -138,6 +143,50 @@ namespace Enterprise.Tests.EntityFramework
                 Assert.False(respuesta.IsDone);
                 Assert.IsType<DbUpdateConcurrencyException>(respuesta.ExceptionReport);
                 Assert.Equal(new[] { "A" }, new FolioBc(new EntityContext(db.ConnectionString)).ObtenerSeries().ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Two employees' payroll receipts saved through NominaReceptorBc, each with two deductions, two
+        /// disabilities and its SNCF resource origin: every line gets its key from the database.
+        /// </summary>
+        [Fact]
+        public void ReciboDeNominaConDosDeduccionesSeGuardaConSusRenglones()
+        {
+            using (var db = new EfDatabase("nomina"))
+            using (var bc = new NominaReceptorBc(new EntityContext(db.ConnectionString)))
+            {
+                var deducciones = bc.EntityContext.Deducciones.OrderBy(d => d.IdDeduccion).Take(2).ToList();
+                foreach (var curp in new[] { "LALK760430HGTYJHG1", "MAPE800101MDFRRR09" })
+                {
+                    var recibo = new NominaReceptor
+                    {
+                        NombreRazonSocial = "EMPLEADO " + curp, Rfc = curp.Substring(0, 10) + "AB1", Curp = curp, NumEmpleado = curp.Substring(0, 4),
+                        TipoContrato = c_TipoContrato.Item09, TipoRegimen = c_TipoRegimen.Item09, ClaveEntFed = c_Estado.VER,
+                        NominaEmisorEntidadSncf = new NominaEmisorEntidadSNCF { OrigenRecurso = c_OrigenRecurso.IP }
+                    };
+                    recibo.NominaPercepcionesPercepciones.Add(new NominaPercepcionesPercepcion
+                    {
+                        TipoPercepcion = c_TipoPercepcion.Item014, Clave = "014", Concepto = "Subsidios por incapacidad", ImporteGravado = 1500, IdPercepcion = 1
+                    });
+                    foreach (var deduccion in deducciones)
+                        recibo.NominaDeduccionesDeducciones.Add(new NominaDeduccionesDeduccion
+                        {
+                            TipoDeduccion = deduccion.TipoDeduccion, Clave = deduccion.Clave, Concepto = "DEDUCCION " + deduccion.Clave, Importe = 100, IdDeduccion = deduccion.IdDeduccion
+                        });
+                    recibo.NominaIncapacidades.Add(new NominaIncapacidad { DiasIncapacidad = 2, TipoIncapacidad = c_TipoIncapacidad.Item01 });
+                    recibo.NominaIncapacidades.Add(new NominaIncapacidad { DiasIncapacidad = 1, TipoIncapacidad = c_TipoIncapacidad.Item02 });
+
+                    var respuesta = bc.ToSave(recibo);
+                    Assert.True(respuesta.IsDone, respuesta.Message + " " + respuesta.ExceptionReport);
+                }
+
+                using (var otro = new EntityContext(db.ConnectionString))
+                {
+                    Assert.Equal(4, otro.Set<NominaDeduccionesDeduccion>().Count(d => d.NominaReceptor_IdNominaReceptor != null));
+                    Assert.Equal(4, otro.Set<NominaIncapacidad>().Count());
+                    Assert.Equal(2, otro.Set<NominaEmisorEntidadSNCF>().Count());
+                }
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using entities.orm.empresarial;
 using static brateVex.utils.CustomizeTool;
+using ReportDescription = PresupuestoGobierno.Utilidades.AvancesWorker.ReportDescription;
 using MySql.Data.MySqlClient;
 using NominaKernel.utils;
 using PresupuestoGobierno;

@@ -2648,6 +2648,13 @@ namespace entities.dao.empresarial.contabilidad
         private static bool EvaluateTreeToSave(string connectionString, long idCatalogo, string codigo, string codigoAgrupador, TypeCuenta tipoCuenta, 
             bool isValid, MySqlConnection connection = null, MySqlTransaction transaccion = null)
         {            
+            // The first call owns the connection it opens: closing it ends the read transaction, as ToSaveSQL does.
+            if (connection == null)
+                using (MySqlConnection propia = new MySqlConnection(connectionString))
+                {
+                    propia.Open();
+                    return EvaluateTreeToSave(connectionString, idCatalogo, codigo, codigoAgrupador, tipoCuenta, isValid, propia, propia.BeginTransaction());
+                }
             bool valid = isValid;
 
             MySqlCommand command = null;
@@ -2708,6 +2715,12 @@ namespace entities.dao.empresarial.contabilidad
         private static bool EvaluateTreeToUpdate(string connectionString, Cuenta cuenta, long idCatalogo, string codigo, string codigoAgrupador, TypeCuenta tipoCuenta,
             bool isValid, MySqlConnection connection = null, MySqlTransaction transaccion = null)
         {
+            if (connection == null)
+                using (MySqlConnection propia = new MySqlConnection(connectionString))
+                {
+                    propia.Open();
+                    return EvaluateTreeToUpdate(connectionString, cuenta, idCatalogo, codigo, codigoAgrupador, tipoCuenta, isValid, propia, propia.BeginTransaction());
+                }
             bool valid = isValid;
 
             MySqlCommand command = null;

@@ -17,8 +17,8 @@ namespace pymeClient.entities.Context.EntityConfigurations
             // Table and PK:
             ToTable("nom12_NominaDeduccionesDeducciones");
             HasKey(p => p.IdNominaDeduccionesDeduccion);
-            // Ids are assigned by the caller, never by the database.
-            Property(p => p.IdNominaDeduccionesDeduccion).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            // The database generates the ids (auto_increment, as ReceptorEmpleadoV0 created the table).
+            Property(p => p.IdNominaDeduccionesDeduccion).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
 
             // Properties:
             Property(p => p.TipoDeduccion).IsRequired();

@@ -16,7 +16,7 @@ namespace pymeClient.entities.Context.EntityConfigurations
             // Table and PK:
             ToTable("nom12_NominaEmisorEntidadesSNCF");
             HasKey(p => p.IdNominaEmisorEntidadSNCF);
-            Property(p => p.IdNominaEmisorEntidadSNCF).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            Property(p => p.IdNominaEmisorEntidadSNCF).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
 
             // Properties
             Property(p => p.OrigenRecurso).IsRequired();

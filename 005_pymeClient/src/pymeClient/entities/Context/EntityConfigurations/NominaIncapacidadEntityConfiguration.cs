@@ -6,7 +6,7 @@ using Schemas.CFDI.Version12;
 namespace pymeClient.entities.Context.EntityConfigurations
 {
     /// <summary>
-    /// Payroll absence records with caller-assigned keys.
+    /// Payroll absence records, keyed by an id the database generates.
     /// </summary>
     [Obfuscation(Exclude = true)]
 
@@ -17,7 +17,7 @@ namespace pymeClient.entities.Context.EntityConfigurations
             // Table and PK:
             ToTable("nom12_NominaIncapacidades");
             HasKey(p => p.IdNominaIncapacidad);
-            Property(p => p.IdNominaIncapacidad).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            Property(p => p.IdNominaIncapacidad).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
 
             // Properties
             Property(p => p.DiasIncapacidad).IsRequired();
