@@ -7,6 +7,7 @@ using System.Data.Entity.Migrations.Model;
 using System.Data.Entity.Migrations.Sql;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 
 namespace MySql.Data.Entity
 {
@@ -72,17 +73,48 @@ namespace MySql.Data.Entity
             var keys = createTableOperation.PrimaryKey == null ? new List<string>() : createTableOperation.PrimaryKey.Columns.ToList();
             if (keys.Count > 0)
                 lines.Add("PRIMARY KEY (" + Columns(keys) + ")");
+            string table = Table(createTableOperation.Name);
+            // A key to a table that the database already has without the key's columns (made by the program's other
+            // SQL with its own layout) is left out; a key to a table made later in the migration stays.
+            var sql = new StringBuilder("  DECLARE sentencia LONGTEXT DEFAULT " + Literal("CREATE TABLE IF NOT EXISTS " + table + " (\n  " + string.Join(",\n  ", lines)) + ";\n");
             foreach (var foreignKey in _newTablesForeignKeys.Where(f => f.DependentTable == createTableOperation.Name))
             {
                 Generate(foreignKey); // a derived generator gives the key its name there
-                lines.Add(ForeignKey(foreignKey));
+                string principal = Literal(Unquoted(foreignKey.PrincipalTable).ToLowerInvariant());
+                sql.Append("  IF (SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = " + principal + ") = 0"
+                    + " OR " + TieneColumnas(foreignKey.PrincipalTable, foreignKey.PrincipalColumns)
+                    + " THEN SET sentencia = CONCAT(sentencia, " + Literal(",\n  " + ForeignKey(foreignKey)) + "); END IF;\n");
             }
-            string table = Table(createTableOperation.Name);
-            var missing = createTableOperation.Columns.Where(c => !keys.Contains(c.Name)).Select(c => "ADD COLUMN IF NOT EXISTS " + Column(c)).ToList();
+            sql.Append("  EXECUTE IMMEDIATE CONCAT(sentencia, " + Literal("\n) ENGINE=InnoDB") + ");\n");
             // The checks are off while the table is made: its keys may name tables made after it.
-            return Statement("SET FOREIGN_KEY_CHECKS = 0;\nCREATE TABLE IF NOT EXISTS " + table + " (\n  " + string.Join(",\n  ", lines)
-                + "\n) ENGINE=InnoDB;\nSET FOREIGN_KEY_CHECKS = 1"
-                + (missing.Count > 0 ? ";\nALTER TABLE " + table + " " + string.Join(", ", missing) : ""));
+            sql = new StringBuilder("SET FOREIGN_KEY_CHECKS = 0;\n" + EnProcedimiento(sql.ToString()) + ";\nSET FOREIGN_KEY_CHECKS = 1");
+            var missing = createTableOperation.Columns.Where(c => !keys.Contains(c.Name)).Select(c => "ADD COLUMN IF NOT EXISTS " + Column(c)).ToList();
+            if (missing.Count > 0)
+                sql.Append(";\nALTER TABLE " + table + " " + string.Join(", ", missing));
+            return Statement(sql.ToString());
+        }
+
+        private static string TieneColumnas(string table, IList<string> columns)
+        {
+            return "(SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = "
+                + Literal(Unquoted(table).ToLowerInvariant()) + " AND COLUMN_NAME IN (" + string.Join(", ", columns.Select(Literal)) + ")) = " + columns.Count;
+        }
+
+        /// <summary>A body with IF statements, run once by a passing procedure (MariaDB's EXECUTE IMMEDIATE takes no subquery).</summary>
+        private static string EnProcedimiento(string body)
+        {
+            return "DROP PROCEDURE IF EXISTS ef_migracion;\nCREATE PROCEDURE ef_migracion() BEGIN\n" + body
+                + "END;\nCALL ef_migracion();\nDROP PROCEDURE ef_migracion";
+        }
+
+        private static string Literal(string text)
+        {
+            return "'" + text.Replace("\\", "\\\\").Replace("'", "''") + "'";
+        }
+
+        private static string Unquoted(string table)
+        {
+            return table.Substring(table.LastIndexOf('.') + 1);
         }
 
         protected virtual MigrationStatement Generate(DropTableOperation dropTableOperation)
@@ -145,8 +177,10 @@ namespace MySql.Data.Entity
 
         protected virtual MigrationStatement Generate(CreateIndexOperation createIndexOperation)
         {
-            return Statement("CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Name(createIndexOperation.Name)
-                + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ")");
+            // Only where the table has the index's columns (a table made by the program's other SQL may not).
+            return Statement(EnProcedimiento("  IF " + TieneColumnas(createIndexOperation.Table, createIndexOperation.Columns) + " THEN EXECUTE IMMEDIATE "
+                + Literal("CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Name(createIndexOperation.Name)
+                + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ")") + "; END IF;\n"));
         }
 
         protected virtual MigrationStatement Generate(DropIndexOperation dropIndexOperation)
