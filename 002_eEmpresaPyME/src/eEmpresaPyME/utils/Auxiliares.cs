@@ -531,6 +531,22 @@ namespace eEmpresaPyME.utils
         }
 
         /// <summary>
+        /// Lo mismo para un pago de una venta sin conexión (la copia local guarda menos datos del pago).
+        /// </summary>
+        public static void AsignaAux(this eEmpresaPyME.entities.XpoDbLite.PagoLiteXpo pago, PagoAuxPagVenOffLine pagoAux)
+        {
+            pago.Fecha = pagoAux.Fecha;
+            pago.Monto = pagoAux.Monto;
+            pago.Cambio = pagoAux.Cambio;
+            pago.TipoCambio = pagoAux.TipoCambio;
+            pago.TipoPago = pagoAux.TipoPago;
+            pago.TTipoPago = pagoAux.TTipoPago;
+            pago.PagoA = pagoAux.PagoA;
+            pago.Referencia = pagoAux.Referencia;
+            pago.ClaveSatMetodoPago = pagoAux.ClaveSatMetodoPago;
+        }
+
+        /// <summary>
         /// Same as the ExplicitUnitOfWork overload, for a plain UnitOfWork. It also clears IsNvo on
         /// the source objects.
         /// </summary>

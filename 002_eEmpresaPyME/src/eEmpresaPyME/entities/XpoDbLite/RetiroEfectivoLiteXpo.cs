@@ -15,7 +15,7 @@ namespace eEmpresaPyME.entities.XpoDbLite
         private decimal _monto;
         private string _descripcion;
         private long _sucursal;
-        private long _usuario;
+        private UsuarioLiteXpo _usuario;
         private bool _isEliminado;
 
         [Key(true)]
@@ -80,7 +80,7 @@ namespace eEmpresaPyME.entities.XpoDbLite
             }
         }
 
-        public long Usuario
+        public UsuarioLiteXpo Usuario
         {
             get
             {

@@ -33,7 +33,7 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.migracionpluspyme
 
         private void FMigracionPlusPyme_Load(object sender, EventArgs e)
         {
-            comboBasesDeDatos.Properties.Items.AddRange(MigrationUtil.GetNameDatabases(showAux: true).ToList());
+            comboBasesDeDatos.Properties.Items.AddRange(MigrationUtil.GetNameDatabases().ToList());
         }
 
         /// <summary>
@@ -135,9 +135,9 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.migracionpluspyme
                 #endregion
                 #region Migrar Catalogo
                 if (workerMigrarPlusPyme.CancellationPending) return;
-                MigrationUtil.MigrarCatalogoPlusPyme(MigrationUtil.CatalagoMigracion.Unidad, comboBasesDeDatos.EditValue.ToString(), EmpresaSingleton.Configuracion.NombreBD, BindMigracion);
+                MigrationUtil.MigrarCatalogoPlusPyme(MigrationUtil.CatalagoMigracion.Servicios, comboBasesDeDatos.EditValue.ToString(), EmpresaSingleton.Configuracion.NombreBD, BindMigracion);
                 if (workerMigrarPlusPyme.CancellationPending) return;
-                MigrationUtil.MigrarCatalogoPlusPyme(MigrationUtil.CatalagoMigracion.Producto, comboBasesDeDatos.EditValue.ToString(), EmpresaSingleton.Configuracion.NombreBD, BindMigracion);
+                MigrationUtil.MigrarCatalogoPlusPyme(MigrationUtil.CatalagoMigracion.Productos, comboBasesDeDatos.EditValue.ToString(), EmpresaSingleton.Configuracion.NombreBD, BindMigracion);
                 if (workerMigrarPlusPyme.CancellationPending) return;
                 #endregion
                 #region Migrar Clientes

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Xpo.Logger;
 using DevExpress.XtraGrid.Views.Card.Helpers;
-using ResourcesManager = global::Dratelin.Core.FormatResources.CDMX_Resources;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.entities.dao.empresarial.facturacion;
 using pymeClient.entities.dao.essentials;

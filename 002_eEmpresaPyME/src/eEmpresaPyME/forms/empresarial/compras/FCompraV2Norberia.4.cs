@@ -32,7 +32,6 @@ using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.reportes.Facturas;
 using pymeClientPerformance.utilsStandalone;
-using XmlValidacion = eEmpresaPyME.entities.dao.fiscal.XmlValidacion;
 using TypeCompraAccion = Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums.TypeCompraAccion;
 using TypeModulo = Torrivia.eEmpresaPyMEKernel.entities.orm.TypeModulo;
 
