@@ -55,7 +55,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
             comboFormaDePago.Properties.Items.Clear();
             // Cash-in-hand is inserted ahead of the SAT payment forms; selecting index 1 later
             // makes the first SAT form the default.
-            comboFormaDePago.Properties.Items.Add("00 - Efectivo en caja");
+            comboFormaDePago.Properties.Items.Add("00 Efectivo en caja");
             foreach(FormaPagoSat fp in _listaFormaPagoSat)
                 comboFormaDePago.Properties.Items.Add(fp.ToString());
 

@@ -60,7 +60,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
             this.comboFormaDePago.Properties.Items.Clear();
             // The cash-box entry is added before the SAT payment forms, so the SAT entries start
             // at index 1.
-            this.comboFormaDePago.Properties.Items.Add("00 - Efectivo en caja");
+            this.comboFormaDePago.Properties.Items.Add("00 Efectivo en caja");
             foreach (var itemSat in _listaFormaPagoSat)
                 this.comboFormaDePago.Properties.Items.Add(itemSat.ToString());
 
