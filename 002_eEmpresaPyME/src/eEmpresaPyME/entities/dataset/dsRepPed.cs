@@ -1,107 +1,51 @@
-using System;
 using System.Data;
 
 namespace eEmpresaPyME.entities.dataset
 {
     /// <summary>
-    /// DataSet tipado de los reportes: tablas RepPedido, Pedido.
+    /// Pedidos a crédito de un cliente (reporte de deuda): RepPedido (el reporte) y Pedido.
     /// </summary>
     public class dsRepPed : DataSet
     {
-        public RepPedidoDataTable RepPedido { get; private set; }
-        public PedidoDataTable Pedido { get; private set; }
-
         public dsRepPed()
         {
             DataSetName = "dsRepPed";
-            RepPedido = new RepPedidoDataTable();
-            Tables.Add(RepPedido);
-            Pedido = new PedidoDataTable();
-            Tables.Add(Pedido);
+            Tables.Add(RepPedido = new RepPedidoDataTable());
+            Tables.Add(Pedido = new PedidoDataTable());
         }
+
+        public RepPedidoDataTable RepPedido { get; private set; }
+        public PedidoDataTable Pedido { get; private set; }
 
         public class RepPedidoDataTable : TablaTipada<RepPedidoRow>
         {
-            public RepPedidoDataTable() : base("RepPedido", "IdRepPedido", typeof(long))
-            {
-            }
-
-            public RepPedidoRow NewRepPedidoRow()
-            {
-                return NuevoRenglon();
-            }
-
-            public void AddRepPedidoRow(RepPedidoRow row)
-            {
-                Rows.Add(row);
-            }
-        }
-
-        public class RepPedidoRow : RenglonTipado
-        {
-            public RepPedidoRow(DataRowBuilder builder) : base(builder)
-            {
-            }
-
-            public long IdRepPedido
-            {
-                get { return Campo<long>("IdRepPedido"); }
-                set { this["IdRepPedido"] = value; }
-            }
+            public RepPedidoDataTable() : base("RepPedido", "IdRepPedido", typeof(long)) { }
+            public RepPedidoRow NewRepPedidoRow() { return NuevaFila(); }
+            public void AddRepPedidoRow(RepPedidoRow row) { AgregaFila(row); }
         }
 
         public class PedidoDataTable : TablaTipada<PedidoRow>
         {
-            public PedidoDataTable() : base("Pedido", "IdPedido", typeof(long), "FechaExpedicion", typeof(string), "Sucursal", typeof(string), "Total", typeof(decimal), "Saldo", typeof(decimal))
-            {
-            }
-
-            public PedidoRow NewPedidoRow()
-            {
-                return NuevoRenglon();
-            }
-
-            public void AddPedidoRow(PedidoRow row)
-            {
-                Rows.Add(row);
-            }
+            public PedidoDataTable() : base("Pedido", "IdPedido", typeof(long), "FechaExpedicion", typeof(string),
+                "Sucursal", typeof(string), "Total", typeof(decimal), "Saldo", typeof(decimal)) { }
+            public PedidoRow NewPedidoRow() { return NuevaFila(); }
+            public void AddPedidoRow(PedidoRow row) { AgregaFila(row); }
         }
 
-        public class PedidoRow : RenglonTipado
+        public class RepPedidoRow : DataRow
         {
-            public PedidoRow(DataRowBuilder builder) : base(builder)
-            {
-            }
+            internal RepPedidoRow(DataRowBuilder rb) : base(rb) { }
+            public long IdRepPedido { get { return (long)this["IdRepPedido"]; } set { this["IdRepPedido"] = value; } }
+        }
 
-            public long IdPedido
-            {
-                get { return Campo<long>("IdPedido"); }
-                set { this["IdPedido"] = value; }
-            }
-
-            public string FechaExpedicion
-            {
-                get { return Campo<string>("FechaExpedicion"); }
-                set { this["FechaExpedicion"] = value; }
-            }
-
-            public string Sucursal
-            {
-                get { return Campo<string>("Sucursal"); }
-                set { this["Sucursal"] = value; }
-            }
-
-            public decimal Total
-            {
-                get { return Campo<decimal>("Total"); }
-                set { this["Total"] = value; }
-            }
-
-            public decimal Saldo
-            {
-                get { return Campo<decimal>("Saldo"); }
-                set { this["Saldo"] = value; }
-            }
+        public class PedidoRow : DataRow
+        {
+            internal PedidoRow(DataRowBuilder rb) : base(rb) { }
+            public long IdPedido { get { return (long)this["IdPedido"]; } set { this["IdPedido"] = value; } }
+            public string FechaExpedicion { get { return this["FechaExpedicion"] as string; } set { this["FechaExpedicion"] = value; } }
+            public string Sucursal { get { return this["Sucursal"] as string; } set { this["Sucursal"] = value; } }
+            public decimal Total { get { return (decimal)this["Total"]; } set { this["Total"] = value; } }
+            public decimal Saldo { get { return (decimal)this["Saldo"]; } set { this["Saldo"] = value; } }
         }
     }
 }

@@ -1,3 +1,4 @@
+using NominaKernel.formas.Contabilidad;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
@@ -13,6 +14,7 @@ using System.Windows.Forms;
 using UtilCODE;
 using entities.orm.empresarial.contabilidad;
 using eEmpresaPyME.entities.XpoDB;
+using CotizacionXpo = eEmpresaPyME.entities.XpoDB.Cotizaciones.CotizacionXpo;
 
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 

@@ -1,3 +1,4 @@
+using NominaKernel.formas.PuntoVenta;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using eEmpresaPyME.entities.orm.empresarial;
 using entities.dao.empresarial;
 using eEmpresaPyME.entities.dao.essentials;
 using eEmpresaPyME.utils;
+using NominaKernel.formas.PuntoVenta;
 
 
 namespace eEmpresaPyME.forms.bodega.Almacenes {

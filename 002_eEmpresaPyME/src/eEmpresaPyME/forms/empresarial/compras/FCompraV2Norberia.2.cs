@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Xpo.Logger;
 using DevExpress.XtraGrid.Views.Card.Helpers;
-using ResourcesManager = global::Dratelin.Core.FormatResources.CDMX_Resources;
 using pymeClient.entities.orm.empresarial.facturacion;
 using pymeClient.entities.dao.empresarial.facturacion;
 using pymeClient.entities.dao.essentials;
@@ -61,7 +60,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
             this.comboFormaDePago.Properties.Items.Clear();
             // The cash-box entry is added before the SAT payment forms, so the SAT entries start
             // at index 1.
-            this.comboFormaDePago.Properties.Items.Add("00 - Efectivo en caja");
+            this.comboFormaDePago.Properties.Items.Add("00 Efectivo en caja");
             foreach (var itemSat in _listaFormaPagoSat)
                 this.comboFormaDePago.Properties.Items.Add(itemSat.ToString());
 
