@@ -531,7 +531,7 @@ namespace eEmpresaPyME.utils
         }
 
         /// <summary>
-        /// Lo mismo para un pago de la venta sin conexión (base local).
+        /// Lo mismo para un pago de una venta sin conexión (la copia local guarda menos datos del pago).
         /// </summary>
         public static void AsignaAux(this eEmpresaPyME.entities.XpoDbLite.PagoLiteXpo pago, PagoAuxPagVenOffLine pagoAux)
         {
@@ -544,7 +544,6 @@ namespace eEmpresaPyME.utils
             pago.PagoA = pagoAux.PagoA;
             pago.Referencia = pagoAux.Referencia;
             pago.ClaveSatMetodoPago = pagoAux.ClaveSatMetodoPago;
-            pago.CambiaFecha = false;
         }
 
         /// <summary>
