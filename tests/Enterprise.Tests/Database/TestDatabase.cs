@@ -17,19 +17,62 @@ namespace Enterprise.Tests.Database
 
         public string Name { get; private set; }
 
+        /// <summary>
+        /// A new company database made by the code's own path (ConnectionUtil.CreateDatabaseSingleIfNotExistMysqlEfacturacion,
+        /// as EmpresaSingleton.LoadSingleton asks for it), set as the current one.
+        /// </summary>
+        public static TestDatabase Empresa(string name)
+        {
+            var db = new TestDatabase(name);
+            brateVex.utils.ConnectionUtil.CreateDatabaseSingleIfNotExistMysqlEfacturacion(Host, Port, db.Name, User, Password, "admin",
+                brateVex.utils.MD5.Cifrar("123456"), "EKU9003173C9", "ESCUELA KEMPER URGATE", "contacto@kemper.mx", string.Empty,
+                string.Empty, string.Empty, string.Empty, string.Empty, 30, string.Empty, string.Empty);
+            db.Configuracion();
+            return db;
+        }
+
+        /// <summary>
+        /// The company's budget (government accounting) database, named as the code reads it (NombreBD + "_cg",
+        /// EmpresaSingleton.GetConnectionStringCgMysql). Nothing in the program creates it, so it is made here from the
+        /// structure the program ships (RecursosCg.estructurabase); Dispose drops it too.
+        /// </summary>
+        public string CreaPresupuesto()
+        {
+            string nombre = Configuracion().NombreBdContabilidadGubernamental;
+            Execute("DROP DATABASE IF EXISTS `" + nombre + "`; CREATE DATABASE `" + nombre + "`", null);
+            var recursos = new System.Resources.ResourceManager("pymeClient.RecursosCg", typeof(global::entities.orm.empresarial.EmpresaSingleton).Assembly);
+            Execute(null, command => new MySqlScript(command.Connection, recursos.GetString("estructurabase")).Execute(), nombre);
+            return global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringCgMysql();
+        }
+
         public static string Host { get { return Setting("HOST", "127.0.0.1"); } }
         public static int Port { get { return int.Parse(Setting("PORT", "3306")); } }
         public static string User { get { return Setting("USER", "enterprise"); } }
         public static string Password { get { return Setting("PASSWORD", "enterprise"); } }
 
-        /// <summary>The connection string the code builds for a company (EmpresaSingleton.GetConnectionStringMYSQL).</summary>
+        /// <summary>The connection string the code builds for the company (EmpresaSingleton.GetConnectionStringMYSQL).</summary>
         public string ConnectionString
         {
             get
             {
-                return string.Format("Server={0};Port={1};Database={2};UID={3};Password={4};Connection Timeout=200;default command timeout=200;",
-                    Host, Port, Name, User, Password);
+                Configuracion();
+                return global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL();
             }
+        }
+
+        /// <summary>
+        /// The company settings the program keeps (DatosConfiguracion) for this database, set as the current ones in
+        /// EmpresaSingleton, as a loaded configuration file leaves them.
+        /// </summary>
+        public pymeClient.entities.orm.essentials.DatosConfiguracion Configuracion()
+        {
+            var configuracion = new pymeClient.entities.orm.essentials.DatosConfiguracion
+            {
+                IpServidorBD = Host, PuertoBD = Port, UsuarioBD = User, PasswordBD = Password, NombreBD = Name,
+                RfcEmpresa = "EKU9003173C9", NombreRazonSocial = "ESCUELA KEMPER URGATE", CorreoContacto = "contacto@kemper.mx"
+            };
+            global::entities.orm.empresarial.EmpresaSingleton.Configuracion = configuracion;
+            return configuracion;
         }
 
         /// <summary>Runs SQL on this database; returns the rows.</summary>
@@ -82,7 +125,7 @@ namespace Enterprise.Tests.Database
 
         public void Dispose()
         {
-            Execute("DROP DATABASE IF EXISTS `" + Name + "`", null);
+            Execute("DROP DATABASE IF EXISTS `" + Name + "`; DROP DATABASE IF EXISTS `" + Name + "_cg`", null);
         }
     }
 }
