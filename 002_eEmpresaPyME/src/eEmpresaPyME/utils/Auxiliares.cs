@@ -1483,6 +1483,13 @@ namespace eEmpresaPyME.utils
                 TotalMtTransferencia = corte.TotalMtTransferencia;
                 TotalMtOtro = corte.TotalMtOtro;
                 TotalMtNoDefinido = corte.TotalMtNoDefinido;
+                TotalMtEfectivoAbono = corte.TotalMtEfectivoAbono;
+                TotalMtTarjetaAbono = corte.TotalMtTarjetaAbono;
+                TotalMtChequeAbono = corte.TotalMtChequeAbono;
+                TotalMtValeAbono = corte.TotalMtValeAbono;
+                TotalMtTransferenciaAbono = corte.TotalMtTransferenciaAbono;
+                TotalMtOtroAbono = corte.TotalMtOtroAbono;
+                TotalMtNoDefinidoAbono = corte.TotalMtNoDefinidoAbono;
                 #endregion
             }
         }
