@@ -123,7 +123,7 @@ namespace Enterprise.Tests.Reportes
                     {
                         Usuario = uow.GetObjectByKey<UsuarioXpo>(ids[1]), Sucursal = uow.GetObjectByKey<SucursalXpo>(ids[0]), FechaCorte = Hoy.AddHours(10),
                         FechaDe = Hoy.AddHours(-2), FechaHasta = Hoy.AddHours(10), NoVentas = 3, NoVentasCre = 1, TotalVenCre = 120, TotalMtEfectivo = 874,
-                        TotalMtTarjeta = 250, NoAbonos = 1, TotalAbonos = 150, TotalIngresosEfe = 500, NoRetirosEfe = 1, TotalRetirosEfeGasto = 300
+                        TotalMtTarjeta = 250, NoAbonos = 1, TotalAbonos = 150, TotalMtEfectivoAbono = 150, TotalIngresosEfe = 500, NoRetirosEfe = 1, TotalRetirosEfeGasto = 300
                     };
                     uow.CommitChanges();
                     idCorte = corte.IdCorteCaja;
@@ -141,6 +141,7 @@ namespace Enterprise.Tests.Reportes
                     // 1,244 + 150 + 500 - 120 - 300 = 1,474.
                     Assert.Contains(textos, t => t.StartsWith("$874.00") && t.Contains("$120.00") && t.Contains("$250.00"));
                     Assert.Contains("$1,244.00", textos);
+                    Assert.Contains(textos, t => t.StartsWith("$150.00\n$0.00")); // the payments on account in cash, as the cut saved them
                     Assert.Contains("$300.00", textos);
                     Assert.Contains("$1,474.00", textos);
                 }
