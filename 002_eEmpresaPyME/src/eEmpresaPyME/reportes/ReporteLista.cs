@@ -149,15 +149,17 @@ namespace eEmpresaPyME.reportes
         /// <summary>Una línea de datos del documento, bajo el título.</summary>
         protected void Dato(string titulo, string valor)
         {
-            lbTitDatos.Text += (lbTitDatos.Text.Length > 0 ? Environment.NewLine : "") + titulo;
-            lbDatos.Text += (lbDatos.Text.Length > 0 ? Environment.NewLine : "") + valor;
+            var salto = lbTitDatos.Text.Length > 0 ? Environment.NewLine : string.Empty;
+            lbTitDatos.Text += salto + titulo;
+            lbDatos.Text += salto + valor;
         }
 
         /// <summary>Una línea de totales al pie de una lista.</summary>
         protected static void Total(Seccion seccion, string titulo, decimal monto)
         {
-            seccion.TitTotales.Text += (seccion.TitTotales.Text.Length > 0 ? Environment.NewLine : "") + titulo;
-            seccion.Totales.Text += (seccion.Totales.Text.Length > 0 ? Environment.NewLine : "") + monto.ToString("c2");
+            var salto = seccion.TitTotales.Text.Length > 0 ? Environment.NewLine : string.Empty;
+            seccion.TitTotales.Text += salto + titulo;
+            seccion.Totales.Text += salto + monto.ToString("c2");
         }
 
         /// <summary>Sin el logotipo ni los datos de la empresa (el encabezado que el usuario puede no pedir).</summary>

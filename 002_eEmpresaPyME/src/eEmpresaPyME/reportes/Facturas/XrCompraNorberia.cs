@@ -9,7 +9,7 @@ namespace eEmpresaPyME.reportes.Facturas
     /// </summary>
     public class XrCompraNorberia : xrComprasV2
     {
-        public XrCompraNorberia(CompraXpoV2 compra, UnitOfWork session) : base("Compra " + (compra.FolioString ?? compra.IdCompra.ToString()), compra, session)
+        public XrCompraNorberia(CompraXpoV2 compra, UnitOfWork session) : base("Compra " + Folio(compra), compra, session)
         {
             this.AgregaColumna("ValorUnitario", "Tara", "Tara", 0.08);
             this.AgregaColumna("ValorUnitario", "Merma", "CantidadMerma", 0.08);

@@ -24,9 +24,15 @@ namespace eEmpresaPyME.reportes.Facturas
             Columna("Importe", "Importe", 0.8, "{0:c2}", TextAlignment.MiddleRight);
         }
 
+        /// <summary>El folio de la compra, o su número si no tiene.</summary>
+        protected static string Folio(CompraXpoV2 compra)
+        {
+            return string.IsNullOrEmpty(compra.FolioString) ? compra.IdCompra.ToString() : compra.FolioString;
+        }
+
         protected override void Llenar()
         {
-            Dato("Folio:", Compra.FolioString ?? Compra.IdCompra.ToString());
+            Dato("Folio:", Folio(Compra));
             Dato("Fecha:", Compra.Fecha.ToString("dd/MM/yyyy"));
             Dato("Proveedor:", Compra.Proveedor != null ? Compra.Proveedor.ToString() : string.Empty);
             Dato("Sucursal:", Compra.SucursalCompra != null ? Compra.SucursalCompra.Nombre : string.Empty);

@@ -34,7 +34,7 @@ namespace eEmpresaPyME.reportes.Facturas
             var compras = Session.Query<CompraXpoV2>().Where(c => c.ConcentradoCompra == Concentrado).ToList();
             Secciones[1].Banda.DataSource = compras.Select(c => new
             {
-                Folio = c.FolioString ?? c.IdCompra.ToString(),
+                Folio = string.IsNullOrEmpty(c.FolioString) ? c.IdCompra.ToString() : c.FolioString,
                 c.Fecha,
                 Proveedor = c.Proveedor != null ? c.Proveedor.ToString() : string.Empty,
                 Sucursal = c.SucursalCompra != null ? c.SucursalCompra.Nombre : string.Empty,
@@ -43,7 +43,7 @@ namespace eEmpresaPyME.reportes.Facturas
             Total(Secciones[1], "Suma de las compras:", compras.Sum(c => c.Total));
             Secciones[2].Banda.DataSource = compras.SelectMany(c => c.Items.Cast<ItemCompraXpo>().Where(i => !i.IsEliminado).Select(i => new
             {
-                Compra = c.FolioString ?? c.IdCompra.ToString(),
+                Compra = string.IsNullOrEmpty(c.FolioString) ? c.IdCompra.ToString() : c.FolioString,
                 Codigo = i.NoIdentificacion,
                 i.Descripcion,
                 i.Cantidad,

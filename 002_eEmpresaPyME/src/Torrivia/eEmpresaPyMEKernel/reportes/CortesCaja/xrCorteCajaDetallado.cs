@@ -45,8 +45,8 @@ namespace Torrivia.eEmpresaPyMEKernel.reportes.CortesCaja
             Dato("Al:", _corte.FechaFinal.ToString("dd/MM/yyyy HH:mm"));
             Dato("Usuario:", _corte.Usuario);
             Dato("Sucursal:", _corte.Sucursal);
-            Pon(0, _corte.Ventas?.Select(v => Fila(v.FolioString ?? v.IdComprobante.ToString(), v.FechaExpedicion, v.ClienteString, v.IsCancelado, v.Total)));
-            Pon(1, _corte.Pedido?.Select(p => Fila(p.FolioString ?? p.IdComprobante.ToString(), p.FechaExpedicion, p.ClienteString, p.IsCancelado, p.Total)));
+            Pon(0, _corte.Ventas?.Select(v => Fila(Folio(v.FolioString, v.IdComprobante), v.FechaExpedicion, v.ClienteString, v.IsCancelado, v.Total)));
+            Pon(1, _corte.Pedido?.Select(p => Fila(Folio(p.FolioString, p.IdComprobante), p.FechaExpedicion, p.ClienteString, p.IsCancelado, p.Total)));
             Pon(2, _corte.Facturas?.Select(f => Fila(f.FolioString, f.FechaExpedicion ?? default(DateTime), f.ReceptorRazonSocial, f.IsCancelada == true, f.Total)));
             Pon(3, _corte.Pagos?.Select(p => Fila(p.IdPago.ToString(), p.Fecha, p.GetDes(), p.IsCancelado, p.Monto)));
             Pon(4, _corte.Abonos?.Select(a => Fila(a.IdAbono.ToString(), a.Fecha, a.Clientee != null ? a.Clientee.NombreCompleto : string.Empty, a.IsCancelado, a.Monto)));
@@ -55,7 +55,12 @@ namespace Torrivia.eEmpresaPyMEKernel.reportes.CortesCaja
             Pon(7, (_corte.ComprasV1 ?? new List<CompraXpo>())
                 .Select(c => Fila(c.IdCompra.ToString(), c.FechaCompra, c.Producto + " - " + c.Provedor, c.IsCancelada, c.Total))
                 .Concat((_corte.ComprasV2 ?? new List<CompraXpoV2>())
-                .Select(c => Fila(c.FolioString ?? c.IdCompra.ToString(), c.Fecha, c.Proveedor != null ? c.Proveedor.ToString() : string.Empty, c.IsCancelada, c.Total))));
+                .Select(c => Fila(Folio(c.FolioString, c.IdCompra), c.Fecha, c.Proveedor != null ? c.Proveedor.ToString() : string.Empty, c.IsCancelada, c.Total))));
+        }
+
+        private static string Folio(string folio, long numero)
+        {
+            return string.IsNullOrEmpty(folio) ? numero.ToString() : folio;
         }
 
         private static FilaCorte Fila(string folio, DateTime fecha, string descripcion, bool cancelado, decimal monto)
