@@ -224,5 +224,42 @@ namespace Enterprise.Tests.Reportes
             Assert.Contains("CAF-1 - Café", textos); // a line with no code of its own takes the product's
             Assert.Contains("$533.60", textos);
         }
+        [Fact]
+        public void AbonosDeClientesSumanAparteLosCancelados()
+        {
+            var uow = new UnitOfWork();
+            var cliente = new ClienteXpo(uow) { NombreCompleto = "Juan Pérez López" };
+            var cajera = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" };
+            var sucursal = new SucursalXpo(uow) { Nombre = "Matriz" };
+            var abonos = new List<AbonoXpo>
+            {
+                new AbonoXpo(uow) { IdAbono = 1, Fecha = Hoy, Monto = 150, Clientee = cliente, Sucursal = sucursal, Usuario = cajera },
+                new AbonoXpo(uow) { IdAbono = 2, Fecha = Hoy, Monto = 80, Clientee = cliente, Sucursal = sucursal, Usuario = cajera, IsCancelado = true, UsuCan = cajera }
+            };
+            // As the window of payments on account prints what it found.
+            var textos = Imprime(new xrAbonos2018("Abonos del día", abonos, uow), "abonos");
+
+            Assert.Equal(new[] { "1", "03/05/2024 10:00", "Juan Pérez López", "Matriz", "Ana Cajera", "$150.00", "No" }, textos.SkipWhile(t => t != "¿CNL?").Skip(1).Take(7));
+            Assert.Contains(textos, t => t.StartsWith("Realizó:\nAna Cajera\nCanceló:"));
+            Assert.Contains("$150.00\n$80.00\n$230.00", textos);
+        }
+
+        [Fact]
+        public void InventarioPorDepartamentoJuntaCadaDepartamentoYCuestaLaExistencia()
+        {
+            var uow = new UnitOfWork();
+            var abarrotes = new CategoriaXpo(uow) { Nombre = "Abarrotes" };
+            var existencias = new List<AlmacenXpo>
+            {
+                new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "B1", Nombre = "Bolillo", PrecioDeCompra = 1.5m, Categoria = new CategoriaXpo(uow) { Nombre = "Panadería" } }, Sucursal = new SucursalXpo(uow) { Nombre = "Norte" }, Cantidad = 40 },
+                new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "CAF-1", Nombre = "Café", PrecioDeCompra = 40, Categoria = abarrotes }, Sucursal = new SucursalXpo(uow) { Nombre = "Matriz" }, Cantidad = 12.5m },
+                new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "AZU-1", Nombre = "Azúcar", PrecioDeCompra = 20, Categoria = abarrotes }, Sucursal = new SucursalXpo(uow) { Nombre = "Matriz" }, Cantidad = 3 }
+            };
+            // As the inventory window prints every branch by department, with costs.
+            var textos = Imprime(new eEmpresaPyME.reportes.xrInventarioCat(uow, "Inventario", true) { ListaAlm = existencias }, "inventario-por-departamento");
+
+            Assert.Equal(new[] { "Abarrotes", "AZU-1", "Abarrotes", "CAF-1", "Panadería", "B1" }, textos.Where(t => t == "Abarrotes" || t == "Panadería" || t.Contains("-1") || t == "B1"));
+            Assert.Contains("$620.00", textos); // 3 x 20 + 12.5 x 40 + 40 x 1.5
+        }
     }
 }
