@@ -674,7 +674,7 @@ namespace DevExpress.XtraEditors
         private ImageAlignToText _imageToText;
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl()
         {
@@ -685,6 +685,8 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; private set; }
         public AppearanceObject AppearanceCaption { get; private set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ListBoxControl : ListBox
