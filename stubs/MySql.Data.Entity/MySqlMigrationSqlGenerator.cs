@@ -64,7 +64,8 @@ namespace MySql.Data.Entity
         /// <summary>
         /// Creates the table with its keys when the database lacks it; a table that is already there (made by other
         /// SQL of the same program) keeps its rows and keys and gets only the columns it lacks (MariaDB's IF NOT
-        /// EXISTS forms).
+        /// EXISTS forms). A new table's foreign key that names a table the database already has is added only when
+        /// that table has the key's columns: the program's own tables may keep their rows under other key names.
         /// </summary>
         protected virtual MigrationStatement Generate(CreateTableOperation createTableOperation)
         {
@@ -72,16 +73,22 @@ namespace MySql.Data.Entity
             var keys = createTableOperation.PrimaryKey == null ? new List<string>() : createTableOperation.PrimaryKey.Columns.ToList();
             if (keys.Count > 0)
                 lines.Add("PRIMARY KEY (" + Columns(keys) + ")");
+            string table = Table(createTableOperation.Name);
+            var foreignKeys = new List<string>();
             foreach (var foreignKey in _newTablesForeignKeys.Where(f => f.DependentTable == createTableOperation.Name))
             {
                 Generate(foreignKey); // a derived generator gives the key its name there
-                lines.Add(ForeignKey(foreignKey));
+                string principal = Literal(Bare(foreignKey.PrincipalTable));
+                foreignKeys.Add("  IF nueva AND (NOT EXISTS (SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + principal
+                    + ") OR (SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + principal
+                    + " AND COLUMN_NAME IN (" + string.Join(", ", foreignKey.PrincipalColumns.Select(Literal)) + ")) = " + foreignKey.PrincipalColumns.Count
+                    + ") THEN\n    ALTER TABLE " + table + " ADD " + ForeignKey(foreignKey) + ";\n  END IF;\n");
             }
-            string table = Table(createTableOperation.Name);
             var missing = createTableOperation.Columns.Where(c => !keys.Contains(c.Name)).Select(c => "ADD COLUMN IF NOT EXISTS " + Column(c)).ToList();
             // The checks are off while the table is made: its keys may name tables made after it.
-            return Statement("SET FOREIGN_KEY_CHECKS = 0;\nCREATE TABLE IF NOT EXISTS " + table + " (\n  " + string.Join(",\n  ", lines)
-                + "\n) ENGINE=InnoDB;\nSET FOREIGN_KEY_CHECKS = 1"
+            return Statement("SET FOREIGN_KEY_CHECKS = 0;\nBEGIN NOT ATOMIC\n  DECLARE nueva BOOLEAN DEFAULT NOT EXISTS (SELECT 1 FROM information_schema.TABLES"
+                + " WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + Literal(Bare(createTableOperation.Name)) + ");\n  CREATE TABLE IF NOT EXISTS " + table
+                + " (\n    " + string.Join(",\n    ", lines) + "\n  ) ENGINE=InnoDB;\n" + string.Concat(foreignKeys) + "END;\nSET FOREIGN_KEY_CHECKS = 1"
                 + (missing.Count > 0 ? ";\nALTER TABLE " + table + " " + string.Join(", ", missing) : ""));
         }
 
@@ -143,10 +150,13 @@ namespace MySql.Data.Entity
             return Statement("ALTER TABLE " + Table(dropForeignKeyOperation.DependentTable) + " DROP FOREIGN KEY " + Name(dropForeignKeyOperation.Name));
         }
 
+        /// <summary>The index is made when the table has its columns (a table of the program's own may lack them).</summary>
         protected virtual MigrationStatement Generate(CreateIndexOperation createIndexOperation)
         {
-            return Statement("CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Name(createIndexOperation.Name)
-                + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ")");
+            return Statement("BEGIN NOT ATOMIC\n  IF (SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = "
+                + Literal(Bare(createIndexOperation.Table)) + " AND COLUMN_NAME IN (" + string.Join(", ", createIndexOperation.Columns.Select(Literal)) + ")) = "
+                + createIndexOperation.Columns.Count + " THEN\n    CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS "
+                + Name(createIndexOperation.Name) + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ");\n  END IF;\nEND");
         }
 
         protected virtual MigrationStatement Generate(DropIndexOperation dropIndexOperation)
@@ -226,8 +236,19 @@ namespace MySql.Data.Entity
         /// <summary>A table named without its schema: MySQL keeps one schema per database.</summary>
         private static string Table(string name)
         {
+            return MySqlSqlGenerator.Quote(Bare(name));
+        }
+
+        /// <summary>The table's name without a schema, as information_schema has it.</summary>
+        private static string Bare(string name)
+        {
             int dot = name.IndexOf('.');
-            return MySqlSqlGenerator.Quote(dot >= 0 ? name.Substring(dot + 1) : name);
+            return dot >= 0 ? name.Substring(dot + 1) : name;
+        }
+
+        private static string Literal(string text)
+        {
+            return "'" + text.Replace("'", "''") + "'";
         }
 
         private static string Name(string name)
