@@ -19,12 +19,13 @@ namespace Enterprise.Tests.Bodega
     {
         private static readonly ClaveProdServSat Refrescos = new ClaveProdServSat { IdClaveProdServSat = 3, Clave = "50202306", Descripcion = "Refrescos" };
 
-        private static FRegistroProductos AbreRegistroProductos(EmpresaBodega empresa)
+        private static FRegistroProductos AbreRegistroProductos(EmpresaBodega empresa, Ventanas ventanas)
         {
             var forma = new FRegistroProductos(empresa.Sesion);
             forma.Show();
             var layout = Ventanas.Campo<DevExpress.XtraLayout.LayoutControl>(forma, "layoutControl1");
             Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerCargaCombos").IsBusy && layout.Enabled);
+            Assert.Empty(ventanas.Mensajes);
             return forma;
         }
 
@@ -50,7 +51,7 @@ namespace Enterprise.Tests.Bodega
             using (var empresa = new EmpresaBodega("producto", "CATALOGOS-02-06-01"))
             using (var ventanas = new Ventanas())
             {
-                using (var forma = AbreRegistroProductos(empresa))
+                using (var forma = AbreRegistroProductos(empresa, ventanas))
                 {
                     Captura(forma, empresa, "REF-600", 10m, 15m, 24m);
                     Assert.Equal(17.40m, Ventanas.Campo<SpinEdit>(forma, "sePrecioAlPublico").Value);
@@ -80,7 +81,7 @@ namespace Enterprise.Tests.Bodega
             {
                 new ItemXpo(empresa.Sesion) { Codigo = "REF-600", Nombre = "OTRO", TipoItem = 1, Impuesto = empresa.Iva, FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now };
                 empresa.Sesion.CommitChanges();
-                using (var forma = AbreRegistroProductos(empresa))
+                using (var forma = AbreRegistroProductos(empresa, ventanas))
                 {
                     Captura(forma, empresa, "REF-600", 10m, 15m, 0m);
                     Ventanas.Campo<BarButtonItem>(forma, "barButtonItemGuardar").PerformClick();

@@ -9,7 +9,8 @@ namespace Enterprise.Tests.Bodega
 {
     /// <summary>
     /// Drives the forms as a user would, under Xvfb: waits while their workers run (pumping the messages that bring
-    /// the workers' results back) and answers the message boxes they raise, keeping each box's text.
+    /// the workers' results back) and answers the message boxes they raise, keeping each box's text; any other dialog
+    /// is noted and closed.
     /// </summary>
     internal sealed class Ventanas : IDisposable
     {
@@ -39,6 +40,12 @@ namespace Enterprise.Tests.Bodega
                 var boton = botones.FirstOrDefault(b => b.DialogResult == respuesta) ?? botones.FirstOrDefault(b => b.DialogResult == DialogResult.OK)
                     ?? botones.First();
                 boton.PerformClick();
+            }
+            // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
+            foreach (var ventana in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+            {
+                Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
+                ventana.Close();
             }
         }
 
