@@ -203,9 +203,11 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of links, shown where asked.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { LinksPersistInfo = new LinksInfo(); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupMenu(IContainer container) : this() { container.Add(this); }
         public LinksInfo LinksPersistInfo { get; private set; }
         public BarManager Manager { get; set; }
