@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
@@ -11,13 +13,16 @@ namespace Enterprise.Tests.Bodega
 {
     /// <summary>
     /// A configured company of its own on MariaDB (test_bodega_...), as the program leaves it after the login: its
-    /// configuration in EmpresaSingleton, the schema made by Config.ConectarNuevo, a branch, IVA 16 %, a unit, and the
+    /// configuration in EmpresaSingleton, the schema made by Config.ConectarNuevo, a branch, IVA 16 %, a unit, the country, and the
     /// logged-in user "admin" of the branch with the given permission keys. Dispose drops the database.
     /// </summary>
     internal sealed class EmpresaBodega : IDisposable
     {
         public EmpresaBodega(string nombre, params string[] permisos)
         {
+            // The program runs on the company's machines in Spanish (Mexico): its forms read and write dates and
+            // amounts in that culture.
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-MX");
             NombreBD = "test_bodega_" + nombre;
             Ejecuta("DROP DATABASE IF EXISTS `" + NombreBD + "`");
             Configuracion = new DatosConfiguracion
@@ -32,6 +37,7 @@ namespace Enterprise.Tests.Bodega
             Sucursal = new SucursalXpo(Sesion) { Nombre = "MATRIZ", Descripcion = "Sucursal matriz" };
             Iva = new ImpuestoXpo(Sesion) { Nombre = "IVA 16%", Porcentaje = 16 };
             Unidad = new UnidaddemedidaXpo(Sesion) { Signo = "PZA", Descripcion = "PIEZA", ClaveUnidadSat = "H87" };
+            new NominaKernel.entities.orm.Pais(Sesion) { Nombre = "MÉXICO" };
             var perfil = new PerfilXpo(Sesion) { Nombre = "Administrador(a)", Descripcion = "Administrador", Menus = new MenusXpo(Sesion) };
             foreach (var clave in permisos)
                 perfil.Permisos.Add(new PermisoXpo(Sesion) { Clave = clave, Nombre = clave, IsActivo = true, FechaRegistro = DateTime.Now });

@@ -106,13 +106,15 @@ namespace Enterprise.Tests.Bodega
                 using (var forma = new FImportaCat(Enums.TypeImport.PRODUCTOS))
                 {
                     forma.Show();
-                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy);
+                    var pestanas = Ventanas.Campo<DevExpress.XtraTab.XtraTabControl>(forma, "xtcGeneral");
+                    Ventanas.Espera(() => pestanas.Enabled);
+                    // The file as the file dialog hands it over; the form then lets the import start.
                     Ventanas.Invoca(forma, "CargaProducto", true, ',', archivo);
+                    Ventanas.Campo<SimpleButton>(forma, "sbImporPro").Enabled = true;
                     var sucursales = Ventanas.Campo<ComboBoxEdit>(forma, "cbSucursales");
                     sucursales.SelectedItem = sucursales.Properties.Items.Cast<object>().OfType<SucursalXpo>().Single();
                     Ventanas.Campo<SimpleButton>(forma, "sbImporPro").PerformClick();
-                    var worker = Ventanas.Campo<BackgroundWorker>(forma, "WorkerImportarProductos");
-                    Ventanas.Espera(() => !worker.IsBusy);
+                    Ventanas.Espera(() => pestanas.Enabled);
                     Assert.Contains("ya esta registrado", Ventanas.Campo<MemoEdit>(forma, "meLogProductos").Text);
                 }
                 File.Delete(archivo);
@@ -124,6 +126,16 @@ namespace Enterprise.Tests.Bodega
                     Assert.Equal(10m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.Codigo == "CAF-250").Cantidad);
                 }
             }
+        }
+
+        /// <summary>A template row with the quantity, the purchase's IVA rate and whether it is a purchase filled in.</summary>
+        private static string Captura(string fila, string cantidad, string tasaIva, string registrarCompra)
+        {
+            var campos = fila.Split(',');
+            campos[5] = cantidad;
+            campos[7] = tasaIva;
+            campos[8] = registrarCompra;
+            return string.Join(",", campos);
         }
 
         /// <summary>
@@ -142,16 +154,16 @@ namespace Enterprise.Tests.Bodega
                 FImportaCat.EscribePlantillaAlmacenes(archivo, eEmpresaPyME.entities.dao.empresarial.Bodega.AlmacenManagementXpo.GetExistenciasForPlantilla(empresa.Sucursal.IdSucursal));
                 var lineas = File.ReadAllLines(archivo);
                 Assert.Equal(3, lineas.Length);
-                File.WriteAllLines(archivo, lineas.Select(l => l.Contains(",CAF-250,") ? l.Replace(",0,50,0,1", ",6,50,16,1")
-                    : l.Contains(",TE-100,") ? l.Replace(",0,50,0,1", ",2,50,0,0") : l));
+                // The user fills the quantities in: 6 of coffee bought at 16 % IVA, 2 of tea as a plain entry.
+                File.WriteAllLines(archivo, lineas.Select(l => l.Contains(",CAF-250,") ? Captura(l, "6", "16", "1") : l.Contains(",TE-100,") ? Captura(l, "2", "0", "0") : l));
                 using (var forma = new FImportaCat(Enums.TypeImport.ALMACENES))
                 {
                     forma.Show();
-                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy);
+                    var pestanas = Ventanas.Campo<DevExpress.XtraTab.XtraTabControl>(forma, "xtcGeneral");
+                    Ventanas.Espera(() => pestanas.Enabled);
                     forma.CargaAlmacenes(archivo);
                     Ventanas.Campo<SimpleButton>(forma, "sbImportarAlmacenes").PerformClick();
-                    var worker = Ventanas.Campo<BackgroundWorker>(forma, "workerAlamcenes");
-                    Ventanas.Espera(() => !worker.IsBusy);
+                    Ventanas.Espera(() => pestanas.Enabled);
                 }
                 File.Delete(archivo);
                 using (var sesion = empresa.NuevaSesion())

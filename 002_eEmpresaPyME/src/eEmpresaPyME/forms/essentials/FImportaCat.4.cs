@@ -166,15 +166,15 @@ namespace eEmpresaPyME.forms.essentials {
 
 		private void SbSeleccionarArchivoAlmacenesClick(object sender, EventArgs e) {
 			var archivo = new OpenFileDialog { Title = "Seleccionar archivo ...", Filter = "Archivo separado por comas (*.csv,*.txt)|*.csv;*.txt;" };
-			if (archivo.ShowDialog() != DialogResult.OK) return;
-			meLogAlmacenes.Text = CargaAlmacenes(archivo.FileName);
-			sbImportarAlmacenes.Enabled = _listaAlmancenesPlantilla.Any(a => a.IsValid);
+			if (archivo.ShowDialog() == DialogResult.OK)
+				CargaAlmacenes(archivo.FileName);
 		}
 
 		/// <summary>
-		/// Lee la plantilla llena: una fila por almacén, válida cuando trae una cantidad mayor a 0. Devuelve la bitácora.
+		/// Lee la plantilla llena: una fila por almacén, válida cuando trae una cantidad mayor a 0; la muestra con su
+		/// bitácora y habilita la importación si hay algo que ingresar.
 		/// </summary>
-		public string CargaAlmacenes(string rutaArchivo) {
+		public void CargaAlmacenes(string rutaArchivo) {
 			_listaAlmancenesPlantilla = new List<AlmacenAux>();
 			var log = new StringBuilder();
 			var numLinea = 0;
@@ -202,7 +202,8 @@ namespace eEmpresaPyME.forms.essentials {
 			}
 			gridControlAlmacenes.DataSource = _listaAlmancenesPlantilla;
 			gridViewAlmacenes.RefreshData();
-			return log.ToString();
+			meLogAlmacenes.Text = log.ToString();
+			sbImportarAlmacenes.Enabled = _listaAlmancenesPlantilla.Any(a => a.IsValid);
 		}
 
 		private void SbImportarAlmacenesClick(object sender, EventArgs e) {
