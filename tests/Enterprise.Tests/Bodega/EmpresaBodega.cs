@@ -32,6 +32,8 @@ namespace Enterprise.Tests.Bodega
                 RfcEmpresa = "AAA010101AAA", NombreRazonSocial = "EMPRESA DE PRUEBA", TipoSoft = 3, UsaIventarios = false
             };
             EmpresaSingleton.Configuracion = Configuracion;
+            // The program updates the schema once a run: each company here is a new run.
+            Config.UPDATE_SCHEMA = true;
             Sesion = Config.ConectarNuevo(Configuracion);
 
             Sucursal = new SucursalXpo(Sesion) { Nombre = "MATRIZ", Descripcion = "Sucursal matriz" };
