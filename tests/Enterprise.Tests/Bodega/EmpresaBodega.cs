@@ -22,6 +22,7 @@ namespace Enterprise.Tests.Bodega
         {
             // The program runs on the company's machines in Spanish (Mexico): its forms read and write dates and
             // amounts in that culture.
+            _cultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-MX");
             NombreBD = "test_bodega_" + nombre;
             Ejecuta("DROP DATABASE IF EXISTS `" + NombreBD + "`");
@@ -53,6 +54,8 @@ namespace Enterprise.Tests.Bodega
             EmpresaSingleton.SucursalActiva = new Auxiliares.SucursalAux(Sucursal);
             EmpresaSingleton.IsAdmin = true;
         }
+
+        private readonly CultureInfo _cultura;
 
         public string NombreBD { get; private set; }
         public DatosConfiguracion Configuracion { get; private set; }
@@ -90,6 +93,7 @@ namespace Enterprise.Tests.Bodega
 
         public void Dispose()
         {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = _cultura;
             MySqlConnection.ClearAllPools();
             Ejecuta("DROP DATABASE IF EXISTS `" + NombreBD + "`");
         }
