@@ -7,6 +7,7 @@ using System.Data.Entity.Migrations.Model;
 using System.Data.Entity.Migrations.Sql;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 
 namespace MySql.Data.Entity
 {
@@ -64,8 +65,7 @@ namespace MySql.Data.Entity
         /// <summary>
         /// Creates the table with its keys when the database lacks it; a table that is already there (made by other
         /// SQL of the same program) keeps its rows and keys and gets only the columns it lacks (MariaDB's IF NOT
-        /// EXISTS forms). A new table's foreign key that names a table the database already has is added only when
-        /// that table has the key's columns: the program's own tables may keep their rows under other key names.
+        /// EXISTS forms).
         /// </summary>
         protected virtual MigrationStatement Generate(CreateTableOperation createTableOperation)
         {
@@ -74,22 +74,47 @@ namespace MySql.Data.Entity
             if (keys.Count > 0)
                 lines.Add("PRIMARY KEY (" + Columns(keys) + ")");
             string table = Table(createTableOperation.Name);
-            var foreignKeys = new List<string>();
+            // A key to a table that the database already has without the key's columns (made by the program's other
+            // SQL with its own layout) is left out; a key to a table made later in the migration stays.
+            var sql = new StringBuilder("  DECLARE sentencia LONGTEXT DEFAULT " + Literal("CREATE TABLE IF NOT EXISTS " + table + " (\n  " + string.Join(",\n  ", lines)) + ";\n");
             foreach (var foreignKey in _newTablesForeignKeys.Where(f => f.DependentTable == createTableOperation.Name))
             {
                 Generate(foreignKey); // a derived generator gives the key its name there
-                string principal = Literal(Bare(foreignKey.PrincipalTable));
-                foreignKeys.Add("  IF nueva AND (NOT EXISTS (SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + principal
-                    + ") OR (SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + principal
-                    + " AND COLUMN_NAME IN (" + string.Join(", ", foreignKey.PrincipalColumns.Select(Literal)) + ")) = " + foreignKey.PrincipalColumns.Count
-                    + ") THEN\n    ALTER TABLE " + table + " ADD " + ForeignKey(foreignKey) + ";\n  END IF;\n");
+                string principal = Literal(Unquoted(foreignKey.PrincipalTable).ToLowerInvariant());
+                sql.Append("  IF (SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = " + principal + ") = 0"
+                    + " OR " + TieneColumnas(foreignKey.PrincipalTable, foreignKey.PrincipalColumns)
+                    + " THEN SET sentencia = CONCAT(sentencia, " + Literal(",\n  " + ForeignKey(foreignKey)) + "); END IF;\n");
             }
-            var missing = createTableOperation.Columns.Where(c => !keys.Contains(c.Name)).Select(c => "ADD COLUMN IF NOT EXISTS " + Column(c)).ToList();
+            sql.Append("  EXECUTE IMMEDIATE CONCAT(sentencia, " + Literal("\n) ENGINE=InnoDB") + ");\n");
             // The checks are off while the table is made: its keys may name tables made after it.
-            return Statement("SET FOREIGN_KEY_CHECKS = 0;\nBEGIN NOT ATOMIC\n  DECLARE nueva BOOLEAN DEFAULT NOT EXISTS (SELECT 1 FROM information_schema.TABLES"
-                + " WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = " + Literal(Bare(createTableOperation.Name)) + ");\n  CREATE TABLE IF NOT EXISTS " + table
-                + " (\n    " + string.Join(",\n    ", lines) + "\n  ) ENGINE=InnoDB;\n" + string.Concat(foreignKeys) + "END;\nSET FOREIGN_KEY_CHECKS = 1"
-                + (missing.Count > 0 ? ";\nALTER TABLE " + table + " " + string.Join(", ", missing) : ""));
+            sql = new StringBuilder("SET FOREIGN_KEY_CHECKS = 0;\n" + EnProcedimiento(sql.ToString()) + ";\nSET FOREIGN_KEY_CHECKS = 1");
+            var missing = createTableOperation.Columns.Where(c => !keys.Contains(c.Name)).Select(c => "ADD COLUMN IF NOT EXISTS " + Column(c)).ToList();
+            if (missing.Count > 0)
+                sql.Append(";\nALTER TABLE " + table + " " + string.Join(", ", missing));
+            return Statement(sql.ToString());
+        }
+
+        private static string TieneColumnas(string table, IList<string> columns)
+        {
+            return "(SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = "
+                + Literal(Unquoted(table).ToLowerInvariant()) + " AND COLUMN_NAME IN (" + string.Join(", ", columns.Select(Literal)) + ")) = " + columns.Count;
+        }
+
+        /// <summary>A body with IF statements, run once by a passing procedure (MariaDB's EXECUTE IMMEDIATE takes no subquery).</summary>
+        private static string EnProcedimiento(string body)
+        {
+            return "DROP PROCEDURE IF EXISTS ef_migracion;\nCREATE PROCEDURE ef_migracion() BEGIN\n" + body
+                + "END;\nCALL ef_migracion();\nDROP PROCEDURE ef_migracion";
+        }
+
+        private static string Literal(string text)
+        {
+            return "'" + text.Replace("\\", "\\\\").Replace("'", "''") + "'";
+        }
+
+        private static string Unquoted(string table)
+        {
+            return table.Substring(table.LastIndexOf('.') + 1);
         }
 
         protected virtual MigrationStatement Generate(DropTableOperation dropTableOperation)
@@ -150,13 +175,12 @@ namespace MySql.Data.Entity
             return Statement("ALTER TABLE " + Table(dropForeignKeyOperation.DependentTable) + " DROP FOREIGN KEY " + Name(dropForeignKeyOperation.Name));
         }
 
-        /// <summary>The index is made when the table has its columns (a table of the program's own may lack them).</summary>
         protected virtual MigrationStatement Generate(CreateIndexOperation createIndexOperation)
         {
-            return Statement("BEGIN NOT ATOMIC\n  IF (SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = "
-                + Literal(Bare(createIndexOperation.Table)) + " AND COLUMN_NAME IN (" + string.Join(", ", createIndexOperation.Columns.Select(Literal)) + ")) = "
-                + createIndexOperation.Columns.Count + " THEN\n    CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS "
-                + Name(createIndexOperation.Name) + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ");\n  END IF;\nEND");
+            // Only where the table has the index's columns (a table made by the program's other SQL may not).
+            return Statement(EnProcedimiento("  IF " + TieneColumnas(createIndexOperation.Table, createIndexOperation.Columns) + " THEN EXECUTE IMMEDIATE "
+                + Literal("CREATE " + (createIndexOperation.IsUnique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Name(createIndexOperation.Name)
+                + " ON " + Table(createIndexOperation.Table) + " (" + Columns(createIndexOperation.Columns) + ")") + "; END IF;\n"));
         }
 
         protected virtual MigrationStatement Generate(DropIndexOperation dropIndexOperation)
@@ -236,19 +260,8 @@ namespace MySql.Data.Entity
         /// <summary>A table named without its schema: MySQL keeps one schema per database.</summary>
         private static string Table(string name)
         {
-            return MySqlSqlGenerator.Quote(Bare(name));
-        }
-
-        /// <summary>The table's name without a schema, as information_schema has it.</summary>
-        private static string Bare(string name)
-        {
             int dot = name.IndexOf('.');
-            return dot >= 0 ? name.Substring(dot + 1) : name;
-        }
-
-        private static string Literal(string text)
-        {
-            return "'" + text.Replace("'", "''") + "'";
+            return MySqlSqlGenerator.Quote(dot >= 0 ? name.Substring(dot + 1) : name);
         }
 
         private static string Name(string name)

@@ -1,16 +1,17 @@
 using System;
 using System.Data;
+using System.Reflection;
 
 namespace eEmpresaPyME.entities.dataset
 {
     /// <summary>
-    /// Base de las tablas de los DataSet tipados de los reportes: sus renglones son del tipo TRow.
+    /// Tabla de los DataSet tipados de los reportes: sus columnas (nombre, tipo) y filas del tipo TRow.
     /// </summary>
-    public class TablaTipada<TRow> : DataTable where TRow : DataRow
+    public abstract class TablaTipada<TRow> : DataTable where TRow : DataRow
     {
-        public TablaTipada(string nombre, params object[] columnas) : base(nombre)
+        protected TablaTipada(string nombre, params object[] columnas) : base(nombre)
         {
-            for (var i = 0; i < columnas.Length; i += 2)
+            for (int i = 0; i < columnas.Length; i += 2)
                 Columns.Add((string)columnas[i], (Type)columnas[i + 1]);
         }
 
@@ -21,28 +22,18 @@ namespace eEmpresaPyME.entities.dataset
 
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
         {
-            return (TRow)Activator.CreateInstance(typeof(TRow), builder);
+            return (TRow)Activator.CreateInstance(typeof(TRow), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
+                null, new object[] { builder }, null);
         }
 
-        protected TRow NuevoRenglon()
+        protected TRow NuevaFila()
         {
             return (TRow)NewRow();
         }
-    }
 
-    /// <summary>
-    /// Base de los renglones tipados: lee y escribe sus campos por nombre (un campo vacío es el valor por
-    /// defecto de su tipo).
-    /// </summary>
-    public class RenglonTipado : DataRow
-    {
-        public RenglonTipado(DataRowBuilder builder) : base(builder)
+        protected void AgregaFila(TRow row)
         {
-        }
-
-        protected T Campo<T>(string columna)
-        {
-            return IsNull(columna) ? default(T) : (T)this[columna];
+            Rows.Add(row);
         }
     }
 }
