@@ -175,12 +175,19 @@ namespace DevExpress.Xpo.Helpers
                         try { types = assembly.GetTypes(); }
                         catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
                         foreach (var t in types)
-                            if (t != ClassType && ClassType.IsAssignableFrom(t) && IsPersistentType(t)) found.Add(Get(t));
+                            if (t != ClassType && Deriva(t) && IsPersistentType(t)) found.Add(Get(t));
                     }
                     _descendants = found;
                 }
                 return _descendants;
             }
+        }
+
+        /// <summary>A type whose members name an assembly missing here (WPF's under Mono) can't be derived from a persistent class.</summary>
+        private bool Deriva(Type t)
+        {
+            try { return ClassType.IsAssignableFrom(t); }
+            catch (TypeLoadException) { return false; }
         }
 
         private static bool References(Assembly assembly, Assembly target)

@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using MySql.Data.MySqlClient;
 using pymeClient;
 
@@ -124,5 +127,56 @@ namespace brateVex.utils
         }
 
         #endregion BASE DE DATOS
+
+        #region RESPALDO
+
+        /// <summary>
+        /// Respalda la base nombreBd (estructura, datos, rutinas y disparadores) en el script pathArchivo con el
+        /// mysqldump de la carpeta de la aplicación o, si no está ahí, el del sistema. True si el script quedó escrito.
+        /// </summary>
+        public static bool MakeBackupMysqldump(string host, int puerto, string nombreBd, string usuario, string password, string pathAplicacion, string pathArchivo)
+        {
+            string argumentos = String.Format("-h {0} --port={1} --user={2} --password={3} --routines --databases {4} --result-file=\"{5}\"",
+                host, puerto, usuario, password, nombreBd, pathArchivo);
+            return EjecutaHerramientaMysql("mysqldump", pathAplicacion, argumentos, null) && File.Exists(pathArchivo);
+        }
+
+        /// <summary>
+        /// Carga en la base nombreBd el script de respaldo pathArchivo con el cliente mysql de la carpeta de la
+        /// aplicación o del sistema. True si el cliente terminó sin error.
+        /// </summary>
+        public static bool RestoreBackupMysql(string host, int puerto, string nombreBd, string usuario, string password, string pathAplicacion, string pathArchivo)
+        {
+            string argumentos = String.Format("-h {0} --port={1} --user={2} --password={3} {4}", host, puerto, usuario, password, nombreBd);
+            return EjecutaHerramientaMysql("mysql", pathAplicacion, argumentos, pathArchivo);
+        }
+
+        /// <summary>
+        /// Ejecuta la herramienta con los argumentos dados, con el archivo entrada (si lo hay) como su entrada, y
+        /// espera a que termine. True si terminó con código 0.
+        /// </summary>
+        private static bool EjecutaHerramientaMysql(string herramienta, string pathAplicacion, string argumentos, string entrada)
+        {
+            string ejecutable = Path.Combine(pathAplicacion, herramienta + ".exe");
+            using (Process process = new Process())
+            {
+                process.StartInfo.FileName = File.Exists(ejecutable) ? ejecutable : herramienta;
+                process.StartInfo.Arguments = argumentos;
+                process.StartInfo.UseShellExecute = false;
+                process.StartInfo.CreateNoWindow = true;
+                process.StartInfo.RedirectStandardInput = entrada != null;
+                process.Start();
+                if (entrada != null)
+                {
+                    using (StreamReader script = new StreamReader(entrada))
+                        process.StandardInput.Write(script.ReadToEnd());
+                    process.StandardInput.Close();
+                }
+                process.WaitForExit();
+                return process.ExitCode == 0;
+            }
+        }
+
+        #endregion RESPALDO
     }
 }

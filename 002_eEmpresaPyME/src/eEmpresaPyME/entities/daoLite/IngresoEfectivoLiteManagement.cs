@@ -46,7 +46,7 @@ namespace eEmpresaPyME.entities.daoLite
                 XPCollection<IngresoEfectivoLiteXpo> lista = new XPCollection<IngresoEfectivoLiteXpo>(session);
                 IEnumerable<IngresoEfectivoLiteXpo> q =
                         from ie in lista
-                        where ie.FechaIngreso>=fecha && ie.FechaIngreso<=fechafin && ie.Usuario == idUsuario
+                        where ie.FechaIngreso>=fecha && ie.FechaIngreso<=fechafin && ie.Usuario.IdUsuario == idUsuario
                         select ie;
                 return q.ToList();
             }

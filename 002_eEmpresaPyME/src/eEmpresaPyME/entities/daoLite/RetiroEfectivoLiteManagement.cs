@@ -62,7 +62,7 @@ namespace eEmpresaPyME.entities.daoLite
                 XPCollection<eEmpresaPyME.entities.XpoDbLite.RetiroEfectivoLiteXpo> array = new XPCollection<eEmpresaPyME.entities.XpoDbLite.RetiroEfectivoLiteXpo>(session);
                 // A withdrawal with no Usuario makes ie.Usuario null here, which would throw if
                 // evaluated in memory and send the method into its null return.
-                IEnumerable<eEmpresaPyME.entities.XpoDbLite.RetiroEfectivoLiteXpo> search = from ie in array where ie.FechaRetiro >= fecha && ie.FechaRetiro <= fechafin && ie.Usuario == idUsuario select ie;
+                IEnumerable<eEmpresaPyME.entities.XpoDbLite.RetiroEfectivoLiteXpo> search = from ie in array where ie.FechaRetiro >= fecha && ie.FechaRetiro <= fechafin && ie.Usuario.IdUsuario == idUsuario select ie;
 
                 //Se retornan los datos
                 return search.ToList();

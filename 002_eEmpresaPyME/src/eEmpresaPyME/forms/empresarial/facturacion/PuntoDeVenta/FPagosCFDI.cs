@@ -199,6 +199,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
             seMonto.Properties.IsFloatValue = true;
             seParcialidad.Name = "seParcialidad";
             seParcialidad.Properties.MinValue = 1;
+            seParcialidad.Properties.MaxValue = 999;
             seParcialidad.Value = 1;
             // 
             // sbTimbrar

@@ -1,0 +1,224 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraEditors;
+using eEmpresaPyME;
+using eEmpresaPyME.entities.orm.empresarial;
+using eEmpresaPyME.forms.login;
+using Enterprise.Tests.Bodega;
+using MySql.Data.MySqlClient;
+using NominaKernel.formas.Instalador;
+using pymeClient.entities.orm.essentials;
+using Xunit;
+
+namespace Enterprise.Tests.Start
+{
+    /// <summary>
+    /// The start path, as the program joins it: the install wizard makes the company (its MariaDB database
+    /// pymecfdi&lt;rfc&gt; with the admin user, and the configuration file &lt;RFC&gt;_cfdi.eEmpresa beside the program);
+    /// then, behind the licence check (which the stand-in refuses), the login over that company opens the main
+    /// window with the tiles of the admin's profile, and refuses a wrong password. The wizard's screen is left in
+    /// /tmp/test_start to be looked at.
+    /// </summary>
+    public class InicioTests : IDisposable
+    {
+        private const string Rfc = "TST130101AB1";
+        private static readonly string Capturas = Path.Combine(Path.GetTempPath(), "test_start");
+        private readonly string _archivo = Path.Combine(Application.StartupPath, Rfc + "_cfdi.eEmpresa");
+
+        public InicioTests()
+        {
+            Directory.CreateDirectory(Capturas);
+            Limpia();
+            // What Bienvenida2 hands the wizard before it opens it.
+            NominaKernel.utils.Config.LoadSingleton = eEmpresaPyME.utils.Config.DelegateLoadSingleton;
+            NominaKernel.utils.Config.CargaConfiguracion = eEmpresaPyME.utils.Config.DelegateCargaConfiguracion;
+            global::entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion = global::entities.orm.empresarial.TypeDistribucion.EEmpresaPyme;
+            // The program makes one company's schema per run (Config clears the flag after it); each test is a new run.
+            eEmpresaPyME.utils.Config.UPDATE_SCHEMA = true;
+        }
+
+        [Fact]
+        public void ElAsistenteCreaLaEmpresaSuBaseYSuArchivoDeConfiguracion()
+        {
+            InstalaEmpresa();
+
+            Assert.True(File.Exists(_archivo));
+            Assert.Equal("admin", Consulta("SELECT `Login` FROM `usuario` WHERE `Login`='admin'"));
+            Assert.Equal(Rfc, Consulta("SELECT `RFC` FROM `empresa`"));
+        }
+
+        [Fact]
+        public void ElAdministradorEntraYSeAbreLaVentanaPrincipalConSusMosaicos()
+        {
+            InstalaEmpresa();
+            MdpPrincipal principal = null;
+            string[] mosaicos = null;
+            using (var ventanas = new Ventanas())
+            using (var acceso = Acceso("admin", "123456"))
+            using (var vigia = new Timer { Interval = 200 })
+            {
+                // The main window is modal over the login: it is looked at and closed from inside its own loop.
+                vigia.Tick += (s, e) =>
+                {
+                    principal = Application.OpenForms.OfType<MdpPrincipal>().FirstOrDefault();
+                    if (principal == null || !principal.Visible) return;
+                    vigia.Stop();
+                    mosaicos = Mosaicos(principal);
+                    // Closed after this tick: its exit question is answered by the message-box timer.
+                    principal.BeginInvoke((Action)principal.Close);
+                };
+                vigia.Start();
+                Ventanas.Invoca(acceso, "BtnEntrarClick", acceso, EventArgs.Empty);
+                Espera(ventanas, acceso, () => mosaicos != null, 240);
+                Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("Acceso denegado"));
+            }
+            // Inicio and Reportes are the admin's; Catálogos and Empresa also need the licence's point-of-sale
+            // functionality, which the licence stand-in does not grant.
+            Assert.Contains("Inicio", mosaicos);
+            Assert.Contains("Mi perfil", mosaicos);
+            Assert.Contains("Configuración", mosaicos);
+            Assert.Contains("Reportes", mosaicos);
+            Assert.DoesNotContain("Catálogos", mosaicos);
+            Assert.DoesNotContain("Empresa", mosaicos);
+        }
+
+        [Fact]
+        public void UnaContrasenaEquivocadaSeRechaza()
+        {
+            InstalaEmpresa();
+            using (var ventanas = new Ventanas())
+            using (var acceso = Acceso("admin", "otra"))
+            {
+                Ventanas.Invoca(acceso, "BtnEntrarClick", acceso, EventArgs.Empty);
+                Espera(ventanas, acceso, () => ventanas.Mensajes.Any(m => m.Contains("Acceso denegado")), 120);
+                Assert.Contains(ventanas.Mensajes, m => m.Contains("Acceso denegado, favor de verificar su nombre de usuario y/o contraseña."));
+                Assert.Empty(Application.OpenForms.OfType<MdpPrincipal>());
+            }
+        }
+
+        /// <summary>The wizard, filled and run as a user does: CODE-ID, company, database server.</summary>
+        private void InstalaEmpresa()
+        {
+            using (var ventanas = new Ventanas())
+            using (var instalador = new InstaladorPrincipal(null))
+            {
+                instalador.Show();
+                Escribe(instalador, "teCodeId", "CODE-PRUEBA");
+                Escribe(instalador, "tePasswordCodeId", "clave");
+                Ventanas.Invoca(instalador, "SbSiguienteClick", instalador, EventArgs.Empty);
+                Escribe(instalador, "teRfc", Rfc);
+                Escribe(instalador, "teRazonSocial", "EMPRESA DEL INICIO");
+                Ventanas.Invoca(instalador, "SbSiguienteClick", instalador, EventArgs.Empty);
+                Escribe(instalador, "teServidor", Variable("HOST", "127.0.0.1"));
+                Escribe(instalador, "tePuerto", Variable("PORT", "3306"));
+                Escribe(instalador, "teUsuarioBd", Variable("USER", "enterprise"));
+                Escribe(instalador, "tePasswordBd", Variable("PASSWORD", "enterprise"));
+                Guarda(instalador, "instalador.png");
+                Ventanas.Invoca(instalador, "SbSiguienteClick", instalador, EventArgs.Empty);
+                Ventanas.Espera(() => instalador.Instalado || ventanas.Mensajes.Any(m => m.StartsWith("No se pudo instalar")), 300);
+                Assert.True(instalador.Instalado, string.Join(" | ", ventanas.Mensajes));
+            }
+            EmpresaSingleton.Configuracion = new DatosConfiguracion
+            {
+                IpServidorBD = Variable("HOST", "127.0.0.1"), PuertoBD = int.Parse(Variable("PORT", "3306")),
+                UsuarioBD = Variable("USER", "enterprise"), PasswordBD = Variable("PASSWORD", "enterprise"),
+                NombreBD = "pymecfdi" + Rfc, RfcEmpresa = Rfc, NombreRazonSocial = "EMPRESA DEL INICIO", TipoSoft = 3, PathFile = _archivo
+            };
+        }
+
+        /// <summary>Waits on the login's workers; on a timeout the failure names the messages answered so far.</summary>
+        private static void Espera(Ventanas ventanas, Form forma, Func<bool> condicion, int segundos)
+        {
+            try
+            {
+                Ventanas.Espera(condicion, segundos);
+            }
+            catch (TimeoutException)
+            {
+                Guarda(forma, "espera.png");
+                throw new TimeoutException("Mensajes: " + string.Join(" | ", ventanas.Mensajes) + "; ventanas: " +
+                    string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : "(oculta)"))));
+            }
+        }
+
+        /// <summary>The login, once its first check (server time, first start) has let the user type.</summary>
+        private static Acceso2 Acceso(string login, string password)
+        {
+            var acceso = new Acceso2();
+            acceso.Show();
+            Ventanas.Espera(() => Ventanas.Campo<LabelControl>(acceso, "sbEntrar").Enabled, 120);
+            Ventanas.Campo<TextEdit>(acceso, "txtLogin").Text = login;
+            Ventanas.Campo<TextEdit>(acceso, "txtPwd").Text = password;
+            return acceso;
+        }
+
+        /// <summary>The captions of the tiles the profile leaves visible in the main window's tile menu.</summary>
+        private static string[] Mosaicos(MdpPrincipal principal)
+        {
+            return principal.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Where(f => typeof(TileNavElement).IsAssignableFrom(f.FieldType))
+                .Select(f => (TileNavElement)f.GetValue(principal))
+                .Where(e => e != null && e.Tile.Visible && !string.IsNullOrEmpty(e.Caption))
+                .Select(e => e.Caption.Trim()).Distinct().ToArray();
+        }
+
+        private static void Escribe(Form forma, string campo, string texto)
+        {
+            Ventanas.Campo<TextEdit>(forma, campo).Text = texto;
+        }
+
+        private static void Guarda(Control control, string nombre)
+        {
+            using (var imagen = new Bitmap(Math.Max(control.Width, 1), Math.Max(control.Height, 1)))
+            {
+                control.DrawToBitmap(imagen, new Rectangle(0, 0, imagen.Width, imagen.Height));
+                imagen.Save(Path.Combine(Capturas, nombre));
+            }
+        }
+
+        private static string Variable(string nombre, string porDefecto)
+        {
+            return Environment.GetEnvironmentVariable("ENTERPRISE_DB_" + nombre) ?? porDefecto;
+        }
+
+        private static string Consulta(string sql)
+        {
+            using (var conexion = new MySqlConnection(Cadena("pymecfdi" + Rfc)))
+            using (var comando = new MySqlCommand(sql, conexion))
+            {
+                conexion.Open();
+                return Convert.ToString(comando.ExecuteScalar());
+            }
+        }
+
+        private static string Cadena(string baseDeDatos)
+        {
+            return new MySqlConnectionStringBuilder
+            {
+                Server = Variable("HOST", "127.0.0.1"), Port = uint.Parse(Variable("PORT", "3306")), Database = baseDeDatos,
+                UserID = Variable("USER", "enterprise"), Password = Variable("PASSWORD", "enterprise")
+            }.ConnectionString;
+        }
+
+        private void Limpia()
+        {
+            MySqlConnection.ClearAllPools();
+            using (var conexion = new MySqlConnection(Cadena(string.Empty)))
+            using (var comando = new MySqlCommand("DROP DATABASE IF EXISTS `pymecfdi" + Rfc.ToLower() + "`", conexion))
+            {
+                conexion.Open();
+                comando.ExecuteNonQuery();
+            }
+            if (File.Exists(_archivo)) File.Delete(_archivo);
+        }
+
+        public void Dispose()
+        {
+            Limpia();
+        }
+    }
+}
