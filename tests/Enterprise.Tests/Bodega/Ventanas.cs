@@ -10,7 +10,8 @@ namespace Enterprise.Tests.Bodega
     /// <summary>
     /// Drives the forms as a user would, under Xvfb: waits while their workers run (pumping the messages that bring
     /// the workers' results back) and answers the message boxes they raise, keeping each box's text; any other dialog
-    /// is noted and closed.
+    /// is noted and closed. Each is answered after the tick, on its own thread, as a click would: a box that its
+    /// closing raises is answered by the next ticks.
     /// </summary>
     internal sealed class Ventanas : IDisposable
     {
@@ -18,6 +19,7 @@ namespace Enterprise.Tests.Bodega
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Queue<DialogResult> _respuestas;
+        private readonly HashSet<Form> _atendidas = new HashSet<Form>();
 
         /// <summary>Message boxes are answered in turn with the answers given, then with Yes/OK.</summary>
         public Ventanas(params DialogResult[] respuestas)
@@ -30,22 +32,26 @@ namespace Enterprise.Tests.Bodega
         /// <summary>The texts of the message boxes answered, in order.</summary>
         public List<string> Mensajes { get; } = new List<string>();
 
+        /// <summary>The dialogs that the test drives itself: they are left open.</summary>
+        public Predicate<Form> Propias { get; set; } = f => false;
+
         private void Responde()
         {
-            foreach (var caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            foreach (var caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && _atendidas.Add(f)).ToList())
             {
                 Mensajes.Add((string)TextoMensaje.GetValue(caja));
                 var respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : DialogResult.Yes;
                 var botones = caja.Controls.OfType<Button>().ToList();
                 var boton = botones.FirstOrDefault(b => b.DialogResult == respuesta) ?? botones.FirstOrDefault(b => b.DialogResult == DialogResult.OK)
                     ?? botones.First();
-                boton.PerformClick();
+                caja.BeginInvoke((Action)boton.PerformClick);
             }
             // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
-            foreach (var ventana in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+            foreach (var ventana in Application.OpenForms.Cast<Form>()
+                .Where(f => f.Modal && f.GetType().Name != "MessageBoxForm" && !Propias(f) && _atendidas.Add(f)).ToList())
             {
                 Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
-                ventana.Close();
+                ventana.BeginInvoke((Action)ventana.Close);
             }
         }
 

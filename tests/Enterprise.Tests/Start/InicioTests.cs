@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using eEmpresaPyME;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.forms.login;
+using eEmpresaPyME.utils;
 using Enterprise.Tests.Bodega;
 using MySql.Data.MySqlClient;
 using NominaKernel.formas.Instalador;
@@ -19,18 +20,23 @@ namespace Enterprise.Tests.Start
     /// <summary>
     /// The start path, as the program joins it: the install wizard makes the company (its MariaDB database
     /// pymecfdi&lt;rfc&gt; with the admin user, and the configuration file &lt;RFC&gt;_cfdi.eEmpresa beside the program);
-    /// then, behind the licence check (which the stand-in refuses), the login over that company opens the main
-    /// window with the tiles of the admin's profile, and refuses a wrong password. The wizard's screen is left in
-    /// /tmp/test_start to be looked at.
+    /// the next run loads it as Bienvenida2 does; then, behind the licence check (which the stand-in refuses), the
+    /// login over that company opens the main window with the tiles of the admin's profile, its session is closed
+    /// back to the login, and a wrong password is refused. The wizard's screen is left in /tmp/test_start to be
+    /// looked at.
     /// </summary>
     public class InicioTests : IDisposable
     {
-        private const string Rfc = "TST130101AB1";
+        private static int _corridas;
+        // Each test is a company of its own, as a new machine's: the program keeps what it did to a database (EF's
+        // migrations run once per connection) for the whole run.
+        private readonly string _rfc = "TST13010" + (1 + _corridas++ % 9) + "AB1";
         private static readonly string Capturas = Path.Combine(Path.GetTempPath(), "test_start");
-        private readonly string _archivo = Path.Combine(Application.StartupPath, Rfc + "_cfdi.eEmpresa");
+        private readonly string _archivo;
 
         public InicioTests()
         {
+            _archivo = Path.Combine(Application.StartupPath, _rfc + "_cfdi.eEmpresa");
             Directory.CreateDirectory(Capturas);
             Limpia();
             // What Bienvenida2 hands the wizard before it opens it.
@@ -46,36 +52,40 @@ namespace Enterprise.Tests.Start
         {
             InstalaEmpresa();
 
-            Assert.True(File.Exists(_archivo));
+            Assert.Equal(_rfc, LeeArchivo().RfcEmpresa);
             Assert.Equal("admin", Consulta("SELECT `Login` FROM `usuario` WHERE `Login`='admin'"));
-            Assert.Equal(Rfc, Consulta("SELECT `RFC` FROM `empresa`"));
+            Assert.Equal(_rfc, Consulta("SELECT `RFC` FROM `empresa`"));
         }
 
         [Fact]
         public void ElAdministradorEntraYSeAbreLaVentanaPrincipalConSusMosaicos()
         {
             InstalaEmpresa();
+            CargaEmpresa();
             MdpPrincipal principal = null;
             string[] mosaicos = null;
-            using (var ventanas = new Ventanas())
+            using (var ventanas = new Ventanas { Propias = f => f is MdpPrincipal || f is FCerrarSession })
             using (var acceso = Acceso("admin", "123456"))
             using (var vigia = new Timer { Interval = 200 })
             {
-                // The main window is modal over the login: it is looked at and closed from inside its own loop.
+                // The main window is modal over the login: it is looked at, and its session closed as the user closes
+                // it (the Cerrar sesión tile, its question answered Yes), from inside its own loop.
                 vigia.Tick += (s, e) =>
                 {
                     principal = Application.OpenForms.OfType<MdpPrincipal>().FirstOrDefault();
                     if (principal == null || !principal.Visible) return;
                     vigia.Stop();
                     mosaicos = Mosaicos(principal);
-                    // Closed after this tick: its exit question is answered by the message-box timer.
-                    principal.BeginInvoke((Action)principal.Close);
+                    principal.BeginInvoke((Action)(() => Ventanas.Invoca(principal, "tileNavSubItemCerrarSesion_ElementClick", principal, null)));
                 };
                 vigia.Start();
                 Ventanas.Invoca(acceso, "BtnEntrarClick", acceso, EventArgs.Empty);
-                Espera(ventanas, acceso, () => mosaicos != null, 240);
-                Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("Acceso denegado"));
+                Espera(ventanas, acceso, () => mosaicos != null && !Application.OpenForms.OfType<Form>().Any(f => f is MdpPrincipal || f is FCerrarSession)
+                    && acceso.Visible, 240);
+                Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("Acceso denegado") || m.Contains("error"));
             }
+            // The session's end is recorded where its start was (FCerrarSession).
+            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM `rlogin` WHERE `IsSalida`"));
             // Inicio and Reportes are the admin's; Catálogos and Empresa also need the licence's point-of-sale
             // functionality, which the licence stand-in does not grant.
             Assert.Contains("Inicio", mosaicos);
@@ -90,6 +100,7 @@ namespace Enterprise.Tests.Start
         public void UnaContrasenaEquivocadaSeRechaza()
         {
             InstalaEmpresa();
+            CargaEmpresa();
             using (var ventanas = new Ventanas())
             using (var acceso = Acceso("admin", "otra"))
             {
@@ -110,7 +121,7 @@ namespace Enterprise.Tests.Start
                 Escribe(instalador, "teCodeId", "CODE-PRUEBA");
                 Escribe(instalador, "tePasswordCodeId", "clave");
                 Ventanas.Invoca(instalador, "SbSiguienteClick", instalador, EventArgs.Empty);
-                Escribe(instalador, "teRfc", Rfc);
+                Escribe(instalador, "teRfc", _rfc);
                 Escribe(instalador, "teRazonSocial", "EMPRESA DEL INICIO");
                 Ventanas.Invoca(instalador, "SbSiguienteClick", instalador, EventArgs.Empty);
                 Escribe(instalador, "teServidor", Variable("HOST", "127.0.0.1"));
@@ -122,12 +133,24 @@ namespace Enterprise.Tests.Start
                 Ventanas.Espera(() => instalador.Instalado || ventanas.Mensajes.Any(m => m.StartsWith("No se pudo instalar")), 300);
                 Assert.True(instalador.Instalado, string.Join(" | ", ventanas.Mensajes));
             }
-            EmpresaSingleton.Configuracion = new DatosConfiguracion
+        }
+
+        /// <summary>
+        /// The next run, as Bienvenida2's worker loads the one company before the licence check: its configuration
+        /// file read, the database connected and its schema brought to the last version (MySQLI).
+        /// </summary>
+        private void CargaEmpresa()
+        {
+            using (var ventanas = new Ventanas())
             {
-                IpServidorBD = Variable("HOST", "127.0.0.1"), PuertoBD = int.Parse(Variable("PORT", "3306")),
-                UsuarioBD = Variable("USER", "enterprise"), PasswordBD = Variable("PASSWORD", "enterprise"),
-                NombreBD = "pymecfdi" + Rfc, RfcEmpresa = Rfc, NombreRazonSocial = "EMPRESA DEL INICIO", TipoSoft = 3, PathFile = _archivo
-            };
+                EmpresaSingleton.Configuracion = LeeArchivo();
+                Assert.True(Config.ExisteBaseDeDatos(EmpresaSingleton.Configuracion));
+                Config.Init(EmpresaSingleton.Configuracion, mostrarError: true);
+                Assert.True(Config.Configured, string.Join(" | ", ventanas.Mensajes));
+                MySQLI.UpdateSchemaeEmpresa();
+                Ventanas.Espera(() => true);
+                Assert.Empty(ventanas.Mensajes);
+            }
         }
 
         /// <summary>Waits on the login's workers; on a timeout the failure names the messages answered so far.</summary>
@@ -166,6 +189,13 @@ namespace Enterprise.Tests.Start
                 .Select(e => e.Caption.Trim()).Distinct().ToArray();
         }
 
+        /// <summary>The configuration file, read as the program reads it (its reader is internal to 002).</summary>
+        private DatosConfiguracion LeeArchivo()
+        {
+            return (DatosConfiguracion)typeof(Config).Assembly.GetType("eEmpresaPyME.utils.LeerEscribirArchivoConfiguracion")
+                .GetMethod("GetDatosConfiguracion").MakeGenericMethod(typeof(DatosConfiguracion)).Invoke(null, new object[] { _archivo });
+        }
+
         private static void Escribe(Form forma, string campo, string texto)
         {
             Ventanas.Campo<TextEdit>(forma, campo).Text = texto;
@@ -185,9 +215,9 @@ namespace Enterprise.Tests.Start
             return Environment.GetEnvironmentVariable("ENTERPRISE_DB_" + nombre) ?? porDefecto;
         }
 
-        private static string Consulta(string sql)
+        private string Consulta(string sql)
         {
-            using (var conexion = new MySqlConnection(Cadena("pymecfdi" + Rfc)))
+            using (var conexion = new MySqlConnection(Cadena("pymecfdi" + _rfc)))
             using (var comando = new MySqlCommand(sql, conexion))
             {
                 conexion.Open();
@@ -208,7 +238,7 @@ namespace Enterprise.Tests.Start
         {
             MySqlConnection.ClearAllPools();
             using (var conexion = new MySqlConnection(Cadena(string.Empty)))
-            using (var comando = new MySqlCommand("DROP DATABASE IF EXISTS `pymecfdi" + Rfc.ToLower() + "`", conexion))
+            using (var comando = new MySqlCommand("DROP DATABASE IF EXISTS `pymecfdi" + _rfc.ToLower() + "`", conexion))
             {
                 conexion.Open();
                 comando.ExecuteNonQuery();
