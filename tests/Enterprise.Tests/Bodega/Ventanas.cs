@@ -10,8 +10,7 @@ namespace Enterprise.Tests.Bodega
     /// <summary>
     /// Drives the forms as a user would, under Xvfb: waits while their workers run (pumping the messages that bring
     /// the workers' results back) and answers the message boxes they raise, keeping each box's text; any other dialog
-    /// is noted and closed. Each is answered after the tick, on its own thread, as a click would: a box that its
-    /// closing raises is answered by the next ticks.
+    /// is noted and closed.
     /// </summary>
     internal sealed class Ventanas : IDisposable
     {
@@ -19,7 +18,10 @@ namespace Enterprise.Tests.Bodega
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Queue<DialogResult> _respuestas;
-        private readonly HashSet<Form> _atendidas = new HashSet<Form>();
+        // The boxes and dialogs met (with the answer each box gets), and those whose answer is queued or running.
+        private readonly Dictionary<Form, DialogResult> _anotadas = new Dictionary<Form, DialogResult>();
+        private readonly HashSet<Form> _enCurso = new HashSet<Form>();
+        private readonly List<Form> _previas = Application.OpenForms.Cast<Form>().ToList();
 
         /// <summary>Message boxes are answered in turn with the answers given, then with Yes/OK.</summary>
         public Ventanas(params DialogResult[] respuestas)
@@ -37,22 +39,56 @@ namespace Enterprise.Tests.Bodega
 
         private void Responde()
         {
-            foreach (var caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && _atendidas.Add(f)).ToList())
+            foreach (var caja in Abiertas(f => f.GetType().Name == "MessageBoxForm"))
             {
-                Mensajes.Add((string)TextoMensaje.GetValue(caja));
-                var respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : DialogResult.Yes;
+                DialogResult respuesta;
+                if (!_anotadas.TryGetValue(caja, out respuesta))
+                {
+                    Mensajes.Add((string)TextoMensaje.GetValue(caja));
+                    respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : DialogResult.Yes;
+                    _anotadas.Add(caja, respuesta);
+                }
                 var botones = caja.Controls.OfType<Button>().ToList();
                 var boton = botones.FirstOrDefault(b => b.DialogResult == respuesta) ?? botones.FirstOrDefault(b => b.DialogResult == DialogResult.OK)
                     ?? botones.First();
-                caja.BeginInvoke((Action)boton.PerformClick);
+                Atiende(caja, boton.PerformClick);
             }
             // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
-            foreach (var ventana in Application.OpenForms.Cast<Form>()
-                .Where(f => f.Modal && f.GetType().Name != "MessageBoxForm" && !Propias(f) && _atendidas.Add(f)).ToList())
+            foreach (var ventana in Abiertas(f => f.Modal && f.GetType().Name != "MessageBoxForm" && !Propias(f)))
             {
-                Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
-                ventana.BeginInvoke((Action)ventana.Close);
+                if (!_anotadas.ContainsKey(ventana))
+                {
+                    Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
+                    _anotadas.Add(ventana, DialogResult.None);
+                }
+                Atiende(ventana, ventana.Close);
             }
+        }
+
+        private List<Form> Abiertas(Func<Form, bool> cuales)
+        {
+            lock (_enCurso)
+                return Application.OpenForms.Cast<Form>().Where(f => f.IsHandleCreated && !_enCurso.Contains(f) && cuales(f)).ToList();
+        }
+
+        /// <summary>
+        /// Answers after this tick, on the window's own thread, as a click would; meanwhile the window is left alone (a
+        /// box that its closing raises is answered by the next ticks), and while it stays open it is answered again.
+        /// </summary>
+        private void Atiende(Form ventana, Action respuesta)
+        {
+            lock (_enCurso) _enCurso.Add(ventana);
+            ventana.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    respuesta();
+                }
+                finally
+                {
+                    lock (_enCurso) _enCurso.Remove(ventana);
+                }
+            }));
         }
 
         /// <summary>Pumps messages until the condition holds (or fails after the time limit).</summary>
@@ -85,8 +121,14 @@ namespace Enterprise.Tests.Bodega
             forma.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, argumentos);
         }
 
+        /// <summary>
+        /// The windows that the forms opened meanwhile and left open (such as a report's preview) are closed, as the
+        /// user closes them, before the next test: an open window lets the program show its error boxes.
+        /// </summary>
         public void Dispose()
         {
+            foreach (var ventana in Application.OpenForms.Cast<Form>().Except(_previas).Where(f => !f.Modal).ToList())
+                ventana.Close();
             _timer.Stop();
             _timer.Dispose();
         }

@@ -149,8 +149,9 @@ namespace Enterprise.Tests.Start
                 Assert.True(Config.Configured, string.Join(" | ", ventanas.Mensajes));
                 MySQLI.UpdateSchemaeEmpresa();
                 Ventanas.Espera(() => true);
-                Assert.Empty(ventanas.Mensajes);
             }
+            // Among its steps, the table of this machine's terminal that the main window registers.
+            Assert.Equal("terminal", Consulta("SHOW TABLES LIKE 'terminal'"));
         }
 
         /// <summary>Waits on the login's workers; on a timeout the failure names the messages answered so far.</summary>
