@@ -249,6 +249,8 @@ namespace Enterprise.Tests.Start
 
         public void Dispose()
         {
+            // The main window registered this machine's terminal of the company dropped here.
+            global::entities.orm.empresarial.EmpresaSingleton.Terminal = null;
             Limpia();
         }
     }
