@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
@@ -183,7 +184,7 @@ namespace Enterprise.Tests.Start
         /// <summary>The captions of the tiles the profile leaves visible in the main window's tile menu.</summary>
         private static string[] Mosaicos(MdpPrincipal principal)
         {
-            return principal.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            return principal.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                 .Where(f => typeof(TileNavElement).IsAssignableFrom(f.FieldType))
                 .Select(f => (TileNavElement)f.GetValue(principal))
                 .Where(e => e != null && e.Tile.Visible && !string.IsNullOrEmpty(e.Caption))
@@ -249,7 +250,11 @@ namespace Enterprise.Tests.Start
 
         public void Dispose()
         {
-            // The main window registered this machine's terminal of the company dropped here.
+            // The schema's update hands this run's company (and the main window this machine's terminal) to 005's
+            // singleton, which keeps them for the rest of the run: the next test's company is read anew.
+            var singleton = typeof(global::entities.orm.empresarial.EmpresaSingleton);
+            singleton.GetField("ReloadEmpresa", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+            singleton.GetField("empresaSingleton", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             global::entities.orm.empresarial.EmpresaSingleton.Terminal = null;
             Limpia();
         }
