@@ -171,6 +171,21 @@ namespace DevExpress.Xpo
             return (XPCollection<T>)collection;
         }
 
+        /// <summary>The untyped collection of the association member <paramref name="propertyName"/> ([Association] with its element type).</summary>
+        protected XPCollection GetCollection(string propertyName)
+        {
+            IAssociationCollection collection;
+            if (!AssociationCollections.TryGetValue(propertyName, out collection))
+            {
+                var member = ClassInfo.FindMember(propertyName);
+                if (member == null || !member.IsCollection)
+                    throw new InvalidOperationException(GetType().Name + "." + propertyName + " is not an association collection ([Association] with its element type on an XPCollection property).");
+                collection = new XPCollection(Session, this, member);
+                AssociationCollections[propertyName] = collection;
+            }
+            return (XPCollection)collection;
+        }
+
         public object GetMemberValue(string propertyName)
         {
             return CriteriaEvaluator.GetPath(this, propertyName);

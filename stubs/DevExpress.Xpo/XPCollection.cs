@@ -229,4 +229,10 @@ namespace DevExpress.Xpo
 
         #endregion
     }
+
+    /// <summary>The untyped collection (an association whose element type its [Association] attribute names).</summary>
+    public class XPCollection : XPCollection<object>
+    {
+        internal XPCollection(Session session, PersistentBase owner, PersistentMemberInfo member) : base(session, owner, member) { }
+    }
 }

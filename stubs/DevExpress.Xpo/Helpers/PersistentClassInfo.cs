@@ -91,7 +91,8 @@ namespace DevExpress.Xpo.Helpers
         internal static Type GetCollectionElementType(Type type)
         {
             for (var t = type; t != null && t != typeof(object); t = t.BaseType)
-                if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(XPCollection<>)) return t.GetGenericArguments()[0];
+                if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(XPCollection<>))
+                    return t.GetGenericArguments()[0] == typeof(object) ? null : t.GetGenericArguments()[0];
             return null;
         }
 

@@ -19,6 +19,7 @@ using static eEmpresaPyME.utils.Auxiliares;
 using eEmpresaPyME.utils.mysqldb;
 using NominaKernel.utils;
 using Config = eEmpresaPyME.utils.Config;
+using MysqlFun = eEmpresaPyME.entities.dao.especial.MysqlFun;
 using RestSharp;
 using Comprobante = LandaNia.Cfdi.v32.Comprobante;
 

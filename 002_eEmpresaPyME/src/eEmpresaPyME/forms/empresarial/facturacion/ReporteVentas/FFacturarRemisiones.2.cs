@@ -16,6 +16,7 @@ using DevExpress.XtraLayout.Utils;
 using MySql.Data.MySqlClient;
 using NominaKernel.utils;
 using Config = eEmpresaPyME.utils.Config;
+using MysqlFun = eEmpresaPyME.entities.dao.especial.MysqlFun;
 using entities.dao.empresarial.contabilidad;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.dao.especial;

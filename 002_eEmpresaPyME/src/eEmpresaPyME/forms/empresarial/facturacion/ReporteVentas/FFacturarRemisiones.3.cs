@@ -20,6 +20,7 @@ using DevExpress.XtraReports.UI;
 using NominaKernel.utils;
 using NominaKernel.formas.Custom;
 using Config = eEmpresaPyME.utils.Config;
+using MysqlFun = eEmpresaPyME.entities.dao.especial.MysqlFun;
 
 #endregion
 

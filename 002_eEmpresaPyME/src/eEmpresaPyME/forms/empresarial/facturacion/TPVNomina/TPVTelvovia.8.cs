@@ -401,7 +401,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
             n.NumDiasPagados = this.spinDiasPagados.Value;
             n.Departamento = !string.IsNullOrEmpty(this.txtDepartamento.Text) ? this.txtDepartamento.Text : null;
             n.CLABE = !string.IsNullOrEmpty(this.txtCorreoCliente.Text) ? this.txtCorreoCliente.Text : null;
-            n.Banco = empleadoSeleccionado.Banco;
+            n.Banco = empleadoSeleccionado.Banco > 0 ? empleadoSeleccionado.Banco.ToString("000") : null;
             n.FechaInicioRelLaboral =
                 DateTime.Parse(empleadoSeleccionado.FechaIngreso.ToString("yyyy-MM-ddTHH:mm:ss"));
             // Seniority is counted in whole days from the hire date to now, truncated. For

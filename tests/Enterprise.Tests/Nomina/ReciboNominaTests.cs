@@ -1,0 +1,148 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using DevExpress.Xpo;
+using eEmpresaPyME.entities.orm.empresarial;
+using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.empresarial.facturacion.TPVNomina;
+using eEmpresaPyME.utils;
+using Enterprise.Tests.Bodega;
+using Enterprise.Tests.Pyme;
+using Enterprise.Tests.Rest;
+using NominaKernel.entities.orm;
+using pymeClient.Brokers.Rest.Auth;
+using Xunit;
+
+namespace Enterprise.Tests.NominaTpv
+{
+    /// <summary>
+    /// The payroll point of sale (TPVTelvovia) as the payroll kernel drives it: the receipt of an employee with his
+    /// perceptions and deductions, then its stamping and saving as a CFD.
+    /// </summary>
+    [Collection("SofiServer")]
+    public class ReciboNominaTests
+    {
+        private static readonly XNamespace Cfdi = "http://www.sat.gob.mx/cfd/3";
+        private static readonly XNamespace Nom = "http://www.sat.gob.mx/nomina";
+        private static readonly XNamespace Tfd = "http://www.sat.gob.mx/TimbreFiscalDigital";
+
+        public ReciboNominaTests(ServidorSofiFixture sofi)
+        {
+        }
+
+        [Fact]
+        public void ReciboDelEmpleadoLlevaSuComplementoConTotalesQueCuadranYSeTimbra()
+        {
+            using (var empresa = new EmpresaBodega("nomina_recibo"))
+            using (var ventanas = new Ventanas())
+            {
+                var idEmpleado = PreparaEmpresaYEmpleado(empresa);
+                // The program's start (Bienvenida2) writes the stylesheets of the original chain that sealing reads.
+                DRATELIN.Utils.CfdiUtil.CreateFilesXslt(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nomina_xslt") + System.IO.Path.DirectorySeparatorChar);
+                var tpv = new TPVTelvovia(false);
+                var empleado = tpv.Session.GetObjectByKey<Empleado>(idEmpleado);
+
+                var xml = tpv.GeneraCFDINomina(empleado, "PAGO DE NOMINA", "Transferencia", "PAGO EN UNA SOLA EXHIBICION",
+                    new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), new DateTime(2026, 12, 15), 15, "Recibo de prueba");
+
+                var comprobante = XDocument.Parse(Encoding.UTF8.GetString(xml).TrimStart('\uFEFF')).Root;
+                var nomina = comprobante.Descendants(Nom + "Nomina").Single();
+                var percepciones = nomina.Element(Nom + "Percepciones");
+                var deducciones = nomina.Element(Nom + "Deducciones");
+                Assert.Equal(2, percepciones.Elements(Nom + "Percepcion").Count());
+                Assert.Equal(2, deducciones.Elements(Nom + "Deduccion").Count());
+                Assert.Equal(5000m, Valor(percepciones, "TotalGravado"));
+                Assert.Equal(500m, Valor(percepciones, "TotalExento"));
+                Assert.Equal(520m, Valor(deducciones, "TotalGravado") + Valor(deducciones, "TotalExento"));
+                Assert.Equal("E001", (string)nomina.Attribute("NumEmpleado"));
+                Assert.Equal("002", (string)nomina.Attribute("Banco"));
+                // The receipt's amounts are the complement's: the perceptions are its subtotal, the deductions its
+                // discount, and what is paid the rest.
+                Assert.Equal(5500m, Valor(comprobante, "subTotal"));
+                Assert.Equal(520m, Valor(comprobante, "descuento"));
+                Assert.Equal(4980m, Valor(comprobante, "total"));
+                Assert.Equal(400m, Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe"));
+
+                Assert.True(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "juan@example.com", "Recibo de prueba", xml),
+                    string.Join(" | ", ventanas.Mensajes));
+
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var cfd = sesion.Query<NominaKernel.entities.orm.XpoDB.CFD>().Single();
+                    Assert.True(cfd.HaveNominaComplement);
+                    Assert.Equal("E001", cfd.CodigoEmpleado);
+                    Assert.Equal(4980m, cfd.Total);
+                    Assert.False(string.IsNullOrEmpty(cfd.Uuid));
+                    var timbrado = XDocument.Parse(Encoding.UTF8.GetString(sesion.GetObjectByKey<StreamXpo>(cfd.Xml).ContentBytes).TrimStart('\uFEFF')).Root;
+                    Assert.Equal(cfd.Uuid, (string)timbrado.Descendants(Tfd + "TimbreFiscalDigital").Single().Attribute("UUID"));
+                    Assert.False(string.IsNullOrEmpty((string)timbrado.Attribute("sello")));
+                    Assert.Equal(5000m, Valor(timbrado.Descendants(Nom + "Percepciones").Single(), "TotalGravado"));
+                    Assert.Equal(4980m, Valor(timbrado, "total"));
+                }
+            }
+        }
+
+        private static decimal Valor(XElement elemento, string atributo)
+        {
+            return decimal.Parse((string)elemento.Attribute(atributo), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The company's fiscal data, the branch's CSD and a folio, the stamping account, and an employee paid a salary
+        /// (taxed) and pantry vouchers (exempt), from whom ISR and IMSS are withheld.
+        /// </summary>
+        private static long PreparaEmpresaYEmpleado(EmpresaBodega empresa)
+        {
+            var s = empresa.Sesion;
+            var csd = new CertificadoSat("AAA010101AAA", "30001000000300023708");
+            var pais = s.Query<Pais>().First();
+            new EmpresaXpo(s)
+            {
+                RazonSocial = "EMPRESA DE PRUEBA", RFC = "AAA010101AAA", NumeroDeRegistroPatronal = "Y5412345109",
+                Direccion = new DireccionXpo(s) { Calle = "AV. REFORMA", CodigoPostal = "06000", Colonia = "CENTRO", Pais = pais }
+            };
+            empresa.Sucursal.NumeroCetificado = csd.NoCertificado;
+            empresa.Sucursal.PasswordFactura = CertificadoSat.Password;
+            empresa.Sucursal.LlavePrivada = new StreamXpo(s) { ContentBytes = csd.Key, Length = csd.Key.Length };
+            empresa.Sucursal.CertificadoDigital = new StreamXpo(s) { ContentBytes = csd.Cer, Length = csd.Cer.Length };
+            new FolioCfdiXpo(s) { Serie = "N", NFolio = 1, Sucursal = empresa.Sucursal, IsActive = true, FechaIngreso = DateTime.Now };
+
+            var empleado = new Empleado(s)
+            {
+                NombreCompleto = "JUAN PEREZ LOPEZ", RazonSocial = "JUAN PEREZ LOPEZ", RFC = "PELJ800101AB1", CURP = "PELJ800101HDFRPN09",
+                Codigo = "E001", Nss = "12345678901", TipoRegimen = 2, RiesgoPuesto = 1, Banco = 2, CLABE = "002180000000000001",
+                FechaIngreso = new DateTime(2020, 1, 6), NoDiasLaborales = 15, SalarioDiarioIntegrado = 350m,
+                Departamento = new Departamento(s) { Nombre = "VENTAS" }, Puesto = new Puesto(s) { Descripcion = "VENDEDOR" },
+                TipoContrato = new TipoContrato(s) { Descripcion = "Base" }, TipoJornada = new TipoJornada(s) { Descripcion = "Diurna" },
+                PeriocidadPago = new PeriodicidadPago(s) { Descripcion = "Quincenal" }
+            };
+            Asigna(empleado, Concepto(s, "P001", "Sueldo", true, 1), 5000m, 0m);
+            Asigna(empleado, Concepto(s, "P029", "Vales de despensa", true, 29), 0m, 500m);
+            Asigna(empleado, Concepto(s, "D002", "ISR", false, 2), 400m, 0m);
+            Asigna(empleado, Concepto(s, "D001", "Seguridad social", false, 1), 120m, 0m);
+            s.CommitChanges();
+
+            EmpresaSingleton.SucursalActiva = new Auxiliares.SucursalAux(empresa.Sucursal);
+            EmpresaSingleton.Configuracion.CodeAuth = new CodeAuth
+            {
+                CodeId = ServidorSofiFixture.CodeId, PasswordCodeId = ServidorSofiFixture.PasswordCodeId,
+                UiddCliente = Guid.NewGuid().ToString(), UuidEquipo = Guid.NewGuid().ToString()
+            };
+            return empleado.IdPersona;
+        }
+
+        private static PercepcionDeduccion Concepto(UnitOfWork s, string clave, string descripcion, bool percepcion, int tipo)
+        {
+            return new PercepcionDeduccion(s) { Clave = clave, Descripcion = descripcion, DescripcionSat = descripcion, IsPercepcion = percepcion, TipoPercepcionDeduccion = tipo };
+        }
+
+        private static void Asigna(Empleado empleado, PercepcionDeduccion concepto, decimal gravado, decimal exento)
+        {
+            empleado.EmpleadoPercepcionDeduccion.Add(new EmpleadoPercepcionDeduccion((UnitOfWork)empleado.Session)
+            {
+                PercepcionDeduccion = concepto, IsFijo = true, Importe = gravado + exento, ImporteGravadoIsr = gravado, ImporteExcentoIsr = exento
+            });
+        }
+    }
+}
