@@ -83,6 +83,41 @@ namespace Enterprise.Tests.NominaTpv
             }
         }
 
+        [Fact]
+        public void ReciboEditadoEnLaVentanaRetieneElIsrAparteDelDescuento()
+        {
+            using (var empresa = new EmpresaBodega("nomina_ventana"))
+            {
+                var idEmpleado = PreparaEmpresaYEmpleado(empresa);
+                var tpv = new TPVTelvovia(false);
+                var empleado = tpv.Session.GetObjectByKey<Empleado>(idEmpleado);
+                byte[] xml = null;
+                // The window is accepted once it shows the employee's perceptions and deductions, as TERMINAR ends it
+                // (its handler also names WPF's MessageBox, which Mono does not have, so it is not run here).
+                var terminar = new System.Windows.Forms.Timer { Interval = 100 };
+                terminar.Tick += (o, e) =>
+                {
+                    if (!tpv.Visible) return;
+                    terminar.Stop();
+                    tpv.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                terminar.Start();
+
+                tpv.GeneraEntornoNomina(ref empleado, "PAGO DE NOMINA", "Transferencia", "PAGO EN UNA SOLA EXHIBICION", ref xml,
+                    new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), new DateTime(2026, 12, 15), 15, "Recibo de prueba");
+
+                Assert.NotNull(xml);
+                var comprobante = XDocument.Parse(Encoding.UTF8.GetString(xml).TrimStart('\uFEFF')).Root;
+                var deducciones = comprobante.Descendants(Nom + "Deducciones").Single();
+                Assert.Equal(520m, Valor(deducciones, "TotalGravado") + Valor(deducciones, "TotalExento"));
+                Assert.Equal(5500m, Valor(comprobante, "subTotal"));
+                // In the payroll window the discount holds the deductions but ISR, which goes as the withholding.
+                Assert.Equal(120m, Valor(comprobante, "descuento"));
+                Assert.Equal(400m, Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe"));
+                Assert.Equal(4980m, Valor(comprobante, "total"));
+            }
+        }
+
         private static decimal Valor(XElement elemento, string atributo)
         {
             return decimal.Parse((string)elemento.Attribute(atributo), System.Globalization.CultureInfo.InvariantCulture);
@@ -115,7 +150,8 @@ namespace Enterprise.Tests.NominaTpv
                 FechaIngreso = new DateTime(2020, 1, 6), NoDiasLaborales = 15, SalarioDiarioIntegrado = 350m,
                 Departamento = new Departamento(s) { Nombre = "VENTAS" }, Puesto = new Puesto(s) { Descripcion = "VENDEDOR" },
                 TipoContrato = new TipoContrato(s) { Descripcion = "Base" }, TipoJornada = new TipoJornada(s) { Descripcion = "Diurna" },
-                PeriocidadPago = new PeriodicidadPago(s) { Descripcion = "Quincenal" }
+                PeriocidadPago = new PeriodicidadPago(s) { Descripcion = "Quincenal" },
+                Direccion = new DireccionXpo(s) { Calle = "CALLE 5", CodigoPostal = "06100", Colonia = "ROMA", Pais = pais }
             };
             Asigna(empleado, Concepto(s, "P001", "Sueldo", true, 1), 5000m, 0m);
             Asigna(empleado, Concepto(s, "P029", "Vales de despensa", true, 29), 0m, 500m);
