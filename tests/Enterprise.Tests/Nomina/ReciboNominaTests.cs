@@ -115,6 +115,7 @@ namespace Enterprise.Tests.NominaTpv
                 Assert.Equal(120m, Valor(comprobante, "descuento"));
                 Assert.Equal(400m, Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe"));
                 Assert.Equal(4980m, Valor(comprobante, "total"));
+                Assert.Equal("002180000000000001", (string)comprobante.Descendants(Nom + "Nomina").Single().Attribute("CLABE"));
             }
         }
 
@@ -147,6 +148,7 @@ namespace Enterprise.Tests.NominaTpv
             {
                 NombreCompleto = "JUAN PEREZ LOPEZ", RazonSocial = "JUAN PEREZ LOPEZ", RFC = "PELJ800101AB1", CURP = "PELJ800101HDFRPN09",
                 Codigo = "E001", Nss = "12345678901", TipoRegimen = 2, RiesgoPuesto = 1, Banco = 2, CLABE = "002180000000000001",
+                CorreoElectronico = "juan@example.com",
                 FechaIngreso = new DateTime(2020, 1, 6), NoDiasLaborales = 15, SalarioDiarioIntegrado = 350m,
                 Departamento = new Departamento(s) { Nombre = "VENTAS" }, Puesto = new Puesto(s) { Descripcion = "VENDEDOR" },
                 TipoContrato = new TipoContrato(s) { Descripcion = "Base" }, TipoJornada = new TipoJornada(s) { Descripcion = "Diurna" },

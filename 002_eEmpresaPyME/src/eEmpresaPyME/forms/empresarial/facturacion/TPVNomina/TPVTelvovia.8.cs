@@ -400,7 +400,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
             n.FechaFinalPago = DateTime.Parse(this.dateFechaFinalPago.DateTime.ToString("yyyy-MM-ddTHH:mm:ss"));
             n.NumDiasPagados = this.spinDiasPagados.Value;
             n.Departamento = !string.IsNullOrEmpty(this.txtDepartamento.Text) ? this.txtDepartamento.Text : null;
-            n.CLABE = !string.IsNullOrEmpty(this.txtCorreoCliente.Text) ? this.txtCorreoCliente.Text : null;
+            n.CLABE = !string.IsNullOrEmpty(this.txtClabe.Text) ? this.txtClabe.Text : null;
             n.Banco = empleadoSeleccionado.Banco > 0 ? empleadoSeleccionado.Banco.ToString("000") : null;
             n.FechaInicioRelLaboral =
                 DateTime.Parse(empleadoSeleccionado.FechaIngreso.ToString("yyyy-MM-ddTHH:mm:ss"));
