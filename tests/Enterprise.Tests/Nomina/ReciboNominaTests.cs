@@ -66,6 +66,8 @@ namespace Enterprise.Tests.NominaTpv
 
                 Assert.True(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "juan@example.com", "Recibo de prueba", xml),
                     string.Join(" | ", ventanas.Mensajes));
+                // After its PDF the stamped receipt is offered to be mailed to the employee.
+                Assert.Contains(ventanas.Mensajes, m => m.StartsWith("Ventana: MailSend"));
 
                 using (var sesion = empresa.NuevaSesion())
                 {
