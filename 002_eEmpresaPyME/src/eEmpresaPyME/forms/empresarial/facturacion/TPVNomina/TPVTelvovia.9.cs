@@ -9,8 +9,8 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
 {
     /// <summary>
     /// Los métodos de IStandalone de la terminal de nómina, que ningún archivo trae: el entorno que carga al
-    /// abrirse; los demás por ahora no hacen nada y el registro siempre se puede guardar. También la selección de un cliente del combo y el recibo (FeCfdiXpo)
-    /// que la venta de nómina guarda, que ningún archivo trae.
+    /// abrirse; los demás por ahora no hacen nada y el registro siempre se puede guardar. También la selección de
+    /// un cliente del combo y el recibo (FeCfdiXpo) que la venta de nómina guarda, que ningún archivo trae.
     /// </summary>
     public partial class TPVTelvovia
     {
