@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.dao.cotizaciones;
 using eEmpresaPyME.entities.XpoDB.Cotizaciones;
+using eEmpresaPyME.utils;
 using eEmpresaPyME.utils.mysqldb;
 using NominaKernel.utils;
 using System;
@@ -17,6 +18,7 @@ using eEmpresaPyME.entities.XpoDB;
 using CotizacionXpo = eEmpresaPyME.entities.XpoDB.Cotizaciones.CotizacionXpo;
 
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
+using pymeClient.utils;
 
 namespace eEmpresaPyME.forms.cotizaciones
 {

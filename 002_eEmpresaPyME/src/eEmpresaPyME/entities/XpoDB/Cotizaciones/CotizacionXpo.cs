@@ -19,6 +19,8 @@ namespace eEmpresaPyME.entities.XpoDB.Cotizaciones
         private UsuarioXpo _usuarioRegistro;
         private UsuarioXpo _usuarioAutorizo;
         private bool _isAutorizada;
+        private bool _isEntregada;
+        private bool _isPagada;
         private bool _isEliminado;
 
         [Key(true)]
@@ -103,6 +105,30 @@ namespace eEmpresaPyME.entities.XpoDB.Cotizaciones
             set
             {
                 SetPropertyValue("IsAutorizada", ref _isAutorizada, value);
+            }
+        }
+
+        public bool IsEntregada
+        {
+            get
+            {
+                return _isEntregada;
+            }
+            set
+            {
+                SetPropertyValue("IsEntregada", ref _isEntregada, value);
+            }
+        }
+
+        public bool IsPagada
+        {
+            get
+            {
+                return _isPagada;
+            }
+            set
+            {
+                SetPropertyValue("IsPagada", ref _isPagada, value);
             }
         }
 

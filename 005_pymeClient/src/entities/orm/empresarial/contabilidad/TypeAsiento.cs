@@ -15,6 +15,10 @@ namespace entities.orm.empresarial.contabilidad
         /// </summary>
         ingreso = 1, 
         egreso = 2,  
-        diario = 3           
+        diario = 3,
+        /// <summary>
+        /// Comprobantes taken for the company's own use, not for a poliza (a supplier quotation's invoices).
+        /// </summary>
+        PROPIO = 4
     }
 }
