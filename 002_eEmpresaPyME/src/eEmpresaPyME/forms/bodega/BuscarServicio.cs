@@ -1,12 +1,8 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
+using System.Collections;
 using DevExpress.Xpo;
-using DevExpress.XtraEditors;
-using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.entities.dao.empresarial.Bodega;
+using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.utils;
 
 namespace eEmpresaPyME.forms.bodega
@@ -14,139 +10,27 @@ namespace eEmpresaPyME.forms.bodega
     /// <summary>
     /// Busca servicios (no eliminados) por nombre o código. Servicio es el elegido; queda null si se cierra sin elegir.
     /// </summary>
-    public class BuscarServicio : XtraForm
+    public class BuscarServicio : FBuscarLista
     {
         private UnitOfWork _session;
-        private TextEdit teNombre;
-        private SimpleButton sbBuscar;
-        private ListBoxControl lbcServicios;
-        private SimpleButton sbAceptar;
-        private IContainer components = null;
 
         public ItemXpo Servicio { get; set; }
 
         public BuscarServicio(UnitOfWork session)
+            : base("Buscar servicio", "No ha selecionado ningun servicio.")
         {
-            InitializeComponent();
             _session = session;
         }
 
-        private void SbBuscarClick(object sender, EventArgs e)
+        protected override IEnumerable Busca(string texto)
         {
-            lbcServicios.Items.Clear();
-            try
-            {
-                Config.ComprobarSesion(ref _session);
-                foreach (var encontrado in new ItemManagementXpo(_session).ToSelectAllServiciosByNombreCodigoXpo(_session, teNombre.Text.Trim()))
-                    lbcServicios.Items.Add(encontrado);
-            }
-            catch (Exception ex)
-            {
-                ExceptionUtil.HandleException(ex, false);
-            }
-            if (lbcServicios.Items.Count > 0) lbcServicios.Focus();
-            else teNombre.SelectAll();
+            Config.ComprobarSesion(ref _session);
+            return new ItemManagementXpo(_session).ToSelectAllServiciosByNombreCodigoXpo(_session, texto);
         }
 
-        private void Seleccionar()
+        protected override void Elige(object seleccionado)
         {
-            var seleccionado = lbcServicios.SelectedItem as ItemXpo;
-            if (seleccionado == null)
-            {
-                XtraMessageBox.Show("No ha selecionado ningun servicio.", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                teNombre.Focus();
-                return;
-            }
-            Servicio = seleccionado;
-            Close();
-        }
-
-        private void SbAceptarClick(object sender, EventArgs e) { Seleccionar(); }
-
-        private void ListaDoubleClick(object sender, EventArgs e) { Seleccionar(); }
-
-        private void TeNombreKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return) SbBuscarClick(null, null);
-        }
-
-        private void ListaKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return) Seleccionar();
-        }
-
-        private void BuscarServicioKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode != Keys.Escape) return;
-            Servicio = null;
-            Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null) components.Dispose();
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            teNombre = new TextEdit();
-            sbBuscar = new SimpleButton();
-            lbcServicios = new ListBoxControl();
-            sbAceptar = new SimpleButton();
-            SuspendLayout();
-            // 
-            // teNombre
-            // 
-            teNombre.Location = new Point(8, 8);
-            teNombre.Name = "teNombre";
-            teNombre.Properties.Appearance.Font = new Font("Trebuchet MS", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            teNombre.Size = new Size(418, 32);
-            teNombre.TabIndex = 0;
-            teNombre.KeyDown += TeNombreKeyDown;
-            // 
-            // sbBuscar
-            // 
-            sbBuscar.Image = Torrivia.eEmpresaPyMEKernel.Properties.Resources.search;
-            sbBuscar.Location = new Point(432, 8);
-            sbBuscar.Name = "sbBuscar";
-            sbBuscar.Size = new Size(144, 32);
-            sbBuscar.TabIndex = 1;
-            sbBuscar.Text = "Buscar";
-            sbBuscar.Click += SbBuscarClick;
-            // 
-            // lbcServicios
-            // 
-            lbcServicios.Location = new Point(8, 46);
-            lbcServicios.Name = "lbcServicios";
-            lbcServicios.Size = new Size(568, 214);
-            lbcServicios.TabIndex = 2;
-            lbcServicios.DoubleClick += ListaDoubleClick;
-            lbcServicios.KeyDown += ListaKeyDown;
-            // 
-            // sbAceptar
-            // 
-            sbAceptar.Image = Torrivia.eEmpresaPyMEKernel.Properties.Resources.check;
-            sbAceptar.Location = new Point(432, 266);
-            sbAceptar.Name = "sbAceptar";
-            sbAceptar.Size = new Size(144, 36);
-            sbAceptar.TabIndex = 3;
-            sbAceptar.Text = "Aceptar";
-            sbAceptar.Click += SbAceptarClick;
-            // 
-            // BuscarServicio
-            // 
-            ClientSize = new Size(584, 311);
-            Controls.AddRange(new Control[] { teNombre, sbBuscar, lbcServicios, sbAceptar });
-            Icon = Torrivia.eEmpresaPyMEKernel.Properties.Resources.E;
-            KeyPreview = true;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "BuscarServicio";
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "Buscar servicio";
-            KeyDown += BuscarServicioKeyDown;
-            ResumeLayout(false);
+            Servicio = seleccionado as ItemXpo;
         }
     }
 }
