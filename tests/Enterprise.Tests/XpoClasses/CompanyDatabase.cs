@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using MySql.Data.MySqlClient;
+using pymeClient.entities.orm.essentials;
 
 namespace Enterprise.Tests.XpoClasses
 {
@@ -23,6 +24,19 @@ namespace Enterprise.Tests.XpoClasses
         }
 
         public string ConnectionString { get; private set; }
+
+        /// <summary>The company's connection settings, as the program keeps them in EmpresaSingleton.Configuracion.</summary>
+        public DatosConfiguracion Configuracion
+        {
+            get
+            {
+                return new DatosConfiguracion
+                {
+                    IpServidorBD = Setting("HOST", "127.0.0.1"), PuertoBD = int.Parse(Setting("PORT", "3306")), UsuarioBD = Setting("USER", "enterprise"),
+                    PasswordBD = Setting("PASSWORD", "enterprise"), NombreBD = _database
+                };
+            }
+        }
 
         public UnitOfWork NewUnitOfWork(AutoCreateOption option = AutoCreateOption.DatabaseAndSchema)
         {

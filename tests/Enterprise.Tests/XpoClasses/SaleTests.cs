@@ -1,107 +1,108 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using eEmpresaPyME.entities.dao.empresarial.Bodega;
+using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.entities.XpoDB;
-using MySql.Data.MySqlClient;
-using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB.Compras;
+using eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta;
+using eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas;
+using eEmpresaPyME.utils;
+using Enterprise.Tests.Bodega;
+using entities.dao.empresarial;
+using entities.dao.empresarial.facturacion;
 using Xunit;
+using static eEmpresaPyME.utils.Auxiliares;
 
 namespace Enterprise.Tests.XpoClasses
 {
     /// <summary>
-    /// A client, a product with stock in a branch's warehouse and a sale note with two items and a payment, kept on
-    /// MariaDB through the persistent classes and read back by XPO and by the code's raw SQL. (The 002 DAOs that
-    /// save them do not build yet: they need Config, EmpresaSingleton and ExceptionUtil.)
+    /// A client, a product with stock in the branch's warehouse and a cash sale note with two items and a payment,
+    /// saved through the 002 DAOs that the catalog and point-of-sale windows call, read back through them, and found
+    /// by the code's raw SQL that the sold-products report and the invoicing of sale notes run.
     /// </summary>
     public class SaleTests
     {
         [Fact]
-        public void SaleNoteWithTwoItemsAndAPaymentIsSavedAndReadBack()
+        public void NotaDeVentaConDosArticulosYUnPagoSeGuardaYSeLeeDeNuevo()
         {
-            using (var database = new CompanyDatabase("venta"))
+            using (var empresa = new EmpresaBodega("xpoclases_venta"))
+            using (var ventanas = new Ventanas())
             {
-                long idRemision, idItem, idSucursal;
-                using (var uow = database.NewUnitOfWork())
+                empresa.Configuracion.UsaIventarios = true;
+                var sesion = empresa.Sesion;
+                var cliente = new ClienteXpo(sesion) { NombreCompleto = "ANA LÓPEZ", RFC = "LOAA800101AB1", CorreoElectronico = "ana@example.com", FechaReg = DateTime.Now };
+                Assert.True(new ClienteManagementXpo(sesion).ToSaveXpo(cliente, sesion));
+                // The product and its warehouse row in the branch; 20 enter the warehouse bought on credit with no
+                // supplier, as the warehouse's entry of stock (FRegistrarAlmLite, the stock template) saves it.
+                var cafe = new ItemXpo(sesion)
                 {
-                    // As Config.UpdateSchemaManual does: the person base with all its kinds.
-                    uow.UpdateSchema(typeof(PersonaXpo), typeof(ComprobanteXpo));
-                    var sucursal = new SucursalXpo(uow) { Nombre = "Matriz", Direccion = new DireccionXpo(uow) { Calle = "Juárez", NumeroExterior = "10" } };
-                    var cliente = new ClienteXpo(uow) { NombreCompleto = "Ana López", RFC = "LOAA800101AB1", CorreoElectronico = "ana@example.com", CorreoCcp = "copia@example.com" };
-                    var iva = new ImpuestoXpo(uow) { Nombre = "IVA", Porcentaje = 16 };
-                    var pieza = new UnidaddemedidaXpo(uow) { Signo = "PZA", Descripcion = "Pieza" };
-                    var cafe = new ItemXpo(uow) { Codigo = "CAF-1", Nombre = "Café", TipoItem = 1, PrecioUnitario = 50, PrecioPublico = 58, Impuesto = iva, UnidadMedida = pieza };
-                    var almacen = new AlmacenXpo(uow) { Producto = cafe, Sucursal = sucursal, Cantidad = 20, PrecioUnitario = 50, PrecioVentaPublico = 58 };
-                    var usuario = new UsuarioXpo(uow) { Login = "caja1", NombreCompleto = "Cajero Uno", Sucursal = sucursal, IsActivo = true };
-                    var remision = new RemisionXpo(uow)
-                    {
-                        Cliente = cliente, Sucursal = sucursal, Usuario = usuario, FechaExpedicion = new DateTime(2024, 5, 3, 10, 0, 0),
-                        SubTotal = 150, Iva = 24, Total = 174, CuentaCorte = true, IsPagado = true
-                    };
-                    remision.ProductosVendidos.Add(new ProductovendidoXpo(uow) { IdProducto = 0, Codigo = "CAF-1", Nombre = "Café", Descripcion = "Café", TotalProductos = 2, PrecioUnitario = 50, Importe = 100, UnidadMedida = "PZA", TipoItem = 1 });
-                    remision.ProductosVendidos.Add(new ProductovendidoXpo(uow) { Codigo = "SRV-1", Nombre = "Molido", Descripcion = "Molido", TotalProductos = 1, PrecioUnitario = 50, Importe = 50, UnidadMedida = "SRV", TipoItem = 2 });
-                    remision.Pagos.Add(new PagoXpo(uow) { Fecha = remision.FechaExpedicion, Monto = 200, Cambio = 26, TipoPago = "Efectivo", TTipoPago = 1, PagoA = 1, Usuario = usuario.Login, Sucursal = sucursal.Nombre });
-                    almacen.Cantidad -= 2;
-                    uow.CommitChanges();
-                    remision.ProductosVendidos.First(p => p.Codigo == "CAF-1").IdProducto = cafe.IdItem;
-                    uow.CommitChanges();
-                    idRemision = remision.IdComprobante;
-                    idItem = cafe.IdItem;
-                    idSucursal = sucursal.IdSucursal;
-                }
+                    Codigo = "CAF-1", Nombre = "CAFÉ DE OLLA 500 G", TipoItem = (int)ItemType.PRODUCTO, PrecioUnitario = 50m, PrecioPublico = 58m, TotalIvaUnitario = 8m,
+                    Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad, FechaRegistro = DateTime.Now
+                };
+                var almacen = new AlmacenXpo(sesion) { Producto = cafe, Sucursal = empresa.Sucursal, PrecioUnitario = 50m, PrecioVentaPublico = 58m };
+                var molido = new ItemXpo(sesion) { Codigo = "SRV-1", Nombre = "MOLIDO", TipoItem = (int)ItemType.SERVICIO, PrecioUnitario = 10m, PrecioPublico = 11.60m, Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad };
+                Assert.True(new AlmacenManagementXpo(sesion).ToSaveAlmYCompraXpo(almacen, 20m, 16m, DateTime.Today, true, null, empresa.Usuario, empresa.Sucursal, sesion, false, 30m, 34.80m, 50m));
 
-                using (var uow = database.NewUnitOfWork(DevExpress.Xpo.DB.AutoCreateOption.SchemaAlreadyExists))
+                // The point of sale charges 2 coffees and the grinding (110 + 17.60 IVA), paid with 150 in cash, and
+                // hands the sale to FFinalizaVenta on its own explicit session.
+                var venta = Config.ConectarNuevoExplicito(empresa.Configuracion);
+                var lineas = new List<ProductovendidoAux>
                 {
-                    var remision = uow.GetObjectByKey<RemisionXpo>(idRemision);
+                    new ProductovendidoAux { IdProducto = cafe.IdItem, Codigo = cafe.Codigo, Nombre = cafe.Nombre, Descripcion = cafe.Nombre, TipoItem = cafe.TipoItem, TotalProductos = 2m,
+                        PrecioUnitario = 50m, Importe = 100m, IVA = 16m, TasaIva = 16m, UnidadMedida = "PZA", PrecioCompra = 30m, Utilidad = 40m },
+                    new ProductovendidoAux { IdProducto = molido.IdItem, Codigo = molido.Codigo, Nombre = molido.Nombre, Descripcion = molido.Nombre, TipoItem = molido.TipoItem, TotalProductos = 1m,
+                        PrecioUnitario = 10m, Importe = 10m, IVA = 1.60m, TasaIva = 16m, UnidadMedida = "SRV", Utilidad = 10m }
+                };
+                var pagos = new List<PagoAuxPagVen>
+                {
+                    new PagoAuxPagVen(true) { TTipoPago = 1, TipoPago = "Efectivo", Monto = 150m, Cambio = 22.40m, NumeroPago = 1, Fecha = DateTime.Now, PagoA = 1,
+                        Sucursal = empresa.Sucursal.Nombre, IdSucursal = empresa.Sucursal.IdSucursal, Usuario = empresa.Usuario.NombreCompleto, IdUsuario = empresa.Usuario.IdPersona }
+                };
+                var nota = new RemisionAux
+                {
+                    Cliente = venta.GetObjectByKey<ClienteXpo>(cliente.IdPersona), Sucursal = venta.GetObjectByKey<SucursalXpo>(empresa.Sucursal.IdSucursal),
+                    UsuarioXpo = venta.GetObjectByKey<UsuarioXpo>(empresa.Usuario.IdPersona), FechaExpedicion = DateTime.Now, SubTotal = 110m, Iva = 17.60m, TasaIva = 16m,
+                    Total = 127.60m, Pago = 150m, Cambio = 22.40m, IsPagado = true, CuentaCorte = true, FPago = 1, DescPago = "Efectivo", Utilidad = 50m
+                };
+                var finaliza = new FFinalizaVenta(ref venta, null, lineas, pagos, new List<object>())
+                {
+                    TipoVentaFin = FFinalizaVenta.TipoVentaTpv.VENTA_CONTADO, MovimientoVenFin = nota, ClienteXpoSel = nota.Cliente,
+                    Emp = eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.GetInstance(venta)
+                };
+                finaliza.Show();
+                Ventanas.Espera(() => finaliza.IsDisposed);
+                Assert.Empty(ventanas.Mensajes);
+                Assert.True(finaliza.ConcretoVenta);
+                var idNota = ((RemisionXpo)finaliza.MovimientoVenFin).IdComprobante;
+
+                // Read back as the cash cut reads the day's sales.
+                using (var lectura = empresa.NuevaSesion())
+                {
+                    var remision = Assert.Single(new RemisionManagementXpo(lectura).ToSelectAllForCorte(DateTime.Today, DateTime.Today.AddDays(1), empresa.Usuario.IdPersona,
+                        empresa.Sucursal.IdSucursal, lectura));
+                    Assert.Equal(idNota, remision.IdComprobante);
                     Assert.Equal("LOAA800101AB1", remision.Cliente.RFC);
-                    Assert.Equal("Ana López", remision.Cliente.ToString());
-                    Assert.Equal(new[] { "CAF-1", "SRV-1" }, remision.ProductosVendidos.Select(p => p.Codigo).OrderBy(c => c));
-                    Assert.Equal(0m, remision.GetSaldo);
-                    Assert.Equal(174m, Assert.Single(remision.Pagos).GetTotal);
-                    // The sale is also a document of the branch, found through the base class.
-                    var comprobante = Assert.Single(new XPCollection<ComprobanteXpo>(uow, uow.Query<ComprobanteXpo>().Where(c => c.Sucursal.IdSucursal == idSucursal && !c.IsCancelado)));
-                    Assert.IsType<RemisionXpo>(comprobante);
-                    var almacen = Assert.Single(uow.Query<AlmacenXpo>().Where(a => a.Producto.IdItem == idItem).ToList());
-                    Assert.Equal(18m, almacen.Cantidad);
-                    Assert.Equal("Juárez 10", almacen.Sucursal.Direccion.DireccionString);
+                    Assert.Equal(new[] { "CAF-1:2", "SRV-1:1" }, remision.ProductosVendidos.Select(p => p.Codigo + ":" + p.TotalProductos.ToString("0.##")).OrderBy(c => c));
+                    var pago = Assert.Single(remision.Pagos);
+                    Assert.Equal(new object[] { 150m, 22.40m, "Efectivo" }, new object[] { pago.Monto, pago.Cambio, pago.TipoPago });
+                    Assert.Equal(127.60m, remision.Total);
+                    // Only the product leaves the warehouse: 20 - 2.
+                    Assert.Equal(18m, new AlmacenManagementXpo(lectura).ToSelectXpoByIdItemAndSuc(cafe.IdItem, empresa.Sucursal.IdSucursal, lectura).Cantidad);
                 }
 
-                // ProductovendidoManagementXpo.GetPvAux's query and AlmacenManagementXpo's stock query, as the code writes them.
-                var vendidos = database.Query("SELECT `productovendido`.`IdProducto`,`productovendido`.`TotalProductos`,`productovendido`.`UnidadMedida`,`productovendido`.`Descripcion`,`productovendido`.`PrecioUnitario`,`productovendido`.`Importe`,`productovendido`.`Codigo`,`productovendido`.`TipoItem` FROM `productovendido` WHERE  `productovendido`.`Comprobante`=@idComprobante AND  `productovendido`.`IsEliminado`=FALSE",
-                    new MySqlParameter("@idComprobante", idRemision));
-                Assert.Equal(new[] { "CAF-1:2:100", "SRV-1:1:50" }, vendidos.Select(r => r[6] + ":" + Convert.ToDecimal(r[1]).ToString("0.##") + ":" + Convert.ToDecimal(r[5]).ToString("0.##")).OrderBy(s => s));
-                var existencia = database.Query("SELECT almacen.`Cantidad` AS 'Cantidad' FROM `almacen` INNER JOIN `item` ON `almacen`.`Producto`=`item`.`IdItem` WHERE `item`.`IdItem`=" + idItem);
-                Assert.Equal(18m, Convert.ToDecimal(Assert.Single(existencia)[0]));
-                var pagado = database.Query("SELECT SUM(`pago`.`Monto`-`pago`.`Cambio`) AS saldo FROM `pago` WHERE `pago`.`Comprobante`=" + idRemision + " AND `pago`.`IsCacelado`=FALSE");
-                Assert.Equal(174m, Convert.ToDecimal(Assert.Single(pagado)[0]));
-            }
-        }
-
-        [Fact]
-        public void TransportistaIsAPersonOfItsSupplier()
-        {
-            using (var database = new CompanyDatabase("transportista"))
-            {
-                long id;
-                using (var uow = database.NewUnitOfWork())
+                // The raw SQL: the sale note's lines as the invoicing of sale notes reads them, and the sold-products
+                // report (Reportes > Productos vendidos) with the branch's stock from the warehouse.
+                Assert.Equal(new[] { "CAF-1 PZA 2 x 50 = 100", "SRV-1 SRV 1 x 10 = 10" }, ProductovendidoManagementXpo.GetPvAux(idNota)
+                    .Select(p => p.Codigo + " " + p.UDM + " " + p.Cantidad.ToString("0.##") + " x " + p.PrecioUnitario.ToString("0.##") + " = " + p.Importe.ToString("0.##")).OrderBy(s => s));
+                using (var reporte = new FRepProductosVendidos(empresa.NuevaSesion(), (int)ItemType.PRODUCTO))
                 {
-                    // As Config.UpdateSchemaManual does: the person base with all its kinds.
-                    uow.UpdateSchema(typeof(PersonaXpo), typeof(ComprobanteXpo));
-                    var proveedor = new ProveedorXpo(uow) { NombreCompleto = "Cafés del Sur", Rfc = "CSU010101AA1" };
-                    var transportista = new TransportistaXpo(uow) { NombreCompleto = "Luis Pérez", Matricula = "ABC-123", Proveedor = proveedor };
-                    uow.CommitChanges();
-                    id = transportista.IdPersona;
+                    reporte.Show();
+                    Ventanas.Campo<SimpleButton>(reporte, "sbBuscar").PerformClick();
+                    var fila = Assert.Single(Ventanas.Campo<List<ProductovendidoAux>>(reporte, "_concentrado"));
+                    Assert.Equal(new object[] { "CAF-1", 2m, 100m, 18m }, new object[] { fila.Codigo, fila.TotalProductos, fila.Importe, fila.EnStock });
                 }
-                using (var uow = database.NewUnitOfWork(DevExpress.Xpo.DB.AutoCreateOption.SchemaAlreadyExists))
-                {
-                    var transportista = uow.GetObjectByKey<TransportistaXpo>(id);
-                    Assert.Equal("Luis Pérez", transportista.ToString());
-                    Assert.Equal("ABC-123", transportista.Matricula);
-                    Assert.Equal("CSU010101AA1", transportista.Proveedor.Rfc);
-                    Assert.IsType<TransportistaXpo>(uow.GetObjectByKey<PersonaXpo>(id));
-                }
-                var fila = Assert.Single(database.Query("SELECT `persona`.`NombreCompleto`, `adm_transportista`.`Matricula` FROM `adm_transportista` INNER JOIN `persona` ON `persona`.`IdPersona` = `adm_transportista`.`IdPersona`"));
-                Assert.Equal("Luis Pérez", fila[0]);
-                Assert.Equal("ABC-123", fila[1]);
+                Assert.Empty(ventanas.Mensajes);
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using eEmpresaPyME.utils;
 using eEmpresaPyME.entities.XpoDB;
 using NominaKernel.entities.orm;
 using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDB;
@@ -17,10 +18,7 @@ namespace Enterprise.Tests.XpoClasses
     /// </summary>
     public class SchemaTests
     {
-        /// <summary>
-        /// The types of Config.UpdateSchemaManual, in its order (Config.cs does not build yet: it still needs the
-        /// DevExpress WinForms stand-in, EmpresaSingleton, UtilCODE and ExceptionUtilKernel).
-        /// </summary>
+        /// <summary>The types of Config.UpdateSchemaManual, in its order.</summary>
         private static readonly Type[] UpdateSchemaManualTypes =
         {
             typeof(eEmpresaPyME.entities.XpoDB.Cotizaciones.ArchivosXpo), typeof(eEmpresaPyME.entities.XpoDB.Cotizaciones.CotizacionXpo),
@@ -77,29 +75,36 @@ namespace Enterprise.Tests.XpoClasses
             "cuentapac.TipoPac", "adm_itemcompra.Cantidad", "xpobjecttype.TypeName"
         };
 
+        /// <summary>The table of a persistent class: its [Persistent] name, else the class's name.</summary>
+        private static string Tabla(Type tipo)
+        {
+            var persistent = (DevExpress.Xpo.PersistentAttribute)Attribute.GetCustomAttribute(tipo, typeof(DevExpress.Xpo.PersistentAttribute), false);
+            return (persistent != null && !string.IsNullOrEmpty(persistent.MapTo) ? persistent.MapTo : tipo.Name).ToLowerInvariant();
+        }
+
         [Fact]
-        public void UpdateSchemaManualCreatesTheTablesAndColumnsThatTheRawSqlReads()
+        public void UpdateSchemaManualCreaCadaTablaDeSuListaConLasColumnasQueLeeElSqlDelCodigo()
         {
             using (var database = new CompanyDatabase("schema"))
             {
-                // Config.ConectarNuevo creates the database (DatabaseAndSchema); UpdateSchemaManual then runs on SchemaOnly.
-                using (database.NewUnitOfWork()) { }
-                using (var unitOfWork = database.NewUnitOfWork(DevExpress.Xpo.DB.AutoCreateOption.SchemaOnly))
-                {
-                    unitOfWork.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS=0");
-                    foreach (var type in UpdateSchemaManualTypes) unitOfWork.UpdateSchema(type);
-                    // The payroll kernel keeps its own tables (catalogs of places, employees, receipts).
+                // As the program's first connection to a new company: the database is made, then Config's own
+                // schema update makes the tables of its list.
+                Assert.NotNull(Config.ConectarNuevoNoUpdateSchema(database.Configuracion));
+                Config.UpdateSchemaManual();
+                var tablas = database.Query("SELECT LOWER(TABLE_NAME) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE()").Select(r => (string)r[0]).ToList();
+                var sinTabla = UpdateSchemaManualTypes.Where(t => !tablas.Contains(Tabla(t))).Select(t => t.FullName).ToList();
+                Assert.True(sinTabla.Count == 0, "Sin tabla: " + string.Join(", ", sinTabla));
+                Assert.Equal(UpdateSchemaManualTypes.Length, UpdateSchemaManualTypes.Select(Tabla).Distinct().Count());
+
+                // The payroll kernel keeps its own tables (catalogs of places, employees, receipts), made when it
+                // first uses them.
+                using (var unitOfWork = database.NewUnitOfWork())
                     unitOfWork.UpdateSchema(typeof(Pais), typeof(Estado), typeof(Ciudad), typeof(Localidad), typeof(Empleado), typeof(ReciboNomina),
                         typeof(EmpleadoPercepcionDeduccionAplicada));
-                    unitOfWork.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS=1");
-                }
-
-                var columns = database.Query("SELECT LOWER(TABLE_NAME), LOWER(COLUMN_NAME) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()")
+                var columnas = database.Query("SELECT LOWER(TABLE_NAME), LOWER(COLUMN_NAME) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()")
                     .Select(r => r[0] + "." + r[1]).ToList();
-                var missing = RawSqlColumns.Where(c => !columns.Contains(c.ToLowerInvariant())).ToList();
-                Assert.True(missing.Count == 0, string.Join(", ", missing));
-                var tables = columns.Select(c => c.Substring(0, c.IndexOf('.'))).Distinct().ToList();
-                Assert.True(tables.Count >= UpdateSchemaManualTypes.Length, tables.Count + " tables");
+                var faltan = RawSqlColumns.Where(c => !columnas.Contains(c.ToLowerInvariant())).ToList();
+                Assert.True(faltan.Count == 0, string.Join(", ", faltan));
             }
         }
     }
