@@ -44,6 +44,8 @@ namespace Enterprise.Tests.Bodega
                     Ventanas.Campo<CheckEdit>(forma, "cheRecibido").Checked = true;
                     Ventanas.Campo<SimpleButton>(forma, "sbEnviar").PerformClick();
                     Ventanas.Espera(() => ventanas.Mensajes.Count > 0 && !Ventanas.Campo<BackgroundWorker>(forma, "workerGenerar").IsBusy);
+                    // The transfer's printout opens in a preview window, which the user closes.
+                    Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "PreviewForm").Close();
                 }
                 Assert.Equal("Traspaso/transferencia de productos guardado correctamente.", ventanas.Mensajes.First());
                 using (var sesion = empresa.NuevaSesion())

@@ -16,6 +16,7 @@ using eEmpresaPyME.reportes.CortesCaja;
 using eEmpresaPyME.reportes.Facturas;
 using eEmpresaPyME.reportes.RepFacturasCfdCfdi;
 using eEmpresaPyME.reportes.Ticket;
+using Enterprise.Tests.Bodega;
 using Enterprise.Tests.XpoClasses;
 using pymeClient.entities.orm.essentials;
 using Xunit;
@@ -62,8 +63,13 @@ namespace Enterprise.Tests.Reportes
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "test_reports", "reportes002");
             Directory.CreateDirectory(carpeta);
-            using (var png = File.Create(Path.Combine(carpeta, nombre + ".png")))
-                reporte.ExportToImage(png, new ImageExportOptions { Format = ImageFormat.Png });
+            // A report that fails shows the error in a message box: it is answered and its text fails the test.
+            using (var ventanas = new Ventanas())
+            {
+                using (var png = File.Create(Path.Combine(carpeta, nombre + ".png")))
+                    reporte.ExportToImage(png, new ImageExportOptions { Format = ImageFormat.Png });
+                Assert.Empty(ventanas.Mensajes);
+            }
             var xlsx = new MemoryStream();
             reporte.ExportToXlsx(xlsx);
             using (var zip = new ZipArchive(new MemoryStream(xlsx.ToArray())))
@@ -186,80 +192,99 @@ namespace Enterprise.Tests.Reportes
         [InlineData(4, "Fecha|Descripción|Monto|¿CNL?")]
         public void RetirosPorFiltroSinLasColumnasQueElFiltroFija(int tipoRep, string columnas)
         {
-            var uow = new UnitOfWork();
-            var sucursal = new SucursalXpo(uow) { Nombre = "Matriz" };
-            var cajera = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" };
-            var retiros = new List<RetiroEfectivoXpo>
+            // The reports read the company of the session for their header: they run on its database.
+            using (var database = new CompanyDatabase("reportes_retiros" + tipoRep))
+            using (var uow = database.NewUnitOfWork())
             {
-                new RetiroEfectivoXpo(uow) { FechaRetiro = Hoy, Monto = 300, Descripcion = "Pago de luz", Sucursal = sucursal, Usuario = cajera },
-                new RetiroEfectivoXpo(uow) { FechaRetiro = Hoy, Monto = 45, Descripcion = "Garrafón", Sucursal = sucursal, Usuario = cajera, IsCancelado = true, FechaCan = Hoy, UsuCancelo = cajera }
-            };
-            var reporte = new[] { new xrRetiroEfectivo("Retiros", uow), new xrRetiroEfectivoSucursal("Retiros", uow),
-                new xrRetiroEfectivoUsuario("Retiros", uow), new xrRetiroEfectivoSucUsu("Retiros", uow) }[tipoRep - 1];
-            reporte.ListaRetiro = retiros;
-            var textos = Imprime(reporte, "retiros-" + tipoRep);
+                Empresa(uow);
+                var sucursal = new SucursalXpo(uow) { Nombre = "Matriz" };
+                var cajera = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" };
+                var retiros = new List<RetiroEfectivoXpo>
+                {
+                    new RetiroEfectivoXpo(uow) { FechaRetiro = Hoy, Monto = 300, Descripcion = "Pago de luz", Sucursal = sucursal, Usuario = cajera },
+                    new RetiroEfectivoXpo(uow) { FechaRetiro = Hoy, Monto = 45, Descripcion = "Garrafón", Sucursal = sucursal, Usuario = cajera, IsCancelado = true, FechaCan = Hoy, UsuCancelo = cajera }
+                };
+                var reporte = new[] { new xrRetiroEfectivo("Retiros", uow), new xrRetiroEfectivoSucursal("Retiros", uow),
+                    new xrRetiroEfectivoUsuario("Retiros", uow), new xrRetiroEfectivoSucUsu("Retiros", uow) }[tipoRep - 1];
+                reporte.ListaRetiro = retiros;
+                var textos = Imprime(reporte, "retiros-" + tipoRep);
 
-            Assert.Equal(columnas, string.Join("|", textos.SkipWhile(t => t != "Fecha").TakeWhile(t => t != "¿CNL?")) + "|¿CNL?");
-            Assert.Equal(tipoRep % 2 == 1, textos.Contains("Matriz"));
-            Assert.Equal(new[] { "$300.00", "$45.00", "$345.00" }, textos.Where(t => t == "$300.00" || t == "$45.00" || t == "$345.00").Skip(2));
+                Assert.Equal(columnas, string.Join("|", textos.SkipWhile(t => t != "Fecha").TakeWhile(t => t != "¿CNL?")) + "|¿CNL?");
+                Assert.Equal(tipoRep % 2 == 1, textos.Contains("Matriz"));
+                Assert.Equal(new[] { "$300.00", "$45.00", "$345.00" }, textos.Where(t => t == "$300.00" || t == "$45.00" || t == "$345.00").Skip(2));
+            }
         }
 
         [Fact]
         public void TraspasoImprimeCadaProductoEnviadoConSuCosto()
         {
-            var uow = new UnitOfWork();
-            var cafe = new ItemXpo(uow) { Codigo = "CAF-1", Nombre = "Café" };
-            var traspaso = new TraspasoXpo(uow)
+            // The reports read the company of the session for their header: they run on its database.
+            using (var database = new CompanyDatabase("reportes_traspaso"))
+            using (var uow = database.NewUnitOfWork())
             {
-                Fecha = Hoy, SucursalOrigen = new SucursalXpo(uow) { Nombre = "Matriz" }, SucursalDestino = new SucursalXpo(uow) { Nombre = "Norte" },
-                Usuario = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" }
-            };
-            traspaso.Productoenviados.Add(new ProductoenviadoXpo(uow) { Producto = cafe, Codigo = "CAF-1", Descripcion = "Café 500 g", Cantidad = 10, CantidadEnvia = 10, PrecioCompra = 40, PrecioCompraIva = 46.4m });
-            traspaso.Productoenviados.Add(new ProductoenviadoXpo(uow) { Producto = cafe, Cantidad = 2, CantidadEnvia = 1.5m, PrecioCompra = 40, PrecioCompraIva = 46.4m });
-            EmpresaSingleton.Configuracion = new DatosConfiguracion();
-            var textos = Imprime(new xrTraspasoRep(uow) { Traspaso = traspaso }, "traspaso");
+                Empresa(uow);
+                var cafe = new ItemXpo(uow) { Codigo = "CAF-1", Nombre = "Café" };
+                var traspaso = new TraspasoXpo(uow)
+                {
+                    Fecha = Hoy, SucursalOrigen = new SucursalXpo(uow) { Nombre = "Matriz" }, SucursalDestino = new SucursalXpo(uow) { Nombre = "Norte" },
+                    Usuario = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" }
+                };
+                traspaso.Productoenviados.Add(new ProductoenviadoXpo(uow) { Producto = cafe, Codigo = "CAF-1", Descripcion = "Café 500 g", Cantidad = 10, CantidadEnvia = 10, PrecioCompra = 40, PrecioCompraIva = 46.4m });
+                traspaso.Productoenviados.Add(new ProductoenviadoXpo(uow) { Producto = cafe, Cantidad = 2, CantidadEnvia = 1.5m, PrecioCompra = 40, PrecioCompraIva = 46.4m });
+                var textos = Imprime(new xrTraspasoRep(uow) { Traspaso = traspaso }, "traspaso");
 
-            // Through the RepTranspaso_Productoenviado relation of dsTranspaso: one row per product sent.
-            Assert.Equal(new[] { "10.000", "CAF-1 - Café 500 g", "10.000", "0.000", "464.00" }, textos.SkipWhile(t => t != "Costo").Skip(1).Take(5));
-            Assert.Contains("CAF-1 - Café", textos); // a line with no code of its own takes the product's
-            Assert.Contains("$533.60", textos);
+                // Through the RepTranspaso_Productoenviado relation of dsTranspaso: one row per product sent.
+                Assert.Equal(new[] { "10.000", "CAF-1 - Café 500 g", "10.000", "0.000", "464.00" }, textos.SkipWhile(t => t != "Costo").Skip(1).Take(5));
+                Assert.Contains("CAF-1 - Café", textos); // a line with no code of its own takes the product's
+                Assert.Contains("$533.60", textos);
+            }
         }
         [Fact]
         public void AbonosDeClientesSumanAparteLosCancelados()
         {
-            var uow = new UnitOfWork();
-            var cliente = new ClienteXpo(uow) { NombreCompleto = "Juan Pérez López" };
-            var cajera = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" };
-            var sucursal = new SucursalXpo(uow) { Nombre = "Matriz" };
-            var abonos = new List<AbonoXpo>
+            // The reports read the company of the session for their header: they run on its database.
+            using (var database = new CompanyDatabase("reportes_abonos"))
+            using (var uow = database.NewUnitOfWork())
             {
-                new AbonoXpo(uow) { IdAbono = 1, Fecha = Hoy, Monto = 150, Clientee = cliente, Sucursal = sucursal, Usuario = cajera },
-                new AbonoXpo(uow) { IdAbono = 2, Fecha = Hoy, Monto = 80, Clientee = cliente, Sucursal = sucursal, Usuario = cajera, IsCancelado = true, UsuCan = cajera }
-            };
-            // As the window of payments on account prints what it found.
-            var textos = Imprime(new xrAbonos2018("Abonos del día", abonos, uow), "abonos");
+                Empresa(uow);
+                var cliente = new ClienteXpo(uow) { NombreCompleto = "Juan Pérez López" };
+                var cajera = new UsuarioXpo(uow) { NombreCompleto = "Ana Cajera" };
+                var sucursal = new SucursalXpo(uow) { Nombre = "Matriz" };
+                var abonos = new List<AbonoXpo>
+                {
+                    new AbonoXpo(uow) { IdAbono = 1, Fecha = Hoy, Monto = 150, Clientee = cliente, Sucursal = sucursal, Usuario = cajera },
+                    new AbonoXpo(uow) { IdAbono = 2, Fecha = Hoy, Monto = 80, Clientee = cliente, Sucursal = sucursal, Usuario = cajera, IsCancelado = true, UsuCan = cajera }
+                };
+                // As the window of payments on account prints what it found.
+                var textos = Imprime(new xrAbonos2018("Abonos del día", abonos, uow), "abonos");
 
-            Assert.Equal(new[] { "1", "03/05/2024 10:00", "Juan Pérez López", "Matriz", "Ana Cajera", "$150.00", "No" }, textos.SkipWhile(t => t != "¿CNL?").Skip(1).Take(7));
-            Assert.Contains(textos, t => t.StartsWith("Realizó:\nAna Cajera\nCanceló:"));
-            Assert.Contains("$150.00\n$80.00\n$230.00", textos);
+                Assert.Equal(new[] { "1", "03/05/2024 10:00", "Juan Pérez López", "Matriz", "Ana Cajera", "$150.00", "No" }, textos.SkipWhile(t => t != "¿CNL?").Skip(1).Take(7));
+                Assert.Contains(textos, t => t.StartsWith("Realizó:\nAna Cajera\nCanceló:"));
+                Assert.Contains("$150.00\n$80.00\n$230.00", textos);
+            }
         }
 
         [Fact]
         public void InventarioPorDepartamentoJuntaCadaDepartamentoYCuestaLaExistencia()
         {
-            var uow = new UnitOfWork();
-            var abarrotes = new CategoriaXpo(uow) { Nombre = "Abarrotes" };
-            var existencias = new List<AlmacenXpo>
+            // The reports read the company of the session for their header: they run on its database.
+            using (var database = new CompanyDatabase("reportes_inventario"))
+            using (var uow = database.NewUnitOfWork())
             {
-                new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "B1", Nombre = "Bolillo", PrecioDeCompra = 1.5m, Categoria = new CategoriaXpo(uow) { Nombre = "Panadería" } }, Sucursal = new SucursalXpo(uow) { Nombre = "Norte" }, Cantidad = 40 },
-                new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "CAF-1", Nombre = "Café", PrecioDeCompra = 40, Categoria = abarrotes }, Sucursal = new SucursalXpo(uow) { Nombre = "Matriz" }, Cantidad = 12.5m },
-                new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "AZU-1", Nombre = "Azúcar", PrecioDeCompra = 20, Categoria = abarrotes }, Sucursal = new SucursalXpo(uow) { Nombre = "Matriz" }, Cantidad = 3 }
-            };
-            // As the inventory window prints every branch by department, with costs.
-            var textos = Imprime(new eEmpresaPyME.reportes.xrInventarioCat(uow, "Inventario", true) { ListaAlm = existencias }, "inventario-por-departamento");
+                Empresa(uow);
+                var abarrotes = new CategoriaXpo(uow) { Nombre = "Abarrotes" };
+                var existencias = new List<AlmacenXpo>
+                {
+                    new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "B1", Nombre = "Bolillo", PrecioDeCompra = 1.5m, Categoria = new CategoriaXpo(uow) { Nombre = "Panadería" } }, Sucursal = new SucursalXpo(uow) { Nombre = "Norte" }, Cantidad = 40 },
+                    new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "CAF-1", Nombre = "Café", PrecioDeCompra = 40, Categoria = abarrotes }, Sucursal = new SucursalXpo(uow) { Nombre = "Matriz" }, Cantidad = 12.5m },
+                    new AlmacenXpo(uow) { Producto = new ItemXpo(uow) { Codigo = "AZU-1", Nombre = "Azúcar", PrecioDeCompra = 20, Categoria = abarrotes }, Sucursal = new SucursalXpo(uow) { Nombre = "Matriz" }, Cantidad = 3 }
+                };
+                // As the inventory window prints every branch by department, with costs.
+                var textos = Imprime(new eEmpresaPyME.reportes.xrInventarioCat(uow, "Inventario", true) { ListaAlm = existencias }, "inventario-por-departamento");
 
-            Assert.Equal(new[] { "Abarrotes", "AZU-1", "Abarrotes", "CAF-1", "Panadería", "B1" }, textos.Where(t => t == "Abarrotes" || t == "Panadería" || t.Contains("-1") || t == "B1"));
-            Assert.Contains("$620.00", textos); // 3 x 20 + 12.5 x 40 + 40 x 1.5
+                Assert.Equal(new[] { "Abarrotes", "AZU-1", "Abarrotes", "CAF-1", "Panadería", "B1" }, textos.Where(t => t == "Abarrotes" || t == "Panadería" || t.Contains("-1") || t == "B1"));
+                Assert.Contains("$620.00", textos); // 3 x 20 + 12.5 x 40 + 40 x 1.5
+            }
         }
     }
 }

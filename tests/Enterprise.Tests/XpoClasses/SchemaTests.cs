@@ -72,7 +72,15 @@ namespace Enterprise.Tests.XpoClasses
             "retiroefectivo.IsEliminado", "adm_transportista.IdPersona", "adm_transportista.Matricula",
             "perfilperfiles_base_permisopermisos.Perfiles", "perfilperfiles_base_permisopermisos.Permisos", "base_permiso.Clave",
             "itemcomp.IdItemComp", "costo.Monto", "catcostos.Tipo", "regimen.Descripcion", "rlogin.Fecha", "caja.CodCaja",
-            "cuentapac.TipoPac", "adm_itemcompra.Cantidad", "xpobjecttype.TypeName"
+            "cuentapac.TipoPac", "adm_itemcompra.Cantidad", "xpobjecttype.TypeName",
+            // names that the SQL without backticks (or through a table alias) reads
+            "abono.Fecha", "abono.Clientee", "abono.IdAbono", "abono.Monto", "abono.Usuario", "abono.IsCancelado", "comprobante.IsCredito",
+            "comprobante.CuentaCorte", "comprobante.IsPagado", "facturaelectronica.IdComprobante", "facturaimpresa.IdComprobante",
+            "retiroefectivo.IdRetiroEfectivo", "item.FechaCompra", "item.FechaRegistro", "item.Categoria", "item.PrecioDeCompraIva", "item.Impuesto",
+            "item.TasaIEPS", "impuesto.IdImpuesto", "impuesto.Porcentaje", "impuesto.Nombre", "productovendido.Nombre", "productovendido.Utilidad",
+            "itemcomp.Costo", "itemcomp.CostoIva", "itemcomp.PrecioVenta", "almacen.Descuento", "costo.IdCosto", "costo.IdSuc",
+            "costo.Mes", "costo.Anio", "usuario.Sucursal", "usuario.FechaRegistro", "perfil.Nombre", "rlogin.IdSucursal", "catcostos.Descripcion",
+            "estadocivil.Nombre", "pais.Nombre", "tipotelefono.Nombre", "empresa.NumeroDeRegistroPatronal"
         };
 
         /// <summary>The table of a persistent class: its [Persistent] name, else the class's name.</summary>
