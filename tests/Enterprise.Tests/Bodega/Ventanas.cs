@@ -27,6 +27,9 @@ namespace Enterprise.Tests.Bodega
             _timer.Start();
         }
 
+        /// <summary>A dialog that the test itself fills in and closes (true when it took it); the others are closed.</summary>
+        public Func<Form, bool> Dialogo { get; set; }
+
         /// <summary>The texts of the message boxes answered, in order.</summary>
         public List<string> Mensajes { get; } = new List<string>();
 
@@ -44,6 +47,7 @@ namespace Enterprise.Tests.Bodega
             // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
             foreach (var ventana in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
             {
+                if (Dialogo != null && Dialogo(ventana)) continue;
                 Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
                 ventana.Close();
             }

@@ -468,7 +468,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 };
 
                 if (string.IsNullOrEmpty(_ultimoMetodoPago))
-                    _facElec.MetodoDePago = "No Identificado";
+                    feCfdiAux.MetodoDePago = "No Identificado";
 
                 DefineTipoDeImpresionCfdi(feCfdiAux);
 
