@@ -53,6 +53,8 @@ namespace Enterprise.Tests.Pyme
                 PasswordFactura = CertificadoSat.Password
             };
             EmpresaSingleton.UsuarioLogueado = new UsuarioManagement().ToSelectDesconectadoByLogin(ConnectionString, "admin");
+            // No terminal of this company is registered yet: the one the main window of an earlier company left is not its.
+            EmpresaSingleton.Terminal = null;
         }
 
         public string NombreBD { get; private set; }
