@@ -80,7 +80,9 @@ namespace Enterprise.Tests.XpoClasses
             "item.TasaIEPS", "impuesto.IdImpuesto", "impuesto.Porcentaje", "impuesto.Nombre", "productovendido.Nombre", "productovendido.Utilidad",
             "itemcomp.Costo", "itemcomp.CostoIva", "itemcomp.PrecioVenta", "almacen.Descuento", "costo.IdCosto", "costo.IdSuc",
             "costo.Mes", "costo.Anio", "usuario.Sucursal", "usuario.FechaRegistro", "perfil.Nombre", "rlogin.IdSucursal", "catcostos.Descripcion",
-            "estadocivil.Nombre", "pais.Nombre", "tipotelefono.Nombre", "empresa.NumeroDeRegistroPatronal"
+            "estadocivil.Nombre", "pais.Nombre", "tipotelefono.Nombre", "empresa.NumeroDeRegistroPatronal",
+            // and the version updates of the schema (MySQLI)
+            "remision.RegimenFiscal", "pago.Fecha", "pago.IdUsuario", "pago.Referencia", "abono.DescPago", "impuesto.IsEliminado", "adm_itemcompra.Descripcion"
         };
 
         /// <summary>The table of a persistent class: its [Persistent] name, else the class's name.</summary>
