@@ -30,6 +30,9 @@ namespace Enterprise.Tests.Empresarial
                 empresa.Sesion.CommitChanges();
                 // The local copy's file (its Windows path, as the SQLite store opens it here).
                 var archivo = ConfigLite.GetPathDatabase(empresa.Configuracion.RfcEmpresa).Replace('\\', '/');
+                // Earlier jobs of this run (a sale, a loss, a transfer) opened the same local copy: their pooled
+                // connections would keep the deleted file open under the new one.
+                Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
                 if (File.Exists(archivo)) File.Delete(archivo);
                 try
                 {

@@ -53,8 +53,10 @@ namespace Enterprise.Tests.Pyme
                 PasswordFactura = CertificadoSat.Password
             };
             EmpresaSingleton.UsuarioLogueado = new UsuarioManagement().ToSelectDesconectadoByLogin(ConnectionString, "admin");
-            // No terminal of this company is registered yet: the one the main window of an earlier company left is not its.
+            // Each company is a new run of the program: the company and terminal that an earlier one loaded in this
+            // process (LoadConfiguracionExternal, the main window) are not this one's; its company is read from its database.
             EmpresaSingleton.Terminal = null;
+            typeof(EmpresaSingleton).GetField("ReloadEmpresa", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
         }
 
         public string NombreBD { get; private set; }
