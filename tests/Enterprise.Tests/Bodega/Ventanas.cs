@@ -31,6 +31,9 @@ namespace Enterprise.Tests.Bodega
             _timer.Start();
         }
 
+        /// <summary>A dialog that the test itself fills in and closes (true when it took it); the others are closed.</summary>
+        public Func<Form, bool> Dialogo { get; set; }
+
         /// <summary>The texts of the message boxes answered, in order.</summary>
         public List<string> Mensajes { get; } = new List<string>();
 
@@ -56,6 +59,8 @@ namespace Enterprise.Tests.Bodega
             // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
             foreach (var ventana in Abiertas(f => f.Modal && f.GetType().Name != "MessageBoxForm" && !Propias(f)))
             {
+                // A dialog that the test fills in itself is offered to it on each tick while it stays open.
+                if (Dialogo != null && Dialogo(ventana)) continue;
                 if (!_anotadas.ContainsKey(ventana))
                 {
                     Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
