@@ -72,8 +72,18 @@ namespace Enterprise.Tests.Bodega
 
         private List<Form> Abiertas(Func<Form, bool> cuales)
         {
+            List<Form> abiertas;
+            try
+            {
+                abiertas = Application.OpenForms.Cast<Form>().ToList();
+            }
+            catch (InvalidOperationException)
+            {
+                // A worker's thread opened or closed a window meanwhile: the next tick looks again.
+                return new List<Form>();
+            }
             lock (_enCurso)
-                return Application.OpenForms.Cast<Form>().Where(f => f.IsHandleCreated && !_enCurso.Contains(f) && cuales(f)).ToList();
+                return abiertas.Where(f => f.IsHandleCreated && !_enCurso.Contains(f) && cuales(f)).ToList();
         }
 
         /// <summary>
