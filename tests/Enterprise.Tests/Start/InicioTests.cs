@@ -29,9 +29,11 @@ namespace Enterprise.Tests.Start
     public class InicioTests : IDisposable
     {
         private static int _corridas;
+        // The homoclave is this run's, so that runs at once on one server do not share a company.
+        private static readonly string Homoclave = Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper() + "1";
         // Each test is a company of its own, as a new machine's: the program keeps what it did to a database (EF's
         // migrations run once per connection) for the whole run.
-        private readonly string _rfc = "TST13010" + (1 + _corridas++ % 9) + "AB1";
+        private readonly string _rfc = "TST13010" + (1 + _corridas++ % 9) + Homoclave;
         private static readonly string Capturas = Path.Combine(Path.GetTempPath(), "test_start");
         private readonly string _archivo;
 
