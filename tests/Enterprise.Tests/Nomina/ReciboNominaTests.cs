@@ -36,11 +36,11 @@ namespace Enterprise.Tests.NominaTpv
         {
             using (var empresa = new EmpresaBodega("nomina_recibo"))
             using (var ventanas = new Ventanas())
+            using (var tpv = new TPVTelvovia(false))
             {
                 var idEmpleado = PreparaEmpresaYEmpleado(empresa);
                 // The program's start (Bienvenida2) writes the stylesheets of the original chain that sealing reads.
                 DRATELIN.Utils.CfdiUtil.CreateFilesXslt(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nomina_xslt") + System.IO.Path.DirectorySeparatorChar);
-                var tpv = new TPVTelvovia(false);
                 var empleado = tpv.Session.GetObjectByKey<Empleado>(idEmpleado);
 
                 var xml = tpv.GeneraCFDINomina(empleado, "PAGO DE NOMINA", "Transferencia", "PAGO EN UNA SOLA EXHIBICION",
@@ -89,9 +89,9 @@ namespace Enterprise.Tests.NominaTpv
         public void ReciboEditadoEnLaVentanaRetieneElIsrAparteDelDescuento()
         {
             using (var empresa = new EmpresaBodega("nomina_ventana"))
+            using (var tpv = new TPVTelvovia(false))
             {
                 var idEmpleado = PreparaEmpresaYEmpleado(empresa);
-                var tpv = new TPVTelvovia(false);
                 var empleado = tpv.Session.GetObjectByKey<Empleado>(idEmpleado);
                 byte[] xml = null;
                 // The window is accepted once it shows the employee's perceptions and deductions, as TERMINAR ends it
