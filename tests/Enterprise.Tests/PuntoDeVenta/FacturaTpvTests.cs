@@ -56,9 +56,41 @@ namespace Enterprise.Tests.PuntoDeVenta
             return csd;
         }
 
+        /// <summary>The invoice of 8 soft drinks at 25 + IVA to the general public (232), finished as TPVCfdi finishes it.</summary>
+        private static FFinalizaVenta Factura(EmpresaBodega empresa)
+        {
+            empresa.Configuracion.UsaIventarios = true;
+            var almacen = VentaTpvTests.Existencia(empresa, "R1", 25m, 20m);
+            var sesion = Config.ConectarNuevoExplicito(empresa.Configuracion);
+            var sucursal = sesion.GetObjectByKey<SucursalXpo>(empresa.Sucursal.IdSucursal);
+            var cliente = new ClienteXpo(sesion) { NombreCompleto = "PUBLICO EN GENERAL", RFC = "XAXX010101000", FechaReg = DateTime.Now };
+            sesion.CommitChanges();
+            var lineas = new List<ProductovendidoAux> { VentaTpvTests.Linea(sesion.GetObjectByKey<AlmacenXpo>(almacen.IdAlmacen), 8m) };
+            var fin = new FFinalizaVenta(ref sesion, CfdiPymeTests.Comprobante33(), lineas, new List<PagoAuxPagVen>(), new List<object>())
+            {
+                TipoVentaFin = FFinalizaVenta.TipoVentaTpv.CFDI, MovimientoVenFin = new FeCfdiAux { Total = 232m, Cliente = cliente, Sucursal = sucursal },
+                ClienteXpoSel = cliente, Cliente = cliente, Sucursal = sucursal,
+                Emp = new EmpresaXpo(sesion) { RazonSocial = EmpresaPyme.RazonSocial, RFC = EmpresaPyme.Rfc }
+            };
+            fin.Show();
+            Ventanas.Espera(() => fin.IsDisposed);
+            return fin;
+        }
+
+        private static object Total(string uuid)
+        {
+            using (var conexion = new MySqlConnection(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
+            using (var comando = new MySqlCommand("SELECT Total FROM cfds WHERE Uuid = @uuid OR @uuid IS NULL", conexion))
+            {
+                comando.Parameters.AddWithValue("@uuid", uuid);
+                conexion.Open();
+                return comando.ExecuteScalar();
+            }
+        }
+
         /// <summary>
-        /// 8 soft drinks at 25 + IVA invoiced to the general public: the CFDI comes back stamped (a UUID) and is stored in
-        /// cfds with the sale's total, its line points at it, and the stock goes from 20 to 12.
+        /// The CFDI comes back stamped (a UUID) and is stored in cfds with the sale's total, its line points at it, and
+        /// the stock goes from 20 to 12.
         /// </summary>
         [Fact]
         public void FacturaDelTpvSeTimbraYGuardaSuUuid()
@@ -67,38 +99,39 @@ namespace Enterprise.Tests.PuntoDeVenta
             using (var ventanas = new Ventanas())
             {
                 Facturacion(empresa, "30001000000300023711");
-                empresa.Configuracion.UsaIventarios = true;
-                var almacen = VentaTpvTests.Existencia(empresa, "R1", 25m, 20m);
-
-                var sesion = Config.ConectarNuevoExplicito(empresa.Configuracion);
-                var sucursal = sesion.GetObjectByKey<SucursalXpo>(empresa.Sucursal.IdSucursal);
-                var cliente = new ClienteXpo(sesion) { NombreCompleto = "PUBLICO EN GENERAL", RFC = "XAXX010101000", FechaReg = DateTime.Now };
-                sesion.CommitChanges();
-                var lineas = new List<ProductovendidoAux> { VentaTpvTests.Linea(sesion.GetObjectByKey<AlmacenXpo>(almacen.IdAlmacen), 8m) };
-                var fin = new FFinalizaVenta(ref sesion, CfdiPymeTests.Comprobante33(), lineas, new List<PagoAuxPagVen>(), new List<object>())
-                {
-                    TipoVentaFin = FFinalizaVenta.TipoVentaTpv.CFDI, MovimientoVenFin = new FeCfdiAux { Total = 232m, Cliente = cliente, Sucursal = sucursal },
-                    ClienteXpoSel = cliente, Cliente = cliente, Sucursal = sucursal,
-                    Emp = new EmpresaXpo(sesion) { RazonSocial = EmpresaPyme.RazonSocial, RFC = EmpresaPyme.Rfc }
-                };
-                fin.Show();
-                Ventanas.Espera(() => fin.IsDisposed);
+                var fin = Factura(empresa);
                 Assert.True(fin.ConcretoVenta, string.Join(" | ", ventanas.Mensajes));
 
                 var cfdi = Assert.IsType<CFDIProcess>(fin.MovimientoVenFin);
                 Assert.False(string.IsNullOrEmpty(cfdi.UUID));
-                using (var conexion = new MySqlConnection(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
-                using (var comando = new MySqlCommand("SELECT Total FROM cfds WHERE Uuid = @uuid", conexion))
-                {
-                    comando.Parameters.AddWithValue("@uuid", cfdi.UUID);
-                    conexion.Open();
-                    Assert.Equal(232m, Convert.ToDecimal(comando.ExecuteScalar()));
-                }
+                Assert.Equal(232m, Convert.ToDecimal(Total(cfdi.UUID)));
                 using (var otra = empresa.NuevaSesion())
                 {
                     Assert.Equal(12m, otra.Query<AlmacenXpo>().Single().Cantidad);
                     Assert.Equal(cfdi.IdCfdi, otra.Query<ProductovendidoXpo>().Single().CfdsRefId);
                 }
+            }
+        }
+
+        /// <summary>
+        /// When the stamping service refuses the account, the sale is not concluded: the cashier is told, nothing is stored
+        /// in cfds and the products taken out before stamping go back to the stock (20).
+        /// </summary>
+        [Fact]
+        public void SiElPacNoTimbraLaExistenciaRegresa()
+        {
+            using (var empresa = new EmpresaBodega("tpv_sin_timbre"))
+            using (var ventanas = new Ventanas())
+            {
+                Facturacion(empresa, "30001000000300023713");
+                empresa.Configuracion.CodeAuth.PasswordCodeId = "otra-clave";
+                var fin = Factura(empresa);
+
+                Assert.False(fin.ConcretoVenta);
+                Assert.Contains(ventanas.Mensajes, m => m.StartsWith("Ocurrio un problema a realizar la venta"));
+                Assert.Null(Total(null));
+                using (var otra = empresa.NuevaSesion())
+                    Assert.Equal(20m, otra.Query<AlmacenXpo>().Single().Cantidad);
             }
         }
     }

@@ -99,5 +99,28 @@ namespace Enterprise.Tests.PuntoDeVenta
                 }
             }
         }
+
+        /// <summary>Notes of two customers leave the invoice without one: it is not made until the user picks one.</summary>
+        [Fact]
+        public void NotasDeDosClientesPidenElCliente()
+        {
+            using (var empresa = new EmpresaBodega("tpv_dos_clientes"))
+            using (var ventanas = new Ventanas())
+            {
+                var clientes = new[] { "ANA LOPEZ", "LUIS PEREZ" }
+                    .Select(nombre => new ClienteXpo(empresa.Sesion) { NombreCompleto = nombre, RFC = "XAXX010101000", FechaReg = DateTime.Now }).ToList();
+                var almacen = VentaTpvTests.Existencia(empresa, "R1", 25m, 20m);
+                var notas = clientes.Select(cliente => Nota(empresa, cliente, almacen, 1m)).ToList();
+                using (var forma = new FFacturarRemisiones(empresa.Sesion, empresa.Usuario, empresa.Sucursal, 16m, null) { ListaAFacturar = notas })
+                {
+                    forma.Show();
+                    Assert.Equal(string.Empty, Ventanas.Campo<TextEdit>(forma, "teCliente").Text);
+                    Ventanas.Campo<SimpleButton>(forma, "sbAceptar").PerformClick();
+                    Assert.Equal(new[] { "Debe seleccionar un cliente." }, ventanas.Mensajes);
+                }
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Empty(sesion.Query<FeCfdiXpo>());
+            }
+        }
     }
 }

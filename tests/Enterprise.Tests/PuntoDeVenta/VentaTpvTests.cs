@@ -113,5 +113,21 @@ namespace Enterprise.Tests.PuntoDeVenta
                 }
             }
         }
+
+        /// <summary>Paid 150 of 185.60, the cashier cannot accept, only take another payment: the sale is not made.</summary>
+        [Fact]
+        public void UnPagoQueNoCubreElTotalNoVende()
+        {
+            using (var empresa = new EmpresaBodega("tpv_pago_corto"))
+            using (var ventanas = new Ventanas())
+            {
+                new FormaPagoSatBc().CheckCatalogo();
+                var cobro = Cobra(185.60m, false, 150m);
+                Assert.False(cobro.Vender);
+                Assert.False(Ventanas.Campo<SimpleButton>(cobro, "sbAceptar").Enabled);
+                Assert.True(Ventanas.Campo<SpinEdit>(cobro, "seMontoPago").Enabled);
+                cobro.Close();
+            }
+        }
     }
 }
