@@ -17,14 +17,15 @@ using static eEmpresaPyME.utils.Auxiliares;
 namespace Enterprise.Tests.PuntoDeVenta
 {
     /// <summary>
-    /// An invoice (CFDI 3.3) made at the point of sale: FFinalizaVenta takes the voucher that TPVCfdi builds, takes the
-    /// products out of the branch's stock, seals it with the branch's CSD and has the stamping stand-in stamp it.
+    /// An invoice (CFDI 3.3) made at the point of sale: FFinalizaVenta takes the voucher (TPVCfdi's screen builds it; here the
+    /// CFDI 3.3 of CfdiPymeTests, of the same sale), takes the products out of the branch's stock, seals it with the
+    /// branch's CSD and has the stamping stand-in stamp it.
     /// </summary>
     [Collection("SofiServer")]
     public class FacturaTpvTests
     {
         /// <summary>The company of the till set up for CFDI: the stamping account, the branch's CSD and the user logged in.</summary>
-        internal static CertificadoSat Facturacion(EmpresaBodega empresa, string noCertificado)
+        internal static void Facturacion(EmpresaBodega empresa, string noCertificado)
         {
             var csd = new CertificadoSat(EmpresaPyme.Rfc, noCertificado);
             empresa.Configuracion.RfcEmpresa = EmpresaPyme.Rfc;
@@ -53,7 +54,6 @@ namespace Enterprise.Tests.PuntoDeVenta
             {
                 IdPersona = empresa.Usuario.IdPersona, Login = empresa.Usuario.Login
             };
-            return csd;
         }
 
         /// <summary>The invoice of 8 soft drinks at 25 + IVA to the general public (232), finished as TPVCfdi finishes it.</summary>
