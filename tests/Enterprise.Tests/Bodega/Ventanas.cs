@@ -18,6 +18,7 @@ namespace Enterprise.Tests.Bodega
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Queue<DialogResult> _respuestas;
+        private readonly HashSet<Form> _atendidas = new HashSet<Form>();
 
         /// <summary>Message boxes are answered in turn with the answers given, then with Yes/OK.</summary>
         public Ventanas(params DialogResult[] respuestas)
@@ -32,20 +33,55 @@ namespace Enterprise.Tests.Bodega
 
         private void Responde()
         {
-            foreach (var caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            // Each answer goes through the window's own message queue: given from this tick, a box that the answer
+            // raises (a closing that asks for confirmation) would wait for a tick that can't come, as the timer does
+            // not fire while its handler runs, and a box raised on a worker thread is answered on its own thread.
+            foreach (var caja in Abiertas().Where(f => f.GetType().Name == "MessageBoxForm" && _atendidas.Add(f)))
             {
                 Mensajes.Add((string)TextoMensaje.GetValue(caja));
                 var respuesta = _respuestas.Count > 0 ? _respuestas.Dequeue() : DialogResult.Yes;
                 var botones = caja.Controls.OfType<Button>().ToList();
                 var boton = botones.FirstOrDefault(b => b.DialogResult == respuesta) ?? botones.FirstOrDefault(b => b.DialogResult == DialogResult.OK)
                     ?? botones.First();
-                boton.PerformClick();
+                Envia(caja, boton.PerformClick);
             }
             // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
-            foreach (var ventana in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+            foreach (var ventana in Abiertas().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm" && _atendidas.Add(f)))
             {
                 Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
-                ventana.Close();
+                Envia(ventana, ventana.Close);
+            }
+        }
+
+        /// <summary>The open windows of every thread (a copy: a worker's box may open or close meanwhile).</summary>
+        private static List<Form> Abiertas()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().Where(f => f.IsHandleCreated && !f.IsDisposed).ToList();
+            }
+            catch (InvalidOperationException)
+            {
+                return new List<Form>();
+            }
+        }
+
+        /// <summary>Closes each dialog and box still open, on its own thread.</summary>
+        private static void CierraDialogos()
+        {
+            foreach (var ventana in Abiertas().Where(f => f.Modal))
+                Envia(ventana, ventana.Close);
+        }
+
+        /// <summary>Runs the action in the window's message queue; a window closed meanwhile is left alone.</summary>
+        private static void Envia(Form ventana, Action accion)
+        {
+            try
+            {
+                ventana.BeginInvoke(accion);
+            }
+            catch (Exception e) when (e is InvalidOperationException || e is ObjectDisposedException)
+            {
             }
         }
 
@@ -53,11 +89,16 @@ namespace Enterprise.Tests.Bodega
         public static void Espera(Func<bool> condicion, int segundos = 60)
         {
             var limite = DateTime.Now.AddSeconds(segundos);
-            while (!condicion())
+            // Past the limit, the dialogs that hold the test in a loop of their own (a box nobody answers) are closed
+            // from another thread, every second, until the wait gets control back and fails.
+            using (new System.Threading.Timer(s => CierraDialogos(), null, segundos * 1000, 1000))
             {
-                if (DateTime.Now > limite) throw new TimeoutException("La ventana no terminó a tiempo.");
-                Application.DoEvents();
-                Thread.Sleep(20);
+                while (!condicion())
+                {
+                    if (DateTime.Now > limite) throw new TimeoutException("La ventana no terminó a tiempo.");
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
             }
             Application.DoEvents();
         }
@@ -79,10 +120,24 @@ namespace Enterprise.Tests.Bodega
             forma.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, argumentos);
         }
 
+        /// <summary>
+        /// Closes the windows that the test's job left open (a report's preview), while the boxes they raise on
+        /// closing are still answered: an open window would make the program show its next error as a box that no
+        /// one answers.
+        /// </summary>
         public void Dispose()
         {
-            _timer.Stop();
-            _timer.Dispose();
+            try
+            {
+                var abiertas = Abiertas();
+                foreach (var ventana in abiertas) ventana.Close();
+                Espera(() => abiertas.All(v => v.IsDisposed || !v.Visible));
+            }
+            finally
+            {
+                _timer.Stop();
+                _timer.Dispose();
+            }
         }
     }
 }
