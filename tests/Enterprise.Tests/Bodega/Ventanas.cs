@@ -130,7 +130,7 @@ namespace Enterprise.Tests.Bodega
             try
             {
                 var abiertas = Abiertas();
-                foreach (var ventana in abiertas) ventana.Close();
+                foreach (var ventana in abiertas) Envia(ventana, ventana.Close);
                 Espera(() => abiertas.All(v => v.IsDisposed || !v.Visible));
             }
             finally
