@@ -28,6 +28,10 @@ namespace Enterprise.Tests.Empresarial
             {
                 var cliente = new ClienteXpo(empresa.Sesion) { NombreCompleto = "ANA LOPEZ", RFC = "LOAA800101AB1", DeudaAct = 0m, FechaReg = DateTime.Now };
                 empresa.Sesion.CommitChanges();
+                // A local copy of its own (the copy is named by the RFC): the other companies' forms keep the common
+                // RFC's copy open in this process (their contingency checks), and a file deleted under an open
+                // connection can't be written through it again.
+                empresa.Configuracion.RfcEmpresa = "OFL010101AAA";
                 // The local copy's file (its Windows path, as the SQLite store opens it here).
                 var archivo = ConfigLite.GetPathDatabase(empresa.Configuracion.RfcEmpresa).Replace('\\', '/');
                 if (File.Exists(archivo)) File.Delete(archivo);
