@@ -10,7 +10,8 @@ namespace Enterprise.Tests.Bodega
     /// <summary>
     /// Drives the forms as a user would, under Xvfb: waits while their workers run (pumping the messages that bring
     /// the workers' results back) and answers the message boxes they raise, keeping each box's text; any other dialog
-    /// is noted and closed.
+    /// is noted and closed. Each is answered after the tick, on its own thread, as a click would: a box that its
+    /// closing raises is answered by the next ticks.
     /// </summary>
     internal sealed class Ventanas : IDisposable
     {
@@ -28,14 +29,17 @@ namespace Enterprise.Tests.Bodega
             _timer.Start();
         }
 
+        /// <summary>A dialog that the test itself fills in and closes (true when it took it); the others are closed.</summary>
+        public Func<Form, bool> Dialogo { get; set; }
+
         /// <summary>The texts of the message boxes answered, in order.</summary>
         public List<string> Mensajes { get; } = new List<string>();
 
+        /// <summary>The dialogs that the test drives itself: they are left open.</summary>
+        public Predicate<Form> Propias { get; set; } = f => false;
+
         private void Responde()
         {
-            // Each answer goes through the window's own message queue: given from this tick, a box that the answer
-            // raises (a closing that asks for confirmation) would wait for a tick that can't come, as the timer does
-            // not fire while its handler runs, and a box raised on a worker thread is answered on its own thread.
             foreach (var caja in Abiertas().Where(f => f.GetType().Name == "MessageBoxForm" && _atendidas.Add(f)))
             {
                 Mensajes.Add((string)TextoMensaje.GetValue(caja));
@@ -46,8 +50,9 @@ namespace Enterprise.Tests.Bodega
                 Envia(caja, boton.PerformClick);
             }
             // Any other window opened as a dialog is unexpected here: it is noted and closed, so the test goes on.
-            foreach (var ventana in Abiertas().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm" && _atendidas.Add(f)))
+            foreach (var ventana in Abiertas().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm" && !Propias(f) && _atendidas.Add(f)))
             {
+                if (Dialogo != null && Dialogo(ventana)) continue;
                 Mensajes.Add("Ventana: " + ventana.GetType().Name + " " + ventana.Text);
                 Envia(ventana, ventana.Close);
             }

@@ -20,6 +20,7 @@ using DevExpress.XtraReports.UI;
 using NominaKernel.utils;
 using NominaKernel.formas.Custom;
 using Config = eEmpresaPyME.utils.Config;
+using MysqlFun = eEmpresaPyME.entities.dao.especial.MysqlFun;
 
 #endregion
 
@@ -468,7 +469,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 };
 
                 if (string.IsNullOrEmpty(_ultimoMetodoPago))
-                    _facElec.MetodoDePago = "No Identificado";
+                    feCfdiAux.MetodoDePago = "No Identificado";
 
                 DefineTipoDeImpresionCfdi(feCfdiAux);
 
