@@ -70,6 +70,34 @@ namespace Enterprise.Tests.Bodega
             }
         }
 
+        /// <summary>The open windows of every thread (a copy: a worker's box may open or close meanwhile).</summary>
+        private static List<Form> Abiertas()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().Where(f => f.IsHandleCreated && !f.IsDisposed).ToList();
+            }
+            catch (InvalidOperationException)
+            {
+                return new List<Form>();
+            }
+        }
+
+        /// <summary>Closes each dialog and box still open, on its own thread.</summary>
+        private static void CierraDialogos()
+        {
+            foreach (var ventana in Abiertas().Where(f => f.Modal))
+            {
+                try
+                {
+                    ventana.BeginInvoke((Action)ventana.Close);
+                }
+                catch (Exception e) when (e is InvalidOperationException || e is ObjectDisposedException)
+                {
+                }
+            }
+        }
+
         private List<Form> Abiertas(Func<Form, bool> cuales)
         {
             List<Form> abiertas;
@@ -110,11 +138,16 @@ namespace Enterprise.Tests.Bodega
         public static void Espera(Func<bool> condicion, int segundos = 60)
         {
             var limite = DateTime.Now.AddSeconds(segundos);
-            while (!condicion())
+            // Past the limit, the dialogs that hold the test in a loop of their own (a box nobody answers) are closed
+            // from another thread, every second, until the wait gets control back and fails.
+            using (new System.Threading.Timer(s => CierraDialogos(), null, segundos * 1000, 1000))
             {
-                if (DateTime.Now > limite) throw new TimeoutException("La ventana no terminó a tiempo.");
-                Application.DoEvents();
-                Thread.Sleep(20);
+                while (!condicion())
+                {
+                    if (DateTime.Now > limite) throw new TimeoutException("La ventana no terminó a tiempo.");
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
             }
             Application.DoEvents();
         }
