@@ -11,7 +11,8 @@ runner="$(nuget_packages)/xunit.runner.console/2.9.3/tools/net48/xunit.console.e
 results="$ROOT/tests/Enterprise.Tests/bin/results.xml"
 rm -f "$results"
 echo "== running the tests"
-xvfb-run -a mono "$runner" "$ROOT/tests/Enterprise.Tests/bin/Debug/Enterprise.Tests.dll" -noshadow -xml "$results" "$@"
+# -verbose names each test as it starts; a run that hangs is stopped, so that it ends as a failure.
+timeout -k 30 1800 xvfb-run -a mono "$runner" "$ROOT/tests/Enterprise.Tests/bin/Debug/Enterprise.Tests.dll" -noshadow -verbose -xml "$results" "$@"
 if [ ! -f "$results" ]; then
     echo "0 passed, 0 failed (the test run did not finish)"
     exit 1

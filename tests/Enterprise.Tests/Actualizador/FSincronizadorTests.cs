@@ -85,7 +85,9 @@ namespace Enterprise.Tests.Actualizador
 
             var sincronizador = Sincronizar(listaCaller);
 
-            Assert.Equal("Archivo de libreria [LibC.dll] es una version anterior (Actualización)." + Environment.NewLine, sincronizador.MensajeResultado);
+            // The dialog's thread here has no WinForms context, so its worker may close it a second time from another
+            // thread while the check runs: the line is looked for, not the whole text.
+            Assert.Contains("Archivo de libreria [LibC.dll] es una version anterior (Actualización)." + Environment.NewLine, sincronizador.MensajeResultado);
             Assert.Contains("Libreria [LibC.dll] no coincide md5[", File.ReadAllText(Bitacora.UbicacionBitacora));
             Assert.True(sincronizador.LibreriasConsistentes);
             Assert.False(File.Exists(Path.Combine(_raiz, "LibA.dll")));

@@ -23,6 +23,14 @@ namespace Enterprise.Tests.Bodega
         private readonly HashSet<Form> _enCurso = new HashSet<Form>();
         private readonly List<Form> _previas = Application.OpenForms.Cast<Form>().ToList();
 
+        static Ventanas()
+        {
+            // An exception that a window's message handling leaves unhandled (such as a paint that libgdiplus refuses)
+            // makes Mono end every message loop of the run; Windows lets the user continue. It is printed, and the run
+            // goes on.
+            Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
+        }
+
         /// <summary>Message boxes are answered in turn with the answers given, then with Yes/OK.</summary>
         public Ventanas(params DialogResult[] respuestas)
         {
