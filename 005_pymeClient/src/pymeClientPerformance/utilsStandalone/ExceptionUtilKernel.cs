@@ -26,7 +26,13 @@ namespace pymeClientPerformance.utilsStandalone
                 string mensaje = showGeneralMessage
                     ? "Ocurrió un error inesperado, por favor intente de nuevo."
                     : ex.Message;
-                MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // From a worker, the box is shown on the thread of the program's windows (and the worker waits for it):
+                // under Mono a second thread's message loop races with that thread over the windows it repaints.
+                var ventana = Application.OpenForms[Application.OpenForms.Count - 1];
+                if (ventana.InvokeRequired)
+                    ventana.Invoke(new Action(() => MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+                else
+                    MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             if (isThrowable || returnException || throwException)
                 ExceptionDispatchInfo.Capture(ex).Throw();
