@@ -26,7 +26,7 @@ namespace Enterprise.Tests.Bodega
         static Ventanas()
         {
             // An exception that a window's message handling leaves unhandled (such as a paint that libgdiplus refuses)
-            // makes Mono end every message loop of the run; Windows lets the user continue. It is printed, and the run
+            // makes Mono print it and end the message loop; Windows lets the user continue. It is printed, and the run
             // goes on.
             Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
         }

@@ -28,11 +28,10 @@ namespace pymeClientPerformance.utilsStandalone
                     : ex.Message;
                 // From a worker, the box is shown on the thread of the program's windows (and the worker waits for it):
                 // under Mono a second thread's message loop races with that thread over the windows it repaints.
+                Action muestra = () => MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 var ventana = Application.OpenForms[Application.OpenForms.Count - 1];
-                if (ventana.InvokeRequired)
-                    ventana.Invoke(new Action(() => MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
-                else
-                    MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (ventana.InvokeRequired) ventana.Invoke(muestra);
+                else muestra();
             }
             if (isThrowable || returnException || throwException)
                 ExceptionDispatchInfo.Capture(ex).Throw();
