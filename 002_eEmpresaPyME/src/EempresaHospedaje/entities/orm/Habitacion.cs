@@ -13,5 +13,12 @@ namespace EempresaHospedaje.entities.orm
         /// Servicio (ItemXpo) con que se vende la habitación.
         /// </summary>
         public long Id_Item { get; set; }
+
+        /// <summary>
+        /// Estancia en curso (sin salida registrada); null si la habitación está libre.
+        /// </summary>
+        public HistoricoHabitacionOcupada Estancia { get; set; }
+
+        public string Estado { get { return Estancia == null ? "Libre" : "Ocupada"; } }
     }
 }

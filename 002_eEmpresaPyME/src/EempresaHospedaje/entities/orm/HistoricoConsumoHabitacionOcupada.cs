@@ -6,6 +6,7 @@ namespace EempresaHospedaje.entities.orm
     public class HistoricoConsumoHabitacionOcupada
     {
         public long IdHistoricoConsumoHabitacionOcupada { get; set; }
+        public long IdHistoricoHabitacionOcupada { get; set; }
         public long IdItem { get; set; }
         public string Descripcion { get; set; }
         public double CantidadArticulo { get; set; }
@@ -30,15 +31,16 @@ namespace EempresaHospedaje.entities.orm
         public long IdDevolucion { get; set; }
 
         /// <summary>
-        /// Recalcula el descuento, el IVA y el importe del renglón con su cantidad: sobre el precio unitario
-        /// menos el descuento, o, si el precio ya trae los impuestos, quitándolos de él.
+        /// Recalcula el descuento, el IVA y el importe del renglón con su cantidad. Las tasas van en por ciento, como
+        /// las pide el cálculo de precio de eEmpresa (16 = 16 %); el importe, como allí, es la cantidad por el precio
+        /// sin IVA y antes del descuento (la venta resta el descuento y suma el IVA aparte).
         /// </summary>
         public void Calcula()
         {
-            TotalDescuentoUnitario = PrecioUnitario * TasaDescuento;
+            TotalDescuentoUnitario = PrecioUnitario * TasaDescuento / 100;
             double baseUnitaria = PrecioUnitario - TotalDescuentoUnitario;
-            TotalIvaUnitario = IsCalculadoSobrePu ? baseUnitaria - baseUnitaria / (1 + TasaIva) : baseUnitaria * TasaIva;
-            Importe = CantidadArticulo * (IsCalculadoSobrePu ? baseUnitaria : baseUnitaria + TotalIvaUnitario);
+            TotalIvaUnitario = IsCalculadoSobrePu ? baseUnitaria - baseUnitaria / (1 + TasaIva / 100) : baseUnitaria * TasaIva / 100;
+            Importe = CantidadArticulo * (IsCalculadoSobrePu ? PrecioUnitario - TotalIvaUnitario : PrecioUnitario);
         }
     }
 }

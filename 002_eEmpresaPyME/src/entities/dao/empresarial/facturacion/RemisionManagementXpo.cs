@@ -281,39 +281,61 @@ namespace entities.dao.empresarial.facturacion
         }
 
         /// <summary>
-        /// Venta de lo consumido en una habitación (módulo de hotel): una remisión pagada del cliente, con el
-        /// usuario y la sucursal de la sesión. Devuelve su id, o 0 si no se pudo guardar.
+        /// Venta de lo consumido en una habitación (módulo de hotel): una remisión del cliente, pagada en efectivo (su
+        /// pago cuenta en el corte de caja), con el usuario y la sucursal de la sesión y ligada a la estancia. Cada
+        /// consumo es un renglón con el código y el nombre de su artículo. Devuelve su id, o 0 si no se pudo guardar.
         /// </summary>
         public static long DelegadoRealizarVentaParcial(List<HistoricoConsumoHabitacionOcupada> consumos, long idCliente)
         {
             var session = Config.ConectarNuevoExplicito(EmpresaSingleton.Configuracion);
             var sucursal = session.GetObjectByKey<SucursalXpo>(EmpresaSingleton.SucursalActiva.IdSucursal);
-            var productos = consumos.Select(c => new ProductovendidoAux
+            var usuario = session.GetObjectByKey<UsuarioXpo>(EmpresaSingleton.UsuarioXpoLogueado.IdPersona);
+            var productos = consumos.Select(c => new { Consumo = c, Item = session.GetObjectByKey<ItemXpo>(c.IdItem) }).Select(x => new ProductovendidoAux
             {
-                IdProducto = c.IdItem,
-                Descripcion = c.Descripcion,
-                TotalProductos = (decimal)c.CantidadArticulo,
-                PrecioUnitario = (decimal)c.PrecioUnitario,
-                TotalDescuentoUnitario = (decimal)c.TotalDescuentoUnitario,
-                TotalIvaUnitario = (decimal)c.TotalIvaUnitario,
-                TasaIva = (decimal)c.TasaIva,
+                IdProducto = x.Consumo.IdItem,
+                Codigo = x.Item?.Codigo,
+                Nombre = x.Item?.Nombre ?? x.Consumo.Descripcion,
+                Descripcion = x.Consumo.Descripcion,
+                TotalProductos = (decimal)x.Consumo.CantidadArticulo,
+                PrecioUnitario = (decimal)x.Consumo.PrecioUnitario,
+                Importe = decimal.Round((decimal)x.Consumo.Importe, 2),
+                TotalDescuentoUnitario = (decimal)x.Consumo.TotalDescuentoUnitario,
+                DescuentoTotal = decimal.Round((decimal)(x.Consumo.TotalDescuentoUnitario * x.Consumo.CantidadArticulo), 2),
+                TotalIvaUnitario = (decimal)x.Consumo.TotalIvaUnitario,
+                IVA = decimal.Round((decimal)(x.Consumo.TotalIvaUnitario * x.Consumo.CantidadArticulo), 2),
+                TasaIva = (decimal)x.Consumo.TasaIva,
                 TipoItem = 2
             }).ToList();
-            var subTotal = consumos.Sum(c => (decimal)c.Importe);
-            var iva = consumos.Sum(c => (decimal)(c.TotalIvaUnitario * c.CantidadArticulo));
+            var subTotal = productos.Sum(p => p.Importe);
+            var descuento = productos.Sum(p => p.DescuentoTotal);
+            var iva = productos.Sum(p => p.IVA);
+            var total = subTotal - descuento + iva;
+            var pago = new PagoAuxPagVen(true)
+            {
+                Monto = total, Fecha = DateTime.Now, PagoA = (int)TipoPagoA.REMISION, TTipoPago = (int)TTipoPago.Efectivo, TipoPago = "Efectivo",
+                ClaveSatMetodoPago = "01", Referencia = "Efectivo", TipoCambio = 1, Sucursal = sucursal.Nombre, IdSucursal = sucursal.IdSucursal,
+                Usuario = usuario.NombreCompleto, IdUsuario = usuario.IdPersona
+            };
             var remision = new RemisionManagementXpo(session).ToSaveAuxXpo(new RemisionAux
             {
                 Cliente = session.GetObjectByKey<ClienteXpo>(idCliente),
                 Sucursal = sucursal,
-                UsuarioXpo = session.GetObjectByKey<UsuarioXpo>(EmpresaSingleton.UsuarioXpoLogueado.IdPersona),
+                UsuarioXpo = usuario,
                 SubTotal = subTotal,
+                Descuento = descuento,
                 Iva = iva,
-                Total = subTotal + iva,
-                Pago = subTotal + iva,
+                Total = total,
+                Pago = total,
+                FPago = 1,
+                DescPago = "Efectivo",
                 IsPagado = true,
                 CuentaCorte = true
-            }, productos, new List<PagoAuxPagVen>(), session);
-            return remision == null ? 0 : remision.IdComprobante;
+            }, productos, new List<PagoAuxPagVen> { pago }, session);
+            if (remision == null)
+                return 0;
+            remision.IdHistoricoHabitacionOcupada = consumos.Select(c => c.IdHistoricoHabitacionOcupada).FirstOrDefault();
+            session.CommitChanges();
+            return remision.IdComprobante;
         }
 
         private static void Aviso(DevExpress.XtraEditors.LabelControl avisos, string texto)
