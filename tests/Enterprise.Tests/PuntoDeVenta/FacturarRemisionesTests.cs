@@ -23,7 +23,7 @@ namespace Enterprise.Tests.PuntoDeVenta
     public class FacturarRemisionesTests
     {
         /// <summary>A sale note of the till, saved by the DAO that FFinalizaVenta calls (cash, paid).</summary>
-        private static RemisionXpo Nota(EmpresaBodega empresa, ClienteXpo cliente, AlmacenXpo almacen, decimal cantidad)
+        internal static RemisionXpo Nota(EmpresaBodega empresa, ClienteXpo cliente, AlmacenXpo almacen, decimal cantidad, List<PagoAuxPagVen> pagos = null)
         {
             var sesion = eEmpresaPyME.utils.Config.ConectarNuevoExplicito(empresa.Configuracion);
             var linea = VentaTpvTests.Linea(sesion.GetObjectByKey<AlmacenXpo>(almacen.IdAlmacen), cantidad);
@@ -33,7 +33,7 @@ namespace Enterprise.Tests.PuntoDeVenta
                 SubTotal = subtotal, Iva = subtotal * 0.16m, Total = subtotal * 1.16m, TasaIva = 16m, Pago = subtotal * 1.16m, IsPagado = true,
                 Sucursal = sesion.GetObjectByKey<SucursalXpo>(empresa.Sucursal.IdSucursal), Cliente = sesion.GetObjectByKey<ClienteXpo>(cliente.IdPersona),
                 UsuarioXpo = sesion.GetObjectByKey<UsuarioXpo>(empresa.Usuario.IdPersona), CuentaCorte = true
-            }, new List<ProductovendidoAux> { linea }, new List<PagoAuxPagVen>(), sesion);
+            }, new List<ProductovendidoAux> { linea }, pagos ?? new List<PagoAuxPagVen>(), sesion);
             Assert.NotNull(nota);
             return empresa.Sesion.GetObjectByKey<RemisionXpo>(nota.IdComprobante);
         }

@@ -59,7 +59,7 @@ namespace Enterprise.Tests.Reportes
         }
 
         /// <summary>The texts of the printed pages, row by row, from the workbook export; the pages go to a PNG.</summary>
-        private static List<string> Imprime(XtraReport reporte, string nombre)
+        internal static List<string> Imprime(XtraReport reporte, string nombre)
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "test_reports", "reportes002");
             Directory.CreateDirectory(carpeta);

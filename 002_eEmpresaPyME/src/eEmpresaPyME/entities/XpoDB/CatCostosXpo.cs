@@ -15,6 +15,7 @@ namespace eEmpresaPyME.entities.XpoDB
         private string _tipo;
         private string _descripcion;
         private bool _predefinido;
+        private bool _isEliminado;
 
         [Key(true)]
         public long IdCatCosto
@@ -63,6 +64,18 @@ namespace eEmpresaPyME.entities.XpoDB
             set
             {
                 SetPropertyValue("Predefinido", ref _predefinido, value);
+            }
+        }
+
+        public bool IsEliminado
+        {
+            get
+            {
+                return _isEliminado;
+            }
+            set
+            {
+                SetPropertyValue("IsEliminado", ref _isEliminado, value);
             }
         }
 

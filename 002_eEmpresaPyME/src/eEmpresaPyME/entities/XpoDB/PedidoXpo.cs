@@ -836,5 +836,12 @@ namespace eEmpresaPyME.entities.XpoDB
         public PedidoXpo(UnitOfWork session)
             : base(session)
         { }
+
+        protected override void OnSaving()
+        {
+            // The balance is what the advance leaves of the total, as the order window and the client's debt show it.
+            Saldo = Adelanto > Total ? 0 : Total - Adelanto;
+            base.OnSaving();
+        }
     }
 }

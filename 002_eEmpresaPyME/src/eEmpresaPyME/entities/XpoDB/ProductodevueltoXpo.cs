@@ -45,7 +45,6 @@ namespace eEmpresaPyME.entities.XpoDB
         private decimal _totalIvaUnitario;
         private bool _isIvaExcento;
         private bool _isIvaTasa0;
-        private decimal _tasaIEPS;
         private decimal _totalIeps;
         private decimal _totalIepsUnitario;
         private bool _retieneIva;
@@ -470,18 +469,6 @@ namespace eEmpresaPyME.entities.XpoDB
             set
             {
                 SetPropertyValue("IsIvaTasa0", ref _isIvaTasa0, value);
-            }
-        }
-
-        public decimal TasaIEPS
-        {
-            get
-            {
-                return _tasaIEPS;
-            }
-            set
-            {
-                SetPropertyValue("TasaIEPS", ref _tasaIEPS, value);
             }
         }
 

@@ -95,8 +95,7 @@ namespace eEmpresaPyME.entities.dao.empresarial
 
         /// <summary>
         /// Returns the latest non-cancelled closing for the user and branch. When none exists, it
-        /// creates an initial closing instead but still returns null, so callers get a closing only
-        /// on a later call.
+        /// creates an initial closing and returns it.
         /// </summary>
         public CorteCajaXpo ToSelectAndCreateUltimoCorte(UnitOfWork sesion, long idUsu, long idsuc)
         {
@@ -150,6 +149,7 @@ namespace eEmpresaPyME.entities.dao.empresarial
                     };
                     cor.Save();
                     sesion.CommitChanges();
+                    cc1 = cor;
                 }
                 return cc1;
             } catch (Exception ex) {

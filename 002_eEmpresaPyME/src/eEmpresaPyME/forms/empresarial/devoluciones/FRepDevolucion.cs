@@ -174,7 +174,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones {
                 long idsucursal = sucSelec == null ? 0 : sucSelec.IdSucursal;
                 // With no user picked, 0 is sent as the user id.
                 long idusuario = _usuarioSeleccionado != null ? _usuarioSeleccionado.IdPersona : 0;
-                _listaDevoluciones = new DevolucionManagementXpo(_sesion).ToSelectAllByFechaSucUsu(dateDesde.DateTime, dateHasta.DateTime, idusuario, idsucursal, _sesion);
+                _listaDevoluciones = new DevolucionManagementXpo(_sesion).ToSelectAllByFechaSucUsu(dateDesde.DateTime, dateHasta.DateTime, idsucursal, idusuario, _sesion);
             }
             catch (Exception ex) {
                 ExceptionUtil.HandleException(ex, false);
