@@ -61,6 +61,45 @@ namespace Enterprise.Tests.Bodega
             }
         }
 
+        /// <summary>
+        /// A loss of 20 with 15 in stock is refused and the stock stays; a quantity of 0 is refused as such; a loss of 2
+        /// prints each line at its cost, and the lines add up to the total.
+        /// </summary>
+        [Fact]
+        public void NuevaMermaRechazaMasDeLaExistenciaEImprimeSuCosto()
+        {
+            using (var empresa = new EmpresaBodega("merma_existencia"))
+            using (var ventanas = new Ventanas())
+            {
+                var item = Producto(empresa, "GAL-500", 15m);
+                using (var forma = new FNuevaMerma(empresa.Sesion, empresa.Usuario))
+                {
+                    forma.Show();
+                    foreach (var cantidad in new[] { 0m, 20m })
+                    {
+                        Ventanas.Campo<TextEdit>(forma, "teCodigo").Text = "GAL-500";
+                        Ventanas.Campo<SpinEdit>(forma, "seCantidad").Value = cantidad;
+                        Ventanas.Campo<SimpleButton>(forma, "sbAgregar").PerformClick();
+                    }
+                    Ventanas.Campo<MemoEdit>(forma, "meDescripcion").Text = "Caducadas";
+                    Assert.False(forma.Guardar());
+                    Ventanas.Campo<SimpleButton>(forma, "sbQuitar").PerformClick();
+                    Ventanas.Campo<TextEdit>(forma, "teCodigo").Text = "GAL-500";
+                    Ventanas.Campo<SpinEdit>(forma, "seCantidad").Value = 2m;
+                    Ventanas.Campo<SimpleButton>(forma, "sbAgregar").PerformClick();
+                    Assert.True(forma.Guardar());
+                }
+                Assert.Equal(new[] { "La cantidad debe ser mayor a cero.", "No se pudo registrar la merma, verifique las existencias de los productos." },
+                    ventanas.Mensajes.Take(2));
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    Assert.Equal(13m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.IdItem == item.IdItem).Cantidad);
+                    var textos = Reportes.ReportesTests.Imprime(new ReporteMermas(sesion.Query<MermaXpo>().Single(), sesion), "merma_existencia");
+                    Assert.Equal(new[] { "$58.00", "$116.00", "$116.00" }, textos.Where(t => t.StartsWith("$")));
+                }
+            }
+        }
+
         /// <summary>A product with no warehouse in a second branch gets one there in "0"; the one it has stays.</summary>
         [Fact]
         public void CrearAlmacenesEnCerosCreaLosQueFaltan()
@@ -96,6 +135,8 @@ namespace Enterprise.Tests.Bodega
             {
                 new ClaveProdServSatBc().CheckCatalogo();
                 Producto(empresa, "CAF-250", 10m);
+                new NominaKernel.entities.orm.Ciudad(empresa.Sesion) { Nombre = "MONTERREY", Estado = new NominaKernel.entities.orm.Estado(empresa.Sesion) { Nombre = "NUEVO LEON" } };
+                empresa.Sesion.CommitChanges();
                 var archivo = Path.GetTempFileName();
                 File.WriteAllLines(archivo, new[]
                 {
@@ -108,6 +149,8 @@ namespace Enterprise.Tests.Bodega
                     forma.Show();
                     var pestanas = Ventanas.Campo<DevExpress.XtraTab.XtraTabControl>(forma, "xtcGeneral");
                     Ventanas.Espera(() => pestanas.Enabled);
+                    // The cities that the clients' import offers as their default.
+                    Assert.Equal("MONTERREY", Ventanas.Campo<ComboBoxEdit>(forma, "cbeCiudadDefecto").Properties.Items.Cast<object>().Single().ToString());
                     // The file as the file dialog hands it over; the form then lets the import start.
                     Ventanas.Invoca(forma, "CargaProducto", true, ',', archivo);
                     Ventanas.Campo<SimpleButton>(forma, "sbImporPro").Enabled = true;

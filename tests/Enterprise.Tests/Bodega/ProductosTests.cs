@@ -6,6 +6,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.bodega;
+using eEmpresaPyME.forms.empresarial.compras;
+using Enterprise.Tests.PuntoDeVenta;
 using NominaKernel.formas.PuntoVenta;
 using pymeClient.entities.orm.ef.Cfd33;
 using Xunit;
@@ -139,6 +141,84 @@ namespace Enterprise.Tests.Bodega
                 {
                     var servicio = sesion.Query<ItemXpo>().Single(i => i.Codigo == "SRV-INST");
                     Assert.Equal(new object[] { 2, 250m, 290m, "84111506" }, new object[] { servicio.TipoItem, servicio.PrecioUnitario, servicio.PrecioPublico, servicio.ClaveProdServSat });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Compras > Nueva compra: 12 TE-100 at 30 + IVA from the supplier picked in its list, paid: the purchase of 417.60
+        /// is saved and the branch's stock goes from 0 to 12.
+        /// </summary>
+        [Fact]
+        public void NuevaCompraGuardaLaCompraYSumaLaExistencia()
+        {
+            using (var empresa = new EmpresaBodega("compra", "REPORTES-04-14-05", "REPORTES-04-14-06", "REPORTES-04-14-07", "REPORTES-04-14-12"))
+            using (var ventanas = new Ventanas())
+            {
+                // The SAT's payment forms and methods, as the program loads its catalogs at the start (SatLoader).
+                new pymeClient.Bc.Cfd33.FormaPagoSatBc().CheckCatalogo();
+                new pymeClient.Bc.Cfd33.MetodoPagoSatBc().CheckCatalogo();
+                var proveedor = new ProveedorXpo(empresa.Sesion) { Rfc = "PRO010101AA1", NombreCompleto = "DISTRIBUIDORA DEL NORTE", FechaReg = DateTime.Now };
+                var almacen = VentaTpvTests.Existencia(empresa, "TE-100", 45m, 0m);
+                almacen.Producto.PrecioDeCompra = 30m;
+                almacen.Producto.IvaCompra = 16m;
+                empresa.Sesion.CommitChanges();
+                using (var forma = new FCompraV2(empresa.Sesion, Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums.TypeCompraAccion.NUEVA, null, null))
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy);
+                    Ventanas.Campo<SearchLookUpEdit>(forma, "comboProveedor").EditValue = proveedor.IdPersona;
+                    Ventanas.Campo<TextEdit>(forma, "txtCodigoProv").Text = "TE100";
+                    Ventanas.Campo<SearchLookUpEdit>(forma, "comboItems").EditValue = almacen.Producto.IdItem;
+                    Ventanas.Campo<TextEdit>(forma, "txtDescripcionItemProv").Text = "TE VERDE 100 G";
+                    Ventanas.Campo<SpinEdit>(forma, "spinCantidadItemProv").Value = 12m;
+                    Ventanas.Campo<SpinEdit>(forma, "spinPUnitarioItemProv").Value = 30m;
+                    Ventanas.Invoca(forma, "btnAgregar_Click", forma, EventArgs.Empty);
+                    Ventanas.Campo<ComboBoxEdit>(forma, "comboSucursal").SelectedIndex = 1;
+                    Ventanas.Campo<CheckEdit>(forma, "checkEditActualizarExistencia").Checked = true;
+                    Ventanas.Campo<SpinEdit>(forma, "spinTotalPagado").Value = Ventanas.Campo<SpinEdit>(forma, "spinTotal").Value;
+                    Ventanas.Invoca(forma, "btnGuardar_Click", forma, EventArgs.Empty);
+                }
+                Assert.True(ventanas.Mensajes.Contains("La compra fue almacenada correctamente."), string.Join(" | ", ventanas.Mensajes));
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    Assert.Equal(417.60m, sesion.Query<CompraXpoV2>().Single().Total);
+                    Assert.Equal(12m, sesion.GetObjectByKey<AlmacenXpo>(almacen.IdAlmacen).Cantidad);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Productos > Mod. globales: 1,000.00 more on every product raises item and branch prices by it; then 10 % more for
+        /// department BEBIDAS raises its product's branch price and leaves the other department's alone.
+        /// </summary>
+        [Fact]
+        public void ModificacionGlobalSubeElMontoYRespetaElDepartamento()
+        {
+            using (var empresa = new EmpresaBodega("mod_globales"))
+            using (var ventanas = new Ventanas())
+            {
+                var agua = VentaTpvTests.Existencia(empresa, "AGU-1L", 10m, 5m);
+                var galletas = VentaTpvTests.Existencia(empresa, "GAL-500", 20m, 5m);
+                agua.Producto.Categoria = new CategoriaXpo(empresa.Sesion) { Codigo = "BEB", Nombre = "BEBIDAS", FechaRegistro = DateTime.Now };
+                galletas.Producto.Categoria = new CategoriaXpo(empresa.Sesion) { Codigo = "ABA", Nombre = "ABARROTES", FechaRegistro = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+                foreach (var cambio in new[] { Tuple.Create(0m, 1000m, ""), Tuple.Create(10m, 0m, "BEBIDAS") })
+                    using (var forma = new FModificacionesGlobales(empresa.Sesion))
+                    {
+                        forma.Show();
+                        Ventanas.Campo<SpinEdit>(forma, "sePorcentaje").Value = cambio.Item1;
+                        Ventanas.Campo<SpinEdit>(forma, "seMonto").Value = cambio.Item2;
+                        var departamentos = Ventanas.Campo<ComboBoxEdit>(forma, "cbeDepartamento");
+                        if (cambio.Item3.Length > 0)
+                            departamentos.SelectedItem = departamentos.Properties.Items.Cast<object>().OfType<CategoriaXpo>().Single(c => c.Nombre == cambio.Item3);
+                        Ventanas.Invoca(forma, "SbAplicarClick", forma, EventArgs.Empty);
+                    }
+                Assert.Equal(2, ventanas.Mensajes.Count(m => m == "Los precios se modificaron correctamente."));
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    Assert.Equal(new[] { 1111m, 1020m }, new[] { agua, galletas }.Select(a => sesion.GetObjectByKey<ItemXpo>(a.Producto.IdItem).PrecioUnitario));
+                    Assert.Equal(new[] { 1111m, 1020m }, new[] { agua, galletas }.Select(a => sesion.GetObjectByKey<AlmacenXpo>(a.IdAlmacen).PrecioUnitario));
                 }
             }
         }

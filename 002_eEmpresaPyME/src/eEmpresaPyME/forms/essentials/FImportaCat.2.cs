@@ -588,7 +588,7 @@ namespace eEmpresaPyME.forms.essentials
 			foreach (var estado in listaEstados)
 				cbeEstados.Properties.Items.Add(estado);
 			foreach (var ciudad in listaCiudades)
-				cbeLocalidadDefecto.Properties.Items.Add(ciudad);
+				cbeCiudadDefecto.Properties.Items.Add(ciudad);
 			foreach (var localidad in listaLocalidades)
 				cbeLocalidadDefecto.Properties.Items.Add(localidad);
 			// Selecting index 0 assumes at least one country was loaded.

@@ -79,7 +79,7 @@ namespace eEmpresaPyME.forms.bodega.Merma
                 _productos.Add(partida);
             }
             partida.TotalProductos += cantidad;
-            partida.Importe = decimal.Round(partida.TotalProductos * partida.PrecioUnitario, 2);
+            partida.Importe = decimal.Round(partida.TotalProductos * partida.PrecioCompraIva, 2);
             gvProductos.RefreshData();
             return true;
         }
@@ -87,6 +87,11 @@ namespace eEmpresaPyME.forms.bodega.Merma
         private void SbAgregarClick(object sender, EventArgs e)
         {
             if (teCodigo.Text.Trim().Equals(string.Empty)) return;
+            if (seCantidad.Value <= 0)
+            {
+                XtraMessageBox.Show("La cantidad debe ser mayor a cero.", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             var item = new ItemManagementXpo(_sesion).ToSelectProductoByCodigoXpo(teCodigo.Text.Trim(), _sesion);
             if (!AgregarProducto(item, seCantidad.Value))
             {
@@ -140,7 +145,8 @@ namespace eEmpresaPyME.forms.bodega.Merma
             }
             var usuario = _sesion.GetObjectByKey<UsuarioXpo>(EmpresaSingleton.UsuarioXpoLogueado.IdPersona);
             var autorizo = _usuarioAutorizo != null ? _sesion.GetObjectByKey<UsuarioXpo>(_usuarioAutorizo.IdPersona) : usuario;
-            MermaGuardada = new MermaManagementXpo(_sesion).ToSaveMermaXpo(_productos, meDescripcion.Text.Trim(), sucursal, usuario, autorizo);
+            MermaGuardada = _productos.All(p => p.TotalProductos <= AlmacenManagementXpo.GetStockByProductoAndSucursal(p.IdProducto, sucursal.IdSucursal))
+                ? new MermaManagementXpo(_sesion).ToSaveMermaXpo(_productos, meDescripcion.Text.Trim(), sucursal, usuario, autorizo) : null;
             if (MermaGuardada == null)
             {
                 XtraMessageBox.Show("No se pudo registrar la merma, verifique las existencias de los productos.", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -21,7 +21,7 @@ namespace eEmpresaPyME.forms.bodega.Merma
             Columna("Producto", "Nombre", 2.4);
             Columna("Unidad", "UnidadMedida", 0.6, null, TextAlignment.MiddleCenter);
             Columna("Cantidad", "TotalProductos", 0.7, "{0:n3}", TextAlignment.MiddleRight);
-            Columna("Costo unitario", "PrecioCompra", 0.8, "{0:c2}", TextAlignment.MiddleRight);
+            Columna("Costo unitario", "PrecioCompraIva", 0.8, "{0:c2}", TextAlignment.MiddleRight);
             Columna("Importe", "Importe", 0.8, "{0:c2}", TextAlignment.MiddleRight);
         }
 

@@ -320,6 +320,8 @@ namespace eEmpresaPyME.forms.empresarial.compras
             layoutProductos.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { layoutControlItem26 });
             comboProveedor.Properties.View = gridView1;
             comboItems.Properties.View = gridView2;
+            comboProveedor.Properties.DisplayMember = "NombreCompleto"; comboProveedor.Properties.ValueMember = "IdPersona";
+            comboItems.Properties.DisplayMember = "Descripcion"; comboItems.Properties.ValueMember = "IdItem";
             gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { gridColumn7, gridColumn8, gridColumn9 });
             gridColumn7.FieldName = "Rfc"; gridColumn7.Caption = "RFC"; gridColumn7.Visible = true;
             gridColumn8.FieldName = "NombreCompleto"; gridColumn8.Caption = "Nombre"; gridColumn8.Visible = true;

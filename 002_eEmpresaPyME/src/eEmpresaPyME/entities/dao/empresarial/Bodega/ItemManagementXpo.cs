@@ -468,9 +468,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                 if (monto > 0) valor = monto.ToString("n2");
 
                 
-                String queryActPrecItem = "UPDATE item  SET preciounitario=preciounitario" + criterio + ((porcentaje>0)? "(preciounitario*" + porcentaje.ToString("n2") + ")":monto.ToString("n2")) + ",preciopublico=preciopublico" + criterio + ((porcentaje > 0) ? "(preciopublico*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                String queryActPrecItem = "UPDATE item  SET preciounitario=preciounitario" + criterio + ((porcentaje>0)? "(preciounitario*" + porcentaje.ToString("n2") + ")":monto.ToString("F2")) + ",preciopublico=preciopublico" + criterio + ((porcentaje > 0) ? "(preciopublico*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
 
-                if (cambioPreComp) queryActPrecItem += ",preciodecompra=preciodecompra" + criterio + ((porcentaje > 0) ? "(preciodecompra*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2")) + ",preciodecompraiva=preciodecompraiva" + criterio + ((porcentaje > 0) ? "(preciodecompraiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                if (cambioPreComp) queryActPrecItem += ",preciodecompra=preciodecompra" + criterio + ((porcentaje > 0) ? "(preciodecompra*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2")) + ",preciodecompraiva=preciodecompraiva" + criterio + ((porcentaje > 0) ? "(preciodecompraiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                 // The WHERE clause appears only when some filter is set. With none, every item row
                 // is changed.
                 if (tipoPro > 0 || suc!=null || depto!=null) queryActPrecItem += " WHERE iditem>0";
@@ -487,17 +487,17 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     // changed. Afterwards any price pushed below zero is set to zero in all rows
                     // of those tables, not only the changed ones.
                     sesion.ExecuteQuery(queryActPrecItem); //actualizamos los items
-                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
-                    // The branch stock update is filtered by branch only, not by category or type.
+                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                     if (suc != null) queryActPrecAlma += " WHERE sucursal=" + suc.IdSucursal;
-                    sesion.ExecuteQuery(queryActPrecAlma);
+                    if (depto != null) queryActPrecAlma += (suc != null ? " AND" : " WHERE") + " producto IN (SELECT iditem FROM item WHERE categoria=@categoria)";
+                    sesion.ExecuteQuery(queryActPrecAlma, new[] { "@categoria" }, new object[] { depto != null ? depto.IdCategoria : 0 });
                     
                     //itemcomp
-                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                     if(cambioPreComp) 
                      {
-                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString("n2")+ ")" : monto.ToString("n2"));
-                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString("n2")+ ")" : monto.ToString("F2"));
+                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                      }
                     sesion.ExecuteQuery(queryActPrecItemCom);
 
@@ -521,9 +521,10 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     // Products change item prices and branch prices, and only branch prices are
                     // floored at zero here.
                     sesion.ExecuteQuery(queryActPrecItem); //actualizamos los items
-                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                     if (suc != null) queryActPrecAlma += " WHERE sucursal=" + suc.IdSucursal;
-                    sesion.ExecuteQuery(queryActPrecAlma);
+                    if (depto != null) queryActPrecAlma += (suc != null ? " AND" : " WHERE") + " producto IN (SELECT iditem FROM item WHERE categoria=@categoria)";
+                    sesion.ExecuteQuery(queryActPrecAlma, new[] { "@categoria" }, new object[] { depto != null ? depto.IdCategoria : 0 });
 
                     //para evitar negativos en los campos de precios
                     sesion.ExecuteQuery("UPDATE almacen SET precioventa=0 WHERE precioventa<0"); 
@@ -542,11 +543,11 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                 {
                     // Packages change only the component table. The item query built above is not
                     // run for this type.
-                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                     if (cambioPreComp)
                     {
-                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
-                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("n2"));
+                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
                     }
                     sesion.ExecuteQuery(queryActPrecItemCom);
 
