@@ -415,9 +415,10 @@ namespace eEmpresaPyME
             }
 
             var cSucursal = new SucursalManagementXpo(ufw);
-            // Looks up the branch from the session's active branch id. A null result means the
-            // profile is not assigned to any existing branch.
-            var sucursal = cSucursal.ToSelecOptimizadoXpo(EmpresaSingleton.SucursalActiva.IdSucursal, ufw);
+            // Looks up the branch from the session's active branch id (0 when the user has none, as
+            // the admin right after the install). A null result means the profile is not assigned
+            // to any existing branch.
+            var sucursal = cSucursal.ToSelecOptimizadoXpo(EmpresaSingleton.SucursalActiva == null ? 0 : EmpresaSingleton.SucursalActiva.IdSucursal, ufw);
             if(sucursal==null)
             {
                 XtraMessageBox.Show("Su perfil no esta asignado actualmente a ninguna sucursal, debe asignarlo a una sucursal para poder realizar ventas o facturas.", "Advertencia",MessageBoxButtons.OK,MessageBoxIcon.Warning);
