@@ -251,7 +251,7 @@ namespace DevExpress.XtraReports.UI
             }
             RectangleF bounds = new RectangleF(PointF.Empty, size);
             if (control is XRPictureBox) content.Bricks.Add(PictureBrick((XRPictureBox)control, bounds));
-            else if (control is XRBarCode) content.Bricks.Add(BarCodeBrick((XRBarCode)control, bounds));
+            else if (control is XRBarCode) content.Bricks.Add(BarCodeBrick((XRBarCode)control, bounds, TextOf(control, frame)));
             else if (control is XRShape) content.Bricks.Add(ShapeBrick((XRShape)control, bounds));
             else if (control is XRLine) content.Bricks.Add(LineBrick(control, bounds));
             else return MeasureText(control, frame, size);
@@ -492,9 +492,9 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        private static Brick BarCodeBrick(XRBarCode barCode, RectangleF bounds)
+        /// <summary>The symbol of the control's text, or of its bound text.</summary>
+        private static Brick BarCodeBrick(XRBarCode barCode, RectangleF bounds, string text)
         {
-            string text = barCode.Text ?? "";
             QRCodeGenerator symbology = barCode.Symbology as QRCodeGenerator;
             Bitmap qr = text.Length == 0 ? null : QrImage(text, symbology != null ? (int)symbology.Version : 0);
             float[] padding = barCode.Padding.ToReportUnits();
