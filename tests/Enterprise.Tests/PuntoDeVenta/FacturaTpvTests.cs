@@ -57,7 +57,7 @@ namespace Enterprise.Tests.PuntoDeVenta
         }
 
         /// <summary>The invoice of 8 soft drinks at 25 + IVA to the general public (232), finished as TPVCfdi finishes it.</summary>
-        private static FFinalizaVenta Factura(EmpresaBodega empresa)
+        internal static FFinalizaVenta Factura(EmpresaBodega empresa)
         {
             empresa.Configuracion.UsaIventarios = true;
             var almacen = VentaTpvTests.Existencia(empresa, "R1", 25m, 20m);
