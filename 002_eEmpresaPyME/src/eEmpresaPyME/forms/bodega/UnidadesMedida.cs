@@ -1,17 +1,17 @@
-using System;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace eEmpresaPyME.forms.bodega
 {
     /// <summary>
-    /// Catálogo de unidades de medida. Ninguna ventana del proyecto la trae: por ahora es la ventana vacía que abre el menú de la ventana principal.
+    /// Catálogo de unidades de medida: la ventana que abre el menú Catálogos con el control del catálogo
+    /// (ucUnidadesDeMedida), que lista las unidades, agrega una con su clave del SAT y edita su abreviatura y su
+    /// descripción en la lista.
     /// </summary>
-    public class UnidadesMedida : XtraForm
+    public partial class UnidadesMedida : XtraForm
     {
         public UnidadesMedida()
         {
-            Text = "Unidades de medida";
+            InitializeComponent();
         }
     }
 }

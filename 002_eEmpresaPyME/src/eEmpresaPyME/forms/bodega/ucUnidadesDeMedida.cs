@@ -207,12 +207,14 @@ namespace eEmpresaPyME.forms.bodega
                             Descripcion = tbDescripcion.Text.Trim(),
                             IsEliminado = false
                         };
+                        AsignaClaveSat(udM);
 
                         if (unidaddemedidademanagement.ToSaveXpo(udM, _session))
                         {
                             XtraMessageBox.Show("Datos guardados correctamente.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             tbAbreviatura.Text = string.Empty;
                             tbDescripcion.Text = string.Empty;
+                            searchClaveUnidadSat.EditValue = null;
                             // The grid is reloaded from the store after a save so that it shows
                             // the new or reactivated unit.
                             gcUnidadesDeMedida.DataSource = unidaddemedidademanagement.ToSelectAllXpo(_session);
@@ -226,11 +228,13 @@ namespace eEmpresaPyME.forms.bodega
                         // replaced with the new text.
                         mudm.IsEliminado = false;
                         mudm.Descripcion = tbDescripcion.Text.Trim();
+                        AsignaClaveSat(mudm);
                         if (unidaddemedidademanagement.ToSaveXpo(mudm, _session))
                         {
                             XtraMessageBox.Show("Datos guardados correctamente.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             tbAbreviatura.Text = string.Empty;
                             tbDescripcion.Text = string.Empty;
+                            searchClaveUnidadSat.EditValue = null;
                             gcUnidadesDeMedida.DataSource = unidaddemedidademanagement.ToSelectAllXpo(_session);
                             gvUnidadesDeMedida.RefreshData();
                         }
@@ -241,6 +245,18 @@ namespace eEmpresaPyME.forms.bodega
             {
                 ExceptionUtil.HandleException(ex);
             }
+        }
+
+        /// <summary>
+        /// The SAT key chosen in the list of keys goes with the unit (none chosen leaves the unit's key as it is).
+        /// </summary>
+        private void AsignaClaveSat(UnidaddemedidaXpo udm)
+        {
+            var claveSat = _listaClavesUnidadesSat?.Find(c => Equals(c.IdClaveUnidadSat, searchClaveUnidadSat.EditValue));
+            if (claveSat == null) return;
+            udm.IdClaveUnidadSat = claveSat.IdClaveUnidadSat;
+            udm.ClaveUnidadSat = claveSat.Clave;
+            udm.DescripcionUnidadSat = claveSat.Descripcion;
         }
 
         private void SbRecargarClick(object sender, EventArgs e)

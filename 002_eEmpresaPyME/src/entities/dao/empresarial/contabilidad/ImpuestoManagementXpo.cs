@@ -194,7 +194,7 @@ namespace entities.dao.empresarial.contabilidad
         {
             // The id is a long, so concatenating it cannot inject text. A null result set counts
             // as no item using the tax.
-            var data = session.ExecuteQuery("select IdItem from Item where impueto = " + idImpuesto);
+            var data = session.ExecuteQuery("select IdItem from Item where Impuesto = " + idImpuesto);
             var results = data.ResultSet;
             if (results == null)
                 return false;

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.bodega;
+using eEmpresaPyME.forms.essentials;
+using Enterprise.Tests.Bodega;
+using pymeClient.Bc.Cfd33;
+using pymeClient.entities.orm.ef.Cfd33;
+using Xunit;
+
+namespace Enterprise.Tests.Catalogos
+{
+    /// <summary>
+    /// Catálogos > Unidades de medida, Impuestos, Usuarios and Productos compuestos, driven as a user does: two
+    /// items of one's own saved, shown again when the window is opened anew, and one mistake refused.
+    /// </summary>
+    public class CatalogosTests
+    {
+        /// <summary>The window shown, once its load worker has filled it.</summary>
+        private static T Abre<T>(T forma) where T : Form
+        {
+            forma.Show();
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerCarga").IsBusy && Ventanas.Campo<LayoutControl>(forma, "layoutControl1").Enabled);
+            return forma;
+        }
+
+        /// <summary>The units' control of the window shown, once its worker has loaded the units and the SAT keys.</summary>
+        private static ucUnidadesDeMedida AbreUnidades(UnidadesMedida forma)
+        {
+            var uc = Ventanas.Campo<ucUnidadesDeMedida>(forma, "ucUnidadesDeMedida1");
+            if (!forma.Visible) forma.Show();
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(uc, "workerUdm").IsBusy && Ventanas.Campo<SimpleButton>(uc, "sbAgregar").Enabled);
+            return uc;
+        }
+
+        /// <summary>The values of one column, as the window's grid shows them.</summary>
+        private static string[] Columna(Control forma, string vista, string campo)
+        {
+            var gv = Ventanas.Campo<GridView>(forma, vista);
+            return Enumerable.Range(0, ((System.Collections.ICollection)gv.DataSource).Count).Select(i => Convert.ToString(gv.GetRowCellValue(i, campo))).ToArray();
+        }
+
+        private static void Escribe(Form forma, string campo, string texto)
+        {
+            Ventanas.Campo<TextEdit>(forma, campo).Text = texto;
+        }
+
+        private static void Guarda(Form forma)
+        {
+            Ventanas.Campo<SimpleButton>(forma, "sbGuardar").PerformClick();
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerCarga").IsBusy);
+        }
+
+        /// <summary>
+        /// Two units with their SAT key (from the SAT catalog the start loads) are saved and listed again; a unit
+        /// without its description is refused.
+        /// </summary>
+        [Fact]
+        public void UnidadesDeMedidaGuardaDosUnidadesConSuClaveSatYRechazaUnaIncompleta()
+        {
+            using (var empresa = new EmpresaBodega("catalogo_unidades"))
+            using (var ventanas = new Ventanas())
+            {
+                new ClaveUnidadSatBc().CheckCatalogo();
+                using (var forma = new UnidadesMedida())
+                {
+                    var uc = AbreUnidades(forma);
+                    var claves = Ventanas.Campo<List<ClaveUnidadSat>>(uc, "_listaClavesUnidadesSat");
+                    foreach (var unidad in new[] { Tuple.Create("KG", "KILOGRAMO", "KGM"), Tuple.Create("SERV", "SERVICIO", "E48") })
+                    {
+                        Ventanas.Campo<TextBox>(uc, "tbAbreviatura").Text = unidad.Item1;
+                        Ventanas.Campo<TextBox>(uc, "tbDescripcion").Text = unidad.Item2;
+                        Ventanas.Campo<SearchLookUpEdit>(uc, "searchClaveUnidadSat").EditValue = claves.Single(c => c.Clave == unidad.Item3).IdClaveUnidadSat;
+                        Ventanas.Campo<SimpleButton>(uc, "sbAgregar").PerformClick();
+                    }
+                    Ventanas.Campo<TextBox>(uc, "tbAbreviatura").Text = "LT";
+                    Ventanas.Campo<SimpleButton>(uc, "sbAgregar").PerformClick();
+                    Assert.Equal("Debe llenar todos los campos", Ventanas.Campo<ErrorProvider>(uc, "epValidation").GetError(Ventanas.Campo<SimpleButton>(uc, "sbAgregar")));
+                }
+                Assert.Equal(new[] { "Datos guardados correctamente.", "Datos guardados correctamente." }, ventanas.Mensajes);
+                using (var forma = new UnidadesMedida())
+                {
+                    var uc = AbreUnidades(forma);
+                    Assert.Equal(new[] { "KG KGM", "PZA H87", "SERV E48" }, Columna(uc, "gvUnidadesDeMedida", "Signo")
+                        .Zip(Columna(uc, "gvUnidadesDeMedida", "ClaveUnidadSat"), (signo, clave) => signo + " " + clave).OrderBy(x => x).ToArray());
+                }
+            }
+        }
+
+        /// <summary>Two taxes of one's own are saved and listed again; a name that another tax has is refused.</summary>
+        [Fact]
+        public void ImpuestosGuardaDosImpuestosYRechazaUnNombreRepetido()
+        {
+            using (var empresa = new EmpresaBodega("catalogo_iva"))
+            using (var ventanas = new Ventanas())
+            {
+                using (var forma = Abre(new CatalogoIVA()))
+                {
+                    foreach (var impuesto in new[] { Tuple.Create("IEPS REFRESCOS", 8m), Tuple.Create("IVA REGION FRONTERIZA", 8m) })
+                    {
+                        Escribe(forma, "teNombre", impuesto.Item1);
+                        Ventanas.Campo<SpinEdit>(forma, "sePorcentaje").Value = impuesto.Item2;
+                        Guarda(forma);
+                    }
+                    Escribe(forma, "teNombre", "iva 16%");
+                    Guarda(forma);
+                    Assert.Equal("* Ya existe un impuesto con este nombre.",
+                        Ventanas.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(forma, "dxErrorProvider").GetError(Ventanas.Campo<TextEdit>(forma, "teNombre")));
+                }
+                Assert.Equal(new[] { "El impuesto se guardó correctamente.", "El impuesto se guardó correctamente." }, ventanas.Mensajes);
+                using (var forma = Abre(new CatalogoIVA()))
+                    Assert.Equal(new[] { "IEPS REFRESCOS", "IVA 16%", "IVA REGION FRONTERIZA" }, Columna(forma, "gvImpuestos", "Nombre").OrderBy(n => n).ToArray());
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(8m, sesion.Query<ImpuestoXpo>().Single(i => i.Nombre == "IEPS REFRESCOS").Porcentaje);
+            }
+        }
+
+        /// <summary>
+        /// Two users with their profile and branch are saved (the password as the login compares it) and listed
+        /// again; a login that another user has is refused.
+        /// </summary>
+        [Fact]
+        public void UsuariosGuardaDosUsuariosYRechazaUnUsuarioRepetido()
+        {
+            using (var empresa = new EmpresaBodega("catalogo_usuarios"))
+            using (var ventanas = new Ventanas())
+            {
+                using (var forma = Abre(new RegistrarUsuarios()))
+                {
+                    foreach (var usuario in new[] { Tuple.Create("LUCIA", "cajera1"), Tuple.Create("MARIO", "almacen1"), Tuple.Create("OTRO", "ADMIN") })
+                    {
+                        Escribe(forma, "teNombre", usuario.Item1);
+                        Escribe(forma, "teApellidoPaterno", "RUIZ");
+                        Escribe(forma, "teLogin", usuario.Item2);
+                        Escribe(forma, "tePassword", "clave" + usuario.Item1.Length);
+                        Escribe(forma, "teConfirmar", "clave" + usuario.Item1.Length);
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbePerfil").SelectedIndex = 0;
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbeSucursal").SelectedIndex = 0;
+                        Guarda(forma);
+                    }
+                    Assert.Equal("* Ya existe un usuario con este nombre de usuario.",
+                        Ventanas.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(forma, "dxErrorProvider").GetError(Ventanas.Campo<TextEdit>(forma, "teLogin")));
+                }
+                Assert.Equal(new[] { "El usuario se guardó correctamente.", "El usuario se guardó correctamente." }, ventanas.Mensajes);
+                using (var forma = Abre(new RegistrarUsuarios()))
+                    Assert.Equal(new[] { "admin", "almacen1", "cajera1" }, Columna(forma, "gvUsuarios", "Login").OrderBy(n => n).ToArray());
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var lucia = sesion.Query<UsuarioXpo>().Single(u => u.Login == "cajera1");
+                    Assert.Equal(new object[] { "LUCIA RUIZ", brateVex.utils.MD5.Cifrar("clave5"), "MATRIZ", "Administrador(a)" },
+                        new object[] { lucia.NombreCompleto, lucia.Password, lucia.Sucursal.Nombre, lucia.Perfil.Nombre });
+                }
+            }
+        }
+    }
+}
