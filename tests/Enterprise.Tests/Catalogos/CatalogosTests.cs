@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.bodega;
+using eEmpresaPyME.forms.bodega.ProductosCompuestos;
 using eEmpresaPyME.forms.essentials;
 using Enterprise.Tests.Bodega;
 using pymeClient.Bc.Cfd33;
@@ -156,6 +157,61 @@ namespace Enterprise.Tests.Catalogos
                     var lucia = sesion.Query<UsuarioXpo>().Single(u => u.Login == "cajera1");
                     Assert.Equal(new object[] { "LUCIA RUIZ", brateVex.utils.MD5.Cifrar("clave5"), "MATRIZ", "Administrador(a)" },
                         new object[] { lucia.NombreCompleto, lucia.Password, lucia.Sucursal.Nombre, lucia.Perfil.Nombre });
+                }
+            }
+        }
+        /// <summary>
+        /// Two packages made of the company's products are saved with their products and quantities, their cost and
+        /// their price without IVA, and listed again; a code that another package has is refused.
+        /// </summary>
+        [Fact]
+        public void ProductosCompuestosGuardaDosPaquetesConSusProductosYRechazaUnCodigoRepetido()
+        {
+            using (var empresa = new EmpresaBodega("catalogo_compuestos"))
+            using (var ventanas = new Ventanas())
+            {
+                foreach (var producto in new[] { Tuple.Create("REF-600", "REFRESCO 600 ML", 10m), Tuple.Create("PAP-45", "PAPAS 45 G", 8m) })
+                    new ItemXpo(empresa.Sesion)
+                    {
+                        Codigo = producto.Item1, Nombre = producto.Item2, TipoItem = 1, Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad,
+                        PrecioDeCompra = producto.Item3, PrecioDeCompraIva = producto.Item3 * 1.16m, PrecioUnitario = producto.Item3 * 1.5m,
+                        FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now
+                    };
+                empresa.Sesion.CommitChanges();
+                using (var forma = Abre(new FProComp(null)))
+                {
+                    var paquetes = new[]
+                    {
+                        Tuple.Create("COMBO-1", 30m, new[] { Tuple.Create("REF-600", 1m), Tuple.Create("PAP-45", 2m) }),
+                        Tuple.Create("SIX-REF", 90m, new[] { Tuple.Create("REF-600", 6m) }),
+                        Tuple.Create("combo-1", 40m, new[] { Tuple.Create("PAP-45", 1m) })
+                    };
+                    foreach (var paquete in paquetes)
+                    {
+                        Escribe(forma, "teCodigo", paquete.Item1);
+                        Escribe(forma, "teNombre", "PAQUETE " + paquete.Item1);
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbeIva").SelectedIndex = 0;
+                        Ventanas.Campo<SpinEdit>(forma, "sePrecioVenta").Value = paquete.Item2;
+                        foreach (var componente in paquete.Item3)
+                        {
+                            var productos = Ventanas.Campo<ComboBoxEdit>(forma, "cbeProducto");
+                            productos.SelectedItem = productos.Properties.Items.Cast<ItemXpo>().Single(i => i.Codigo == componente.Item1);
+                            Ventanas.Campo<SpinEdit>(forma, "seCantidad").Value = componente.Item2;
+                            Ventanas.Campo<SimpleButton>(forma, "sbAgregarComponente").PerformClick();
+                        }
+                        Guarda(forma);
+                    }
+                    Assert.Equal("* Ya existe un producto compuesto con este código.",
+                        Ventanas.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(forma, "dxErrorProvider").GetError(Ventanas.Campo<TextEdit>(forma, "teCodigo")));
+                }
+                Assert.Equal(new[] { "El producto compuesto se guardó correctamente.", "El producto compuesto se guardó correctamente." }, ventanas.Mensajes);
+                using (var forma = Abre(new FProComp(null)))
+                    Assert.Equal(new[] { "COMBO-1", "SIX-REF" }, Columna(forma, "gvItemsComp", "Codigo").OrderBy(c => c).ToArray());
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var combo = sesion.Query<ItemCompXpo>().Single(i => i.Codigo == "COMBO-1");
+                    Assert.Equal(new object[] { 26m, 25.86m, 4.14m, 16m }, new object[] { combo.Costo, combo.PrecioUnitario, combo.TotalIvaUnitario, combo.TasaIva });
+                    Assert.Equal(new[] { "PAP-45 2", "REF-600 1" }, combo.Componentes.Cast<ComponenteXpo>().Select(c => c.Producto.Codigo + " " + c.Cantidad.ToString("0.###")).OrderBy(c => c).ToArray());
                 }
             }
         }
