@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -6,13 +7,18 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using eEmpresaPyME;
 using eEmpresaPyME.entities.orm.empresarial;
+using eEmpresaPyME.entities.dao.essentials;
+using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.forms.login;
 using eEmpresaPyME.utils;
 using Enterprise.Tests.Bodega;
 using MySql.Data.MySqlClient;
 using NominaKernel.formas.Instalador;
+using pymeClient.entities.orm.ef.Cfd32;
 using pymeClient.entities.orm.essentials;
 using Xunit;
 
@@ -65,28 +71,7 @@ namespace Enterprise.Tests.Start
         {
             InstalaEmpresa();
             CargaEmpresa();
-            MdpPrincipal principal = null;
-            string[] mosaicos = null;
-            using (var ventanas = new Ventanas { Propias = f => f is MdpPrincipal || f is FCerrarSession })
-            using (var acceso = Acceso("admin", "123456"))
-            using (var vigia = new Timer { Interval = 200 })
-            {
-                // The main window is modal over the login: it is looked at, and its session closed as the user closes
-                // it (the Cerrar sesión tile, its question answered Yes), from inside its own loop.
-                vigia.Tick += (s, e) =>
-                {
-                    principal = Application.OpenForms.OfType<MdpPrincipal>().FirstOrDefault();
-                    if (principal == null || !principal.Visible) return;
-                    vigia.Stop();
-                    mosaicos = Mosaicos(principal);
-                    principal.BeginInvoke((Action)(() => Ventanas.Invoca(principal, "tileNavSubItemCerrarSesion_ElementClick", principal, null)));
-                };
-                vigia.Start();
-                Ventanas.Invoca(acceso, "BtnEntrarClick", acceso, EventArgs.Empty);
-                Espera(ventanas, acceso, () => mosaicos != null && !Application.OpenForms.OfType<Form>().Any(f => f is MdpPrincipal || f is FCerrarSession)
-                    && acceso.Visible, 240);
-                Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("Acceso denegado") || m.Contains("error"));
-            }
+            var mosaicos = Entra("admin", "123456");
             // The session's end is recorded where its start was (FCerrarSession).
             Assert.Equal("1", Consulta("SELECT COUNT(*) FROM `rlogin` WHERE `IsSalida`"));
             // Inicio and Reportes are the admin's; Catálogos and Empresa also need the licence's point-of-sale
@@ -97,6 +82,133 @@ namespace Enterprise.Tests.Start
             Assert.Contains("Reportes", mosaicos);
             Assert.DoesNotContain("Catálogos", mosaicos);
             Assert.DoesNotContain("Empresa", mosaicos);
+        }
+
+        /// <summary>
+        /// The admin gives a cashier a user of her own in the main window's Usuarios (Facturista profile, the
+        /// company's branch); she then enters with it through the login.
+        /// </summary>
+        [Fact]
+        public void UnUsuarioDadoDeAltaEnUsuariosEntra()
+        {
+            InstalaEmpresa();
+            CargaEmpresa();
+            Matriz();
+            Entra("admin", "123456", principal =>
+            {
+                Ventanas.Invoca(principal, "tileNavSubItemMenuUsuarios_ElementClick", principal, null);
+                var usuarios = Application.OpenForms.OfType<RegistrarUsuarios>().Single();
+                Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(usuarios, "workerCarga").IsBusy && Ventanas.Campo<LayoutControl>(usuarios, "layoutControl1").Enabled);
+                Escribe(usuarios, "teNombre", "LUCIA");
+                Escribe(usuarios, "teApellidoPaterno", "RUIZ");
+                Escribe(usuarios, "teLogin", "cajera1");
+                Escribe(usuarios, "tePassword", "caja 2024");
+                Escribe(usuarios, "teConfirmar", "caja 2024");
+                var perfiles = Ventanas.Campo<ComboBoxEdit>(usuarios, "cbePerfil");
+                perfiles.SelectedItem = perfiles.Properties.Items.Cast<PerfilXpo>().Single(p => p.Nombre == "Facturista");
+                Ventanas.Campo<ComboBoxEdit>(usuarios, "cbeSucursal").SelectedIndex = 0;
+                Ventanas.Campo<SimpleButton>(usuarios, "sbGuardar").PerformClick();
+                Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(usuarios, "workerCarga").IsBusy);
+            });
+            Assert.Contains("Inicio", Entra("cajera1", "caja 2024"));
+            Assert.Equal("1", Consulta("SELECT COUNT(*) FROM `rlogin` WHERE `IsEntrada` AND `NombreUsuario`='LUCIA RUIZ'"));
+        }
+
+        /// <summary>
+        /// In Mi perfil the admin changes her name, mail and password: a wrong current password is refused; with the
+        /// right one the data are saved, shown when she opens the window again, and she enters with the new password.
+        /// </summary>
+        [Fact]
+        public void MiPerfilCambiaLosDatosYLaContrasenaDelUsuario()
+        {
+            InstalaEmpresa();
+            CargaEmpresa();
+            Matriz();
+            string error = null, datos = null;
+            Entra("admin", "123456", principal =>
+            {
+                var perfil = AbreMiPerfil(principal);
+                Escribe(perfil, "teNombre", "ANA");
+                Escribe(perfil, "teApellidoPaterno", "TORRES");
+                Escribe(perfil, "teCorreo", "ana@empresa.mx");
+                Escribe(perfil, "teActual", "654321");
+                Escribe(perfil, "teNueva", "nueva 2024");
+                Escribe(perfil, "teConfirmar", "nueva 2024");
+                Ventanas.Campo<SimpleButton>(perfil, "sbGuardar").PerformClick();
+                error = Ventanas.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(perfil, "dxErrorProvider").GetError(Ventanas.Campo<TextEdit>(perfil, "teActual"));
+                Escribe(perfil, "teActual", "123456");
+                Ventanas.Campo<SimpleButton>(perfil, "sbGuardar").PerformClick();
+            });
+            Entra("admin", "nueva 2024", principal =>
+            {
+                var perfil = AbreMiPerfil(principal);
+                datos = string.Join(" ", new[] { "teNombre", "teApellidoPaterno", "teCorreo" }.Select(c => Ventanas.Campo<TextEdit>(perfil, c).Text));
+            });
+            Assert.Equal("* La contraseña actual no es correcta.", error);
+            Assert.Equal("ANA TORRES ana@empresa.mx", datos);
+            Assert.Equal("ANA TORRES", Consulta("SELECT `NombreCompleto` FROM `persona` JOIN `usuario` USING (`IdPersona`) WHERE `Login`='admin'"));
+        }
+
+        /// <summary>
+        /// The Log window shows the versions that the schema's update recorded in the version table, the last first,
+        /// and the program's own version.
+        /// </summary>
+        [Fact]
+        public void ElLogMuestraLasVersionesQueRegistroLaActualizacion()
+        {
+            InstalaEmpresa();
+            CargaEmpresa();
+            using (new Ventanas())
+            using (var log = new eEmpresaPyME.forms.configuraciones.FLogVersion())
+            {
+                log.Show();
+                Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(log, "workerCarga").IsBusy && Ventanas.Campo<LayoutControl>(log, "layoutControl1").Enabled);
+                var vista = Ventanas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(log, "gvVersiones");
+                var versiones = Enumerable.Range(0, ((System.Collections.ICollection)vista.DataSource).Count).Select(i => vista.GetRowCellValue(i, "VersionDb")).ToArray();
+                Assert.NotEmpty(versiones);
+                Assert.Equal(Consulta("SELECT GROUP_CONCAT(`VersionDB` ORDER BY `IdVersion` DESC) FROM `version`"), string.Join(",", versiones));
+                Assert.Equal("Versión del programa: " + EmpresaSingleton.GetVersionString(), Ventanas.Campo<LabelControl>(log, "lbVersion").Text);
+            }
+        }
+
+        /// <summary>
+        /// Mi empresa's tax regimes: two added from the SAT catalog as the company's (the second time one is added it is
+        /// not repeated), one chosen for stamping its CFDI and one for its payroll, saved as the company's save saves
+        /// them; a new window shows them again.
+        /// </summary>
+        [Fact]
+        public void LosRegimenesFiscalesDeLaEmpresaSeGuardanConElla()
+        {
+            InstalaEmpresa();
+            CargaEmpresa();
+            Func<ComboBoxEdit, string, RegimenFiscal> regimen = (combo, clave) => combo.Properties.Items.Cast<RegimenFiscal>().Single(r => r.Clave == clave);
+            using (new Ventanas())
+            {
+                using (var forma = new Form())
+                {
+                    var regimenes = Regimenes(forma);
+                    var catalogo = Ventanas.Campo<ComboBoxEdit>(regimenes, "cbeCatalogo");
+                    foreach (var clave in new[] { "601", "622", "601" })
+                    {
+                        catalogo.SelectedItem = regimen(catalogo, clave);
+                        Ventanas.Campo<SimpleButton>(regimenes, "sbAgregarRegimen").PerformClick();
+                    }
+                    var cfdi = Ventanas.Campo<ComboBoxEdit>(regimenes, "cbeRegimenCfdi");
+                    cfdi.SelectedItem = regimen(cfdi, "601");
+                    var nomina = Ventanas.Campo<ComboBoxEdit>(regimenes, "cbeRegimenNomina");
+                    nomina.SelectedItem = regimen(nomina, "622");
+                    regimenes.GuardarRegimenFiscal();
+                }
+                using (var forma = new Form())
+                {
+                    var regimenes = Regimenes(forma);
+                    Assert.Equal(new[] { "General de Ley Personas Morales", "Actividades Agrícolas, Ganaderas, Silvícolas y Pesqueras" },
+                        Ventanas.Campo<CheckedListBox>(regimenes, "clbRegimenes").CheckedItems.Cast<RegimenXpo>().Select(r => r.Descripcion).ToArray());
+                    Assert.Equal("601", ((RegimenFiscal)Ventanas.Campo<ComboBoxEdit>(regimenes, "cbeRegimenCfdi").SelectedItem).Clave);
+                    Assert.Equal("622", ((RegimenFiscal)Ventanas.Campo<ComboBoxEdit>(regimenes, "cbeRegimenNomina").SelectedItem).Clave);
+                }
+            }
+            Assert.Equal("2", Consulta("SELECT COUNT(*) FROM `regimen` WHERE `IsActivo`"));
         }
 
         [Fact]
@@ -155,6 +267,68 @@ namespace Enterprise.Tests.Start
             }
             // Among its steps, the table of this machine's terminal that the main window registers.
             Assert.Equal("terminal", Consulta("SHOW TABLES LIKE 'terminal'"));
+        }
+
+        /// <summary>
+        /// Enters through the login; the main window, modal over the login, is looked at, given what the test does in
+        /// it, and its session closed as the user closes it (the Cerrar sesión tile, its question answered Yes), from
+        /// inside its own loop. Gives the captions of the tiles the profile leaves visible.
+        /// </summary>
+        private static string[] Entra(string login, string password, Action<MdpPrincipal> enLaVentana = null)
+        {
+            string[] mosaicos = null;
+            using (var ventanas = new Ventanas { Propias = f => f is MdpPrincipal || f is FCerrarSession })
+            using (var acceso = Acceso(login, password))
+            using (var vigia = new Timer { Interval = 200 })
+            {
+                vigia.Tick += (s, e) =>
+                {
+                    var principal = Application.OpenForms.OfType<MdpPrincipal>().FirstOrDefault();
+                    if (principal == null || !principal.Visible) return;
+                    vigia.Stop();
+                    mosaicos = Mosaicos(principal);
+                    enLaVentana?.Invoke(principal);
+                    principal.BeginInvoke((Action)(() => Ventanas.Invoca(principal, "tileNavSubItemCerrarSesion_ElementClick", principal, null)));
+                };
+                vigia.Start();
+                Ventanas.Invoca(acceso, "BtnEntrarClick", acceso, EventArgs.Empty);
+                Espera(ventanas, acceso, () => mosaicos != null && !Application.OpenForms.OfType<Form>().Any(f => f is MdpPrincipal || f is FCerrarSession)
+                    && acceso.Visible || ventanas.Mensajes.Any(m => m.Contains("Acceso denegado")), 240);
+                Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("Acceso denegado") || m.Contains("error"));
+            }
+            return mosaicos;
+        }
+
+        /// <summary>The main window's Mi perfil, opened from its tile once its worker has read the user.</summary>
+        private static MiPerfil AbreMiPerfil(MdpPrincipal principal)
+        {
+            Ventanas.Invoca(principal, "tileNavSubItemMenuMiPerfil_ElementClick", principal, null);
+            var perfil = Application.OpenForms.OfType<MiPerfil>().Single();
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(perfil, "workerCarga").IsBusy && Ventanas.Campo<LayoutControl>(perfil, "layoutControl1").Enabled);
+            return perfil;
+        }
+
+        /// <summary>
+        /// The company's branch, which the install leaves to the setup wizard: a user belongs to one (the admin too).
+        /// </summary>
+        private static void Matriz()
+        {
+            using (var sesion = Config.ConectarNuevo(EmpresaSingleton.Configuracion))
+            {
+                var matriz = new SucursalXpo(sesion) { Nombre = "MATRIZ", Descripcion = "Sucursal matriz" };
+                new UsuarioManagementXpo(sesion).ToSelectByLoginXpo("admin", sesion).Sucursal = matriz;
+                sesion.CommitChanges();
+            }
+        }
+
+        /// <summary>The company's regimes control of Mi empresa, in a window of its own, once it has loaded.</summary>
+        private static NominaKernel.formas.Cfd32.RegimenesFiscales Regimenes(Form forma)
+        {
+            var regimenes = new NominaKernel.formas.Cfd32.RegimenesFiscales { Dock = DockStyle.Fill };
+            forma.Controls.Add(regimenes);
+            forma.Show();
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(regimenes, "workerCarga").IsBusy && Ventanas.Campo<LayoutControl>(regimenes, "layoutControl1").Enabled);
+            return regimenes;
         }
 
         /// <summary>Waits on the login's workers; on a timeout the failure names the messages answered so far.</summary>

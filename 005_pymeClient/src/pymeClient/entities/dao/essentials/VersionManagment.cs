@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using brateVex.utils;
@@ -86,6 +87,43 @@ namespace pymeClient.entities.dao.essentials
             }
            
             return idMax;
+        }
+
+        /// <summary>
+        /// The rows of the version table, the last one recorded first; an empty list when the query failed.
+        /// </summary>
+        public List<pymeClient.entities.orm.essentials.Version> ToSelectAllSQL(string connectionString)
+        {
+            var list = new List<pymeClient.entities.orm.essentials.Version>();
+            MySqlConnection con = null;
+            try
+            {
+                con = new MySqlConnection(connectionString);
+                MySqlCommand cmd = new MySqlCommand("SELECT Name, VersionApp, VersionDB, Dist, Newest, FixLog, Description, ReleaseDate FROM version ORDER BY IdVersion DESC;", con);
+                con.Open();
+                using (MySqlDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        list.Add(new pymeClient.entities.orm.essentials.Version
+                        {
+                            Name = reader.IsDBNull(0) ? string.Empty : reader.GetString(0),
+                            VersionApp = reader.IsDBNull(1) ? string.Empty : reader.GetString(1),
+                            VersionDb = reader.IsDBNull(2) ? string.Empty : reader.GetString(2),
+                            Dist = reader.IsDBNull(3) ? 0 : reader.GetInt32(3),
+                            Newest = reader.IsDBNull(4) ? string.Empty : reader.GetString(4),
+                            FixLog = reader.IsDBNull(5) ? string.Empty : reader.GetString(5),
+                            Description = reader.IsDBNull(6) ? string.Empty : reader.GetString(6),
+                            ReleaseDate = reader.IsDBNull(7) ? DateTime.MinValue : reader.GetDateTime(7)
+                        });
+            }
+            catch (Exception e)
+            {
+                ExceptionUtilKernel.HandleKernelException(e);
+            }
+            finally
+            {
+                if (con != null) con.Close();
+            }
+            return list;
         }
 
         private static string EscapeText(string value)
