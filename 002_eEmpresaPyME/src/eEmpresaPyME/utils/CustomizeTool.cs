@@ -519,7 +519,9 @@ namespace eEmpresaPyME.utils
                 {
                     if (!string.IsNullOrEmpty(item[2]))
                     {
-                        var unidadSatSearch = builderClaveUnidad.ToSelect(x => x.Clave.Equals(item[2]));
+                        // The key is read before the query: LINQ to Entities can't translate an array index.
+                        var clave = item[2];
+                        var unidadSatSearch = builderClaveUnidad.ToSelect(x => x.Clave.Equals(clave));
                         if (unidadSatSearch != null)
                         {
                             udm.ClaveUnidadSat = unidadSatSearch.Clave;

@@ -183,6 +183,7 @@ namespace eEmpresaPyME.forms.configuraciones
             Coloca(layoutControl1, layoutControlGroup1, layoutControlItem12, comboCiudad, "Ciudad");
             Coloca(layoutControl1, layoutControlGroup1, layoutControlItem11, comboEstado, "Estado");
             Coloca(layoutControl1, layoutControlGroup1, layoutControlItem13, comboPais, "Pais");
+            Coloca(layoutControl1, layoutControlGroup1, layoutControlItem27, teRegimenes, "Regimen fiscal");
             Coloca(layoutControl1, layoutControlGroup1, layoutControlItem14, pbCarga, "Carga");
             Coloca(layoutControl1, layoutControlGroup1, lciCarga, labelControl2, "2");
             Coloca(layoutControl2, layoutControlGroup2, layoutControlItem15, tePathLogo, "Path logo");
@@ -220,12 +221,14 @@ namespace eEmpresaPyME.forms.configuraciones
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem45, cbeImpresoras, "Impresoras");
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem48, labelControl8, "8");
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem49, cbeInventarios, "Inventarios");
+            // LlenarCamposPasoFinal picks the font size by index (0..4 = sizes 6..10) and inventories by index (0 = Sí, 1 = No).
+            cbeFuente.Properties.Items.AddRange(new object[] { "Tamaño 6 (58mm)", "Tamaño 7 (58mm)", "Tamaño 8 Recomendado (58mm)", "Tamaño 9 (70mm+)", "Tamaño 10 (70mm+)" });
+            cbeInventarios.Properties.Items.AddRange(new object[] { "Sí", "No" });
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem50, sbRegistrarPro, "Registrar  productos");
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem51, sbRegistrarSer, "Registrar  servicios");
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem52, sbRegistrarCli, "Registrar  clientes");
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem53, sbRegistrarUsu, "Registrar  (usuario)");
             Coloca(layoutControl4, layoutControlGroup4, layoutControlItem54, labelControl9, "9");
-            Coloca(layoutControl4, layoutControlGroup4, layoutControlItem27, teRegimenes, "Regimenes");
 
             cbeCiudadSuc.SelectedIndexChanged += CbeCiudadSucSelectedIndexChanged;
             cbeEstadoSuc.SelectedIndexChanged += CbeEstadoSucSelectedIndexChanged;
@@ -271,10 +274,15 @@ namespace eEmpresaPyME.forms.configuraciones
             Text = "Asistente de configuración";
         }
 
+        /// <summary>Each item one row below the last of its page, in the order placed, with its caption on its left.</summary>
         private static void Coloca(DevExpress.XtraLayout.LayoutControl layout, DevExpress.XtraLayout.LayoutControlGroup grupo, DevExpress.XtraLayout.LayoutControlItem item, System.Windows.Forms.Control control, string texto)
         {
             item.Control = control;
             item.Text = texto;
+            item.TextSize = new System.Drawing.Size(160, 20);
+            var y = 8;
+            foreach (DevExpress.XtraLayout.LayoutControlItem anterior in grupo.Items) y = System.Math.Max(y, anterior.Control.Bottom + 4);
+            control.Bounds = new System.Drawing.Rectangle(170, y, 260, control is DevExpress.XtraEditors.MemoEdit || control is DevExpress.XtraEditors.PictureEdit ? 44 : 20);
             layout.Controls.Add(control);
             grupo.Items.Add(item);
         }

@@ -73,7 +73,7 @@ namespace eEmpresaPyME.forms.empresarial
 
         private void SbBuscarClick(object sender, EventArgs e)
         {
-            InicarWorkerCargaCliente(txtRFC.Text.Trim().Length > 0 && !lcgDatos.Expanded ? txtRFC.Text.Trim() : null);
+            InicarWorkerCargaCliente(txtRFC.Text.Trim().Length > 0 ? txtRFC.Text.Trim() : null);
         }
 
         private void BtnRecargarClick(object sender, EventArgs e)
