@@ -202,10 +202,20 @@ namespace DevExpress.XtraEditors
             _properties.RaiseEditValueChanged(this, e);
         }
 
-        protected override void OnCreateControl()
+        /// <summary>
+        /// Without a text editor the user only picks from the list, but the box keeps any text that code puts in it
+        /// (such as a prompt): it stays a drop-down whose typing is refused.
+        /// </summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            base.OnCreateControl();
-            if (_properties.TextEditStyle != TextEditStyles.Standard) DropDownStyle = ComboBoxStyle.DropDownList;
+            if (_properties.TextEditStyle != TextEditStyles.Standard) e.Handled = true;
+            base.OnKeyPress(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (_properties.TextEditStyle != TextEditStyles.Standard && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) e.SuppressKeyPress = e.Handled = true;
+            base.OnKeyDown(e);
         }
 
         /// <summary>Opens the list.</summary>
@@ -287,7 +297,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A numeric editor; a range of 0 to 0 means no limit.</summary>
+    /// <summary>
+    /// A numeric editor. What the user spins or types stays within Properties.MinValue..MaxValue (a range of 0 to 0
+    /// means no limit); a value set by code is taken as it is, as the editor does.
+    /// </summary>
     public class SpinEdit : NumericUpDown
     {
         private readonly RepositoryItemSpinEdit _properties;
@@ -323,6 +336,18 @@ namespace DevExpress.XtraEditors
         }
 
         public void SelectAll() { Select(0, Text.Length); }
+
+        public override void UpButton() { base.UpButton(); KeepToRange(); }
+        public override void DownButton() { base.DownButton(); KeepToRange(); }
+        protected override void ValidateEditText() { base.ValidateEditText(); KeepToRange(); }
+
+        private void KeepToRange()
+        {
+            // (NumericUpDown's constructor validates its text before the properties exist)
+            if (_properties == null || _properties.MinValue == 0 && _properties.MaxValue == 0) return;
+            if (Value < _properties.MinValue) Value = _properties.MinValue;
+            else if (Value > _properties.MaxValue) Value = _properties.MaxValue;
+        }
 
         public bool DoValidate()
         {

@@ -175,9 +175,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        private decimal _minValue, _maxValue, _increment = 1;
-        public decimal MinValue { get { return _minValue; } set { _minValue = value; ApplyRange(); } }
-        public decimal MaxValue { get { return _maxValue; } set { _maxValue = value; ApplyRange(); } }
+        private decimal _increment = 1;
+        /// <summary>The range of what the user enters (SpinEdit keeps to it); a range of 0 to 0 means no limit.</summary>
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
         public decimal Increment
         {
             get { return _increment; }
@@ -187,16 +188,6 @@ namespace DevExpress.XtraEditors.Repository
         public SpinStyles SpinStyle { get; set; }
         public event EventHandler ValueChanged;
         internal void RaiseValueChanged(object sender, EventArgs e) { var h = ValueChanged; if (h != null) h(sender, e); }
-
-        /// <summary>A range of 0 to 0 means no limit.</summary>
-        private void ApplyRange()
-        {
-            var spin = OwnerEdit as NumericUpDown;
-            if (spin == null) return;
-            var open = _minValue == 0 && _maxValue == 0;
-            spin.Minimum = open ? decimal.MinValue : _minValue;
-            spin.Maximum = open ? decimal.MaxValue : _maxValue;
-        }
 
         protected override void ApplyReadOnly()
         {

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraLayout (DevExpress WinForms), which no registry serves: written from the calls in
 // 002. The layout control is a panel: its controls stay at the bounds the designer gives them; it draws each
 // item's caption beside its control (TextLocation, TextSize, TextToControlDistance), the borders and captions of
-// the groups, and the headers of tabbed groups; an item or group with Visibility Never hides its controls.
+// the groups, and the headers of tabbed groups; an item or group with Visibility Never hides its controls, a disabled
+// group disables them until it is enabled again.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -179,6 +180,8 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         private Control _control;
+        // Whether the control was disabled by a disabled group (and so is enabled again with it).
+        private bool _disabledByGroup;
 
         public LayoutControlItem() { ContentVisible = true; }
         public LayoutControlItem(LayoutControl layoutControl, Control control) : this()
@@ -198,7 +201,8 @@ namespace DevExpress.XtraLayout
             Shown = parentVisible && Visibility != LayoutVisibility.Never;
             if (_control == null) return;
             _control.Visible = Shown && ContentVisible;
-            if (!parentEnabled) _control.Enabled = false;
+            if (!parentEnabled && _control.Enabled) { _control.Enabled = false; _disabledByGroup = true; }
+            else if (parentEnabled && _disabledByGroup) { _control.Enabled = true; _disabledByGroup = false; }
         }
 
         internal override Rectangle ContentBounds

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraWizard and DevExpress.XtraWaitForm (DevExpress WinForms), which no registry serves:
 // written from the calls in 002. The wizard shows one page at a time with Back, Next and Finish buttons; Next is
-// enabled by the page's AllowNext.
+// enabled by the page's AllowNext; Finish and Cancel close a modal wizard's window unless their handler cancels.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -54,8 +54,8 @@ namespace DevExpress.XtraWizard
             _cancel = new Button { Text = "&Cancelar", Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             _prev.Click += (s, e) => Move(-1, PrevClick);
             _next.Click += (s, e) => Move(1, NextClick);
-            _finish.Click += (s, e) => { var h = FinishClick; if (h != null) h(this, new CancelEventArgs()); };
-            _cancel.Click += (s, e) => { var h = CancelClick; if (h != null) h(this, new CancelEventArgs()); };
+            _finish.Click += (s, e) => End(FinishClick);
+            _cancel.Click += (s, e) => End(CancelClick);
             Controls.AddRange(new Control[] { _prev, _next, _finish, _cancel });
         }
 
@@ -87,6 +87,15 @@ namespace DevExpress.XtraWizard
             var e = new WizardCommandButtonClickEventArgs(SelectedPage);
             if (handler != null) handler(this, e);
             if (!e.Handled) SelectedPageIndex = _selectedPageIndex + step;
+        }
+
+        /// <summary>Finish and Cancel close the wizard's window when it is modal, unless their handler cancels.</summary>
+        private void End(CancelEventHandler handler)
+        {
+            var e = new CancelEventArgs();
+            if (handler != null) handler(this, e);
+            var form = FindForm();
+            if (!e.Cancel && form != null && form.Modal) form.Close();
         }
 
         private void ShowPage()
