@@ -714,12 +714,14 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public ListBoxControl() { Appearance = new AppearanceObject(); Appearance.Follow(this); }
         public AppearanceObject Appearance { get; private set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>A progress bar that runs without end; its Text is the title.</summary>
