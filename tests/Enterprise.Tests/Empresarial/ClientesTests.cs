@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
@@ -8,9 +9,43 @@ using Xunit;
 
 namespace Enterprise.Tests.Empresarial
 {
-    /// <summary>Reportes > Clientes > Pagar deuda (FLiquidarDeuda): a client's whole debt settled with one payment.</summary>
+    /// <summary>
+    /// Catálogos > Clientes (RegistrarClientes): a client found by name; Reportes > Clientes > Pagar deuda
+    /// (FLiquidarDeuda): a client's whole debt settled with one payment.
+    /// </summary>
     public class ClientesTests
     {
+        /// <summary>
+        /// Of two clients, Buscar with "marina" typed in the RFC box (the one the window offers) lists only COMERCIAL MARINA.
+        /// </summary>
+        [Fact]
+        public void BuscarListaSoloLosClientesConElTexto()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_buscarcli", "CATALOGOS-02-08-01"))
+            using (new Ventanas())
+            {
+                new ClienteXpo(empresa.Sesion) { NombreCompleto = "LUIS GOMEZ MARTINEZ", RFC = "GOML800101AB1", FechaReg = DateTime.Now };
+                new ClienteXpo(empresa.Sesion) { NombreCompleto = "COMERCIAL MARINA SA DE CV", RFC = "CMA950612QW3", FechaReg = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+
+                using (var forma = new RegistrarClientes())
+                {
+                    // The list the grid shows, each time its loading worker ends.
+                    Func<List<ClienteXpo>> listados = () => Ventanas.Campo<List<ClienteXpo>>(forma, "_listaClientesGlobal");
+                    Ventanas.Asigna(forma, "_listaClientesGlobal", null);
+                    forma.Show();
+                    Ventanas.Espera(() => listados() != null);
+                    Assert.Equal(2, listados().Count(c => c.RFC != "XAXX010101000" && c.RFC != "XEXX010101000"));
+                    Ventanas.Invoca(forma, "BtnNuevoClienteClick", forma, EventArgs.Empty);
+                    Ventanas.Campo<TextEdit>(forma, "txtRFC").Text = "marina";
+                    Ventanas.Asigna(forma, "_listaClientesGlobal", null);
+                    Ventanas.Invoca(forma, "SbBuscarClick", forma, EventArgs.Empty);
+                    Ventanas.Espera(() => listados() != null);
+                    Assert.Equal(new[] { "COMERCIAL MARINA SA DE CV" }, listados().Select(c => c.NombreCompleto));
+                }
+            }
+        }
+
         /// <summary>
         /// A debt of 300 from two credit notes (100 and 200): one payment of 300 pays both notes, the debt is 0.
         /// </summary>

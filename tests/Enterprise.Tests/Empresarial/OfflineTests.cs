@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
+using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.forms.offline;
 using eEmpresaPyME.utils;
 using Enterprise.Tests.Bodega;
+using MySql.Data.MySqlClient;
+using Torrivia.eEmpresaPyMEKernel.entities.orm.XpoDbLite;
 using Xunit;
 
 namespace Enterprise.Tests.Empresarial
@@ -76,6 +81,144 @@ namespace Enterprise.Tests.Empresarial
                     Assert.Single(new DevExpress.Xpo.XPCollection<TransBdOfflineLogXpo>(sesion));
                 }
             }
+        }
+
+        /// <summary>
+        /// With the server out of reach, the start's options (OpcionesInicio) lead to the offline access and its point of
+        /// sale (FTpvOffLine), where two coffees and a bread (2 x 50.00 + 30.00 + 16 % IVA = 150.80) are sold for 200.00
+        /// in cash into the local copy; back on line, the import puts the note on the server with its lines and payment.
+        /// </summary>
+        [Fact]
+        public void VentaDeContadoEnElPuntoDeVentaSinConexionSeSubeAlServidor()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_tpvoffline"))
+            using (var ventanas = new Ventanas())
+            {
+                foreach (var producto in new[] { Tuple.Create("OFF-CAFE", "CAFE", 50m), Tuple.Create("OFF-PAN", "PAN DULCE", 30m) })
+                    new ItemXpo(empresa.Sesion)
+                    {
+                        Codigo = producto.Item1, Nombre = producto.Item2, TipoItem = 1, Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad,
+                        PrecioDeCompra = producto.Item3 / 2, PrecioUnitario = producto.Item3, PrecioPublico = producto.Item3 * 1.16m,
+                        ClaveProdServSat = "50201708", FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now
+                    };
+                new ClienteXpo(empresa.Sesion) { NombreCompleto = "Venta al público en general.", RFC = "XAXX010101000", FechaReg = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+                // The SAT's payment forms and methods, as the program loads its catalogs at the start (MySQLI).
+                new pymeClient.Bc.Cfd33.FormaPagoSatBc().CheckCatalogo();
+                new pymeClient.Bc.Cfd33.MetodoPagoSatBc().CheckCatalogo();
+                // A local copy of its own (named by the RFC), made as the main window's start makes it.
+                empresa.Configuracion.RfcEmpresa = "OFV010101AAA";
+                var archivo = ConfigLite.GetPathDatabase(empresa.Configuracion.RfcEmpresa).Replace('\\', '/');
+                Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                if (File.Exists(archivo)) File.Delete(archivo);
+                var puerto = empresa.Configuracion.PuertoBD;
+                try
+                {
+                    OfflineSync.GenerarCopiaOffline(empresa.Configuracion);
+                    empresa.Configuracion.PuertoBD = 1;
+                    MySqlConnection.ClearAllPools();
+                    var trabajadas = new HashSet<object>();
+                    ventanas.Dialogo = f => TrabajaSinConexion(f, trabajadas);
+                    // What Bienvenida2 opens when the database can't be reached.
+                    using (var opciones = new OpcionesInicio())
+                    {
+                        Dialogo(opciones);
+                        Assert.Equal(2, opciones.Opc);
+                    }
+                    using (var acceso = new AccesoOffline(null))
+                        Dialogo(acceso);
+                    Assert.True(trabajadas.OfType<FPagoVentaOffLine>().Any(), "no se cobró la venta; mensajes: " + string.Join(" | ", ventanas.Mensajes));
+
+                    empresa.Configuracion.PuertoBD = puerto;
+                    var sesionLite = ConfigLite.Init(empresa.Configuracion);
+                    var ventas = new XPCollection<RemisionLiteXpo>(sesionLite).Where(v => !v.IsEliminado).ToList();
+                    Assert.Single(ventas);
+                    using (var forma = new FImportarMovimientos(ventas, new List<AbonoLiteXpo>(), new List<IngresoEfectivoLiteXpo>(), new List<RetiroEfectivoLiteXpo>(), sesionLite))
+                    {
+                        forma.Show();
+                        Ventanas.Espera(() => forma.IsDisposed || !forma.Visible);
+                        Assert.Equal(0, forma.NoErrores);
+                    }
+                }
+                finally
+                {
+                    empresa.Configuracion.PuertoBD = puerto;
+                    Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                    if (File.Exists(archivo)) File.Delete(archivo);
+                }
+
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var venta = new XPCollection<RemisionXpo>(sesion).Single();
+                    Assert.Equal(150.80m, venta.Total);
+                    Assert.False(venta.IsCredito);
+                    Assert.Equal(new[] { "OFF-CAFE:2", "OFF-PAN:1" }, venta.ProductosVendidos.Cast<ProductovendidoXpo>()
+                        .Select(p => p.Codigo + ":" + p.TotalProductos.ToString("0")).OrderBy(c => c));
+                    Assert.Equal(200m, venta.Pagos.Cast<PagoXpo>().Single().Monto);
+                }
+            }
+        }
+
+        /// <summary>Shows the window as a dialog, as the start does, and waits until it is closed.</summary>
+        private static void Dialogo(Form forma)
+        {
+            var cerrada = false;
+            // Its handle, so that it opens from its own message queue while the test waits.
+            var ventana = forma.Handle;
+            forma.BeginInvoke((Action)(() => { forma.ShowDialog(); cerrada = true; }));
+            Ventanas.Espera(() => cerrada, 240);
+        }
+
+        /// <summary>
+        /// The cashier's part in each window of the offline start (true while it is one of them): "Trabajar sin conexión",
+        /// the offline login as admin, the sale (codes typed, Enter each) and its payment in cash; then the point of sale
+        /// is closed.
+        /// </summary>
+        private static bool TrabajaSinConexion(Form forma, HashSet<object> trabajadas)
+        {
+            if (forma is OpcionesInicio)
+            {
+                if (trabajadas.Add(forma)) forma.BeginInvoke((Action)(() => Ventanas.Invoca(forma, "btnOffline_Click", forma, EventArgs.Empty)));
+            }
+            else if (forma is AccesoOffline)
+            {
+                if (!trabajadas.Add(forma)) return true;
+                Ventanas.Campo<TextEdit>(forma, "txtLogin").Text = "admin";
+                Ventanas.Campo<TextEdit>(forma, "txtPwd").Text = "123456";
+                forma.BeginInvoke((Action)(() => Ventanas.Invoca(forma, "SbEntrarClick", forma, EventArgs.Empty)));
+            }
+            else if (forma is FTpvOffLine)
+            {
+                var venta = Ventanas.Campo<System.ComponentModel.BackgroundWorker>(forma, "_workerVenta");
+                if (!trabajadas.Contains(forma))
+                {
+                    // Once its load lets the cashier sell.
+                    if (Ventanas.Campo<object>(forma, "_sucSel") == null || !Ventanas.Campo<SimpleButton>(forma, "sbTerminaVenta").Enabled) return true;
+                    trabajadas.Add(forma);
+                    var producto = Ventanas.Campo<TextEdit>(forma, "teProductoSer");
+                    foreach (var codigo in new[] { "OFF-CAFE", "OFF-CAFE", "OFF-PAN" })
+                    {
+                        producto.Text = codigo;
+                        Ventanas.Invoca(forma, "TeProductoSerKeyDown", producto, new KeyEventArgs(Keys.Return));
+                    }
+                    forma.BeginInvoke((Action)(() => Ventanas.Invoca(forma, "SbTerminaVentaClick", forma, EventArgs.Empty)));
+                }
+                else if (Ventanas.Campo<bool>(forma, "_concretoVenta") && !venta.IsBusy && trabajadas.Add(venta))
+                    forma.BeginInvoke((Action)forma.Close);
+            }
+            else if (forma is FPagoVentaOffLine)
+            {
+                var formaPago = Ventanas.Campo<SearchLookUpEdit>(forma, "searchFormaDePago");
+                if (formaPago.Items.Count == 0 || !trabajadas.Add(forma)) return true;
+                formaPago.SelectedIndex = formaPago.Items.Cast<FormaPagoSatLiteXpo>().ToList().FindIndex(f => f.Clave == "01");
+                Ventanas.Campo<CheckEdit>(forma, "cheImpTicket").Checked = false;
+                Ventanas.Campo<CheckEdit>(forma, "cheCambio").Checked = false;
+                Ventanas.Campo<SpinEdit>(forma, "seMontoPago").Value = 200m;
+                Ventanas.Invoca(forma, "SeMontoPagoKeyDown", forma, new KeyEventArgs(Keys.Return));
+                Ventanas.Invoca(forma, "SbAceptarClick", forma, EventArgs.Empty);
+            }
+            else return false;
+            return true;
         }
 
         /// <summary>The cash-in window's save, as its Guardar button runs it.</summary>

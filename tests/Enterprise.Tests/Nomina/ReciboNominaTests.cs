@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.forms.empresarial.facturacion.TPVNomina;
 using eEmpresaPyME.utils;
 using Enterprise.Tests.Bodega;
@@ -118,6 +119,36 @@ namespace Enterprise.Tests.NominaTpv
                 Assert.Equal(400m, Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe"));
                 Assert.Equal(4980m, Valor(comprobante, "total"));
                 Assert.Equal("002180000000000001", (string)comprobante.Descendants(Nom + "Nomina").Single().Attribute("CLABE"));
+            }
+        }
+
+        /// <summary>
+        /// The payroll terminal's employee search (FBuscarEmpleado, over a session of the company as the terminal opens it
+        /// over its own): of two employees, the RFC typed lists only his, and Aceptar hands him back.
+        /// </summary>
+        [Fact]
+        public void BuscarEncuentraAlEmpleadoPorSuRfc()
+        {
+            using (var empresa = new EmpresaBodega("nomina_buscar"))
+            using (new Ventanas())
+            {
+                PreparaEmpresaYEmpleado(empresa);
+                new Empleado(empresa.Sesion) { NombreCompleto = "MARIA LOPEZ RUIZ", RazonSocial = "MARIA LOPEZ RUIZ", RFC = "LORM850202CD3", Codigo = "E002" };
+                empresa.Sesion.CommitChanges();
+
+                var buscador = new FBuscarEmpleado(empresa.Sesion);
+                buscador.Show();
+                var texto = Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(buscador, "teDesc");
+                Ventanas.Espera(() => texto.Text.Length > 0);
+                texto.Text = "PELJ800101AB1";
+                Ventanas.Invoca(buscador, "SbBuscarClick", buscador, EventArgs.Empty);
+                var empleados = Ventanas.Campo<DevExpress.XtraEditors.ListBoxControl>(buscador, "lbcEmpleados");
+                Ventanas.Espera(() => !Ventanas.Campo<System.ComponentModel.BackgroundWorker>(buscador, "workerBuscaClienteByNombre").IsBusy && empleados.Items.Count > 0);
+                Assert.Equal(new[] { "JUAN PEREZ LOPEZ" }, empleados.Items.Cast<Empleado>().Select(e => e.NombreCompleto));
+                empleados.SelectedIndex = 0;
+                Ventanas.Invoca(buscador, "SbAceptarClick", buscador, EventArgs.Empty);
+                Assert.True(buscador.IsDisposed);
+                Assert.Equal("PELJ800101AB1", buscador.EmpleadoSel.RFC);
             }
         }
 

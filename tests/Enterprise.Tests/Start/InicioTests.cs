@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -22,8 +23,8 @@ namespace Enterprise.Tests.Start
     /// The start path, as the program joins it: the install wizard makes the company (its MariaDB database
     /// pymecfdi&lt;rfc&gt; with the admin user, and the configuration file &lt;RFC&gt;_cfdi.eEmpresa beside the program);
     /// the next run loads it as Bienvenida2 does; then, behind the licence check (which the stand-in refuses), the
-    /// login over that company opens the main window with the tiles of the admin's profile, its session is closed
-    /// back to the login, and a wrong password is refused. The wizard's screen is left in /tmp/test_start to be
+    /// login over that company opens the main window with the tiles of the admin's profile, whose start loads the
+    /// default catalogs, its session is closed back to the login, and a wrong password is refused. The wizard's screen is left in /tmp/test_start to be
     /// looked at.
     /// </summary>
     public class InicioTests : IDisposable
@@ -41,6 +42,10 @@ namespace Enterprise.Tests.Start
         {
             _archivo = Path.Combine(Application.StartupPath, _rfc + "_cfdi.eEmpresa");
             Directory.CreateDirectory(Capturas);
+            // The files that the build ships beside the program (Customize), beside the runner that runs it here.
+            var customize = Path.Combine(Application.StartupPath, "Customize");
+            Directory.CreateDirectory(customize);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Customize", "EstadosCivil.csv"), Path.Combine(customize, "EstadosCivil.csv"), true);
             Limpia();
             // What Bienvenida2 hands the wizard before it opens it.
             NominaKernel.utils.Config.LoadSingleton = eEmpresaPyME.utils.Config.DelegateLoadSingleton;
@@ -60,6 +65,11 @@ namespace Enterprise.Tests.Start
             Assert.Equal(_rfc, Consulta("SELECT `RFC` FROM `empresa`"));
         }
 
+        /// <summary>
+        /// The admin's login opens the main window with the tiles of his profile; its start worker runs through the
+        /// default catalogs (marital statuses, units of measure with their SAT keys, the 32 states with their cities, ...)
+        /// before the session is closed.
+        /// </summary>
         [Fact]
         public void ElAdministradorEntraYSeAbreLaVentanaPrincipalConSusMosaicos()
         {
@@ -67,16 +77,26 @@ namespace Enterprise.Tests.Start
             CargaEmpresa();
             MdpPrincipal principal = null;
             string[] mosaicos = null;
+            var estados = new List<string>();
+            var arranco = false;
+            var escuchando = false;
             using (var ventanas = new Ventanas { Propias = f => f is MdpPrincipal || f is FCerrarSession })
             using (var acceso = Acceso("admin", "123456"))
             using (var vigia = new Timer { Interval = 200 })
             {
-                // The main window is modal over the login: it is looked at, and its session closed as the user closes
-                // it (the Cerrar sesión tile, its question answered Yes), from inside its own loop.
+                // The main window is modal over the login: it is looked at once its start worker has ended, and its
+                // session closed as the user closes it (the Cerrar sesión tile, its question answered Yes), from inside
+                // its own loop.
                 vigia.Tick += (s, e) =>
                 {
                     principal = Application.OpenForms.OfType<MdpPrincipal>().FirstOrDefault();
                     if (principal == null || !principal.Visible) return;
+                    var estado = Ventanas.Campo<ToolStripStatusLabel>(principal, "lbEstado");
+                    if (!escuchando) estado.TextChanged += (o, a) => estados.Add(estado.Text);
+                    escuchando = true;
+                    var inicio = Ventanas.Campo<System.ComponentModel.BackgroundWorker>(principal, "WorkerOffLine");
+                    arranco |= inicio.IsBusy;
+                    if (!arranco || inicio.IsBusy) return;
                     vigia.Stop();
                     mosaicos = Mosaicos(principal);
                     principal.BeginInvoke((Action)(() => Ventanas.Invoca(principal, "tileNavSubItemCerrarSesion_ElementClick", principal, null)));
@@ -97,6 +117,16 @@ namespace Enterprise.Tests.Start
             Assert.Contains("Reportes", mosaicos);
             Assert.DoesNotContain("Catálogos", mosaicos);
             Assert.DoesNotContain("Empresa", mosaicos);
+
+            Assert.Contains("Comprobando catálogo de costos.", estados);
+            Assert.Equal("5", Consulta("SELECT COUNT(*) FROM `estadocivil`"));
+            // The nine default units, each with its SAT key where the SAT catalog has it (the repository's sample of
+            // that catalog holds H87, E48 and KGM of theirs).
+            Assert.Equal("9", Consulta("SELECT COUNT(*) FROM `unidaddemedida`"));
+            Assert.Equal("Caja H87,Kilogramo KGM,Pieza H87,Unidad E48", Consulta("SELECT GROUP_CONCAT(CONCAT(`Descripcion`, ' ', `ClaveUnidadSat`) "
+                + "ORDER BY `Descripcion`) FROM `unidaddemedida` WHERE `ClaveUnidadSat` IS NOT NULL"));
+            Assert.Equal("32", Consulta("SELECT COUNT(*) FROM `estado`"));
+            Assert.Equal("0", Consulta("SELECT COUNT(*) FROM `estado` e WHERE NOT EXISTS (SELECT 1 FROM `ciudad` c WHERE c.`Estado` = e.`IdEstado`)"));
         }
 
         [Fact]
