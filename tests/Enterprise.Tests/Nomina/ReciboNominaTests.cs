@@ -123,32 +123,50 @@ namespace Enterprise.Tests.NominaTpv
         }
 
         /// <summary>
-        /// The payroll terminal's employee search (FBuscarEmpleado, over a session of the company as the terminal opens it
-        /// over its own): of two employees, the RFC typed lists only his, and Aceptar hands him back.
+        /// Empleado > Buscar in the payroll terminal (FBuscarEmpleado): of two employees, the RFC typed lists only his, and
+        /// the one accepted becomes the terminal's employee.
         /// </summary>
         [Fact]
         public void BuscarEncuentraAlEmpleadoPorSuRfc()
         {
             using (var empresa = new EmpresaBodega("nomina_buscar"))
-            using (new Ventanas())
+            using (var ventanas = new Ventanas())
             {
                 PreparaEmpresaYEmpleado(empresa);
                 new Empleado(empresa.Sesion) { NombreCompleto = "MARIA LOPEZ RUIZ", RazonSocial = "MARIA LOPEZ RUIZ", RFC = "LORM850202CD3", Codigo = "E002" };
                 empresa.Sesion.CommitChanges();
-
-                var buscador = new FBuscarEmpleado(empresa.Sesion);
-                buscador.Show();
-                var texto = Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(buscador, "teDesc");
-                Ventanas.Espera(() => texto.Text.Length > 0);
-                texto.Text = "PELJ800101AB1";
-                Ventanas.Invoca(buscador, "SbBuscarClick", buscador, EventArgs.Empty);
-                var empleados = Ventanas.Campo<DevExpress.XtraEditors.ListBoxControl>(buscador, "lbcEmpleados");
-                Ventanas.Espera(() => !Ventanas.Campo<System.ComponentModel.BackgroundWorker>(buscador, "workerBuscaClienteByNombre").IsBusy && empleados.Items.Count > 0);
-                Assert.Equal(new[] { "JUAN PEREZ LOPEZ" }, empleados.Items.Cast<Empleado>().Select(e => e.NombreCompleto));
-                empleados.SelectedIndex = 0;
-                Ventanas.Invoca(buscador, "SbAceptarClick", buscador, EventArgs.Empty);
-                Assert.True(buscador.IsDisposed);
-                Assert.Equal("PELJ800101AB1", buscador.EmpleadoSel.RFC);
+                string[] listados = null;
+                // The search, as the cashier works it: the RFC typed, Buscar, the one listed accepted.
+                ventanas.Dialogo = f =>
+                {
+                    if (!(f is FBuscarEmpleado) || !f.Visible) return false;
+                    var texto = Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(f, "teDesc");
+                    var empleados = Ventanas.Campo<DevExpress.XtraEditors.ListBoxControl>(f, "lbcEmpleados");
+                    if (Ventanas.Campo<System.ComponentModel.BackgroundWorker>(f, "workerBuscaClienteByNombre").IsBusy) return true;
+                    if (texto.Text != "PELJ800101AB1")
+                    {
+                        texto.Text = "PELJ800101AB1";
+                        Ventanas.Invoca(f, "SbBuscarClick", f, EventArgs.Empty);
+                    }
+                    else if (listados == null && empleados.Items.Count > 0)
+                    {
+                        listados = empleados.Items.Cast<Empleado>().Select(e => e.NombreCompleto).ToArray();
+                        empleados.SelectedIndex = 0;
+                        Ventanas.Invoca(f, "SbAceptarClick", f, EventArgs.Empty);
+                    }
+                    return true;
+                };
+                ExplicitUnitOfWork sesion;
+                using (var tpv = new TPVTelvovia(false))
+                {
+                    sesion = tpv.Session;
+                    tpv.Show();
+                    Ventanas.Invoca(tpv, "buscarToolStripMenuItem_Click", tpv, EventArgs.Empty);
+                    Assert.Equal(new[] { "JUAN PEREZ LOPEZ" }, listados);
+                    Assert.Equal("PELJ800101AB1", Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(tpv, "txtRfcCliente").Text);
+                }
+                // The terminal's transaction over the employee it reloaded ends with its window.
+                sesion.RollbackTransaction();
             }
         }
 
