@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.empresarial;
 using eEmpresaPyME.forms.empresarial.facturacion.TPVNomina;
 using eEmpresaPyME.utils;
 using Enterprise.Tests.Bodega;
@@ -118,6 +119,54 @@ namespace Enterprise.Tests.NominaTpv
                 Assert.Equal(400m, Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe"));
                 Assert.Equal(4980m, Valor(comprobante, "total"));
                 Assert.Equal("002180000000000001", (string)comprobante.Descendants(Nom + "Nomina").Single().Attribute("CLABE"));
+            }
+        }
+
+        /// <summary>
+        /// Empleado > Buscar in the payroll terminal (FBuscarEmpleado): of two employees, the RFC typed lists only his, and
+        /// the one accepted becomes the terminal's employee.
+        /// </summary>
+        [Fact]
+        public void BuscarEncuentraAlEmpleadoPorSuRfc()
+        {
+            using (var empresa = new EmpresaBodega("nomina_buscar"))
+            using (var ventanas = new Ventanas())
+            {
+                PreparaEmpresaYEmpleado(empresa);
+                new Empleado(empresa.Sesion) { NombreCompleto = "MARIA LOPEZ RUIZ", RazonSocial = "MARIA LOPEZ RUIZ", RFC = "LORM850202CD3", Codigo = "E002" };
+                empresa.Sesion.CommitChanges();
+                string[] listados = null;
+                // The search, as the cashier works it: the RFC typed, Buscar, the one listed accepted.
+                ventanas.Dialogo = f =>
+                {
+                    if (!(f is FBuscarEmpleado) || !f.Visible) return false;
+                    var texto = Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(f, "teDesc");
+                    var empleados = Ventanas.Campo<DevExpress.XtraEditors.ListBoxControl>(f, "lbcEmpleados");
+                    if (Ventanas.Campo<System.ComponentModel.BackgroundWorker>(f, "workerBuscaClienteByNombre").IsBusy) return true;
+                    if (texto.Text != "PELJ800101AB1")
+                    {
+                        texto.Text = "PELJ800101AB1";
+                        Ventanas.Invoca(f, "SbBuscarClick", f, EventArgs.Empty);
+                    }
+                    else if (listados == null && empleados.Items.Count > 0)
+                    {
+                        listados = empleados.Items.Cast<Empleado>().Select(e => e.NombreCompleto).ToArray();
+                        empleados.SelectedIndex = 0;
+                        Ventanas.Invoca(f, "SbAceptarClick", f, EventArgs.Empty);
+                    }
+                    return true;
+                };
+                ExplicitUnitOfWork sesion;
+                using (var tpv = new TPVTelvovia(false))
+                {
+                    sesion = tpv.Session;
+                    tpv.Show();
+                    Ventanas.Invoca(tpv, "buscarToolStripMenuItem_Click", tpv, EventArgs.Empty);
+                    Assert.Equal(new[] { "JUAN PEREZ LOPEZ" }, listados);
+                    Assert.Equal("PELJ800101AB1", Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(tpv, "txtRfcCliente").Text);
+                }
+                // The terminal's transaction over the employee it reloaded ends with its window.
+                sesion.RollbackTransaction();
             }
         }
 
