@@ -96,11 +96,9 @@ namespace Enterprise.Tests.Start
 
             Assert.Contains("Comprobando catálogo de costos.", estados);
             Assert.Equal("5", Consulta("SELECT COUNT(*) FROM `estadocivil`"));
-            // The nine default units, each with its SAT key where the SAT catalog has it (the repository's sample of
-            // that catalog holds H87, E48 and KGM of theirs).
-            Assert.Equal("9", Consulta("SELECT COUNT(*) FROM `unidaddemedida`"));
-            Assert.Equal("Caja H87,Kilogramo KGM,Pieza H87,Unidad E48", Consulta("SELECT GROUP_CONCAT(CONCAT(`Descripcion`, ' ', `ClaveUnidadSat`) "
-                + "ORDER BY `Descripcion`) FROM `unidaddemedida` WHERE `ClaveUnidadSat` IS NOT NULL"));
+            // The nine default units, each with its SAT key.
+            Assert.Equal("Caja H87,Kilogramo KGM,Litro LTR,Metro MTR,Milimetro L21,Onza OZA,Paquete AB,Pieza H87,Unidad E48",
+                Consulta("SELECT GROUP_CONCAT(CONCAT(`Descripcion`, ' ', IFNULL(`ClaveUnidadSat`, '-')) ORDER BY `Descripcion`) FROM `unidaddemedida`"));
             Assert.Equal("32", Consulta("SELECT COUNT(*) FROM `estado`"));
             Assert.Equal("0", Consulta("SELECT COUNT(*) FROM `estado` e WHERE NOT EXISTS (SELECT 1 FROM `ciudad` c WHERE c.`Estado` = e.`IdEstado`)"));
         }
