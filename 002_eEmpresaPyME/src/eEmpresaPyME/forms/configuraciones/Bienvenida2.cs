@@ -143,6 +143,7 @@ namespace eEmpresaPyME.forms.configuraciones
                 EmpresaSingleton.LoadIconDelegate(instalador);
                 instalador.ShowDialog();
                 Close();
+                return;
             }
 
             if (_numeroArchivos > 1)
