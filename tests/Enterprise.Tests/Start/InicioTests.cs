@@ -153,8 +153,11 @@ namespace Enterprise.Tests.Start
                 MySQLI.UpdateSchemaeEmpresa();
                 Ventanas.Espera(() => true);
             }
-            // Among its steps, the table of this machine's terminal that the main window registers.
+            // Among its steps, the table of this machine's terminal that the main window registers, and the payroll
+            // descriptions widened to text (version 1.2), whose tables the payroll classes make first.
             Assert.Equal("terminal", Consulta("SHOW TABLES LIKE 'terminal'"));
+            Assert.Equal("text", Consulta("SELECT DATA_TYPE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() " +
+                "AND TABLE_NAME = 'nom_percepciondeduccion' AND COLUMN_NAME = 'Descripcion'"));
         }
 
         /// <summary>Waits on the login's workers; on a timeout the failure names the messages answered so far.</summary>
