@@ -27,11 +27,14 @@ namespace pymeClientPerformance.utilsStandalone
                     ? "Ocurrió un error inesperado, por favor intente de nuevo."
                     : ex.Message;
                 // From a worker, the box is shown on the thread of the program's windows (and the worker waits for it):
-                // under Mono a second thread's message loop races with that thread over the windows it repaints.
-                Action muestra = () => MessageBox.Show(mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // under Mono a second thread's message loop races with that thread over the windows it repaints. There the
+                // box's owner is a window of its own: the program's windows go on meanwhile, and one that closes under the
+                // box would take it off the screen.
+                Action<IWin32Window> muestra =
+                    dueno => MessageBox.Show(dueno, mensaje, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 var ventana = Application.OpenForms[Application.OpenForms.Count - 1];
-                if (ventana.InvokeRequired) ventana.Invoke(muestra);
-                else muestra();
+                if (ventana.InvokeRequired) ventana.Invoke((Action)(() => { using (var dueno = new Form()) muestra(dueno); }));
+                else muestra(null);
             }
             if (isThrowable || returnException || throwException)
                 ExceptionDispatchInfo.Capture(ex).Throw();
