@@ -9,7 +9,7 @@ namespace NominaKernel.entities.orm.XpoDB
     /// trae, del complemento de nómina; el XML queda en stream (Xml es su id).
     /// </summary>
     [Obfuscation(Exclude = true, ApplyToMembers = true)]
-    [Persistent("cfds")]
+    [Persistent("nom_cfd")]
     public class CFD : XPBaseObject
     {
         private long _idCfdi;
@@ -104,6 +104,10 @@ namespace NominaKernel.entities.orm.XpoDB
         public bool IsPagado { get { return _isPagado; } set { SetPropertyValue("IsPagado", ref _isPagado, value); } }
         private bool _isCancelada;
         public bool IsCancelada { get { return _isCancelada; } set { SetPropertyValue("IsCancelada", ref _isCancelada, value); } }
+        private bool _uuidCancelado;
+        public bool UuidCancelado { get { return _uuidCancelado; } set { SetPropertyValue("UuidCancelado", ref _uuidCancelado, value); } }
+        private DateTime _fechaCancelacion;
+        public DateTime FechaCancelacion { get { return _fechaCancelacion; } set { SetPropertyValue("FechaCancelacion", ref _fechaCancelacion, value); } }
         private bool _isEliminada;
         public bool IsEliminada { get { return _isEliminada; } set { SetPropertyValue("IsEliminada", ref _isEliminada, value); } }
         private bool _isImport;
