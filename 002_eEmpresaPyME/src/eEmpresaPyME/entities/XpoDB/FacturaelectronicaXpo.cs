@@ -446,6 +446,18 @@ namespace eEmpresaPyME.entities.XpoDB
             }
         }
 
+        // Columnas que la capa de negocio lee al buscar un CFDI por su UUID (FacturaElectronicaManagement): un CFD
+        // 2.x no lleva timbre, así que ninguno se encuentra así.
+        private long _comprobante;
+        private string _uuid;
+        private bool _isEliminada;
+
+        public long Comprobante { get { return _comprobante; } set { SetPropertyValue("Comprobante", ref _comprobante, value); } }
+
+        public string UUID { get { return _uuid; } set { SetPropertyValue("UUID", ref _uuid, value); } }
+
+        public bool IsEliminada { get { return _isEliminada; } set { SetPropertyValue("IsEliminada", ref _isEliminada, value); } }
+
         public FacturaelectronicaXpo(UnitOfWork session)
             : base(session)
         { }
