@@ -50,6 +50,10 @@ namespace pymeClient.Bc.Facturacion
                 if (complementosCfdi != null && complementosCfdi.Count > 0)
                     pymeClient.Utils.SofiSerializer33.AgregaComplementos(comprobante, complementosCfdi.Cast<object>().ToList());
 
+                // Las ventanas que lo generan (punto de venta, factura global) dan solo la serie y muestran su folio
+                // libre que sigue (cfd32_folios): ese folio es el del comprobante.
+                if (!string.IsNullOrEmpty(comprobante.Serie) && string.IsNullOrEmpty(comprobante.Folio))
+                    comprobante.Folio = new Cfd32.FolioBc(EntityContext).ObtenerFolios(1, comprobante.Serie.Trim()).First().Numero.ToString();
                 string cadenaOriginal = Cfdi33Serializer.GeneraCadenaOriginal(comprobante);
                 comprobante.Sello = Crypto.CreateSignatureSha256(cadenaOriginal, llavePrivada, passwordLlavePrivada);
                 if (adendas != null && adendas.Count > 0)
@@ -76,8 +80,8 @@ namespace pymeClient.Bc.Facturacion
                     cfdi.Cfdi.IdUsuario = EmpresaSingleton.UsuarioLogueado?.IdPersona;
                     cfdi.Cfdi.IsEliminada = false;
                     if (idCliente.HasValue && idCliente.Value > 0)
-                        cfdi.Cfdi.ReceptorCorreoElectronico = new global::entities.dao.empresarial.ClienteManagement()
-                            .ToSelectDesconectadoByIdCliente(EmpresaSingleton.GetConnectionStringMYSQL(), idCliente.Value)?.CorreoElectronico;
+                        cfdi.Cfdi.ReceptorCorreoElectronico = new pymeClient.entities.dao.essentials.PersonaManagement()
+                            .ToSelectDesconectadoByIdPersona(EmpresaSingleton.GetConnectionStringMYSQL(), idCliente.Value).CorreoElectronico;
                     if (cfdi.Cfdi.CfdiStream == null)
                         cfdi.Cfdi.CfdiStream = NuevoStream(cfdi.Cfdi, xmlTimbrado);
                 }
