@@ -23,7 +23,7 @@ namespace Enterprise.Tests.PuntoDeVenta
     public class FacturarRemisionesTests
     {
         /// <summary>A sale note of the till, saved by the DAO that FFinalizaVenta calls (cash, paid).</summary>
-        private static RemisionXpo Nota(EmpresaBodega empresa, ClienteXpo cliente, AlmacenXpo almacen, decimal cantidad)
+        internal static RemisionXpo Nota(EmpresaBodega empresa, ClienteXpo cliente, AlmacenXpo almacen, decimal cantidad)
         {
             var sesion = eEmpresaPyME.utils.Config.ConectarNuevoExplicito(empresa.Configuracion);
             var linea = VentaTpvTests.Linea(sesion.GetObjectByKey<AlmacenXpo>(almacen.IdAlmacen), cantidad);

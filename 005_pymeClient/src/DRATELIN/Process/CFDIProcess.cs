@@ -459,6 +459,8 @@ namespace DRATELIN.Process
                 {
                     AckCancelacion = ackCancelacion;
                     IsCancelada = response;
+                    // eEmpresaPyME hands over how the sales that this CFDI invoiced go back to uninvoiced.
+                    EmpresaSingleton.CancelaFacturaForPyMeDelegate?.Invoke(IdCfdi);
                 }
                 
             }

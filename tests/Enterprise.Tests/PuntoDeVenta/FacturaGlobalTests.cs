@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DRATELIN.Process;
+using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas;
+using eEmpresaPyME.utils;
+using Enterprise.Tests.Bodega;
+using Enterprise.Tests.Pyme;
+using MySql.Data.MySqlClient;
+using pymeClient.Bc.Cfd32;
+using pymeClient.Bc.Cfd33;
+using Xunit;
+
+namespace Enterprise.Tests.PuntoDeVenta
+{
+    /// <summary>
+    /// The global invoice (CFDI 3.3) of the day's sale notes, made in FFacturaGlobal2017 over a company whose schema the
+    /// program built (Config, then the schema ladder of MySQLI): stamped by the stand-in, stored once in cfds on the next
+    /// free folio of its series with the e-mail of the notes' client, and the notes marked as invoiced by it; cancelled
+    /// through CFDIProcess, the notes go back to uninvoiced.
+    /// </summary>
+    [Collection("SofiServer")]
+    public class FacturaGlobalTests
+    {
+        private static List<RemisionXpo> Notas(EmpresaBodega empresa, string noCertificado)
+        {
+            MySQLI.UpdateSchemaeEmpresa();
+            FacturaTpvTests.Facturacion(empresa, noCertificado);
+            empresa.Configuracion.UsaIventarios = true;
+            // The place of issue, among the SAT's postal codes that the schema ladder loads.
+            empresa.Configuracion.LugarExpedicion = "06600";
+            var regimenes = new RegimenFiscalBc();
+            regimenes.UpdateRegimenFiscal(regimenes.ToSelect("601").IdRegimenFiscal);
+            new FolioBc().ObtenerFolios(3, "F");
+            var cliente = new ClienteXpo(empresa.Sesion)
+            {
+                Nombre = "JUAN", NombreCompleto = "JUAN PEREZ LOPEZ", RFC = "PELJ800101AB1", CorreoElectronico = "juan@example.com", FechaReg = DateTime.Now
+            };
+            var almacen = VentaTpvTests.Existencia(empresa, "R1", 25m, 20m);
+            var notas = new[] { 1m, 2m, 3m, 4m }.Select(cantidad => FacturarRemisionesTests.Nota(empresa, cliente, almacen, cantidad)).ToList();
+            // Each paid in cash, as the till records it: the global invoice takes its payment form from the payments.
+            foreach (var nota in notas)
+                new PagoXpo(empresa.Sesion) { Comprobante = nota, Monto = nota.Total, TipoPago = "Efectivo", TTipoPago = 1, ClaveSatMetodoPago = "01", Fecha = DateTime.Now };
+            empresa.Sesion.CommitChanges();
+            return notas;
+        }
+
+        /// <summary>Factura global of the notes on series F, as the user accepts it; the stamped CFDI.</summary>
+        private static CFDIProcess FacturaGlobal(EmpresaBodega empresa, Ventanas ventanas, params RemisionXpo[] notas)
+        {
+            var emisor = new EmpresaXpo(empresa.Sesion) { RazonSocial = EmpresaPyme.RazonSocial, RFC = EmpresaPyme.Rfc };
+            using (var forma = new FFacturaGlobal2017(empresa.Sesion, empresa.Usuario, empresa.Sucursal, emisor) { ListaAFacturar = notas.ToList() })
+            {
+                forma.Show();
+                Ventanas.Campo<ComboBoxEdit>(forma, "comboSerie").EditValue = "F";
+                Ventanas.Campo<SimpleButton>(forma, "sbAceptar").PerformClick();
+                var mensajes = ventanas.Mensajes.Count;
+                try
+                {
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerFacturaCfdi").IsBusy
+                        && ventanas.Mensajes.Skip(mensajes).Any(m => m.StartsWith("Factura global creada") || m.StartsWith("Ocurrio")), 120);
+                }
+                catch (TimeoutException)
+                {
+                    throw new TimeoutException("Mensajes: " + string.Join(" | ", ventanas.Mensajes));
+                }
+                Assert.True(ventanas.Mensajes.Skip(mensajes).Any(m => m.StartsWith("Factura global creada correctamente")), string.Join(" | ", ventanas.Mensajes));
+                return Ventanas.Campo<pymeClient.Bc.CodeBussinessResponseObject<CFDIProcess>>(forma, "_codeResponse").ObjectResponse;
+            }
+        }
+
+        private static List<object[]> Filas(string sql)
+        {
+            var filas = new List<object[]>();
+            using (var conexion = new MySqlConnection(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
+            using (var comando = new MySqlCommand(sql, conexion))
+            {
+                conexion.Open();
+                using (var lector = comando.ExecuteReader())
+                    while (lector.Read())
+                    {
+                        var fila = new object[lector.FieldCount];
+                        lector.GetValues(fila);
+                        filas.Add(fila.Select(v => v is DBNull ? null : v).ToArray());
+                    }
+            }
+            return filas;
+        }
+
+        /// <summary>
+        /// Two global invoices, of notes 1-2 and of notes 3-4, take folios F-1 and F-2: each is stored once with its own
+        /// UUID and the client's e-mail, no error box is raised, and each note points at its invoice.
+        /// </summary>
+        [Fact]
+        public void DosFacturasGlobalesTomanCadaUnaSuFolio()
+        {
+            using (var empresa = new EmpresaBodega("factura_global"))
+            using (var ventanas = new Ventanas())
+            {
+                var notas = Notas(empresa, "30001000000300023714");
+                var primera = FacturaGlobal(empresa, ventanas, notas[0], notas[1]);
+                var segunda = FacturaGlobal(empresa, ventanas, notas[2], notas[3]);
+
+                Assert.Equal(2, ventanas.Mensajes.Count(m => m.StartsWith("Factura global creada correctamente")));
+                Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("Unknown column") || m.Contains("doesn't") || m.StartsWith("Ocurrio"));
+                var cfds = Filas("SELECT IdCfdi, Serie, Folio, UUID, ReceptorCorreoElectronico FROM cfds ORDER BY IdCfdi");
+                Assert.Equal(new[] { new object[] { primera.IdCfdi, "F", "1", primera.UUID, "juan@example.com" }, new object[] { segunda.IdCfdi, "F", "2", segunda.UUID, "juan@example.com" } }, cfds);
+                Assert.NotEqual(primera.UUID, segunda.UUID);
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(new long?[] { primera.IdCfdi, primera.IdCfdi, segunda.IdCfdi, segunda.IdCfdi },
+                        sesion.Query<RemisionXpo>().OrderBy(r => r.IdComprobante).Select(r => r.CfdsRefId).ToList());
+            }
+        }
+
+        /// <summary>A stamped global invoice cancelled through CFDIProcess is marked cancelled and its notes are free again.</summary>
+        [Fact]
+        public void CancelarLaFacturaGlobalLiberaSusNotas()
+        {
+            using (var empresa = new EmpresaBodega("factura_global_cancelada"))
+            using (var ventanas = new Ventanas())
+            {
+                var notas = Notas(empresa, "30001000000300023715");
+                var factura = FacturaGlobal(empresa, ventanas, notas[0], notas[1]);
+
+                // The branch with its CSD, as the main window hands it to the business layer.
+                global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal
+                {
+                    IdSucursal = empresa.Sucursal.IdSucursal, Nombre = empresa.Sucursal.Nombre, PasswordFactura = empresa.Sucursal.PasswordFactura,
+                    CertificadoDigital = new global::entities.orm.essentials.Stream { ContentBytes = empresa.Sucursal.CertificadoDigital.ContentBytes },
+                    LlavePrivada = new global::entities.orm.essentials.Stream { ContentBytes = empresa.Sucursal.LlavePrivada.ContentBytes }
+                };
+                try
+                {
+                    Assert.True(factura.CancelarCfdi(), string.Join(" | ", ventanas.Mensajes));
+                }
+                finally
+                {
+                    global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = null;
+                }
+                Assert.Equal(1L, Convert.ToInt64(Filas("SELECT IsCancelada FROM cfds WHERE IdCfdi = " + factura.IdCfdi).Single()[0]));
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.All(sesion.Query<RemisionXpo>().Where(r => r.IdComprobante == notas[0].IdComprobante || r.IdComprobante == notas[1].IdComprobante).ToList(),
+                        r => Assert.Equal(new object[] { false, null }, new object[] { r.IsUtilizada, r.CfdsRefId }));
+            }
+        }
+    }
+}
