@@ -187,13 +187,20 @@ namespace DevExpress.XtraEditors
         /// <summary>The selected item, or the text typed.</summary>
         public virtual object EditValue
         {
-            get { return SelectedItem ?? (Text.Length > 0 ? Text : null); }
+            get { return SelectedItem; }
             set
             {
                 if (value == null) { SelectedIndex = -1; Text = string.Empty; return; }
                 var i = Items.IndexOf(value);
                 if (i >= 0) SelectedIndex = i; else Text = Convert.ToString(value);
             }
+        }
+
+        /// <summary>The editor's value, as EditValue: the item chosen, or the text that code put in the box.</summary>
+        public new object SelectedItem
+        {
+            get { return base.SelectedItem ?? (Text.Length > 0 ? Text : null); }
+            set { base.SelectedItem = value; }
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

@@ -5,6 +5,7 @@ using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
+using eEmpresaPyME.forms.bodega;
 using eEmpresaPyME.forms.bodega.Almacenes;
 using eEmpresaPyME.forms.bodega.Merma;
 using eEmpresaPyME.forms.essentials;
@@ -96,6 +97,28 @@ namespace Enterprise.Tests.Bodega
                     Assert.Equal(13m, sesion.Query<AlmacenXpo>().Single(a => a.Producto.IdItem == item.IdItem).Cantidad);
                     var textos = Reportes.ReportesTests.Imprime(new ReporteMermas(sesion.Query<MermaXpo>().Single(), sesion), "merma_existencia");
                     Assert.Equal(new[] { "$58.00", "$116.00", "$116.00" }, textos.Where(t => t.StartsWith("$")));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Productos > Reportes > Inventario, opened by a user who may see every branch (no branch chosen for him, the box
+        /// shows its "=Todas=" text): the stock of every branch is listed, with no error.
+        /// </summary>
+        [Fact]
+        public void InventarioDeTodasLasSucursalesSeAbreConSusProductos()
+        {
+            using (var empresa = new EmpresaBodega("inventario_todas", "CATALOGOS-02-06-05-01-01"))
+            using (var ventanas = new Ventanas())
+            {
+                Producto(empresa, "CAF-250", 10m);
+                using (var forma = new FVerProductos(empresa.Sesion))
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerSucursales").IsBusy
+                        && !Ventanas.Campo<BackgroundWorker>(forma, "workerInventario").IsBusy);
+                    Assert.Empty(ventanas.Mensajes);
+                    Assert.Equal(10m, Ventanas.Campo<System.Collections.Generic.List<AlmacenXpo>>(forma, "_listaProductosPer").Single().Cantidad);
                 }
             }
         }
