@@ -198,8 +198,12 @@ namespace DevExpress.XtraLayout
             Shown = parentVisible && Visibility != LayoutVisibility.Never;
             if (_control == null) return;
             _control.Visible = Shown && ContentVisible;
-            if (!parentEnabled) _control.Enabled = false;
+            // A disabled group disables its controls; enabled again, it gives back those it disabled.
+            if (!parentEnabled && _control.Enabled) { _control.Enabled = false; _disabledByGroup = true; }
+            else if (parentEnabled && _disabledByGroup) { _control.Enabled = true; _disabledByGroup = false; }
         }
+
+        private bool _disabledByGroup;
 
         internal override Rectangle ContentBounds
         {
