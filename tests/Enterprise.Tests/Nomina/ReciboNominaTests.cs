@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial.facturacion.TPVNomina;
@@ -121,6 +122,97 @@ namespace Enterprise.Tests.NominaTpv
             }
         }
 
+        [Fact]
+        public void EmpleadoRegistradoEnLaTerminalSeOfreceEnSuComboYSuReciboSeTimbra()
+        {
+            using (var empresa = new EmpresaBodega("nomina_registro"))
+            using (var ventanas = new Ventanas())
+            {
+                PreparaEmpresaYEmpleado(empresa);
+                long idEmpleado;
+                using (var tpv = new TPVTelvovia(false))
+                {
+                    tpv.Show();
+                    var registrada = false;
+                    ventanas.Dialogo = f =>
+                    {
+                        var forma = f as NominaKernel.formas.Nomina.RegistrarEmpleado;
+                        if (forma == null || registrada) return forma != null;
+                        registrada = true;
+                        Ventanas.Campo<TextEdit>(forma, "teCodigo").Text = "E002";
+                        Ventanas.Campo<TextEdit>(forma, "teNombre").Text = "Maria Lodi Diaz";
+                        Ventanas.Campo<TextEdit>(forma, "teRfc").Text = "LODM850505XY2";
+                        Ventanas.Campo<TextEdit>(forma, "teCurp").Text = "LODM850505MDFPZR08";
+                        Ventanas.Campo<TextEdit>(forma, "teNss").Text = "98765432109";
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbDepartamento").Text = "Almacen";
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbPuesto").Text = "Almacenista";
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbTipoContrato").SelectedIndex = 0;
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbTipoJornada").SelectedIndex = 0;
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbPeriodicidadPago").Text = "Semanal";
+                        Ventanas.Campo<TextEdit>(forma, "teClabe").Text = "002180000000000002";
+                        Ventanas.Campo<SpinEdit>(forma, "seSalarioDiarioIntegrado").Value = 280m;
+                        Ventanas.Campo<ComboBoxEdit>(forma, "cbEstado").SelectedIndex = 0;
+                        Ventanas.Campo<TextEdit>(forma, "teCalle").Text = "CALLE 8";
+                        Ventanas.Campo<TextEdit>(forma, "teCodigoPostal").Text = "06100";
+                        // Saved after this tick, as a click would: its confirmation is answered by the next ticks.
+                        forma.BeginInvoke((Action)(() => Ventanas.Invoca(forma, "SbGuardarClick", null, EventArgs.Empty)));
+                        return true;
+                    };
+                    Ventanas.Invoca(tpv, "registrarToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                    Assert.Contains("Empleado registrado correctamente", ventanas.Mensajes);
+                    var empleado = Ventanas.Campo<ComboBoxEdit>(tpv, "comboClientes").Properties.Items.OfType<Empleado>().Single(x => x.Codigo == "E002");
+                    Assert.Equal("MARIA LODI DIAZ", empleado.RazonSocial);
+                    Assert.Equal("ALMACEN", empleado.Departamento.Nombre);
+                    // His salary, a perception of the company's catalog.
+                    Asigna(empleado, tpv.Session.Query<PercepcionDeduccion>().Single(x => x.Clave == "P001"), 4200m, 0m);
+                    tpv.Session.CommitChanges();
+                    idEmpleado = empleado.IdPersona;
+                }
+
+                // The payroll kernel stamps the receipt of his period through the terminal, as its adapter does.
+                using (var tpv = new TPVTelvovia(false))
+                {
+                    DRATELIN.Utils.CfdiUtil.CreateFilesXslt(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nomina_xslt") + System.IO.Path.DirectorySeparatorChar);
+                    var xml = tpv.GeneraCFDINomina(tpv.Session.GetObjectByKey<Empleado>(idEmpleado), "PAGO DE NOMINA", "Transferencia", "PAGO EN UNA SOLA EXHIBICION",
+                        new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), new DateTime(2026, 12, 15), 15, "");
+                    Assert.True(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "", "", xml), string.Join(" | ", ventanas.Mensajes));
+                }
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var cfd = sesion.Query<NominaKernel.entities.orm.XpoDB.CFD>().Single();
+                    Assert.Equal("E002", cfd.CodigoEmpleado);
+                    Assert.Equal("LODM850505XY2", cfd.ReceptorRFC);
+                    Assert.False(string.IsNullOrEmpty(cfd.Uuid));
+                }
+            }
+        }
+
+        /// <summary>
+        /// TERMINAR stores a receipt only when IsValidForStored lets it (its handler also names WPF's MessageBox, which Mono
+        /// does not have, so the check is run by itself here): one without an employee, or without the service of the
+        /// payment, is refused with its notice.
+        /// </summary>
+        [Fact]
+        public void ReciboSinEmpleadoOSinServicioNoSeGuarda()
+        {
+            using (var empresa = new EmpresaBodega("nomina_sin_empleado"))
+            using (var ventanas = new Ventanas())
+            using (var tpv = new TPVTelvovia(false))
+            {
+                PreparaEmpresaYEmpleado(empresa);
+                tpv.Show();
+                Assert.False(tpv.IsValidForStored());
+                var combo = Ventanas.Campo<ComboBoxEdit>(tpv, "comboClientes");
+                combo.SelectedItem = combo.Properties.Items.OfType<Empleado>().Single();
+                Assert.False(tpv.IsValidForStored());
+                // The user leaves the terminal: what it read in its own transaction is let go.
+                tpv.Session.RollbackTransaction();
+
+                Assert.Equal(new[] { "Seleccione el empleado del recibo de nómina.", "Agregue el servicio del pago de nómina." }, ventanas.Mensajes);
+            }
+        }
+
         private static decimal Valor(XElement elemento, string atributo)
         {
             return decimal.Parse((string)elemento.Attribute(atributo), System.Globalization.CultureInfo.InvariantCulture);
@@ -130,7 +222,7 @@ namespace Enterprise.Tests.NominaTpv
         /// The company's fiscal data, the branch's CSD and a folio, the stamping account, and an employee paid a salary
         /// (taxed) and pantry vouchers (exempt), from whom ISR and IMSS are withheld.
         /// </summary>
-        private static long PreparaEmpresaYEmpleado(EmpresaBodega empresa)
+        internal static long PreparaEmpresaYEmpleado(EmpresaBodega empresa)
         {
             var s = empresa.Sesion;
             var csd = new CertificadoSat("AAA010101AAA", "30001000000300023708");
@@ -155,7 +247,7 @@ namespace Enterprise.Tests.NominaTpv
                 Departamento = new Departamento(s) { Nombre = "VENTAS" }, Puesto = new Puesto(s) { Descripcion = "VENDEDOR" },
                 TipoContrato = new TipoContrato(s) { Descripcion = "Base" }, TipoJornada = new TipoJornada(s) { Descripcion = "Diurna" },
                 PeriocidadPago = new PeriodicidadPago(s) { Descripcion = "Quincenal" },
-                Direccion = new DireccionXpo(s) { Calle = "CALLE 5", CodigoPostal = "06100", Colonia = "ROMA", Pais = pais }
+                Direccion = new Direccion(s) { Calle = "CALLE 5", CodigoPostal = "06100", Colonia = "ROMA", Pais = pais, Estado = new Estado(s) { Nombre = "CIUDAD DE MÉXICO", Pais = pais } }
             };
             Asigna(empleado, Concepto(s, "P001", "Sueldo", true, 1), 5000m, 0m);
             Asigna(empleado, Concepto(s, "P029", "Vales de despensa", true, 29), 0m, 500m);
@@ -172,12 +264,12 @@ namespace Enterprise.Tests.NominaTpv
             return empleado.IdPersona;
         }
 
-        private static PercepcionDeduccion Concepto(UnitOfWork s, string clave, string descripcion, bool percepcion, int tipo)
+        internal static PercepcionDeduccion Concepto(UnitOfWork s, string clave, string descripcion, bool percepcion, int tipo)
         {
             return new PercepcionDeduccion(s) { Clave = clave, Descripcion = descripcion, DescripcionSat = descripcion, IsPercepcion = percepcion, TipoPercepcionDeduccion = tipo };
         }
 
-        private static void Asigna(Empleado empleado, PercepcionDeduccion concepto, decimal gravado, decimal exento)
+        internal static void Asigna(Empleado empleado, PercepcionDeduccion concepto, decimal gravado, decimal exento)
         {
             empleado.EmpleadoPercepcionDeduccion.Add(new EmpleadoPercepcionDeduccion((UnitOfWork)empleado.Session)
             {

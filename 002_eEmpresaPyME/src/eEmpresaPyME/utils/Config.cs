@@ -612,6 +612,13 @@ namespace eEmpresaPyME.utils
                     unitOfWork.UpdateSchema(typeof (EntradaSalidaInventario));
                     unitOfWork.UpdateSchema(typeof (ImportarItemsXpo));
                     unitOfWork.UpdateSchema(typeof (ItemImportadoXpo));
+                    // The payroll terminal's tables (payroll 1.1), which the payroll 1.2 window counts before it opens.
+                    unitOfWork.UpdateSchema(typeof (NominaKernel.entities.orm.Persona), typeof (NominaKernel.entities.orm.Empleado),
+                        typeof (NominaKernel.entities.orm.Direccion), typeof (NominaKernel.entities.orm.Departamento),
+                        typeof (NominaKernel.entities.orm.Puesto), typeof (NominaKernel.entities.orm.TipoContrato),
+                        typeof (NominaKernel.entities.orm.TipoJornada), typeof (NominaKernel.entities.orm.PeriodicidadPago),
+                        typeof (NominaKernel.entities.orm.PercepcionDeduccion), typeof (NominaKernel.entities.orm.EmpleadoPercepcionDeduccion),
+                        typeof (NominaKernel.entities.orm.EmpleadoPercepcionDeduccionAplicada));
 
                     unitOfWork.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS=1");
                     UPDATE_SCHEMA = false;

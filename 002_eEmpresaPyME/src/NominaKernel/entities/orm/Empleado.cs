@@ -260,6 +260,23 @@ namespace NominaKernel.entities.orm
             }
         }
 
+        private long _idHomologacion;
+
+        /// <summary>
+        /// El empleado de la nómina 1.2 (nom12_NominaReceptores) al que se migró; 0 mientras no se migre.
+        /// </summary>
+        public long IdHomologacion
+        {
+            get
+            {
+                return _idHomologacion;
+            }
+            set
+            {
+                SetPropertyValue("IdHomologacion", ref _idHomologacion, value);
+            }
+        }
+
         [Association("EmpleadoPercepcionesDeducciones", typeof(EmpleadoPercepcionDeduccion))]
         public XPCollection EmpleadoPercepcionDeduccion
         {

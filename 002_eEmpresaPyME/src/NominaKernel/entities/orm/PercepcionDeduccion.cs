@@ -106,6 +106,23 @@ namespace NominaKernel.entities.orm
             }
         }
 
+        private bool _estaHomologadoNomina12;
+
+        /// <summary>
+        /// La percepción "Otros" (tipo 16) ya tiene su concepto en el catálogo de la nómina 1.2.
+        /// </summary>
+        public bool EstaHomologadoNomina12
+        {
+            get
+            {
+                return _estaHomologadoNomina12;
+            }
+            set
+            {
+                SetPropertyValue("EstaHomologadoNomina12", ref _estaHomologadoNomina12, value);
+            }
+        }
+
         public PercepcionDeduccion(UnitOfWork session)
             : base(session)
         { }

@@ -8,7 +8,7 @@ namespace NominaKernel.entities.orm
     /// Periodicidad con que se paga al empleado (semanal, quincenal, mensual...).
     /// </summary>
     [Obfuscation(Exclude = true, ApplyToMembers = true)]
-    [Persistent("nom_periodicidadpago")]
+    [Persistent("nom_periocidadpago")]
     public class PeriodicidadPago : XPBaseObject
     {
         private long _idPeriodicidadPago;

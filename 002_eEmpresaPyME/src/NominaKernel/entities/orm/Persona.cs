@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using DevExpress.Xpo;
-using eEmpresaPyME.entities.XpoDB;
 
 namespace NominaKernel.entities.orm
 {
@@ -15,7 +14,7 @@ namespace NominaKernel.entities.orm
         private long _idPersona;
         private string _nombreCompleto;
         private string _correoElectronico;
-        private DireccionXpo _direccion;
+        private Direccion _direccion;
         private string _telefonoCasa;
         private string _telefonoCelular;
         private string _telefonoOtro;
@@ -59,7 +58,7 @@ namespace NominaKernel.entities.orm
             }
         }
 
-        public DireccionXpo Direccion
+        public Direccion Direccion
         {
             get
             {

@@ -312,9 +312,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // teNumEmpleado
             // 
-            this.teNumEmpleado.Location = new System.Drawing.Point(700, 40);
+            this.teNumEmpleado.Location = new System.Drawing.Point(705, 40);
             this.teNumEmpleado.Name = "teNumEmpleado";
-            this.teNumEmpleado.Size = new System.Drawing.Size(190, 20);
+            this.teNumEmpleado.Size = new System.Drawing.Size(185, 20);
             this.teNumEmpleado.StyleController = this.layoutControl1;
             this.teNumEmpleado.TabIndex = 5;
             // 
@@ -328,9 +328,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // teRfc
             // 
-            this.teRfc.Location = new System.Drawing.Point(700, 66);
+            this.teRfc.Location = new System.Drawing.Point(705, 66);
             this.teRfc.Name = "teRfc";
-            this.teRfc.Size = new System.Drawing.Size(190, 20);
+            this.teRfc.Size = new System.Drawing.Size(185, 20);
             this.teRfc.StyleController = this.layoutControl1;
             this.teRfc.TabIndex = 7;
             // 
@@ -344,9 +344,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // teNss
             // 
-            this.teNss.Location = new System.Drawing.Point(700, 92);
+            this.teNss.Location = new System.Drawing.Point(705, 92);
             this.teNss.Name = "teNss";
-            this.teNss.Size = new System.Drawing.Size(190, 20);
+            this.teNss.Size = new System.Drawing.Size(185, 20);
             this.teNss.StyleController = this.layoutControl1;
             this.teNss.TabIndex = 9;
             // 
@@ -360,9 +360,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // icbTipoContrato
             // 
-            this.icbTipoContrato.Location = new System.Drawing.Point(700, 118);
+            this.icbTipoContrato.Location = new System.Drawing.Point(705, 118);
             this.icbTipoContrato.Name = "icbTipoContrato";
-            this.icbTipoContrato.Size = new System.Drawing.Size(190, 20);
+            this.icbTipoContrato.Size = new System.Drawing.Size(185, 20);
             this.icbTipoContrato.StyleController = this.layoutControl1;
             this.icbTipoContrato.TabIndex = 11;
             // 
@@ -376,9 +376,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // icbTipoJornada
             // 
-            this.icbTipoJornada.Location = new System.Drawing.Point(700, 144);
+            this.icbTipoJornada.Location = new System.Drawing.Point(705, 144);
             this.icbTipoJornada.Name = "icbTipoJornada";
-            this.icbTipoJornada.Size = new System.Drawing.Size(190, 20);
+            this.icbTipoJornada.Size = new System.Drawing.Size(185, 20);
             this.icbTipoJornada.StyleController = this.layoutControl1;
             this.icbTipoJornada.TabIndex = 13;
             // 
@@ -392,9 +392,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // icbPeriodicidadPago
             // 
-            this.icbPeriodicidadPago.Location = new System.Drawing.Point(700, 170);
+            this.icbPeriodicidadPago.Location = new System.Drawing.Point(705, 170);
             this.icbPeriodicidadPago.Name = "icbPeriodicidadPago";
-            this.icbPeriodicidadPago.Size = new System.Drawing.Size(190, 20);
+            this.icbPeriodicidadPago.Size = new System.Drawing.Size(185, 20);
             this.icbPeriodicidadPago.StyleController = this.layoutControl1;
             this.icbPeriodicidadPago.TabIndex = 15;
             // 
@@ -408,9 +408,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // cbDepartamento
             // 
-            this.cbDepartamento.Location = new System.Drawing.Point(700, 196);
+            this.cbDepartamento.Location = new System.Drawing.Point(705, 196);
             this.cbDepartamento.Name = "cbDepartamento";
-            this.cbDepartamento.Size = new System.Drawing.Size(190, 20);
+            this.cbDepartamento.Size = new System.Drawing.Size(185, 20);
             this.cbDepartamento.StyleController = this.layoutControl1;
             this.cbDepartamento.TabIndex = 17;
             // 
@@ -424,9 +424,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // seSalarioBase
             // 
-            this.seSalarioBase.Location = new System.Drawing.Point(700, 222);
+            this.seSalarioBase.Location = new System.Drawing.Point(705, 222);
             this.seSalarioBase.Name = "seSalarioBase";
-            this.seSalarioBase.Size = new System.Drawing.Size(190, 20);
+            this.seSalarioBase.Size = new System.Drawing.Size(185, 20);
             this.seSalarioBase.StyleController = this.layoutControl1;
             this.seSalarioBase.TabIndex = 19;
             this.seSalarioBase.Properties.Mask.EditMask = "n2";
@@ -444,9 +444,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // icbBanco
             // 
-            this.icbBanco.Location = new System.Drawing.Point(700, 248);
+            this.icbBanco.Location = new System.Drawing.Point(705, 248);
             this.icbBanco.Name = "icbBanco";
-            this.icbBanco.Size = new System.Drawing.Size(190, 20);
+            this.icbBanco.Size = new System.Drawing.Size(185, 20);
             this.icbBanco.StyleController = this.layoutControl1;
             this.icbBanco.TabIndex = 21;
             // 
@@ -460,9 +460,9 @@ namespace NominaKernel.formas.Nomina12
             // 
             // teCorreos
             // 
-            this.teCorreos.Location = new System.Drawing.Point(700, 274);
+            this.teCorreos.Location = new System.Drawing.Point(705, 274);
             this.teCorreos.Name = "teCorreos";
-            this.teCorreos.Size = new System.Drawing.Size(190, 20);
+            this.teCorreos.Size = new System.Drawing.Size(185, 20);
             this.teCorreos.StyleController = this.layoutControl1;
             this.teCorreos.TabIndex = 23;
             // 
@@ -578,182 +578,182 @@ namespace NominaKernel.formas.Nomina12
             // lciTeNumEmpleado
             // 
             this.lciTeNumEmpleado.Control = this.teNumEmpleado;
-            this.lciTeNumEmpleado.Location = new System.Drawing.Point(580, 40);
+            this.lciTeNumEmpleado.Location = new System.Drawing.Point(575, 40);
             this.lciTeNumEmpleado.Name = "lciTeNumEmpleado";
-            this.lciTeNumEmpleado.Size = new System.Drawing.Size(310, 20);
+            this.lciTeNumEmpleado.Size = new System.Drawing.Size(315, 20);
             this.lciTeNumEmpleado.Text = "No. empleado:";
-            this.lciTeNumEmpleado.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeNumEmpleado.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeNombre
             // 
             this.lciTeNombre.Control = this.teNombre;
-            this.lciTeNombre.Location = new System.Drawing.Point(900, 40);
+            this.lciTeNombre.Location = new System.Drawing.Point(890, 40);
             this.lciTeNombre.Name = "lciTeNombre";
-            this.lciTeNombre.Size = new System.Drawing.Size(290, 20);
+            this.lciTeNombre.Size = new System.Drawing.Size(300, 20);
             this.lciTeNombre.Text = "Nombre:";
-            this.lciTeNombre.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeNombre.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeRfc
             // 
             this.lciTeRfc.Control = this.teRfc;
-            this.lciTeRfc.Location = new System.Drawing.Point(580, 66);
+            this.lciTeRfc.Location = new System.Drawing.Point(575, 66);
             this.lciTeRfc.Name = "lciTeRfc";
-            this.lciTeRfc.Size = new System.Drawing.Size(310, 20);
+            this.lciTeRfc.Size = new System.Drawing.Size(315, 20);
             this.lciTeRfc.Text = "RFC:";
-            this.lciTeRfc.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeRfc.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeCurp
             // 
             this.lciTeCurp.Control = this.teCurp;
-            this.lciTeCurp.Location = new System.Drawing.Point(900, 66);
+            this.lciTeCurp.Location = new System.Drawing.Point(890, 66);
             this.lciTeCurp.Name = "lciTeCurp";
-            this.lciTeCurp.Size = new System.Drawing.Size(290, 20);
+            this.lciTeCurp.Size = new System.Drawing.Size(300, 20);
             this.lciTeCurp.Text = "CURP:";
-            this.lciTeCurp.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeCurp.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeNss
             // 
             this.lciTeNss.Control = this.teNss;
-            this.lciTeNss.Location = new System.Drawing.Point(580, 92);
+            this.lciTeNss.Location = new System.Drawing.Point(575, 92);
             this.lciTeNss.Name = "lciTeNss";
-            this.lciTeNss.Size = new System.Drawing.Size(310, 20);
+            this.lciTeNss.Size = new System.Drawing.Size(315, 20);
             this.lciTeNss.Text = "NSS:";
-            this.lciTeNss.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeNss.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciDeFechaInicio
             // 
             this.lciDeFechaInicio.Control = this.deFechaInicio;
-            this.lciDeFechaInicio.Location = new System.Drawing.Point(900, 92);
+            this.lciDeFechaInicio.Location = new System.Drawing.Point(890, 92);
             this.lciDeFechaInicio.Name = "lciDeFechaInicio";
-            this.lciDeFechaInicio.Size = new System.Drawing.Size(290, 20);
+            this.lciDeFechaInicio.Size = new System.Drawing.Size(300, 20);
             this.lciDeFechaInicio.Text = "Inicio rel. laboral:";
-            this.lciDeFechaInicio.TextSize = new System.Drawing.Size(115, 13);
+            this.lciDeFechaInicio.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbTipoContrato
             // 
             this.lciIcbTipoContrato.Control = this.icbTipoContrato;
-            this.lciIcbTipoContrato.Location = new System.Drawing.Point(580, 118);
+            this.lciIcbTipoContrato.Location = new System.Drawing.Point(575, 118);
             this.lciIcbTipoContrato.Name = "lciIcbTipoContrato";
-            this.lciIcbTipoContrato.Size = new System.Drawing.Size(310, 20);
+            this.lciIcbTipoContrato.Size = new System.Drawing.Size(315, 20);
             this.lciIcbTipoContrato.Text = "Tipo de contrato:";
-            this.lciIcbTipoContrato.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbTipoContrato.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbTipoRegimen
             // 
             this.lciIcbTipoRegimen.Control = this.icbTipoRegimen;
-            this.lciIcbTipoRegimen.Location = new System.Drawing.Point(900, 118);
+            this.lciIcbTipoRegimen.Location = new System.Drawing.Point(890, 118);
             this.lciIcbTipoRegimen.Name = "lciIcbTipoRegimen";
-            this.lciIcbTipoRegimen.Size = new System.Drawing.Size(290, 20);
+            this.lciIcbTipoRegimen.Size = new System.Drawing.Size(300, 20);
             this.lciIcbTipoRegimen.Text = "Tipo de régimen:";
-            this.lciIcbTipoRegimen.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbTipoRegimen.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbTipoJornada
             // 
             this.lciIcbTipoJornada.Control = this.icbTipoJornada;
-            this.lciIcbTipoJornada.Location = new System.Drawing.Point(580, 144);
+            this.lciIcbTipoJornada.Location = new System.Drawing.Point(575, 144);
             this.lciIcbTipoJornada.Name = "lciIcbTipoJornada";
-            this.lciIcbTipoJornada.Size = new System.Drawing.Size(310, 20);
+            this.lciIcbTipoJornada.Size = new System.Drawing.Size(315, 20);
             this.lciIcbTipoJornada.Text = "Tipo de jornada:";
-            this.lciIcbTipoJornada.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbTipoJornada.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbRiesgoPuesto
             // 
             this.lciIcbRiesgoPuesto.Control = this.icbRiesgoPuesto;
-            this.lciIcbRiesgoPuesto.Location = new System.Drawing.Point(900, 144);
+            this.lciIcbRiesgoPuesto.Location = new System.Drawing.Point(890, 144);
             this.lciIcbRiesgoPuesto.Name = "lciIcbRiesgoPuesto";
-            this.lciIcbRiesgoPuesto.Size = new System.Drawing.Size(290, 20);
+            this.lciIcbRiesgoPuesto.Size = new System.Drawing.Size(300, 20);
             this.lciIcbRiesgoPuesto.Text = "Riesgo del puesto:";
-            this.lciIcbRiesgoPuesto.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbRiesgoPuesto.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbPeriodicidadPago
             // 
             this.lciIcbPeriodicidadPago.Control = this.icbPeriodicidadPago;
-            this.lciIcbPeriodicidadPago.Location = new System.Drawing.Point(580, 170);
+            this.lciIcbPeriodicidadPago.Location = new System.Drawing.Point(575, 170);
             this.lciIcbPeriodicidadPago.Name = "lciIcbPeriodicidadPago";
-            this.lciIcbPeriodicidadPago.Size = new System.Drawing.Size(310, 20);
+            this.lciIcbPeriodicidadPago.Size = new System.Drawing.Size(315, 20);
             this.lciIcbPeriodicidadPago.Text = "Periodicidad de pago:";
-            this.lciIcbPeriodicidadPago.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbPeriodicidadPago.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbEstado
             // 
             this.lciIcbEstado.Control = this.icbEstado;
-            this.lciIcbEstado.Location = new System.Drawing.Point(900, 170);
+            this.lciIcbEstado.Location = new System.Drawing.Point(890, 170);
             this.lciIcbEstado.Name = "lciIcbEstado";
-            this.lciIcbEstado.Size = new System.Drawing.Size(290, 20);
+            this.lciIcbEstado.Size = new System.Drawing.Size(300, 20);
             this.lciIcbEstado.Text = "Entidad federativa:";
-            this.lciIcbEstado.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbEstado.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciCbDepartamento
             // 
             this.lciCbDepartamento.Control = this.cbDepartamento;
-            this.lciCbDepartamento.Location = new System.Drawing.Point(580, 196);
+            this.lciCbDepartamento.Location = new System.Drawing.Point(575, 196);
             this.lciCbDepartamento.Name = "lciCbDepartamento";
-            this.lciCbDepartamento.Size = new System.Drawing.Size(310, 20);
+            this.lciCbDepartamento.Size = new System.Drawing.Size(315, 20);
             this.lciCbDepartamento.Text = "Departamento:";
-            this.lciCbDepartamento.TextSize = new System.Drawing.Size(115, 13);
+            this.lciCbDepartamento.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciCbPuesto
             // 
             this.lciCbPuesto.Control = this.cbPuesto;
-            this.lciCbPuesto.Location = new System.Drawing.Point(900, 196);
+            this.lciCbPuesto.Location = new System.Drawing.Point(890, 196);
             this.lciCbPuesto.Name = "lciCbPuesto";
-            this.lciCbPuesto.Size = new System.Drawing.Size(290, 20);
+            this.lciCbPuesto.Size = new System.Drawing.Size(300, 20);
             this.lciCbPuesto.Text = "Puesto:";
-            this.lciCbPuesto.TextSize = new System.Drawing.Size(115, 13);
+            this.lciCbPuesto.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciSeSalarioBase
             // 
             this.lciSeSalarioBase.Control = this.seSalarioBase;
-            this.lciSeSalarioBase.Location = new System.Drawing.Point(580, 222);
+            this.lciSeSalarioBase.Location = new System.Drawing.Point(575, 222);
             this.lciSeSalarioBase.Name = "lciSeSalarioBase";
-            this.lciSeSalarioBase.Size = new System.Drawing.Size(310, 20);
+            this.lciSeSalarioBase.Size = new System.Drawing.Size(315, 20);
             this.lciSeSalarioBase.Text = "Salario base cot.:";
-            this.lciSeSalarioBase.TextSize = new System.Drawing.Size(115, 13);
+            this.lciSeSalarioBase.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciSeSalarioDiarioIntegrado
             // 
             this.lciSeSalarioDiarioIntegrado.Control = this.seSalarioDiarioIntegrado;
-            this.lciSeSalarioDiarioIntegrado.Location = new System.Drawing.Point(900, 222);
+            this.lciSeSalarioDiarioIntegrado.Location = new System.Drawing.Point(890, 222);
             this.lciSeSalarioDiarioIntegrado.Name = "lciSeSalarioDiarioIntegrado";
-            this.lciSeSalarioDiarioIntegrado.Size = new System.Drawing.Size(290, 20);
+            this.lciSeSalarioDiarioIntegrado.Size = new System.Drawing.Size(300, 20);
             this.lciSeSalarioDiarioIntegrado.Text = "Salario diario integ.:";
-            this.lciSeSalarioDiarioIntegrado.TextSize = new System.Drawing.Size(115, 13);
+            this.lciSeSalarioDiarioIntegrado.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciIcbBanco
             // 
             this.lciIcbBanco.Control = this.icbBanco;
-            this.lciIcbBanco.Location = new System.Drawing.Point(580, 248);
+            this.lciIcbBanco.Location = new System.Drawing.Point(575, 248);
             this.lciIcbBanco.Name = "lciIcbBanco";
-            this.lciIcbBanco.Size = new System.Drawing.Size(310, 20);
+            this.lciIcbBanco.Size = new System.Drawing.Size(315, 20);
             this.lciIcbBanco.Text = "Banco:";
-            this.lciIcbBanco.TextSize = new System.Drawing.Size(115, 13);
+            this.lciIcbBanco.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeCuentaBancaria
             // 
             this.lciTeCuentaBancaria.Control = this.teCuentaBancaria;
-            this.lciTeCuentaBancaria.Location = new System.Drawing.Point(900, 248);
+            this.lciTeCuentaBancaria.Location = new System.Drawing.Point(890, 248);
             this.lciTeCuentaBancaria.Name = "lciTeCuentaBancaria";
-            this.lciTeCuentaBancaria.Size = new System.Drawing.Size(290, 20);
+            this.lciTeCuentaBancaria.Size = new System.Drawing.Size(300, 20);
             this.lciTeCuentaBancaria.Text = "Cuenta bancaria:";
-            this.lciTeCuentaBancaria.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeCuentaBancaria.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeCorreos
             // 
             this.lciTeCorreos.Control = this.teCorreos;
-            this.lciTeCorreos.Location = new System.Drawing.Point(580, 274);
+            this.lciTeCorreos.Location = new System.Drawing.Point(575, 274);
             this.lciTeCorreos.Name = "lciTeCorreos";
-            this.lciTeCorreos.Size = new System.Drawing.Size(310, 20);
+            this.lciTeCorreos.Size = new System.Drawing.Size(315, 20);
             this.lciTeCorreos.Text = "Correos:";
-            this.lciTeCorreos.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeCorreos.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciTeTelefonos
             // 
             this.lciTeTelefonos.Control = this.teTelefonos;
-            this.lciTeTelefonos.Location = new System.Drawing.Point(900, 274);
+            this.lciTeTelefonos.Location = new System.Drawing.Point(890, 274);
             this.lciTeTelefonos.Name = "lciTeTelefonos";
-            this.lciTeTelefonos.Size = new System.Drawing.Size(290, 20);
+            this.lciTeTelefonos.Size = new System.Drawing.Size(300, 20);
             this.lciTeTelefonos.Text = "Teléfonos:";
-            this.lciTeTelefonos.TextSize = new System.Drawing.Size(115, 13);
+            this.lciTeTelefonos.TextSize = new System.Drawing.Size(125, 13);
             // 
             // lciSbNuevo
             // 

@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.orm.empresarial;
@@ -9,8 +12,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
 {
     /// <summary>
     /// Los métodos de IStandalone de la terminal de nómina, que ningún archivo trae: el entorno que carga al
-    /// abrirse; los demás por ahora no hacen nada y el registro siempre se puede guardar. También la selección de
-    /// un cliente del combo y el recibo (FeCfdiXpo) que la venta de nómina guarda, que ningún archivo trae.
+    /// abrirse, la limpieza tras un recibo guardado, el bloqueo de sus controles mientras se guarda, la recarga de
+    /// sus combos y rejillas y la revisión del recibo antes de guardarlo. También la selección de un cliente del
+    /// combo y el recibo (FeCfdiXpo) que la venta de nómina guarda, que ningún archivo trae.
     /// </summary>
     public partial class TPVTelvovia
     {
@@ -70,25 +74,103 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
             };
         }
 
+        /// <summary>
+        /// Deja la terminal lista para el siguiente recibo: sin empleado ni cliente, sin servicio en la cesta, sin
+        /// percepciones ni deducciones aplicadas, con los datos del empleado, la incapacidad, las horas extra, el pago
+        /// y la leyenda vacíos, y los totales en cero.
+        /// </summary>
         public void CleanComponentsForm()
         {
+            empleadoSeleccionado = null;
+            _clienteXpoSeleccionado = null;
+            comboClientes.SelectedIndex = -1;
+            foreach (var texto in new TextEdit[] { txtRfcCliente, txtRazonSocial, txtDireccionCliente, txtCorreoCliente, txtTelefonosCliente,
+                txtDepartamento, txtPuesto, txtClabe, txtSalarioBaseConAport, txtSalarioDiarioIntegrado, txtDescuentoIncapacidad, txtPago })
+                texto.Text = string.Empty;
+            comboTipoContrato.SelectedIndex = comboTipoJornada.SelectedIndex = comboPeriocidadPago.SelectedIndex = -1;
+            comboTipoIncapacidad.SelectedIndex = comboPercepcionesDeducciones.SelectedIndex = -1;
+            spinDiasIncapacidad.Value = spinHorasExtraDobles.Value = spinDiasExtraDobles.Value = 0;
+            spinHorasExtraTriples.Value = spinDiasExtraTriples.Value = 0;
+            spinImportePagadoHorasExtraDobles.Value = spinImportePagadoHorasExtraTriples.Value = 0;
+            memoLeyendaPie.Text = string.Empty;
+            checkLeyendaAlPie.Checked = false;
+            cestaProductos.Clear();
+            _listaPerDecAplicada.Clear();
+            errorProvider.Clear();
+            LoadGridViewDataBind();
+            ReajustarCuentas();
         }
 
+        /// <summary>
+        /// Habilita o bloquea lo que cambia el recibo (empleado, servicio, percepciones, botones y menú) mientras el
+        /// trabajador lo guarda; lo llama el hilo del trabajador, por eso pasa al hilo de la ventana.
+        /// </summary>
         public void EnableComponents(bool isEnabled)
         {
+            Action habilita = () =>
+            {
+                foreach (Control control in new Control[] { comboClientes, comboProductos, btnAgregar, gridProductos, comboPercepcionesDeducciones,
+                    btnAgregarDeduccionPercepcion, gridPercepcionesDeducciones, btnTerminar, btnCancelar, menuPrincipal })
+                    control.Enabled = isEnabled;
+                UseWaitCursor = !isEnabled;
+            };
+            if (InvokeRequired) Invoke(habilita);
+            else habilita();
         }
 
+        /// <summary>
+        /// Vuelve a leer de la base los empleados y los servicios sin IVA que ofrecen sus combos (al recargar, o tras
+        /// registrar un empleado) y los habilita.
+        /// </summary>
         public void LoadComponents()
         {
+            comboClientes.Properties.Items.Clear();
+            comboClientes.Properties.Items.AddRange(new XPQuery<Empleado>(_session).Where(x => !x.IsEliminado).ToList());
+            comboProductos.Properties.Items.Clear();
+            cargaAlmacenes();
+            comboClientes.Enabled = comboProductos.Enabled = true;
+            LoadGridViewDataBind();
         }
 
+        /// <summary>
+        /// Enlaza las rejillas con la cesta del recibo y con sus percepciones y deducciones aplicadas.
+        /// </summary>
         public void LoadGridViewDataBind()
         {
+            gridProductos.DataSource = cestaProductos;
+            gridProductos.RefreshDataSource();
+            gridPercepcionesDeducciones.DataSource = _listaPerDecAplicada;
+            gridPercepcionesDeducciones.RefreshDataSource();
         }
 
+        /// <summary>
+        /// Un recibo se guarda solo con empleado y con al menos una percepción; en la terminal (no en la ventana del
+        /// recibo de un empleado) también con el servicio del pago en la cesta. Lo que falte se señala y se avisa.
+        /// </summary>
         public bool IsValidForStored()
         {
-            return true;
+            errorProvider.Clear();
+            Control control = null;
+            string aviso = null;
+            if (empleadoSeleccionado == null)
+            {
+                control = comboClientes;
+                aviso = "Seleccione el empleado del recibo de nómina.";
+            }
+            else if (!_listaPerDecAplicada.Any(x => x.IsPercepcion && !x.IsEliminado))
+            {
+                control = comboPercepcionesDeducciones;
+                aviso = "El recibo de nómina no tiene percepciones, agregue al menos una.";
+            }
+            else if (!IsNominaOwner && cestaProductos.Count == 0)
+            {
+                control = comboProductos;
+                aviso = "Agregue el servicio del pago de nómina.";
+            }
+            if (aviso == null) return true;
+            errorProvider.SetError(control, aviso);
+            XtraMessageBox.Show(aviso, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
         }
 
         /// <summary>

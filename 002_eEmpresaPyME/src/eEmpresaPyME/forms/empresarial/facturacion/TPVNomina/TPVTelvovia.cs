@@ -602,7 +602,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina {
 
         private void registrarToolStripMenuItem_Click(object sender, EventArgs e){
             NominaKernel.formas.Nomina.RegistrarEmpleado registrarEmpleado = new NominaKernel.formas.Nomina.RegistrarEmpleado(_session);
-            registrarEmpleado.ShowDialog();
+            // The employee just registered is offered in the employee combo from then on.
+            if (registrarEmpleado.ShowDialog() == DialogResult.OK)
+                LoadComponents();
         }
 
         private void buscarToolStripMenuItem1_Click(object sender, EventArgs e){
