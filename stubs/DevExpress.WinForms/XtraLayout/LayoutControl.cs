@@ -201,6 +201,7 @@ namespace DevExpress.XtraLayout
             Shown = parentVisible && Visibility != LayoutVisibility.Never;
             if (_control == null) return;
             _control.Visible = Shown && ContentVisible;
+            // A disabled group disables its controls; enabled again, it gives back those it disabled.
             if (!parentEnabled && _control.Enabled) { _control.Enabled = false; _disabledByGroup = true; }
             else if (parentEnabled && _disabledByGroup) { _control.Enabled = true; _disabledByGroup = false; }
         }

@@ -612,13 +612,15 @@ namespace eEmpresaPyME.utils
                     unitOfWork.UpdateSchema(typeof (EntradaSalidaInventario));
                     unitOfWork.UpdateSchema(typeof (ImportarItemsXpo));
                     unitOfWork.UpdateSchema(typeof (ItemImportadoXpo));
-                    // The payroll classes (NominaKernel), whose tables the schema ladder (MySQLI) and the CFDI queries read.
+                    // The payroll classes (NominaKernel), whose tables the schema ladder (MySQLI), the CFDI queries and the payroll
+                    // 1.2 window (its count of payroll 1.1 employees) read.
                     unitOfWork.UpdateSchema(typeof (NominaKernel.entities.orm.Persona), typeof (NominaKernel.entities.orm.Empleado),
-                        typeof (NominaKernel.entities.orm.Departamento), typeof (NominaKernel.entities.orm.Puesto),
-                        typeof (NominaKernel.entities.orm.TipoContrato), typeof (NominaKernel.entities.orm.TipoJornada),
-                        typeof (NominaKernel.entities.orm.PeriodicidadPago), typeof (NominaKernel.entities.orm.PercepcionDeduccion),
-                        typeof (NominaKernel.entities.orm.EmpleadoPercepcionDeduccion), typeof (NominaKernel.entities.orm.ReciboNomina),
-                        typeof (NominaKernel.entities.orm.EmpleadoPercepcionDeduccionAplicada), typeof (NominaKernel.entities.orm.XpoDB.CFD));
+                        typeof (NominaKernel.entities.orm.Direccion), typeof (NominaKernel.entities.orm.Departamento),
+                        typeof (NominaKernel.entities.orm.Puesto), typeof (NominaKernel.entities.orm.TipoContrato),
+                        typeof (NominaKernel.entities.orm.TipoJornada), typeof (NominaKernel.entities.orm.PeriodicidadPago),
+                        typeof (NominaKernel.entities.orm.PercepcionDeduccion), typeof (NominaKernel.entities.orm.EmpleadoPercepcionDeduccion),
+                        typeof (NominaKernel.entities.orm.ReciboNomina), typeof (NominaKernel.entities.orm.EmpleadoPercepcionDeduccionAplicada),
+                        typeof (NominaKernel.entities.orm.XpoDB.CFD));
 
                     unitOfWork.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS=1");
                     UPDATE_SCHEMA = false;
