@@ -276,6 +276,8 @@ namespace Enterprise.Tests.NominaTpv
         /// </summary>
         internal static long PreparaEmpresaYEmpleado(EmpresaBodega empresa)
         {
+            // The schema as the program's start leaves it (its SQL ladder), with the CFDI tables that stamping reads.
+            MySQLI.UpdateSchemaeEmpresa();
             var s = empresa.Sesion;
             var csd = new CertificadoSat("AAA010101AAA", "30001000000300023708");
             var pais = s.Query<Pais>().First();
