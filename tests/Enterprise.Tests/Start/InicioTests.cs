@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -81,8 +80,7 @@ namespace Enterprise.Tests.Start
         {
             InstalaEmpresa();
             CargaEmpresa();
-            var estados = new List<string>();
-            var mosaicos = Entra("admin", "123456", estados: estados);
+            var mosaicos = Entra("admin", "123456", esperaInicio: true);
             // The session's end is recorded where its start was (FCerrarSession).
             Assert.Equal("1", Consulta("SELECT COUNT(*) FROM `rlogin` WHERE `IsSalida`"));
             // Inicio and Reportes are the admin's; Catálogos and Empresa also need the licence's point-of-sale
@@ -94,7 +92,8 @@ namespace Enterprise.Tests.Start
             Assert.DoesNotContain("Catálogos", mosaicos);
             Assert.DoesNotContain("Empresa", mosaicos);
 
-            Assert.Contains("Comprobando catálogo de costos.", estados);
+            // The start worker ran through to its last step, the cost catalog.
+            Assert.Equal("7", Consulta("SELECT COUNT(*) FROM `catcostos`"));
             Assert.Equal("5", Consulta("SELECT COUNT(*) FROM `estadocivil`"));
             // The nine default units, each with its SAT key.
             Assert.Equal("Caja H87,Kilogramo KGM,Litro LTR,Metro MTR,Milimetro L21,Onza OZA,Paquete AB,Pieza H87,Unidad E48",
@@ -296,11 +295,9 @@ namespace Enterprise.Tests.Start
         /// it, and its session closed as the user closes it (the Cerrar sesión tile, its question answered Yes), from
         /// inside its own loop. Gives the captions of the tiles the profile leaves visible.
         /// </summary>
-        private static string[] Entra(string login, string password, Action<MdpPrincipal> enLaVentana = null, List<string> estados = null)
+        private string[] Entra(string login, string password, Action<MdpPrincipal> enLaVentana = null, bool esperaInicio = false)
         {
             string[] mosaicos = null;
-            var arranco = false;
-            var escuchando = false;
             using (var ventanas = new Ventanas { Propias = f => f is MdpPrincipal || f is FCerrarSession })
             using (var acceso = Acceso(login, password))
             using (var vigia = new Timer { Interval = 200 })
@@ -309,16 +306,9 @@ namespace Enterprise.Tests.Start
                 {
                     var principal = Application.OpenForms.OfType<MdpPrincipal>().FirstOrDefault();
                     if (principal == null || !principal.Visible) return;
-                    if (estados != null)
-                    {
-                        // With its status texts asked for, the window is looked at once its start worker has ended.
-                        var estado = Ventanas.Campo<ToolStripStatusLabel>(principal, "lbEstado");
-                        if (!escuchando) estado.TextChanged += (o, a) => estados.Add(estado.Text);
-                        escuchando = true;
-                        var inicio = Ventanas.Campo<BackgroundWorker>(principal, "WorkerOffLine");
-                        arranco |= inicio.IsBusy;
-                        if (!arranco || inicio.IsBusy) return;
-                    }
+                    // Asked for, the window is looked at once its start worker has ended, its last step (the cost catalog) done.
+                    if (esperaInicio && (Ventanas.Campo<BackgroundWorker>(principal, "WorkerOffLine").IsBusy
+                        || Consulta("SELECT COUNT(*) FROM `catcostos`") == "0")) return;
                     vigia.Stop();
                     mosaicos = Mosaicos(principal);
                     enLaVentana?.Invoke(principal);
