@@ -79,6 +79,12 @@ namespace DevExpress.Xpo.DB.Helpers
 
         internal virtual string CreateTableSuffix { get { return string.Empty; } }
 
+        /// <summary>A statement of the code as this database runs it (as written, unless the store says otherwise).</summary>
+        internal virtual string Statement(string sql)
+        {
+            return sql;
+        }
+
         internal virtual object ToDb(object value)
         {
             if (value == null) return DBNull.Value;
@@ -180,7 +186,7 @@ namespace DevExpress.Xpo.DB.Helpers
                 TransactionDepth = 0;
             }
             var command = Connection.CreateCommand();
-            command.CommandText = sql;
+            command.CommandText = Statement(sql);
             command.Transaction = _transaction;
             if (parameters != null)
                 foreach (var pair in parameters)

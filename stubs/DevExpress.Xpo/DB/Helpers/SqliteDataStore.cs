@@ -7,6 +7,7 @@ using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 
 namespace DevExpress.Xpo.DB.Helpers
@@ -57,6 +58,20 @@ namespace DevExpress.Xpo.DB.Helpers
             if (type == typeof(byte[])) return "BLOB";
             if (type.IsPrimitive) return "INTEGER";
             throw new NotSupportedException("No SQLite column type for " + type + ".");
+        }
+
+        private static readonly Regex AlterColumnWidth = new Regex(
+            @"^\s*ALTER\s+TABLE\s+\[?(\w+)\]?\s+ALTER\s+COLUMN\s+\[?(\w+)\]?\s+n?(var)?char\s*\(\s*\d+\s*\)\s*;?\s*$", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// SQL Server Compact's "ALTER TABLE t ALTER COLUMN c nvarchar(n)" (a text column's new width), which SQLite can't
+        /// parse: SQLite's TEXT binds no width, so it changes nothing and runs as a look at the column, which fails, as
+        /// SQL CE does, when the table or the column is missing.
+        /// </summary>
+        internal override string Statement(string sql)
+        {
+            var match = AlterColumnWidth.Match(sql);
+            return match.Success ? "SELECT [" + match.Groups[2].Value + "] FROM [" + match.Groups[1].Value + "] LIMIT 0" : sql;
         }
 
         internal override string AutoIncrementKey(string column, Type type)
