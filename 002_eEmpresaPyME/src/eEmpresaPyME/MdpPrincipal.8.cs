@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using EEmpresaHospedajeApp.forms;
+using eEmpresaPyME.entities.daoLite;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.forms.bodega;
 using eEmpresaPyME.forms.bodega.CodigoBarras;
@@ -24,6 +25,7 @@ using eEmpresaPyME.forms.empresarial.Proveedor;
 using eEmpresaPyME.forms.essentials;
 using eEmpresaPyME.forms.essentials.Perfiles;
 using eEmpresaPyME.forms.login;
+using eEmpresaPyME.forms.offline;
 using eEmpresaPyME.utils;
 using NominaKernel.formas.cfdiScan;
 using NominaKernel.formas.Nomina12;
@@ -215,10 +217,33 @@ namespace eEmpresaPyME
         {
             CustomizeTool.AddCatalogosDefault(this);
             if (WorkerOffLine.CancellationPending) return;
+            // De nuevo en línea, lo guardado sin conexión sube al servidor antes de rehacer la copia local.
+            if (ConfigLite.ExisteBaseLite(EmpresaSingleton.Configuracion.RfcEmpresa)) ImportaMovimientosOffline();
             if (EmpresaSingleton.Configuracion.ActualizarOffline)
             {
                 Estado("Actualizando Base de Datos Off-Line...");
                 OfflineSync.GenerarCopiaOffline(EmpresaSingleton.Configuracion, Estado);
+            }
+        }
+
+        /// <summary>
+        /// Si la base sin conexión guarda ventas, abonos, ingresos o retiros sin enviar, los sube con la ventana de
+        /// importación, abierta en el hilo de la ventana principal; el trabajo sigue cuando se cierra.
+        /// </summary>
+        private void ImportaMovimientosOffline()
+        {
+            using (var sesionLite = ConfigLite.Init(EmpresaSingleton.Configuracion))
+            {
+                if (sesionLite == null) return;
+                var ventas = new RemisionLiteManagement().ToSelectAll(sesionLite);
+                var abonos = new AbonoLiteManagement().ToSelectAll(sesionLite);
+                var ingresos = new IngresoEfectivoLiteManagement().ToSelectAll(sesionLite);
+                var retiros = new RetiroEfectivoLiteManagement().ToSelectAll(sesionLite);
+                if (ventas.Count + abonos.Count + ingresos.Count + retiros.Count == 0) return;
+                Invoke((Action)(() =>
+                {
+                    using (var importar = new FImportarMovimientos(ventas, abonos, ingresos, retiros, sesionLite)) importar.ShowDialog(this);
+                }));
             }
         }
 

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
+using eEmpresaPyME;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.XpoDbLite;
 using eEmpresaPyME.forms.empresarial;
@@ -86,7 +88,8 @@ namespace Enterprise.Tests.Empresarial
         /// <summary>
         /// With the server out of reach, the start's options (OpcionesInicio) lead to the offline access and its point of
         /// sale (FTpvOffLine), where two coffees and a bread (2 x 50.00 + 30.00 + 16 % IVA = 150.80) are sold for 200.00
-        /// in cash into the local copy; back on line, the import puts the note on the server with its lines and payment.
+        /// in cash into the local copy; back on line, the main window's start imports the note to the server with its lines
+        /// and payment, counted in the cash cut, once, and makes the local copy anew without an error box.
         /// </summary>
         [Fact]
         public void VentaDeContadoEnElPuntoDeVentaSinConexionSeSubeAlServidor()
@@ -102,6 +105,11 @@ namespace Enterprise.Tests.Empresarial
                         ClaveProdServSat = "50201708", FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now
                     };
                 new ClienteXpo(empresa.Sesion) { NombreCompleto = "Venta al público en general.", RFC = "XAXX010101000", FechaReg = DateTime.Now };
+                // The admin's login, where the cash cut starts.
+                new RLoginXpo(empresa.Sesion)
+                {
+                    Fecha = DateTime.Now.AddMinutes(-5), IdUsuario = empresa.Usuario.IdPersona, NombreUsuario = "admin", IdSucursal = empresa.Sucursal.IdSucursal, IsEntrada = true
+                };
                 empresa.Sesion.CommitChanges();
                 // The SAT's payment forms and methods, as the program loads its catalogs at the start (MySQLI).
                 new pymeClient.Bc.Cfd33.FormaPagoSatBc().CheckCatalogo();
@@ -129,16 +137,13 @@ namespace Enterprise.Tests.Empresarial
                         Dialogo(acceso);
                     Assert.True(trabajadas.OfType<FPagoVentaOffLine>().Any(), "no se cobró la venta; mensajes: " + string.Join(" | ", ventanas.Mensajes));
 
+                    // Back on line, two starts of the main window, which makes the local copy anew: the first sends the
+                    // sale, the next has nothing to send.
                     empresa.Configuracion.PuertoBD = puerto;
-                    var sesionLite = ConfigLite.Init(empresa.Configuracion);
-                    var ventas = new XPCollection<RemisionLiteXpo>(sesionLite).Where(v => !v.IsEliminado).ToList();
-                    Assert.Single(ventas);
-                    using (var forma = new FImportarMovimientos(ventas, new List<AbonoLiteXpo>(), new List<IngresoEfectivoLiteXpo>(), new List<RetiroEfectivoLiteXpo>(), sesionLite))
-                    {
-                        forma.Show();
-                        Ventanas.Espera(() => forma.IsDisposed || !forma.Visible);
-                        Assert.Equal(0, forma.NoErrores);
-                    }
+                    empresa.Configuracion.ActualizarOffline = true;
+                    Inicia();
+                    Inicia();
+                    Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("syntax error"));
                 }
                 finally
                 {
@@ -155,7 +160,27 @@ namespace Enterprise.Tests.Empresarial
                     Assert.Equal(new[] { "OFF-CAFE:2", "OFF-PAN:1" }, venta.ProductosVendidos.Cast<ProductovendidoXpo>()
                         .Select(p => p.Codigo + ":" + p.TotalProductos.ToString("0")).OrderBy(c => c));
                     Assert.Equal(200m, venta.Pagos.Cast<PagoXpo>().Single().Monto);
+                    // One import: the second start had nothing to send.
+                    Assert.Single(new XPCollection<TransBdOfflineLogXpo>(sesion));
                 }
+                using (var corte = new eEmpresaPyME.forms.empresarial.cortecaja.FCorteCaja(1))
+                {
+                    corte.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(corte, "workerInicial").IsBusy && !Ventanas.Campo<BackgroundWorker>(corte, "workerActualiza").IsBusy);
+                    Assert.Equal(150.80m, Ventanas.Campo<SpinEdit>(corte, "spinVTPTotal").Value);
+                }
+            }
+        }
+
+        /// <summary>The main window's start, as the login opens it, until its start workers have ended.</summary>
+        private static void Inicia()
+        {
+            using (var principal = new MdpPrincipal(null))
+            {
+                var terminado = false;
+                Ventanas.Campo<BackgroundWorker>(principal, "WorkerOffLine").RunWorkerCompleted += (s, e) => terminado = true;
+                principal.Show();
+                Ventanas.Espera(() => terminado && !Ventanas.Campo<BackgroundWorker>(principal, "workerRegistraTerminal").IsBusy, 240);
             }
         }
 
