@@ -138,7 +138,8 @@ namespace SofiServer
 
         /// <summary>
         /// Estatus as SAT answers a cancellation: 201 cancelled, 202 already cancelled, 203 the UUID is
-        /// not the issuer's, 205 unknown UUID. The acknowledgement names the UUID.
+        /// not the issuer's, 205 unknown UUID. The acknowledgement names the UUID; it goes base64, as the
+        /// program keeps it and its layouts read it.
         /// </summary>
         private void Cancelar(HttpListenerContext contexto, JObject peticion)
         {
@@ -158,9 +159,9 @@ namespace SofiServer
                     estatus = cfdi.Cancelado ? 202 : 201;
                     cfdi.Cancelado = true;
                 }
-                acuse = new XElement("Acuse", new XAttribute("Fecha", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")),
+                acuse = Convert.ToBase64String(Encoding.UTF8.GetBytes(new XElement("Acuse", new XAttribute("Fecha", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")),
                     new XAttribute("RfcEmisor", rfcEmisor),
-                    new XElement("Folios", new XElement("UUID", uuid), new XElement("EstatusUUID", estatus))).ToString();
+                    new XElement("Folios", new XElement("UUID", uuid), new XElement("EstatusUUID", estatus))).ToString()));
             }
             Responder(contexto, HttpStatusCode.OK, new { Estatus = estatus, AcuseCancelacion = acuse });
         }

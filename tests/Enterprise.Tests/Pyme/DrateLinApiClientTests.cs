@@ -44,7 +44,7 @@ namespace Enterprise.Tests.Pyme
 
             Assert.True(Guid.TryParse(uuid, out _));
             Assert.Equal(201, acuse.Estatus);
-            Assert.Contains(uuid, acuse.AcuseCancelacion);
+            Assert.Contains(uuid, Encoding.UTF8.GetString(Convert.FromBase64String(acuse.AcuseCancelacion)));
         }
 
         [Fact]

@@ -34,12 +34,12 @@ namespace Enterprise.Tests.Reports
             return Convert.FromBase64String(respuesta.CfdiBase64);
         }
 
-        /// <summary>The acknowledgement of the cancellation, base64 as the layouts take it.</summary>
+        /// <summary>The acknowledgement of the cancellation, as the stand-in gives it (base64, as the layouts take it).</summary>
         public static string Cancelar(ServidorSofiFixture sofi, string uuid)
         {
             var respuesta = new CancelarSofiApi(sofi.Url, ServidorSofiFixture.CodeId, ServidorSofiFixture.PasswordCodeId, Guid.NewGuid())
                 .Cancelar(RfcEmisor, uuid, new byte[] { 1 }, new byte[] { 2 }, "12345678a", false);
-            return Convert.ToBase64String(Encoding.UTF8.GetBytes(respuesta.AcuseCancelacion));
+            return respuesta.AcuseCancelacion;
         }
 
         public static XElement Cfdi33()

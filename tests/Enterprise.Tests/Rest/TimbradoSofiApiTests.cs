@@ -55,7 +55,7 @@ namespace Enterprise.Tests.Rest
                 .Cancelar(RfcEmisor, uuid, new byte[] { 1 }, new byte[] { 2 }, "12345678a", false);
 
             Assert.Equal(201, respuesta.Estatus);
-            Assert.Contains(uuid, respuesta.AcuseCancelacion);
+            Assert.Contains(uuid, Encoding.UTF8.GetString(Convert.FromBase64String(respuesta.AcuseCancelacion)));
         }
 
         [Theory]
