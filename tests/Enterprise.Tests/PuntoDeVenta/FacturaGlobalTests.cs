@@ -73,6 +73,25 @@ namespace Enterprise.Tests.PuntoDeVenta
             }
         }
 
+        /// <summary>Cancels the CFDI through CFDIProcess with the branch's CSD, as the main window hands the branch to the business layer.</summary>
+        internal static bool Cancela(EmpresaBodega empresa, CFDIProcess factura)
+        {
+            global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal
+            {
+                IdSucursal = empresa.Sucursal.IdSucursal, Nombre = empresa.Sucursal.Nombre, PasswordFactura = empresa.Sucursal.PasswordFactura,
+                CertificadoDigital = new global::entities.orm.essentials.Stream { ContentBytes = empresa.Sucursal.CertificadoDigital.ContentBytes },
+                LlavePrivada = new global::entities.orm.essentials.Stream { ContentBytes = empresa.Sucursal.LlavePrivada.ContentBytes }
+            };
+            try
+            {
+                return factura.CancelarCfdi();
+            }
+            finally
+            {
+                global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = null;
+            }
+        }
+
         private static List<object[]> Filas(string sql)
         {
             var filas = new List<object[]>();
@@ -126,21 +145,7 @@ namespace Enterprise.Tests.PuntoDeVenta
                 var notas = Notas(empresa, "30001000000300023715");
                 var factura = FacturaGlobal(empresa, ventanas, notas[0], notas[1]);
 
-                // The branch with its CSD, as the main window hands it to the business layer.
-                global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = new global::entities.orm.empresarial.Sucursal
-                {
-                    IdSucursal = empresa.Sucursal.IdSucursal, Nombre = empresa.Sucursal.Nombre, PasswordFactura = empresa.Sucursal.PasswordFactura,
-                    CertificadoDigital = new global::entities.orm.essentials.Stream { ContentBytes = empresa.Sucursal.CertificadoDigital.ContentBytes },
-                    LlavePrivada = new global::entities.orm.essentials.Stream { ContentBytes = empresa.Sucursal.LlavePrivada.ContentBytes }
-                };
-                try
-                {
-                    Assert.True(factura.CancelarCfdi(), string.Join(" | ", ventanas.Mensajes));
-                }
-                finally
-                {
-                    global::entities.orm.empresarial.EmpresaSingleton.SucursalActiva = null;
-                }
+                Assert.True(Cancela(empresa, factura), string.Join(" | ", ventanas.Mensajes));
                 Assert.Equal(1L, Convert.ToInt64(Filas("SELECT IsCancelada FROM cfds WHERE IdCfdi = " + factura.IdCfdi).Single()[0]));
                 using (var sesion = empresa.NuevaSesion())
                     Assert.All(sesion.Query<RemisionXpo>().Where(r => r.IdComprobante == notas[0].IdComprobante || r.IdComprobante == notas[1].IdComprobante).ToList(),

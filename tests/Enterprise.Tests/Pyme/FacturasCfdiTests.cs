@@ -63,8 +63,8 @@ namespace Enterprise.Tests.Pyme
         }
 
         /// <summary>
-        /// Two invoices stamped at the till are listed; one exported as XML and PDF, named by the prefix and its UUID; a
-        /// range without CFDI lists none and the export is refused.
+        /// Two invoices stamped at the till are listed, the first cancelled through CFDIProcess; that one is shown and exported
+        /// as XML and PDF, named by the prefix and its UUID; a range without CFDI lists none and the export is refused.
         /// </summary>
         [Fact]
         public void FacturasEmitidasListaLasTimbradasYExportaXmlYPdf()
@@ -76,7 +76,9 @@ namespace Enterprise.Tests.Pyme
             using (var ventanas = new Ventanas())
             {
                 FacturaTpvTests.Facturacion(empresa, "30001000000300023720");
-                var uuids = new[] { FacturaTpvTests.Factura(empresa), FacturaTpvTests.Factura(empresa) }.Select(f => ((CFDIProcess)f.MovimientoVenFin).UUID).ToList();
+                var facturas = new[] { FacturaTpvTests.Factura(empresa), FacturaTpvTests.Factura(empresa) }.Select(f => (CFDIProcess)f.MovimientoVenFin).ToList();
+                var uuids = facturas.Select(f => f.UUID).ToList();
+                Assert.True(FacturaGlobalTests.Cancela(empresa, facturas[0]));
                 // What the stamping at the till showed (its mail dialog, ...) is not this window's.
                 ventanas.Mensajes.Clear();
                 ventanas.Dialogo = f =>
@@ -91,21 +93,26 @@ namespace Enterprise.Tests.Pyme
                     Assert.Equal("Facturas emitidas", forma.Text);
                     Assert.Equal(uuids, Lista(forma).Select(c => c.Uuid));
                     Assert.Equal(new[] { 232m, 232m }, Lista(forma).Select(c => c.Total));
+                    Assert.Equal(new bool?[] { true, false }, Lista(forma).Select(c => c.IsCancelada));
+                    Assert.Contains(uuids[0], Encoding.UTF8.GetString(Convert.FromBase64String(Lista(forma)[0].AckCancelacion)));
+                    // Ver on the focused (first) row shows its printed form in a preview (closed here as the user closes it).
+                    Ventanas.Invoca(forma, "SbVerClick", forma, EventArgs.Empty);
+                    Assert.StartsWith("Ventana: PreviewForm", Assert.Single(ventanas.Mensajes));
 
-                    Lista(forma)[1].IsSeleccionado = true;
+                    Lista(forma)[0].IsSeleccionado = true;
                     Ventanas.Invoca(forma, "SbExportarClick", forma, EventArgs.Empty);
-                    Ventanas.Espera(() => ventanas.Mensajes.Count > 0 && !Ventanas.Campo<BackgroundWorker>(forma, "workerExportar").IsBusy);
-                    Assert.Equal("Se exportaron 1 CFDI a la carpeta: " + carpeta, ventanas.Mensajes.Single());
-                    var archivo = Path.Combine(carpeta, "ComprobantesEmitidos_" + uuids[1]);
-                    Assert.Contains("UUID=\"" + uuids[1] + "\"", Encoding.UTF8.GetString(File.ReadAllBytes(archivo + ".xml")));
+                    Ventanas.Espera(() => ventanas.Mensajes.Count > 1 && !Ventanas.Campo<BackgroundWorker>(forma, "workerExportar").IsBusy);
+                    Assert.Equal("Se exportaron 1 CFDI a la carpeta: " + carpeta, ventanas.Mensajes[1]);
+                    var archivo = Path.Combine(carpeta, "ComprobantesEmitidos_" + uuids[0]);
+                    Assert.Contains("UUID=\"" + uuids[0] + "\"", Encoding.UTF8.GetString(File.ReadAllBytes(archivo + ".xml")));
                     Assert.StartsWith("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(archivo + ".pdf"), 0, 4));
                     Assert.Equal(2, Directory.GetFiles(carpeta).Length);
 
                     Busca(forma, new DateTime(2020, 1, 1), new DateTime(2020, 1, 31));
                     Assert.Empty(Lista(forma));
                     Ventanas.Invoca(forma, "SbExportarClick", forma, EventArgs.Empty);
-                    Ventanas.Espera(() => ventanas.Mensajes.Count > 1);
-                    Assert.Equal("No se encontró ningún CFDI a exportar, realice una nueva búsqueda.", ventanas.Mensajes[1]);
+                    Ventanas.Espera(() => ventanas.Mensajes.Count > 2);
+                    Assert.Equal("No se encontró ningún CFDI a exportar, realice una nueva búsqueda.", ventanas.Mensajes[2]);
                 }
             }
         }
