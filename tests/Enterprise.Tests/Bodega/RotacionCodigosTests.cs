@@ -28,8 +28,11 @@ namespace Enterprise.Tests.Bodega
     /// </summary>
     public class RotacionCodigosTests
     {
-        /// <summary>A cash sale of the product at 80 + IVA, paid exactly, as the till finishes it (FFinalizaVenta).</summary>
-        private static void Vende(EmpresaBodega empresa, string codigo, decimal cantidad)
+        /// <summary>
+        /// A cash sale of the product at 80 + IVA, paid exactly, as the till finishes it (FFinalizaVenta); with a package's code,
+        /// of that package of one product, as TPVCfdi adds it (AgregarItemComp): a line of its own that carries the product.
+        /// </summary>
+        private static void Vende(EmpresaBodega empresa, string codigo, decimal cantidad, string paquete = null)
         {
             var almacen = VentaTpvTests.Existencia(empresa, codigo, 80m, 10m);
             var total = cantidad * 92.80m;
@@ -37,6 +40,16 @@ namespace Enterprise.Tests.Bodega
             var sesion = Config.ConectarNuevoExplicito(empresa.Configuracion);
             var cliente = new ClienteXpo(sesion) { NombreCompleto = "PUBLICO EN GENERAL", RFC = "XAXX010101000", FechaReg = DateTime.Now };
             var lineas = new List<ProductovendidoAux> { VentaTpvTests.Linea(sesion.GetObjectByKey<AlmacenXpo>(almacen.IdAlmacen), cantidad) };
+            if (paquete != null)
+            {
+                var itemComp = new ItemCompXpo(empresa.Sesion) { Codigo = paquete, Nombre = "PAQUETE " + paquete, PrecioUnitario = 80m, TasaIva = 16m, Costo = 50m, FechaRegistro = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+                lineas[0] = new ProductovendidoAux
+                {
+                    TotalProductos = cantidad, Codigo = paquete, Nombre = itemComp.Nombre, Descripcion = itemComp.Nombre, TipoItem = 3, UnidadMedida = "pcm",
+                    PrecioUnitario = 80m, Utilidad = 30m, IdProducto = itemComp.IdItemComp, IVA = 16m, Componentes = { lineas[0] }
+                };
+            }
             var nota = new RemisionAux
             {
                 Iva = total - cantidad * 80m, SubTotal = cantidad * 80m, Total = total, TasaIva = 16m, Pago = cobro.Pago, Cambio = cobro.Cambio, IsPagado = true,
@@ -129,6 +142,18 @@ namespace Enterprise.Tests.Bodega
                     Ventanas.Espera(() => ventanas.Mensajes.Count > 0);
                     Assert.Equal(0, ((IList)Ventanas.Campo<DevExpress.XtraGrid.GridControl>(forma, "gridControlRotacion").DataSource).Count);
                     Assert.Equal(new[] { "No se encontró ningún producto vendido a imprimir, realice una nueva búsqueda." }, ventanas.Mensajes);
+
+                    // A package sold too: the branch's last year lists it after the products (its query reads the package's register date).
+                    Vende(empresa, "LEC-1", 1m, "PAQ-1");
+                    ventanas.Mensajes.Clear();
+                    Ventanas.Campo<ComboBoxEdit>(forma, "cbeSucursal").SelectedIndex = 1;
+                    Ventanas.Campo<CheckEdit>(forma, "cheUltimoAnio").Checked = true;
+                    Ventanas.Invoca(forma, "SbBuscarClick", forma, EventArgs.Empty);
+                    Espera(forma, "workerRotacion");
+                    filas = (IList)Ventanas.Campo<DevExpress.XtraGrid.GridControl>(forma, "gridControlRotacion").DataSource;
+                    Assert.Empty(ventanas.Mensajes);
+                    Assert.Equal(new[] { "CAFE AZU-1:3", "CAFE CAF-1:2", "PAQUETE PAQ-1:1" },
+                        Enumerable.Range(0, filas.Count).Select(i => vista.GetRowCellValue(i, "Producto") + ":" + ((decimal)vista.GetRowCellValue(i, "Vendidos")).ToString("0")));
                 }
             }
         }

@@ -161,8 +161,8 @@ namespace Enterprise.Tests.Catalogos
             }
         }
         /// <summary>
-        /// Two packages made of the company's products are saved with their products and quantities, their cost and
-        /// their price without IVA, and listed again; a code that another package has is refused.
+        /// Two packages made of the company's products are saved with their products and quantities, their cost, their
+        /// price without IVA and their register date, and listed again; a code that another package has is refused.
         /// </summary>
         [Fact]
         public void ProductosCompuestosGuardaDosPaquetesConSusProductosYRechazaUnCodigoRepetido()
@@ -210,7 +210,7 @@ namespace Enterprise.Tests.Catalogos
                 using (var sesion = empresa.NuevaSesion())
                 {
                     var combo = sesion.Query<ItemCompXpo>().Single(i => i.Codigo == "COMBO-1");
-                    Assert.Equal(new object[] { 26m, 25.86m, 4.14m, 16m }, new object[] { combo.Costo, combo.PrecioUnitario, combo.TotalIvaUnitario, combo.TasaIva });
+                    Assert.Equal(new object[] { 26m, 25.86m, 4.14m, 16m, DateTime.Today }, new object[] { combo.Costo, combo.PrecioUnitario, combo.TotalIvaUnitario, combo.TasaIva, combo.FechaRegistro.Date });
                     Assert.Equal(new[] { "PAP-45 2", "REF-600 1" }, combo.Componentes.Cast<ComponenteXpo>().Select(c => c.Producto.Codigo + " " + c.Cantidad.ToString("0.###")).OrderBy(c => c).ToArray());
                 }
             }

@@ -27,6 +27,7 @@ namespace eEmpresaPyME.entities.XpoDB
         private bool _isVentaGranel;
         private bool _calculaPrecio;
         private bool _verListaPro;
+        private DateTime _fechaRegistro;
         private bool _isEliminado;
 
         [Key(true)]
@@ -219,6 +220,18 @@ namespace eEmpresaPyME.entities.XpoDB
             set
             {
                 SetPropertyValue("VerListaPro", ref _verListaPro, value);
+            }
+        }
+
+        public DateTime FechaRegistro
+        {
+            get
+            {
+                return _fechaRegistro;
+            }
+            set
+            {
+                SetPropertyValue("FechaRegistro", ref _fechaRegistro, value);
             }
         }
 

@@ -255,7 +255,7 @@ namespace eEmpresaPyME.forms.bodega.ProductosCompuestos
             try
             {
                 if (!ValidaFormulario()) return;
-                var itemComp = _itemCompSel ?? new ItemCompXpo(_session) { IsEliminado = false };
+                var itemComp = _itemCompSel ?? new ItemCompXpo(_session) { IsEliminado = false, FechaRegistro = DateTime.Now };
                 var tasaIva = cbeIva.SelectedItem is ImpuestoXpo ? ((ImpuestoXpo)cbeIva.SelectedItem).Porcentaje : 0m;
                 itemComp.Codigo = teCodigo.Text.Trim();
                 itemComp.Nombre = teNombre.Text.Trim();
