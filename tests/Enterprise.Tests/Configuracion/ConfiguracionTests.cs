@@ -24,7 +24,10 @@ namespace Enterprise.Tests.Configuracion
     /// </summary>
     public class ConfiguracionTests
     {
-        /// <summary>"Solicitar corte de caja" answered Sí: the window says so and the configuration file keeps it.</summary>
+        /// <summary>
+        /// "Solicitar corte de caja" and "Enviar factura al cliente" answered Sí: the window says so, the configuration file
+        /// keeps them and the window, reopened, shows them.
+        /// </summary>
         [Fact]
         public void UnAjusteSeGuardaEnElArchivoDeConfiguracion()
         {
@@ -39,10 +42,17 @@ namespace Enterprise.Tests.Configuracion
                     var corte = Ventanas.Campo<RadioGroup>(forma, "rgbSolicitarCorte");
                     Assert.Equal(1, corte.SelectedIndex);
                     corte.SelectedIndex = 0;
-                    Ventanas.Espera(() => ventanas.Mensajes.Count > 0);
-                    Assert.Equal(new[] { "ACTUALIZADO CORRECTAMENTE" }, ventanas.Mensajes);
+                    Ventanas.Campo<RadioGroup>(forma, "rgbEnviarFacCliente").SelectedIndex = 0;
+                    Ventanas.Espera(() => ventanas.Mensajes.Count > 1);
+                    Assert.Equal(new[] { "ACTUALIZADO CORRECTAMENTE", "ACTUALIZADO CORRECTAMENTE" }, ventanas.Mensajes);
                 }
-                Assert.True(Lee(archivo).CorteCaja);
+                Assert.Equal(new[] { true, true }, new[] { Lee(archivo).CorteCaja, Lee(archivo).EnviarCorreoClientes });
+                using (var forma = new FConfiguracion())
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => true);
+                    Assert.Equal(new[] { 0, 0 }, new[] { "rgbSolicitarCorte", "rgbEnviarFacCliente" }.Select(r => Ventanas.Campo<RadioGroup>(forma, r).SelectedIndex));
+                }
             }
         }
 

@@ -264,6 +264,7 @@ namespace eEmpresaPyME.forms.configuraciones
             sbCambiarRemitente.Enabled = false;
             rgbGenerarRespaldo.SelectedIndex = config.ActualizarOffline ? 0 : 1;
             rgbSolicitarIngreso.SelectedIndex = config.SolicitarIngreso ? 0 : 1;
+            rgbEnviarFacCliente.SelectedIndex = config.EnviarCorreoClientes ? 0 : 1;
             cheNominaImpresion.Checked = config.NominaImpresionCorta;
             // "Ninguna" is shown when no ticket printer is stored.
             lblNombreImpresoraTickets.Text = string.IsNullOrEmpty(config.NombreImpresoraTicket) ? "Ninguna" : config.NombreImpresoraTicket;
