@@ -1482,7 +1482,7 @@ namespace brateVex.utils
                     }
                 }
 
-                command.Prepare();
+                // Sin Prepare(): el comando lleva varias sentencias, que Connector/NET 8 no prepara en el servidor (6.9 ignoraba Prepare).
 
                 //Ejecutamos el comando
                 result = command.ExecuteScalar();
