@@ -143,7 +143,7 @@ namespace Enterprise.Tests.Empresarial
                     empresa.Configuracion.ActualizarOffline = true;
                     Inicia();
                     Inicia();
-                    Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("syntax error"));
+                    Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("SQLite"));
                 }
                 finally
                 {

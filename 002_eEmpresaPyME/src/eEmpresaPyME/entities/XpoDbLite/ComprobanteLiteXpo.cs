@@ -21,6 +21,7 @@ namespace eEmpresaPyME.entities.XpoDbLite
         private long _usuCancelo;
         private long _usuAutorizo;
         private bool _isEliminado;
+        private string _sucursalDir;
 
         [Key(true)]
         public long IdComprobante
@@ -170,6 +171,19 @@ namespace eEmpresaPyME.entities.XpoDbLite
             get
             {
                 return GetCollection<PagoLiteXpo>("Pagos");
+            }
+        }
+
+        [Size(255)]
+        public string SucursalDir
+        {
+            get
+            {
+                return _sucursalDir;
+            }
+            set
+            {
+                SetPropertyValue("SucursalDir", ref _sucursalDir, value);
             }
         }
 

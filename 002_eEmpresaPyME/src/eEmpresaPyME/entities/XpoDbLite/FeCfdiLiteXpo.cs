@@ -29,7 +29,6 @@ namespace eEmpresaPyME.entities.XpoDbLite
         private string _leyendaFactura;
         private string _clienteNombre;
         private string _clienteDir;
-        private string _sucursalDir;
         private byte[] _xml;
         private string _uUID;
         private string _noCer;
@@ -272,19 +271,6 @@ namespace eEmpresaPyME.entities.XpoDbLite
             set
             {
                 SetPropertyValue("ClienteDir", ref _clienteDir, value);
-            }
-        }
-
-        [Size(1000)]
-        public string SucursalDir
-        {
-            get
-            {
-                return _sucursalDir;
-            }
-            set
-            {
-                SetPropertyValue("SucursalDir", ref _sucursalDir, value);
             }
         }
 
