@@ -36,6 +36,7 @@ namespace NominaKernel.entities.orm.XpoDB
         private DateTime _fechaUltAnalisis;
         public DateTime FechaUltAnalisis { get { return _fechaUltAnalisis; } set { SetPropertyValue("FechaUltAnalisis", ref _fechaUltAnalisis, value); } }
         private string _lugarExpedicion;
+        [Size(SizeAttribute.Unlimited)]
         public string LugarExpedicion { get { return _lugarExpedicion; } set { SetPropertyValue("LugarExpedicion", ref _lugarExpedicion, value); } }
         private string _moneda;
         public string Moneda { get { return _moneda; } set { SetPropertyValue("Moneda", ref _moneda, value); } }
@@ -76,6 +77,7 @@ namespace NominaKernel.entities.orm.XpoDB
         [Size(SizeAttribute.Unlimited)]
         public string ReceptorDireccion { get { return _receptorDireccion; } set { SetPropertyValue("ReceptorDireccion", ref _receptorDireccion, value); } }
         private string _receptorCorreoElectronico;
+        [Size(1000)]
         public string ReceptorCorreoElectronico { get { return _receptorCorreoElectronico; } set { SetPropertyValue("ReceptorCorreoElectronico", ref _receptorCorreoElectronico, value); } }
         private string _leyendaCfd;
         [Size(SizeAttribute.Unlimited)]
