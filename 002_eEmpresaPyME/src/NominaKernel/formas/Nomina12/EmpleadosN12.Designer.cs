@@ -38,6 +38,7 @@ namespace NominaKernel.formas.Nomina12
             this.colSalarioDiarioIntegrado = new DevExpress.XtraGrid.Columns.GridColumn();
             this.sbEliminar = new DevExpress.XtraEditors.SimpleButton();
             this.sbRecargar = new DevExpress.XtraEditors.SimpleButton();
+            this.sbTerminal = new DevExpress.XtraEditors.SimpleButton();
             this.mpbCarga = new DevExpress.XtraEditors.MarqueeProgressBarControl();
             this.teNumEmpleado = new DevExpress.XtraEditors.TextEdit();
             this.teNombre = new DevExpress.XtraEditors.TextEdit();
@@ -66,6 +67,7 @@ namespace NominaKernel.formas.Nomina12
             this.lciGcEmpleados = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciSbEliminar = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciSbRecargar = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lciSbTerminal = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciMpbCarga = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciTeNumEmpleado = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciTeNombre = new DevExpress.XtraLayout.LayoutControlItem();
@@ -121,6 +123,7 @@ namespace NominaKernel.formas.Nomina12
             ((System.ComponentModel.ISupportInitialize)(this.lciGcEmpleados)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciSbEliminar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciSbRecargar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lciSbTerminal)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciMpbCarga)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciTeNumEmpleado)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciTeNombre)).BeginInit();
@@ -152,6 +155,7 @@ namespace NominaKernel.formas.Nomina12
             this.layoutControl1.Controls.Add(this.gcEmpleados);
             this.layoutControl1.Controls.Add(this.sbEliminar);
             this.layoutControl1.Controls.Add(this.sbRecargar);
+            this.layoutControl1.Controls.Add(this.sbTerminal);
             this.layoutControl1.Controls.Add(this.mpbCarga);
             this.layoutControl1.Controls.Add(this.teNumEmpleado);
             this.layoutControl1.Controls.Add(this.teNombre);
@@ -301,6 +305,16 @@ namespace NominaKernel.formas.Nomina12
             this.sbRecargar.TabIndex = 3;
             this.sbRecargar.Text = "F5 Recargar";
             this.sbRecargar.Click += new System.EventHandler(this.SbRecargarClick);
+            // 
+            // sbTerminal
+            // 
+            this.sbTerminal.Location = new System.Drawing.Point(1060, 542);
+            this.sbTerminal.Name = "sbTerminal";
+            this.sbTerminal.Size = new System.Drawing.Size(130, 30);
+            this.sbTerminal.StyleController = this.layoutControl1;
+            this.sbTerminal.TabIndex = 27;
+            this.sbTerminal.Text = "Terminal de nómina";
+            this.sbTerminal.Click += new System.EventHandler(this.SbTerminalClick);
             // 
             // mpbCarga
             // 
@@ -503,6 +517,7 @@ namespace NominaKernel.formas.Nomina12
             this.lciGcEmpleados,
             this.lciSbEliminar,
             this.lciSbRecargar,
+            this.lciSbTerminal,
             this.lciMpbCarga});
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "layoutControlGroup1";
@@ -565,6 +580,15 @@ namespace NominaKernel.formas.Nomina12
             this.lciSbRecargar.Size = new System.Drawing.Size(110, 30);
             this.lciSbRecargar.TextSize = new System.Drawing.Size(0, 0);
             this.lciSbRecargar.TextVisible = false;
+            // 
+            // lciSbTerminal
+            // 
+            this.lciSbTerminal.Control = this.sbTerminal;
+            this.lciSbTerminal.Location = new System.Drawing.Point(1060, 542);
+            this.lciSbTerminal.Name = "lciSbTerminal";
+            this.lciSbTerminal.Size = new System.Drawing.Size(130, 30);
+            this.lciSbTerminal.TextSize = new System.Drawing.Size(0, 0);
+            this.lciSbTerminal.TextVisible = false;
             // 
             // lciMpbCarga
             // 
@@ -826,6 +850,7 @@ namespace NominaKernel.formas.Nomina12
             ((System.ComponentModel.ISupportInitialize)(this.lciGcEmpleados)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciSbEliminar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciSbRecargar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lciSbTerminal)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciMpbCarga)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciTeNumEmpleado)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciTeNombre)).EndInit();
@@ -873,6 +898,8 @@ namespace NominaKernel.formas.Nomina12
         private DevExpress.XtraLayout.LayoutControlItem lciSbEliminar;
         private DevExpress.XtraEditors.SimpleButton sbRecargar;
         private DevExpress.XtraLayout.LayoutControlItem lciSbRecargar;
+        private DevExpress.XtraEditors.SimpleButton sbTerminal;
+        private DevExpress.XtraLayout.LayoutControlItem lciSbTerminal;
         private DevExpress.XtraEditors.MarqueeProgressBarControl mpbCarga;
         private DevExpress.XtraLayout.LayoutControlItem lciMpbCarga;
         private DevExpress.XtraEditors.TextEdit teNumEmpleado;

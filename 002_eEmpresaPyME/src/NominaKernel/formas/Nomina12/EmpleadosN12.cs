@@ -242,6 +242,17 @@ namespace NominaKernel.formas.Nomina12
             IniciarWorkerEmpleados();
         }
 
+        /// <summary>
+        /// La terminal de nómina (TPVTelvovia), que crea el adaptador de la integración de nómina: en ella se registran y
+        /// buscan los empleados y se hacen y timbran sus recibos.
+        /// </summary>
+        private void SbTerminalClick(object sender, EventArgs e)
+        {
+            var terminal = new eEmpresaPyME.utils.EempresaIntegrationNominaAdapter(true, false).TpnCfdi;
+            terminal.MdiParent = MdiParent;
+            terminal.Show();
+        }
+
         private void EmpleadosN12KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F1) SbGuardarClick(null, null);
