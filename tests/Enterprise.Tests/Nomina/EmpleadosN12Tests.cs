@@ -127,7 +127,7 @@ namespace Enterprise.Tests.NominaTpv
             }
         }
 
-        private static EmpleadosN12 Abre()
+        internal static EmpleadosN12 Abre()
         {
             var forma = new EmpleadosN12();
             forma.Show();

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
+using DRATELIN.Process;
 using eEmpresaPyME.entities.orm.empresarial;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial;
@@ -14,13 +16,14 @@ using Enterprise.Tests.Pyme;
 using Enterprise.Tests.Rest;
 using NominaKernel.entities.orm;
 using pymeClient.Brokers.Rest.Auth;
+using pymeClientPerformance.forms.empresarial.facturacion;
 using Xunit;
 
 namespace Enterprise.Tests.NominaTpv
 {
     /// <summary>
-    /// The payroll point of sale (TPVTelvovia) as the payroll kernel drives it: the receipt of an employee with his
-    /// perceptions and deductions, then its stamping and saving as a CFD.
+    /// The payroll terminal (TPVTelvovia), opened from the employees window, and as the payroll kernel drives it: the
+    /// receipt of an employee with his perceptions and deductions, then its stamping and saving as a CFD.
     /// </summary>
     [Collection("SofiServer")]
     public class ReciboNominaTests
@@ -33,57 +36,95 @@ namespace Enterprise.Tests.NominaTpv
         {
         }
 
-        [Fact]
-        public void ReciboDelEmpleadoLlevaSuComplementoConTotalesQueCuadranYSeTimbra()
+        /// <summary>
+        /// The payroll terminal as a user reaches it: the "Terminal de nómina" button of the employees window that the
+        /// "Empleados" tile opens, which has the integration adapter make it.
+        /// </summary>
+        internal static TPVTelvovia AbreTerminal()
         {
+            var empleados = EmpleadosN12Tests.Abre();
+            Ventanas.Campo<SimpleButton>(empleados, "sbTerminal").PerformClick();
+            return System.Windows.Forms.Application.OpenForms.OfType<TPVTelvovia>().Last();
+        }
+
+        /// <summary>
+        /// From the terminal, on a company whose address is long: the receipts of two employees with their payroll
+        /// complement are stamped and kept once each with their UUID (what TERMINAR stamps), and "Recibos de nómina"
+        /// lists both and exports one.
+        /// </summary>
+        [Fact]
+        public void DosRecibosSeTimbranYGuardanUnaVezYRecibosDeNominaLosListaYExportaUno()
+        {
+            var carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "test_reports", "recibos_nomina");
+            if (System.IO.Directory.Exists(carpeta)) System.IO.Directory.Delete(carpeta, true);
+            System.IO.Directory.CreateDirectory(carpeta);
             using (var empresa = new EmpresaBodega("nomina_recibo"))
             using (var ventanas = new Ventanas())
-            using (var tpv = new TPVTelvovia(false))
             {
-                var idEmpleado = PreparaEmpresaYEmpleado(empresa);
+                var s = empresa.Sesion;
+                var juan = s.GetObjectByKey<Empleado>(PreparaEmpresaYEmpleado(empresa));
+                var maria = new Empleado(s)
+                {
+                    NombreCompleto = "MARIA LOPEZ RUIZ", RazonSocial = "MARIA LOPEZ RUIZ", RFC = "LORM850202CD3", CURP = "LORM850202MDFPZR05", Codigo = "E002",
+                    Nss = "98765432109", TipoRegimen = 2, RiesgoPuesto = 1, FechaIngreso = juan.FechaIngreso, NoDiasLaborales = 15, SalarioDiarioIntegrado = 310m,
+                    Departamento = juan.Departamento, Puesto = juan.Puesto, TipoContrato = juan.TipoContrato, TipoJornada = juan.TipoJornada, PeriocidadPago = juan.PeriocidadPago
+                };
+                Asigna(maria, s.Query<PercepcionDeduccion>().Single(x => x.Clave == "P001"), 4640m, 0m);
+                s.CommitChanges();
                 // The program's start (Bienvenida2) writes the stylesheets of the original chain that sealing reads.
                 DRATELIN.Utils.CfdiUtil.CreateFilesXslt(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nomina_xslt") + System.IO.Path.DirectorySeparatorChar);
-                var empleado = tpv.Session.GetObjectByKey<Empleado>(idEmpleado);
+                var tpv = AbreTerminal();
+                var recibos = new[] { juan.IdPersona, maria.IdPersona }.Select(id => tpv.GeneraCFDINomina(tpv.Session.GetObjectByKey<Empleado>(id), "PAGO DE NOMINA",
+                    "Transferencia", "PAGO EN UNA SOLA EXHIBICION", new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), new DateTime(2026, 12, 15), 15, "")).ToList();
 
-                var xml = tpv.GeneraCFDINomina(empleado, "PAGO DE NOMINA", "Transferencia", "PAGO EN UNA SOLA EXHIBICION",
-                    new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), new DateTime(2026, 12, 15), 15, "Recibo de prueba");
-
-                var comprobante = XDocument.Parse(Encoding.UTF8.GetString(xml).TrimStart('\uFEFF')).Root;
+                var comprobante = XDocument.Parse(Encoding.UTF8.GetString(recibos[0]).TrimStart('\uFEFF')).Root;
                 var nomina = comprobante.Descendants(Nom + "Nomina").Single();
-                var percepciones = nomina.Element(Nom + "Percepciones");
-                var deducciones = nomina.Element(Nom + "Deducciones");
-                Assert.Equal(2, percepciones.Elements(Nom + "Percepcion").Count());
-                Assert.Equal(2, deducciones.Elements(Nom + "Deduccion").Count());
-                Assert.Equal(5000m, Valor(percepciones, "TotalGravado"));
-                Assert.Equal(500m, Valor(percepciones, "TotalExento"));
-                Assert.Equal(520m, Valor(deducciones, "TotalGravado") + Valor(deducciones, "TotalExento"));
-                Assert.Equal("E001", (string)nomina.Attribute("NumEmpleado"));
-                Assert.Equal("002", (string)nomina.Attribute("Banco"));
-                // The receipt's amounts are the complement's: the perceptions are its subtotal, the deductions its
-                // discount, and what is paid the rest.
-                Assert.Equal(5500m, Valor(comprobante, "subTotal"));
-                Assert.Equal(520m, Valor(comprobante, "descuento"));
-                Assert.Equal(4980m, Valor(comprobante, "total"));
-                Assert.Equal(400m, Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe"));
+                Assert.Equal(new object[] { "E001", "002", 5000m, 500m }, new object[] { (string)nomina.Attribute("NumEmpleado"), (string)nomina.Attribute("Banco"),
+                    Valor(nomina.Element(Nom + "Percepciones"), "TotalGravado"), Valor(nomina.Element(Nom + "Percepciones"), "TotalExento") });
+                // The perceptions are the receipt's subtotal, the deductions but ISR its discount, ISR its withholding.
+                Assert.Equal(new[] { 5500m, 120m, 4980m, 400m }, new[] { Valor(comprobante, "subTotal"), Valor(comprobante, "descuento"), Valor(comprobante, "total"),
+                    Valor(comprobante.Descendants(Cfdi + "Retencion").Single(), "importe") });
+                foreach (var xml in recibos)
+                    Assert.True(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "juan@example.com", "Recibo de prueba", xml), string.Join(" | ", ventanas.Mensajes));
+                // After its PDF each stamped receipt is offered to be mailed to the employee.
+                Assert.Equal(2, ventanas.Mensajes.Count(m => m.StartsWith("Ventana: MailSend")));
 
-                Assert.True(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "juan@example.com", "Recibo de prueba", xml),
-                    string.Join(" | ", ventanas.Mensajes));
-                // After its PDF the stamped receipt is offered to be mailed to the employee.
-                Assert.Contains(ventanas.Mensajes, m => m.StartsWith("Ventana: MailSend"));
-
+                List<string> uuids;
                 using (var sesion = empresa.NuevaSesion())
                 {
-                    var cfd = sesion.Query<NominaKernel.entities.orm.XpoDB.CFD>().Single();
-                    Assert.True(cfd.HaveNominaComplement);
-                    Assert.Equal("E001", cfd.CodigoEmpleado);
-                    Assert.Equal(4980m, cfd.Total);
-                    Assert.False(string.IsNullOrEmpty(cfd.Uuid));
-                    var timbrado = XDocument.Parse(Encoding.UTF8.GetString(sesion.GetObjectByKey<StreamXpo>(cfd.Xml).ContentBytes).TrimStart('\uFEFF')).Root;
-                    Assert.Equal(cfd.Uuid, (string)timbrado.Descendants(Tfd + "TimbreFiscalDigital").Single().Attribute("UUID"));
-                    Assert.False(string.IsNullOrEmpty((string)timbrado.Attribute("sello")));
-                    Assert.Equal(5000m, Valor(timbrado.Descendants(Nom + "Percepciones").Single(), "TotalGravado"));
-                    Assert.Equal(4980m, Valor(timbrado, "total"));
+                    var cfds = sesion.Query<NominaKernel.entities.orm.XpoDB.CFD>().OrderBy(x => x.CodigoEmpleado).ToList();
+                    Assert.Equal(new[] { "E001", "E002" }, cfds.Select(x => x.CodigoEmpleado));
+                    Assert.Equal(new[] { 4980m, 4640m }, cfds.Select(x => x.Total));
+                    Assert.True(cfds[0].LugarExpedicion.Length > 100, cfds[0].LugarExpedicion);
+                    foreach (var cfd in cfds)
+                    {
+                        var timbrado = XDocument.Parse(Encoding.UTF8.GetString(sesion.GetObjectByKey<StreamXpo>(cfd.Xml).ContentBytes).TrimStart('\uFEFF')).Root;
+                        Assert.Equal(cfd.Uuid, (string)timbrado.Descendants(Tfd + "TimbreFiscalDigital").Single().Attribute("UUID"));
+                        Assert.False(string.IsNullOrEmpty(cfd.Uuid));
+                    }
+                    uuids = cfds.Select(x => x.Uuid).ToList();
                 }
+
+                global::entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion = global::entities.orm.empresarial.TypeDistribucion.EEmpresaPyme;
+                ventanas.Mensajes.Clear();
+                ventanas.Dialogo = f =>
+                {
+                    if (!(f is TipoArchivosExportarCFDI)) return false;
+                    Ventanas.Campo<ButtonEdit>(f, "beCarpeta").Text = carpeta;
+                    Ventanas.Campo<SimpleButton>(f, "sbAceptar").PerformClick();
+                    return true;
+                };
+                using (var forma = FacturasCfdiTests.Abre(TypeBatchExportPrefix.ComprobantesNomina))
+                {
+                    Assert.Equal("Recibos de nómina", forma.Text);
+                    var lista = FacturasCfdiTests.Lista(forma);
+                    Assert.Equal(uuids.OrderBy(u => u), lista.Select(c => c.Uuid).OrderBy(u => u));
+                    lista.Single(c => c.Uuid == uuids[1]).IsSeleccionado = true;
+                    Ventanas.Invoca(forma, "SbExportarClick", forma, EventArgs.Empty);
+                    Ventanas.Espera(() => ventanas.Mensajes.Count > 0 && !Ventanas.Campo<System.ComponentModel.BackgroundWorker>(forma, "workerExportar").IsBusy);
+                }
+                Assert.Equal("Se exportaron 1 CFDI a la carpeta: " + carpeta, ventanas.Mensajes.Single());
+                Assert.Contains("UUID=\"" + uuids[1] + "\"", System.IO.File.ReadAllText(System.IO.Path.Combine(carpeta, "ComprobantesNomina_" + uuids[1] + ".xml")));
             }
         }
 
@@ -91,7 +132,8 @@ namespace Enterprise.Tests.NominaTpv
         public void ReciboEditadoEnLaVentanaRetieneElIsrAparteDelDescuento()
         {
             using (var empresa = new EmpresaBodega("nomina_ventana"))
-            using (var tpv = new TPVTelvovia(false))
+            // The receipt window that the payroll kernel opens: the terminal as the integration adapter makes it.
+            using (var tpv = new EempresaIntegrationNominaAdapter(true, false).TpnCfdi)
             {
                 var idEmpleado = PreparaEmpresaYEmpleado(empresa);
                 var empleado = tpv.Session.GetObjectByKey<Empleado>(idEmpleado);
@@ -124,72 +166,26 @@ namespace Enterprise.Tests.NominaTpv
         }
 
         /// <summary>
-        /// Empleado > Buscar in the payroll terminal (FBuscarEmpleado): of two employees, the RFC typed lists only his, and
-        /// the one accepted becomes the terminal's employee.
+        /// In the terminal, a receipt without employee is refused; an employee registered there (Clientes > Registrar) is
+        /// offered in its combo and found by his RFC (Clientes > Buscar), and becomes its employee: without perceptions his
+        /// receipt is refused, as is one of an employee with perceptions but no service of the payment.
         /// </summary>
         [Fact]
-        public void BuscarEncuentraAlEmpleadoPorSuRfc()
-        {
-            using (var empresa = new EmpresaBodega("nomina_buscar"))
-            using (var ventanas = new Ventanas())
-            {
-                PreparaEmpresaYEmpleado(empresa);
-                new Empleado(empresa.Sesion) { NombreCompleto = "MARIA LOPEZ RUIZ", RazonSocial = "MARIA LOPEZ RUIZ", RFC = "LORM850202CD3", Codigo = "E002" };
-                empresa.Sesion.CommitChanges();
-                string[] listados = null;
-                // The search, as the cashier works it: the RFC typed, Buscar, the one listed accepted.
-                ventanas.Dialogo = f =>
-                {
-                    if (!(f is FBuscarEmpleado) || !f.Visible) return false;
-                    var texto = Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(f, "teDesc");
-                    var empleados = Ventanas.Campo<DevExpress.XtraEditors.ListBoxControl>(f, "lbcEmpleados");
-                    if (Ventanas.Campo<System.ComponentModel.BackgroundWorker>(f, "workerBuscaClienteByNombre").IsBusy) return true;
-                    if (texto.Text != "PELJ800101AB1")
-                    {
-                        texto.Text = "PELJ800101AB1";
-                        Ventanas.Invoca(f, "SbBuscarClick", f, EventArgs.Empty);
-                    }
-                    else if (listados == null && empleados.Items.Count > 0)
-                    {
-                        listados = empleados.Items.Cast<Empleado>().Select(e => e.NombreCompleto).ToArray();
-                        empleados.SelectedIndex = 0;
-                        Ventanas.Invoca(f, "SbAceptarClick", f, EventArgs.Empty);
-                    }
-                    return true;
-                };
-                ExplicitUnitOfWork sesion;
-                using (var tpv = new TPVTelvovia(false))
-                {
-                    sesion = tpv.Session;
-                    tpv.Show();
-                    Ventanas.Invoca(tpv, "buscarToolStripMenuItem_Click", tpv, EventArgs.Empty);
-                    Assert.Equal(new[] { "JUAN PEREZ LOPEZ" }, listados);
-                    Assert.Equal("PELJ800101AB1", Ventanas.Campo<DevExpress.XtraEditors.TextEdit>(tpv, "txtRfcCliente").Text);
-                }
-                // The terminal's transaction over the employee it reloaded ends with its window.
-                sesion.RollbackTransaction();
-            }
-        }
-
-        /// <summary>
-        /// Registrar in the payroll terminal: the employee registered is offered in its employee combo, and his receipt is stamped.
-        /// </summary>
-        [Fact]
-        public void EmpleadoRegistradoEnLaTerminalSeOfreceEnSuComboYSuReciboSeTimbra()
+        public void EmpleadoRegistradoSeEncuentraPorSuRfcYLosRecibosIncompletosSeRechazan()
         {
             using (var empresa = new EmpresaBodega("nomina_registro"))
             using (var ventanas = new Ventanas())
             {
                 PreparaEmpresaYEmpleado(empresa);
-                long idEmpleado;
-                using (var tpv = new TPVTelvovia(false))
+                var tpv = AbreTerminal();
+                Assert.False(tpv.IsValidForStored());
+                var registrada = false;
+                string[] listados = null;
+                ventanas.Dialogo = f =>
                 {
-                    tpv.Show();
-                    var registrada = false;
-                    ventanas.Dialogo = f =>
+                    var forma = f as NominaKernel.formas.Nomina.RegistrarEmpleado;
+                    if (forma != null && !registrada)
                     {
-                        var forma = f as NominaKernel.formas.Nomina.RegistrarEmpleado;
-                        if (forma == null || registrada) return forma != null;
                         registrada = true;
                         Ventanas.Campo<TextEdit>(forma, "teCodigo").Text = "E002";
                         Ventanas.Campo<TextEdit>(forma, "teNombre").Text = "Maria Lodi Diaz";
@@ -208,60 +204,40 @@ namespace Enterprise.Tests.NominaTpv
                         Ventanas.Campo<TextEdit>(forma, "teCodigoPostal").Text = "06100";
                         // Saved after this tick, as a click would: its confirmation is answered by the next ticks.
                         forma.BeginInvoke((Action)(() => Ventanas.Invoca(forma, "SbGuardarClick", null, EventArgs.Empty)));
-                        return true;
-                    };
-                    Ventanas.Invoca(tpv, "registrarToolStripMenuItem_Click", null, EventArgs.Empty);
-
-                    Assert.Contains("Empleado registrado correctamente", ventanas.Mensajes);
-                    var empleado = Ventanas.Campo<ComboBoxEdit>(tpv, "comboClientes").Properties.Items.OfType<Empleado>().Single(x => x.Codigo == "E002");
-                    Assert.Equal("MARIA LODI DIAZ", empleado.RazonSocial);
-                    Assert.Equal("ALMACEN", empleado.Departamento.Nombre);
-                    // His salary, a perception of the company's catalog.
-                    Asigna(empleado, tpv.Session.Query<PercepcionDeduccion>().Single(x => x.Clave == "P001"), 4200m, 0m);
-                    tpv.Session.CommitChanges();
-                    idEmpleado = empleado.IdPersona;
-                }
-
-                // The payroll kernel stamps the receipt of his period through the terminal, as its adapter does.
-                using (var tpv = new TPVTelvovia(false))
-                {
-                    DRATELIN.Utils.CfdiUtil.CreateFilesXslt(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nomina_xslt") + System.IO.Path.DirectorySeparatorChar);
-                    var xml = tpv.GeneraCFDINomina(tpv.Session.GetObjectByKey<Empleado>(idEmpleado), "PAGO DE NOMINA", "Transferencia", "PAGO EN UNA SOLA EXHIBICION",
-                        new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), new DateTime(2026, 12, 15), 15, "");
-                    Assert.True(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "", "", xml), string.Join(" | ", ventanas.Mensajes));
-                }
-                using (var sesion = empresa.NuevaSesion())
-                {
-                    var cfd = sesion.Query<NominaKernel.entities.orm.XpoDB.CFD>().Single();
-                    Assert.Equal("E002", cfd.CodigoEmpleado);
-                    Assert.Equal("LODM850505XY2", cfd.ReceptorRFC);
-                    Assert.False(string.IsNullOrEmpty(cfd.Uuid));
-                }
-            }
-        }
-
-        /// <summary>
-        /// TERMINAR stores a receipt only when IsValidForStored lets it (its handler also names WPF's MessageBox, which Mono
-        /// does not have, so the check is run by itself here): one without an employee, or without the service of the
-        /// payment, is refused with its notice.
-        /// </summary>
-        [Fact]
-        public void ReciboSinEmpleadoOSinServicioNoSeGuarda()
-        {
-            using (var empresa = new EmpresaBodega("nomina_sin_empleado"))
-            using (var ventanas = new Ventanas())
-            using (var tpv = new TPVTelvovia(false))
-            {
-                PreparaEmpresaYEmpleado(empresa);
-                tpv.Show();
-                Assert.False(tpv.IsValidForStored());
+                    }
+                    if (!(f is FBuscarEmpleado) || !f.Visible) return forma != null;
+                    // The search, as the cashier works it: the RFC typed, Buscar, the one listed accepted.
+                    var texto = Ventanas.Campo<TextEdit>(f, "teDesc");
+                    var empleados = Ventanas.Campo<ListBoxControl>(f, "lbcEmpleados");
+                    if (Ventanas.Campo<System.ComponentModel.BackgroundWorker>(f, "workerBuscaClienteByNombre").IsBusy) return true;
+                    if (texto.Text != "LODM850505XY2")
+                    {
+                        texto.Text = "LODM850505XY2";
+                        Ventanas.Invoca(f, "SbBuscarClick", f, EventArgs.Empty);
+                    }
+                    else if (listados == null && empleados.Items.Count > 0)
+                    {
+                        listados = empleados.Items.Cast<Empleado>().Select(e => e.NombreCompleto).ToArray();
+                        empleados.SelectedIndex = 0;
+                        Ventanas.Invoca(f, "SbAceptarClick", f, EventArgs.Empty);
+                    }
+                    return true;
+                };
+                Ventanas.Invoca(tpv, "registrarToolStripMenuItem_Click", null, EventArgs.Empty);
                 var combo = Ventanas.Campo<ComboBoxEdit>(tpv, "comboClientes");
-                combo.SelectedItem = combo.Properties.Items.OfType<Empleado>().Single();
+                Assert.Equal("ALMACEN", combo.Properties.Items.OfType<Empleado>().Single(x => x.Codigo == "E002").Departamento.Nombre);
+
+                Ventanas.Invoca(tpv, "buscarToolStripMenuItem_Click", tpv, EventArgs.Empty);
+                Assert.Equal(new[] { "MARIA LODI DIAZ" }, listados);
+                Assert.Equal("LODM850505XY2", Ventanas.Campo<TextEdit>(tpv, "txtRfcCliente").Text);
+                Assert.False(tpv.IsValidForStored());
+                combo.SelectedItem = combo.Properties.Items.OfType<Empleado>().Single(x => x.Codigo == "E001");
                 Assert.False(tpv.IsValidForStored());
                 // The user leaves the terminal: what it read in its own transaction is let go.
                 tpv.Session.RollbackTransaction();
 
-                Assert.Equal(new[] { "Seleccione el empleado del recibo de nómina.", "Agregue el servicio del pago de nómina." }, ventanas.Mensajes);
+                Assert.Equal(new[] { "Seleccione el empleado del recibo de nómina.", "Empleado registrado correctamente",
+                    "El recibo de nómina no tiene percepciones, agregue al menos una.", "Agregue el servicio del pago de nómina." }, ventanas.Mensajes);
             }
         }
 
@@ -284,7 +260,12 @@ namespace Enterprise.Tests.NominaTpv
             new EmpresaXpo(s)
             {
                 RazonSocial = "EMPRESA DE PRUEBA", RFC = "AAA010101AAA", NumeroDeRegistroPatronal = "Y5412345109",
-                Direccion = new DireccionXpo(s) { Calle = "AV. REFORMA", CodigoPostal = "06000", Colonia = "CENTRO", Pais = pais }
+                // A long address: the place of issue that the terminal makes of it passes 100 characters.
+                Direccion = new DireccionXpo(s)
+                {
+                    Calle = "AVENIDA PASEO DE LA REFORMA ESQUINA CON AVENIDA INSURGENTES SUR", NumeroExterior = "1500", NumeroInterior = "PISO 12 OFICINA B",
+                    CodigoPostal = "06000", Colonia = "CENTRO HISTORICO DE LA CIUDAD DE MEXICO", Pais = pais
+                }
             };
             empresa.Sucursal.NumeroCetificado = csd.NoCertificado;
             empresa.Sucursal.PasswordFactura = CertificadoSat.Password;

@@ -41,7 +41,7 @@ namespace Enterprise.Tests.Pyme
         }
 
         /// <summary>The window as the tile opens it, once its first search (the month in course) is done.</summary>
-        private static FacturasCFDI Abre(TypeBatchExportPrefix prefijo)
+        internal static FacturasCFDI Abre(TypeBatchExportPrefix prefijo)
         {
             var forma = new FacturasCFDI(true, prefijo);
             forma.Show();
@@ -49,7 +49,7 @@ namespace Enterprise.Tests.Pyme
             return forma;
         }
 
-        private static List<CFD> Lista(FacturasCFDI forma)
+        internal static List<CFD> Lista(FacturasCFDI forma)
         {
             return (List<CFD>)Ventanas.Campo<DevExpress.XtraGrid.GridControl>(forma, "gridControlCfdi").DataSource;
         }
