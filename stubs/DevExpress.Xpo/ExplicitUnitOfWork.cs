@@ -5,6 +5,7 @@ namespace DevExpress.Xpo
     public class ExplicitUnitOfWork : UnitOfWork
     {
         private bool _open;
+        private bool _rollbackAtExit;
 
         public ExplicitUnitOfWork() { }
 
@@ -14,7 +15,22 @@ namespace DevExpress.Xpo
         {
             if (_open && Layer.TransactionDepth > 0) return;
             Layer.BeginTransaction();
+            if (!_rollbackAtExit) RollbackAtExit(new System.WeakReference(this));
+            _rollbackAtExit = true;
             _open = true;
+        }
+
+        /// <summary>
+        /// A transaction still open when the program ends (a window that kept its unit of work) is rolled back then, as the
+        /// server would on the dropped connection, before MySql.Data's finalizer tries it over a socket already finalized.
+        /// </summary>
+        private static void RollbackAtExit(System.WeakReference unitOfWork)
+        {
+            System.AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+            {
+                var uow = unitOfWork.Target as ExplicitUnitOfWork;
+                if (uow != null && uow._open) uow.EndTransaction(false);
+            };
         }
 
         public override void CommitChanges()
