@@ -49,8 +49,9 @@ namespace Enterprise.Tests.NominaTpv
 
         /// <summary>
         /// From the terminal, on a company whose address is long: the receipts of two employees with their payroll
-        /// complement are stamped and kept once each with their UUID (what TERMINAR stamps), and "Recibos de nómina"
-        /// lists both and exports one.
+        /// complement are stamped and kept once each with their UUID (what TERMINAR stamps), each under a folio of its
+        /// own that is then used, while a refused stamp leaves its folio free; "Recibos de nómina" lists both and
+        /// exports one.
         /// </summary>
         [Fact]
         public void DosRecibosSeTimbranYGuardanUnaVezYRecibosDeNominaLosListaYExportaUno()
@@ -70,6 +71,8 @@ namespace Enterprise.Tests.NominaTpv
                     Departamento = juan.Departamento, Puesto = juan.Puesto, TipoContrato = juan.TipoContrato, TipoJornada = juan.TipoJornada, PeriocidadPago = juan.PeriocidadPago
                 };
                 Asigna(maria, s.Query<PercepcionDeduccion>().Single(x => x.Clave == "P001"), 4640m, 0m);
+                foreach (var n in new[] { 2, 3, 4 })
+                    new FolioCfdiXpo(s) { Serie = "N", NFolio = n, Sucursal = empresa.Sucursal, IsActive = true, FechaIngreso = DateTime.Now };
                 s.CommitChanges();
                 // The program's start (Bienvenida2) writes the stylesheets of the original chain that sealing reads.
                 DRATELIN.Utils.CfdiUtil.CreateFilesXslt(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nomina_xslt") + System.IO.Path.DirectorySeparatorChar);
@@ -103,7 +106,14 @@ namespace Enterprise.Tests.NominaTpv
                         Assert.False(string.IsNullOrEmpty(cfd.Uuid));
                     }
                     uuids = cfds.Select(x => x.Uuid).ToList();
+                    Assert.Equal(new[] { "N1", "N2" }, cfds.Select(x => x.Serie + x.Folio));
                 }
+                // With the stamping account refused, the receipt is not kept and its folio stays free.
+                EmpresaSingleton.Configuracion.CodeAuth.PasswordCodeId = "otra-clave";
+                Assert.False(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "juan@example.com", "Recibo de prueba", recibos[0]));
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(new[] { "N1:False", "N2:False", "N3:True", "N4:True" }, sesion.Query<FolioCfdiXpo>().OrderBy(x => x.NFolio).ToList()
+                        .Select(x => x.Serie + x.NFolio + ":" + x.IsActive));
 
                 global::entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion = global::entities.orm.empresarial.TypeDistribucion.EEmpresaPyme;
                 ventanas.Mensajes.Clear();

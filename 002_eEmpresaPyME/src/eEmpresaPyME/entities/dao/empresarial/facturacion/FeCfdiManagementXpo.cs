@@ -1284,6 +1284,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				cfdN.Xml = sxCfd.IdStream;
 				cfdN.IsEliminada = false;
 				cfdN.Save();
+				//Se desocupa el folio
+				fiCfdiXpo.IsActive = false;
+				fiCfdiXpo.Save();
 				sesion.CommitChanges();
 				return cfd;
 			}
