@@ -108,7 +108,7 @@ namespace Enterprise.Tests.NominaTpv
                     uuids = cfds.Select(x => x.Uuid).ToList();
                     Assert.Equal(new[] { "N1", "N2" }, cfds.Select(x => x.Serie + x.Folio));
                 }
-                // With the stamping account refused, the receipt is not kept and its folio stays free.
+                // With the stamping account refused, the stamp fails and its folio stays free.
                 EmpresaSingleton.Configuracion.CodeAuth.PasswordCodeId = "otra-clave";
                 Assert.False(tpv.TimbraCFDINomina_3_2(new DateTime(2026, 12, 15), "juan@example.com", "Recibo de prueba", recibos[0]));
                 using (var sesion = empresa.NuevaSesion())
