@@ -141,6 +141,11 @@ namespace Enterprise.Tests.Empresarial
                     // sale, the next has nothing to send.
                     empresa.Configuracion.PuertoBD = puerto;
                     empresa.Configuracion.ActualizarOffline = true;
+                    // The start's catalog check, before the import, reads the file that the build ships beside the
+                    // program (Customize); here the program is the runner, beside which only InicioTests put it.
+                    var customize = Path.Combine(Application.StartupPath, "Customize");
+                    Directory.CreateDirectory(customize);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Customize", "EstadosCivil.csv"), Path.Combine(customize, "EstadosCivil.csv"), true);
                     Inicia();
                     Inicia();
                     Assert.DoesNotContain(ventanas.Mensajes, m => m.Contains("SQLite"));
@@ -172,15 +177,20 @@ namespace Enterprise.Tests.Empresarial
             }
         }
 
-        /// <summary>The main window's start, as the login opens it, until its start workers have ended.</summary>
+        /// <summary>
+        /// The main window's start, as the login opens it, until its start workers have ended; an error of its offline
+        /// work (which the window drops) fails the test.
+        /// </summary>
         private static void Inicia()
         {
             using (var principal = new MdpPrincipal(null))
             {
                 var terminado = false;
-                Ventanas.Campo<BackgroundWorker>(principal, "WorkerOffLine").RunWorkerCompleted += (s, e) => terminado = true;
+                Exception error = null;
+                Ventanas.Campo<BackgroundWorker>(principal, "WorkerOffLine").RunWorkerCompleted += (s, e) => { error = e.Error; terminado = true; };
                 principal.Show();
                 Ventanas.Espera(() => terminado && !Ventanas.Campo<BackgroundWorker>(principal, "workerRegistraTerminal").IsBusy, 240);
+                if (error != null) throw new Exception(error.Message, error);
             }
         }
 
