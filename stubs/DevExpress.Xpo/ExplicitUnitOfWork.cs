@@ -59,10 +59,11 @@ namespace DevExpress.Xpo
             else Layer.RollbackTransaction();
         }
 
-        public override void Dispose()
+        /// <summary>Disconnecting rolls back the transaction still open, as the connection it holds is released.</summary>
+        public override void Disconnect()
         {
             if (_open) EndTransaction(false);
-            base.Dispose();
+            base.Disconnect();
         }
     }
 }

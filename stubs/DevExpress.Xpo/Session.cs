@@ -73,7 +73,7 @@ namespace DevExpress.Xpo
             if (_layer != null) _layer.Open();
         }
 
-        public void Disconnect()
+        public virtual void Disconnect()
         {
             _disconnected = true;
             foreach (var d in _disposeOnDisconnect) d.Dispose();
