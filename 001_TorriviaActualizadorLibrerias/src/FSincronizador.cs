@@ -340,7 +340,10 @@ namespace Torrivia.ActualizadorLibrerias
                                 this.Close();
                             }
                             else
+                            {
+                                _timerDescarga.Start();
                                 DescargarSinguiente(lista);
+                            }
                         }));
                     }
                     catch (Exception ex)
@@ -657,7 +660,7 @@ namespace Torrivia.ActualizadorLibrerias
                     Thread.Sleep(1000);
                 }
                 MensajeResultado = string.Empty;
-                // Only a failed copy to the root sets this to false. Missing or mismatched
+                // Only a failed copy to the root or an error while closing sets this to false. Missing or mismatched
                 // downloads are reported in MensajeResultado and block the copy, but leave this
                 // true.
                 LibreriasConsistentes = true;
@@ -736,6 +739,7 @@ namespace Torrivia.ActualizadorLibrerias
             }
             catch (Exception ex)
             {
+                LibreriasConsistentes = false;
                 _bitacora.EscribeBitacora(TipoMensaje.Error,
                     "Error al cerrar el sincronizador. Detalles: " + ex.StackTrace);
             }
