@@ -459,8 +459,7 @@ namespace Torrivia.eEmpresaPyMEKernel.entities.dao.essentials
                         }
                     }
                 }
-                // Only keys that contain "REPORTES-04-05" reach this loop, so the
-                // "REPORTES-04-04-01" check below never matches here.
+                // Only keys that contain "REPORTES-04-05" reach this loop.
                 if (_perfilXpo.Menus.SRepfacturasCbb || esAdmin)
                 {
                     var tmpAll = todosLosPermisos.Where(x => !string.IsNullOrEmpty(x.Clave) && x.Clave.Contains("REPORTES-04-05"));
@@ -468,7 +467,7 @@ namespace Torrivia.eEmpresaPyMEKernel.entities.dao.essentials
                     {
                         if (tmp != null && _perfilXpo.Permisos.FirstOrDefault(x => x.IdPermiso == tmp.IdPermiso) == null)
                         {
-                            if (tmp.Clave.Equals("REPORTES-04-04-01") && !_perfilXpo.Menus.Cancelar && !esAdmin)
+                            if (tmp.Clave.Equals("REPORTES-04-05-01") && !_perfilXpo.Menus.Cancelar && !esAdmin)
                             {
                                 continue;
                             }
