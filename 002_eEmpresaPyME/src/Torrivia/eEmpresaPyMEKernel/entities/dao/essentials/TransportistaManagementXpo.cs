@@ -77,7 +77,7 @@ namespace Torrivia.eEmpresaPyMEKernel.entities.dao.essentials
                     Nombre = nombreCompleto,
                     NombreCompleto = nombreCompleto,
                     Matricula = matricula,
-                    Proveedor = _session.GetLoadedObjectByKey<ProveedorXpo>(idProveedor)
+                    Proveedor = _session.GetObjectByKey<ProveedorXpo>(idProveedor)
 
                 };
                 _session.CommitChanges();
@@ -136,7 +136,7 @@ namespace Torrivia.eEmpresaPyMEKernel.entities.dao.essentials
             var res = false;
             try
             {
-                var lTransportista = _session.GetLoadedObjectByKey<TransportistaXpo>(idTransportista);
+                var lTransportista = _session.GetObjectByKey<TransportistaXpo>(idTransportista);
                 if (lTransportista != null)
                 {
                     lTransportista.IsEliminado = true;
