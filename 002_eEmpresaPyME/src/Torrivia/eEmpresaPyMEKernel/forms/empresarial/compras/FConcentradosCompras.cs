@@ -164,7 +164,7 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.empresarial.compras
                     _listaSucursales.FirstOrDefault(x => x.IdSucursal == _usuarioLogeado.Sucursal.IdSucursal);
                 comboSucursal.Properties.ReadOnly = true;
 
-                _usuarioXpoSel = _usuarioLogeado;
+                _usuarioSeleccionado = _usuarioLogeado;
                 teUsuario.Text = _usuarioLogeado.ToString();
                 teUsuario.Properties.ReadOnly = true;
             }
@@ -226,6 +226,7 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.empresarial.compras
             Habilitar(true);
             if (e.Cancelled || e.Error != null) return;
 
+            if (_listaSucursales == null || _usuarioLogeado == null) return;
             comboSucursal.Properties.Items.Clear();
             // The combo items are replaced with the loaded branches. When the list is empty, the
             // combo is left with no items.
@@ -569,6 +570,7 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.empresarial.compras
             {
                 ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
                 XtraMessageBox.Show(@"No se logro cancelar la compra. Detalles:" + Environment.NewLine + ex.Message, @"Notificación", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _concentradoCompraCancelar = null;
             }
         }
 
