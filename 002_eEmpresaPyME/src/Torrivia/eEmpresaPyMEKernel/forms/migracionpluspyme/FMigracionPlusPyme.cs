@@ -72,9 +72,9 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.migracionpluspyme
                 pbCarga.Invoke(new Action(() => pbCarga.Text = "Conectando ..."));
                 #region Ready ...
                 var uow = eEmpresaPyME.utils.Config.ConectarNuevo(EmpresaSingleton.Configuracion);
-                // Returning here raises no exception, so the completion handler treats the run as
-                // having finished normally.
-                if (uow == null || !uow.IsConnected) return;
+                // A failed connection raises an exception, so the completion handler sees the run
+                // as faulted.
+                if (uow == null || !uow.IsConnected) throw new InvalidOperationException("No fue posible conectar con la base de datos.");
                 if (workerMigrarPlusPyme.CancellationPending) return;
                 pbCarga.Invoke(new Action(() => pbCarga.Text = "Migrando información Empresa ..."));
                 // The combo stays disabled for the whole run by Habilitar(false), so every step
@@ -222,6 +222,7 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.migracionpluspyme
             {
                 pymeClientPerformance.utilsStandalone.ExceptionUtilClient.HandleException(ex);
                 XtraMessageBox.Show("Ocurrio un problema a realizar la migración. Detalles:" + Environment.NewLine + ex.Message, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                throw;
             }
         }
 
