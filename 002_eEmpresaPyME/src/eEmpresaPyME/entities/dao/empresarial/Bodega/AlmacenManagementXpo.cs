@@ -648,7 +648,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     {
                         // Validamos si trae Componentes porque pudo haber venido de Compra->Producto y sus Item(ChildDetails) ya estan
                         // Para no buscarlo nuevamente
-                        var listPVC = prodQuery.Where(pvc => !pvc.IsEliminado && pvc.Productovendido != null && pvc.Productovendido.IdProducto == pv.IdProductoVendido).ToList();
+                        var listPVC = prodQuery.Where(pvc => !pvc.IsEliminado && pvc.Productovendido != null && pvc.Productovendido.IdProductoVendido == pv.IdProductoVendido).ToList();
                         if (listPVC.Count > 0)
                         {
                             if (!SumarProductoFromAlmacen(listPVC, suc, session))
@@ -947,9 +947,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
             finicial = new DateTime(finicial.Year, finicial.Month, finicial.Day, 0, 0, 0);
             ffinal = new DateTime(ffinal.Year, ffinal.Month, ffinal.Day, 23, 59, 59);
             string sumcolumn = (tipo == 1 || tipo == 2) ? " ORDER BY SUM(pv.TotalProductos) " + ord : " ORDER BY SUM(pv.Utilidad) " + ord;
-            // This query does not join almacen to the invoice branch, so a product with stock in
-            // several branches is counted once per branch.
-            string sql = "SELECT p.FechaCompra,pv.Nombre,a.Cantidad,pv.IdProducto,SUM(pv.TotalProductos),SUM(pv.Utilidad),p.FechaRegistro,pv.TipoItem FROM comprobante AS c,productovendido AS pv,item as p, Almacen a WHERE c.IdComprobante = pv.Comprobante  AND pv.IdProducto = p.IdItem AND a.Producto = p.IdItem AND c.IsEliminado=FALSE AND c.IsCancelado=FALSE AND c.FechaExpedicion >= '" + finicial.ToString("yyyy/MM/dd 00:00:00") + "' AND c.FechaExpedicion <= '" + ffinal.ToString("yyyy/MM/dd 23:59:59") + "' AND pv.TipoItem=1 AND pv.TotalProductos > 0 GROUP BY p.IdItem" + sumcolumn + " LIMIT " + top;
+            // This query joins almacen to the invoice branch, so each sold row is counted once.
+            string sql = "SELECT p.FechaCompra,pv.Nombre,a.Cantidad,pv.IdProducto,SUM(pv.TotalProductos),SUM(pv.Utilidad),p.FechaRegistro,pv.TipoItem FROM comprobante AS c,productovendido AS pv,item as p, Almacen a WHERE c.IdComprobante = pv.Comprobante  AND pv.IdProducto = p.IdItem AND a.Producto = p.IdItem AND a.Sucursal = c.Sucursal AND c.IsEliminado=FALSE AND c.IsCancelado=FALSE AND c.FechaExpedicion >= '" + finicial.ToString("yyyy/MM/dd 00:00:00") + "' AND c.FechaExpedicion <= '" + ffinal.ToString("yyyy/MM/dd 23:59:59") + "' AND pv.TipoItem=1 AND pv.TotalProductos > 0 GROUP BY p.IdItem" + sumcolumn + " LIMIT " + top;
            
             SelectedData data = session.ExecuteQuery(sql);
             SelectStatementResult[] res = data.ResultSet;
@@ -1103,8 +1102,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                             }
                         }, sucursal.IdSucursal, sesion))
                     {
-                        sesion.RollbackTransaction();
-                        return false;
+                        throw new Exception("No se pudo sumar el producto al almacen.");
                     }
                     entradaRestado = true;
                 }
@@ -1141,8 +1139,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                         }, sucursal.IdSucursal, sesion
                         ))
                     {
-                        sesion.RollbackTransaction();
-                        return false;
+                        throw new Exception("No se pudo sumar el producto al almacen.");
                     }
                     
                     entradaRestado = true;
