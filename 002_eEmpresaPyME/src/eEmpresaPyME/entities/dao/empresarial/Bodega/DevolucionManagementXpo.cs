@@ -65,7 +65,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                             return null;
                         }
 
-                        // The new row starts with the returned quantity already in it.
+                        // The new row starts empty.
                         // SumarProductoFromAlmacen then runs on the same list afterwards.
                         almacen = new AlmacenXpo(session)
                         {
@@ -73,7 +73,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                             Sucursal = sucursal,
                             Descuento = prodDev.Descuento,
                             Producto = item,
-                            Cantidad = prodDev.TotalProductos,
+                            Cantidad = 0,
                             StockMin = item.StockMin,
                             PVenta = false,
                             PrecioUnitario = item.PrecioUnitario,
@@ -261,7 +261,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                             Sucursal = sucursal,
                             Descuento = prodDev.Descuento,
                             Producto = item,
-                            Cantidad = prodDev.TotalProductos,
+                            Cantidad = 0,
                             StockMin = item.StockMin,
                             PVenta = false,
                             PrecioUnitario = item.PrecioUnitario,
@@ -355,10 +355,10 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     pbCarga.Invoke((Action<System.Windows.Forms.Control>)(barra => { barra.Text = "Almacenando cambios ..."; }), pbCarga);
 
                 remision.Devoluciones.Add(devolucion);
-                // Saves the return and the remission before the hotel records are touched. The new
-                // return id is taken from the saved return and stored on each matching consumption
-                // row.
-                session.CommitChanges();
+                // Writes the return and the remission to the open transaction before the hotel records
+                // are touched. The new return id is taken from the saved return and stored on each
+                // matching consumption row.
+                session.FlushChanges();
 
 
                 //Actualizar Hotel
@@ -402,6 +402,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
 
 
+                session.CommitChanges();
                 return devolucion;
             }
             catch (Exception ex)
@@ -569,8 +570,12 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     remision.Total = remision.SubTotal - remision.Descuento + remision.Ieps + remision.Iva;
                     // The cancelled return is detached from the remission, so it no longer counts
                     // toward it, but it is kept and marked as cancelled.
+                    if (remision.IsCredito && !remision.IsPagado)
+                        devolucion.Cliente.DeudaAct += devolucion.Total;
                     remision.Devoluciones.Remove(devolucion);
                 }
+                if (devolucion.RetiroEfectivo != null)
+                    devolucion.RetiroEfectivo.IsCancelado = true;
                 devolucion.IsCancelada = true;
                 devolucion.FechaCanDevolucion = neoTime;
                 sesion.CommitChanges();
