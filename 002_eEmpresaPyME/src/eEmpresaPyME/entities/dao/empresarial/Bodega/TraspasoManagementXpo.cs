@@ -339,6 +339,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega {
                     if (itemBus.CantidadDisp < lisProdEnv.CantidadEnvia)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("No se puede enviar el producto: " + lisProdEnv.Producto.Nombre + ". Ya que no hay suficientes para realizar el envio. Realice el registro correspondiente para poder enviar este producto.", "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        _session.DropChanges();
                         _session.RollbackTransaction();
                         return false;
                     }
@@ -362,7 +363,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega {
                 trasbuscar.Enviado=true;
                 trasbuscar.FechaEnvio = fi;
                 trasbuscar.UsuarioXpoEnv = usuario;
-                traspaso.UsuarioAutorizoEnviar = usuarioAutorizoEnviar;
+                trasbuscar.UsuarioAutorizoEnviar = usuarioAutorizoEnviar;
                 _session.CommitChanges();
                 // The caller's copy is synchronized from the freshly loaded transfer only after a
                 // successful commit.
@@ -451,7 +452,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega {
                 trasbuscar.Recibido = true;
                 trasbuscar.FechaRecibo = fi;
                 trasbuscar.UsuarioRec = usuario;
-                traspaso.UsuarioAutorizoRecibir = usuarioAutorizaRecibir;
+                trasbuscar.UsuarioAutorizoRecibir = usuarioAutorizaRecibir;
                 _session.CommitChanges();
                 traspaso.Recibido = trasbuscar.Recibido;
                 traspaso.FechaRecibo = trasbuscar.FechaRecibo;
@@ -514,14 +515,14 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega {
             // or received inside the range is still listed. Unsent transfers carry the default
             // date in FechaEnvio and FechaRecibo, which falls outside any normal range.
             XPCollection<TraspasoXpo> listaTemporalRetorno = new XPCollection<TraspasoXpo>(_session, _session.Query<TraspasoXpo>().TransformExpression(x=>(x.Fecha>=fechaInicial && x.Fecha<=fechaFin )|| (x.FechaEnvio>=fechaInicial && x.FechaEnvio<=fechaFin) || (x.FechaRecibo >= fechaInicial && x.FechaRecibo <= fechaFin)));
-            // Each user filter is appended to the criteria text with AND. This works because the
-            // base date condition is already a complete criteria expression.
+            // Each user filter is appended to the criteria text with AND. The current criteria is
+            // wrapped in parentheses first, so the filter applies to the whole date condition.
             if (usuarioXpo != null)
-                listaTemporalRetorno.CriteriaString += " AND " + _session.Query<TraspasoXpo>().TransformExpression(x => x.Usuario != null && x.Usuario.IdPersona == usuarioXpo.IdPersona).ToString();
+                listaTemporalRetorno.CriteriaString = "(" + listaTemporalRetorno.CriteriaString + ") AND " + _session.Query<TraspasoXpo>().TransformExpression(x => x.Usuario != null && x.Usuario.IdPersona == usuarioXpo.IdPersona).ToString();
             if (usuenvio != null)
-                listaTemporalRetorno.CriteriaString += " AND " + _session.Query<TraspasoXpo>().TransformExpression(x => x.UsuarioXpoEnv != null && x.UsuarioXpoEnv.IdPersona == usuenvio.IdPersona).ToString();
+                listaTemporalRetorno.CriteriaString = "(" + listaTemporalRetorno.CriteriaString + ") AND " + _session.Query<TraspasoXpo>().TransformExpression(x => x.UsuarioXpoEnv != null && x.UsuarioXpoEnv.IdPersona == usuenvio.IdPersona).ToString();
             if (usurecibio != null)
-                listaTemporalRetorno.CriteriaString += " AND " + _session.Query<TraspasoXpo>().TransformExpression(x => x.UsuarioRec != null && x.UsuarioRec.IdPersona == usurecibio.IdPersona).ToString();
+                listaTemporalRetorno.CriteriaString = "(" + listaTemporalRetorno.CriteriaString + ") AND " + _session.Query<TraspasoXpo>().TransformExpression(x => x.UsuarioRec != null && x.UsuarioRec.IdPersona == usurecibio.IdPersona).ToString();
             // The collection is reloaded after the criteria string changes, so the query runs with
             // every filter applied.
             listaTemporalRetorno.Reload();
