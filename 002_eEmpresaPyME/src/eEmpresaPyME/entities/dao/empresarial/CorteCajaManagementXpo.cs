@@ -217,7 +217,7 @@ namespace eEmpresaPyME.entities.dao.empresarial
 
                 List<PagoXpo> pagosFacturasCfdi = pagos.FindAll(x => x.PagoA == (int) TipoPagoA.FACTURA_CFDI);
                 List<PagoXpo> pagosNotaVentaCfdi = pagos.FindAll(x => x.PagoA == (int) TipoPagoA.NOTA_VENTA_CFDI);
-                List<PagoXpo> pagosEstadoCuenta = pagos.FindAll(x => x.PagoA == (int) TipoPagoA.ESTADO_CUENTA_CFDI);
+                List<PagoXpo> pagosEstadoCuenta = pagos.FindAll(x => x.PagoA == (int) TipoPagoA.ESTADO_CUENTA_CFDI || x.PagoA == (int) TipoPagoA.FACTURA_CFDI || x.PagoA == (int) TipoPagoA.NOTA_VENTA_CFDI);
                 decimal TotalMtEfectivoFacturas = pagosEstadoCuenta.FindAll(x => x.TTipoPago == (int)TipoPago.CONTADO || x.TTipoPago == (int)TipoPago.ANTICIPO).Sum(x => x.Monto - x.Cambio);
                 decimal TotalMtChequeFacturas = pagosEstadoCuenta.FindAll(x => x.TTipoPago == (int)TipoPago.CHEQUES).Sum(x => x.Monto - x.Cambio);
                 decimal TotalMtTarjetaFacturas = pagosEstadoCuenta.FindAll(x => x.TTipoPago == (int)TipoPago.TARJETA_CREDITO).Sum(x => x.Monto - x.Cambio);
@@ -225,8 +225,8 @@ namespace eEmpresaPyME.entities.dao.empresarial
                 decimal TotalMtTransferenciaFacturas = pagosEstadoCuenta.FindAll(x => x.TTipoPago == (int)TipoPago.TRANSFERENCIA).Sum(x => x.Monto - x.Cambio);
                 decimal TotalMtOtroFacturas = pagosEstadoCuenta.FindAll(x => x.TTipoPago == (int)TipoPago.OTRO).Sum(x => x.Monto - x.Cambio);
                 decimal TotalMtNoDefinidoFacturas = pagosEstadoCuenta.FindAll(x => x.TTipoPago == (int)TipoPago.NO_DEFINIDO).Sum(x => x.Monto - x.Cambio);
-                // This starts from account-statement payments only. Invoice and sales-note
-                // payments are selected above but are not added to any total.
+                // This starts from account-statement, invoice and sales-note payments, all of
+                // which are added to the totals.
                 corteOriginal.TotalFacturas = pagosEstadoCuenta.Sum(x => x.Monto - x.Cambio);
 
 
@@ -461,7 +461,7 @@ namespace eEmpresaPyME.entities.dao.empresarial
                     IdComprobante = p.Comprobante.IdComprobante,
                     Total = p.Comprobante.Total,
                     FechaExpedicion = p.Comprobante.FechaExpedicion,
-                    FechaCancelacion = p.Comprobante.FechaExpedicion,
+                    FechaCancelacion = p.Comprobante.FechaCancelacion,
                     UsuCancelo = p.Comprobante.UsuCancelo,
                     IsCredito = p.Comprobante.IsCredito,
                     IsCancelado = p.Comprobante.IsCancelado,
@@ -485,7 +485,7 @@ namespace eEmpresaPyME.entities.dao.empresarial
                     IdComprobante = p.Pedido.IdPedido,
                     Total = p.Pedido.Total,
                     FechaExpedicion = p.Pedido.FechaExpedicion,
-                    FechaCancelacion = p.Pedido.FechaExpedicion,
+                    FechaCancelacion = p.Pedido.FechaCancelacion,
                     IsCancelado = p.Pedido.IsCancelada,
                     ClaveMetodoPagoSat = p.Pedido.ClaveMetodoPagoSat,
                     ClaveFormaPagoSat = p.Pedido.ClaveFormaPagoSat,
