@@ -12,7 +12,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 
         public CuentaPacManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             // Closing and reopening resets an existing connection that may have gone stale.
             if (session.Connection != null)
@@ -20,6 +21,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
            
         }
 
@@ -29,12 +32,12 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
             {
                 
                 pac.Save();
-                // Switches off every other account in one statement, but only rows with a
-                // different provider type. Accounts sharing this account's TipoPac keep their
+                // Switches off every other account in one statement, but only rows with the
+                // same provider type. Accounts with a different TipoPac keep their
                 // IsActiva value. false.ToString() puts the literal False into the SQL text.
                 sesion.ExecuteNonQuery(
                     "UPDATE cuentapac set IsActiva=" + false.ToString() + " WHERE idCuentaPac<>" +
-                    pac.IdCuentaPac + " AND TipoPac<>" + pac.TipoPac);
+                    pac.IdCuentaPac + " AND TipoPac=" + pac.TipoPac);
                 sesion.CommitChanges();
                 return true;
             }
