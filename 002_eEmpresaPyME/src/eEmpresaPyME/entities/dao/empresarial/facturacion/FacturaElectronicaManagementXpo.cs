@@ -470,6 +470,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         {
             bool isRestested = false;
             bool isSumado = false;
+            List<ProductovendidoAux> prodVRestarAlmacen = new List<ProductovendidoAux>();
+            List<ProductovendidoAux> prodVSumarAlmacen = new List<ProductovendidoAux>();
             bool isFolioasig = false;
             FolioCfdXpo candidato = null;
             try
@@ -481,8 +483,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 {
                     #region Modificar inventario
 
-                    List<ProductovendidoAux> prodVRestarAlmacen = new List<ProductovendidoAux>();
-                    List<ProductovendidoAux> prodVSumarAlmacen = new List<ProductovendidoAux>();
+                    prodVRestarAlmacen = new List<ProductovendidoAux>();
+                    prodVSumarAlmacen = new List<ProductovendidoAux>();
                     foreach (ProductovendidoAux pvAux in listaPvAux)
                     {
                         // Lines are matched by product code, ignoring case. Only originals already
@@ -557,16 +559,15 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                     sesion.RollbackTransaction();
                     if (isRestested)
                     {
-                        // These compensations use the full listaPvAux rather than the computed
-                        // difference lists, so the quantities they move can differ from what was
-                        // actually subtracted or added.
-                        if (!new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(listaPvAux, facturaAux.Sucursal.IdSucursal, sesion, 1, null))
+                        // These compensations use the computed difference lists and the active
+                        // branch, matching what was actually subtracted or added.
+                        if (!new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(prodVRestarAlmacen, EmpresaSingleton.SucursalActiva.IdSucursal, sesion, 1, null))
                         {
                         }
                     }
                     if (isSumado)
                     {
-                        if (!new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(listaPvAux, facturaAux.Sucursal.IdSucursal, 
+                        if (!new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(prodVSumarAlmacen, EmpresaSingleton.SucursalActiva.IdSucursal, 
                             sesion, 1, null))
                         {
                         }
@@ -718,13 +719,13 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 sesion.RollbackTransaction();
                 if (isRestested)
                 {
-                    if (!new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(listaPvAux, facturaAux.Sucursal.IdSucursal, sesion, 1, null))
+                    if (!new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(prodVRestarAlmacen, EmpresaSingleton.SucursalActiva.IdSucursal, sesion, 1, null))
                     {
                     }
                 }
                 if (isSumado)
                 {
-                    if (!new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(listaPvAux, facturaAux.Sucursal.IdSucursal, sesion, 1, null))
+                    if (!new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(prodVSumarAlmacen, EmpresaSingleton.SucursalActiva.IdSucursal, sesion, 1, null))
                     {
                     }
                 }
