@@ -258,6 +258,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
             // Set after the add-back of the missing quantities succeeds, despite the name.
             bool inventarioReducido = false;
             bool folioAsignado = false;
+            List<utils.Auxiliares.ProductovendidoAux> listaPvAuxDifRestar = new List<utils.Auxiliares.ProductovendidoAux>();
+            List<utils.Auxiliares.ProductovendidoAux> listaPvAuxDifSumar = new List<utils.Auxiliares.ProductovendidoAux>();
 
             FolioCbbXpo folio = null;
 
@@ -271,8 +273,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 #region RESTAR O SUMAR ALMACEN DE PRODUCTOS VENDIDOS
                 if (entities.orm.empresarial.EmpresaSingleton.Configuracion.UsaIventarios)
                 {
-                    List<utils.Auxiliares.ProductovendidoAux> listaPvAuxDifRestar = new List<utils.Auxiliares.ProductovendidoAux>();
-                    List<utils.Auxiliares.ProductovendidoAux> listaPvAuxDifSumar = new List<utils.Auxiliares.ProductovendidoAux>();
+                    listaPvAuxDifRestar = new List<utils.Auxiliares.ProductovendidoAux>();
+                    listaPvAuxDifSumar = new List<utils.Auxiliares.ProductovendidoAux>();
                     foreach (var pvAux in listaPvAux)
                     {
                         // Codes are compared in upper case, so "ab1" and "AB1" count as the same
@@ -343,18 +345,17 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 if (folio == null)
                 {
                     session.RollbackTransaction();
-                    // Compensation acts on the full invoiced list listaPvAux, not on the
-                    // difference lists built above.
+                    // Compensation acts on the difference lists built above.
                     if (inventarioRestado)
                     {
                         if (!new Bodega.AlmacenManagementXpo(session).SumarProductoFromAlmacen(
-                      listaPvAux, fiAux.Sucursal.IdSucursal, session))
+                      listaPvAuxDifRestar, fiAux.Sucursal.IdSucursal, session))
                         { }
                     }
                     if (inventarioReducido)
                     {
                         if (!new Bodega.AlmacenManagementXpo(session).RestarProductoFromAlmacen(
-                      listaPvAux, fiAux.Sucursal.IdSucursal, session))
+                      listaPvAuxDifSumar, fiAux.Sucursal.IdSucursal, session))
                         { }
                     }
                     DevExpress.XtraEditors.XtraMessageBox.Show("NO HAY FOLIOS DISPONIBLES PARA ESTA SUCURSAL.", "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -422,13 +423,13 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 if (inventarioRestado)
                 {
                     if (!new Bodega.AlmacenManagementXpo(session).SumarProductoFromAlmacen(
-                    listaPvAux, fiAux.Sucursal.IdSucursal, session))
+                    listaPvAuxDifRestar, fiAux.Sucursal.IdSucursal, session))
                     { }
                 }
                 if (inventarioReducido)
                 {
                     if (!new Bodega.AlmacenManagementXpo(session).RestarProductoFromAlmacen(
-                  listaPvAux, fiAux.Sucursal.IdSucursal, session))
+                  listaPvAuxDifSumar, fiAux.Sucursal.IdSucursal, session))
                     { }
                 }
                 if (folioAsignado && folio != null)
@@ -610,7 +611,7 @@ session.ExecuteQuery(consulta.ToString());
         /// <summary>
         /// Invoices are filtered as in ToSelectAllFacturaCbbForCorte. The payments themselves must
         /// fall inside the same time range, be non-cancelled, have PagoA equal to 3, and match
-        /// idsuc and idusuario exactly. Zero is compared as a value here, not skipped.
+        /// idsuc and idusuario. An id of zero or less skips that filter here too.
         /// </summary>
         public List<PagoXpo> ToSelectAllPagosFacturaCbbForCorte(long idusuario, long idsuc, DateTime fInicia, DateTime fFin, UnitOfWork sesion)
         {
@@ -632,7 +633,7 @@ session.ExecuteQuery(consulta.ToString());
                 if (fi.Pagos != null)
                 {
                     var listaPago = fi.Pagos.Cast<PagoXpo>().ToList();
-                    listPa.AddRange(listaPago.Where(p => p.Fecha>= fInicia && p.Fecha <= fFin && p.IsCancelado == false && p.PagoA == 3 && p.IdSucursal== idsuc && p.IdUsuario ==idusuario));
+                    listPa.AddRange(listaPago.Where(p => p.Fecha>= fInicia && p.Fecha <= fFin && p.IsCancelado == false && p.PagoA == 3 && (idsuc <= 0 || p.IdSucursal== idsuc) && (idusuario <= 0 || p.IdUsuario ==idusuario)));
                 }
             }
             var listaPagos = listPa.OrderByDescending(fac1 => fac1.Fecha).ToList();
