@@ -507,7 +507,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 						fiFolManagement.RestauraFolioCfdiASucursal(feFiXpo, fiFolio, sesion);
 					return null;
 				}
-				feFiXpo.IsEliminado = false;
+				feFiXpo.IsEliminado = true;
 				// The remisiones are linked before the first commit, so they are consumed together
 				// with the folio and cannot be invoiced twice if stamping later fails.
 				foreach (RemisionXpo rem in listaRe)
@@ -1856,7 +1856,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				switch (pvAux.TipoItem)
 				{
 					case (long)ItemType.Producto:
-						mysqlCommand = new MySqlCommand("SELECT `almacen`.`IdAlmacen` FROM `almacen` WHERE `almacen`.`IsEliminado`=FALSE AND `almacen`.`Producto`=" + pvAux.IdProducto, conexion, transaccion);
+						mysqlCommand = new MySqlCommand("SELECT `almacen`.`IdAlmacen` FROM `almacen` WHERE `almacen`.`IsEliminado`=FALSE AND `almacen`.`Producto`=" + pvAux.IdProducto + " AND `almacen`.`Sucursal`=" + idSucursal, conexion, transaccion);
 						MySqlDataReader resAlmacen = mysqlCommand.ExecuteReader();
 						if (resAlmacen != null)
 						{
