@@ -127,9 +127,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
             // skipped.
             foreach (FolioCbbXpo folio in folios.Where(fol => !fol.IsEliminado && fol.Sucursal.IdSucursal == suc.IdSucursal).OrderBy(fol => fol.NFolio).ToList())
             {
-                var serie = series.Find(x => x.Equals(folio.Serie));
+                var serie = series.Find(x => string.Equals(x, folio.Serie));
 
-                if (serie == null)
+                if (!series.Contains(folio.Serie))
                     series.Add(folio.Serie);
             }
 
