@@ -18,6 +18,7 @@ namespace DevExpress.Xpo
         private readonly IQueryable<T> _query;
         private CriteriaOperator _criteria;
         private bool _loaded;
+        private readonly SortingCollection _sorting = new SortingCollection();
 
         public XPCollection() : this(XpoDefault.GetSession()) { }
 
@@ -68,6 +69,9 @@ namespace DevExpress.Xpo
 
         public bool IsLoaded { get { return _loaded; } }
 
+        /// <summary>The order of the loaded objects; TopReturnedObjects takes the first ones in that order.</summary>
+        public SortingCollection Sorting { get { return _sorting; } }
+
         public void Reload()
         {
             _loaded = false;
@@ -83,13 +87,32 @@ namespace DevExpress.Xpo
             {
                 if (_owner != null) _items.AddRange(Session.LoadAssociation(_owner, _member).Cast<T>());
                 else if (_query != null) _items.AddRange(_query.ToList());
-                else _items.AddRange(Session.GetObjects<T>(_criteria, TopReturnedObjects));
+                else if (_sorting.Count == 0) _items.AddRange(Session.GetObjects<T>(_criteria, TopReturnedObjects));
+                else
+                {
+                    IEnumerable<T> sorted = Sort(Session.GetObjects<T>(_criteria, 0));
+                    _items.AddRange(TopReturnedObjects > 0 ? sorted.Take(TopReturnedObjects) : sorted);
+                }
             }
             catch
             {
                 _loaded = false;
                 throw;
             }
+        }
+
+        private IEnumerable<T> Sort(IEnumerable<T> objects)
+        {
+            IOrderedEnumerable<T> sorted = null;
+            foreach (var sort in _sorting)
+            {
+                var name = sort.PropertyName;
+                Func<T, object> key = o => ((PersistentBase)(object)o).GetMemberValue(name);
+                var descending = sort.Direction == DB.SortingDirection.Descending;
+                if (sorted == null) sorted = descending ? objects.OrderByDescending(key) : objects.OrderBy(key);
+                else sorted = descending ? sorted.ThenByDescending(key) : sorted.ThenBy(key);
+            }
+            return sorted;
         }
 
         private List<T> Items

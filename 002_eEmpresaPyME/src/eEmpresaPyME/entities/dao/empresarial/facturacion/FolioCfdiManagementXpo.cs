@@ -73,6 +73,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
             var folCFDI = new XPCollection<FolioCfdiXpo>(session, new XPQuery<FolioCfdiXpo>(session)
                 .TransformExpression(fol => !fol.IsEliminado && fol.IsActive && fol.Sucursal != null && fol.Sucursal.IdSucursal == sucursal));
 
+            folCFDI.Sorting.Add(new SortProperty("FechaIngreso", DevExpress.Xpo.DB.SortingDirection.Ascending));
+            folCFDI.Sorting.Add(new SortProperty("NFolio", DevExpress.Xpo.DB.SortingDirection.Ascending));
+
             List<long> foliosOcupados = new List<long>();
 
             while (true)
