@@ -38,16 +38,19 @@ namespace eEmpresaPyME.entities.dao.especial
         {
             MySQLUtil msc = new MySQLUtil();
             msc.ConectaMySqlFromCSB(mcsb);
-            // The reader and connection opened here are never closed by this method.
+            // The reader, command and connection opened here are closed by this method.
             DateTime dt = DateTime.Now;
             if (msc.Conexion == null) return dt;
             string qry = "select now()";
-            MySqlCommand cmd = new MySqlCommand(qry, msc.Conexion);
-            MySqlDataReader reader = cmd.ExecuteReader();
-            if (reader != null)
+            using (MySqlConnection conn = msc.Conexion)
+            using (MySqlCommand cmd = new MySqlCommand(qry, conn))
+            using (MySqlDataReader reader = cmd.ExecuteReader())
             {
-                reader.Read();
-                if (!reader.IsDBNull(0)) dt = reader.GetDateTime(0);
+                if (reader != null)
+                {
+                    reader.Read();
+                    if (!reader.IsDBNull(0)) dt = reader.GetDateTime(0);
+                }
             }
             return dt;
         }
