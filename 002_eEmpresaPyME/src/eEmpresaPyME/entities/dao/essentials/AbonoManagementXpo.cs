@@ -326,6 +326,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                             pagoXpo.Monto -= pendiente;
                             pagoXpo.Referencia += " | Pago modificado por concepto de cancelación de Abono: " + abonoXpo.IdAbono + " Fecha: " + abonoXpo.Fecha.ToString("dd/MM/yyyy HH:mm:ss");
                             pagoXpo.Descripcion += " | Pago modificado por concepto de cancelación de Abono: " + abonoXpo.IdAbono + " Fecha: " + abonoXpo.Fecha.ToString("dd/MM/yyyy HH:mm:ss");
+                            pendiente = 0;
                         }
                         if (pagoXpo.Pedido != null)
                         {
@@ -643,8 +644,8 @@ namespace eEmpresaPyME.entities.dao.essentials
             try
             {
                 cliente.Reload();
-                // In this path the debt is reduced before the AbonoXpo is built. DeudaCliente
-                // therefore holds the debt after the payment, whereas ToSave stores it before.
+                // In this path the debt is reduced before the AbonoXpo is built, so DeudaCliente
+                // adds the amount back and holds the debt before the payment, as ToSave does.
                 cliente.DeudaAct -= monto;
 
                 decimal pendiente = monto;
@@ -656,7 +657,7 @@ namespace eEmpresaPyME.entities.dao.essentials
                                         Usuario = usuario,
                                         Sucursal = sucursal,
                                         Clientee = cliente,
-                                        DeudaCliente = cliente.DeudaAct,
+                                        DeudaCliente = cliente.DeudaAct + monto,
                                         FPago = 0,
                                         DescPago = "Abono realizado desde modulo TPV-OFFLINE"
                                     };
@@ -701,7 +702,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
                                                        TipoCambio = 0,
-                                                       TipoPago = "Efectivo"
+                                                       TipoPago = "Efectivo",
+                                                       Abono = abonoXpo
                                                    };
                             remision.Pagos.Add(pagoRemision);
                             pendiente = 0;
@@ -733,7 +735,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                                                        IsCancelado = false,
                                                        TTipoPago = 1,
                                                        TipoCambio = 0,
-                                                       TipoPago = "Efectivo"
+                                                       TipoPago = "Efectivo",
+                                                       Abono = abonoXpo
                                                    };
                             remision.Pagos.Add(pagoRemision);
                         }
