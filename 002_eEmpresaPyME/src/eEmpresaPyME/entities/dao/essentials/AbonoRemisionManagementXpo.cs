@@ -13,15 +13,18 @@ namespace eEmpresaPyME.entities.dao.essentials
     {
         public AbonoRemisionManagementXpo(UnitOfWork session)
         {
+            UnitOfWork nueva = null;
             if (session == null || !session.IsConnected)
             {
-                session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
+                session = nueva = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             }
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva != null)
+                nueva.Dispose();
         }
 
         /// <summary>
