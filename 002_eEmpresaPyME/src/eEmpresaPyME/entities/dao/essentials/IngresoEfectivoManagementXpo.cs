@@ -117,8 +117,8 @@ namespace eEmpresaPyME.entities.dao.essentials
         public List<IngresoEfectivoXpo> ToSelectAllByRangoFechaAndUsuarioXpo(UsuarioXpo usu, DateTime FechaInicio, DateTime FechaFin)
         {
             var ingresos = new XPCollection<IngresoEfectivoXpo>(_session);
-            // This query has no Reload and does not hide deleted records, unlike the other lists.
-            var query = ingresos.Where(ic => ic.Usuario != null &&
+            // This query has no Reload, unlike the other lists.
+            var query = ingresos.Where(ic => ic.IsEliminado == false && ic.Usuario != null &&
                                              ic.Usuario.IdPersona == usu.IdPersona &&
                                              ic.FechaIngreso >= FechaInicio &&
                                              ic.FechaIngreso <= FechaFin).OrderByDescending(ic => ic.FechaIngreso);
