@@ -79,9 +79,12 @@ namespace eEmpresaPyME.entities.dao.essentials
             collection = new XPCollection<RLoginXpo>(sesion, new XPQuery<RLoginXpo>(sesion).TransformExpression(rl => rl.IdUsuario == idUsu && rl.IsSalida && rl.IdSucursal == idSuc));
             collection.Reload();
             RLoginXpo rlS = collection.OrderByDescending(rl => rl.Fecha).FirstOrDefault();
-            // If either a login or a logout has never been recorded, login is allowed.
-            if(rlE==null || rlS==null)
+            // If a login has never been recorded, login is allowed. A login with no logout
+            // means the session is still open.
+            if(rlE==null)
                 return true;
+            if(rlS==null)
+                return false;
             // Login is allowed only when the latest logout is strictly later than the latest
             // login. Equal timestamps mean the session is treated as still open.
             return rlS.Fecha > rlE.Fecha;
