@@ -203,10 +203,10 @@ namespace eEmpresaPyME.entities.dao.essentials
         {
             try
             {
-                // Ordered descending, so this returns the most recent registration date, not the
-                // first. A null result set gives the current local time. Any error, including an
+                // Ordered ascending, so this returns the first registration date. A null result
+                // set gives the current local time. Any error, including an
                 // empty table, gives DateTime.MinValue.
-                SelectedData selectedData = session.ExecuteQuery("select FechaRegistro FROM usuario ORDER By FechaRegistro DESC LIMIT 1");
+                SelectedData selectedData = session.ExecuteQuery("select FechaRegistro FROM usuario ORDER By FechaRegistro ASC LIMIT 1");
                 var result = selectedData.ResultSet;
                 if (result == null)
                     return DateTime.Now;
