@@ -77,7 +77,7 @@ namespace eEmpresaPyME.entities.daoLite
         /// </summary>
         public void ImprimirAbono(AbonoLiteXpo abono, string impresora,ClienteLiteXpo cliente, UnitOfWork session)
         {
-            var sucursalMnng = new SucursalLiteXpo(session);
+            var sucursalMnng = new SucursalLiteManagement();
             try
             {
                 var conf = EmpresaSingleton.Configuracion;
