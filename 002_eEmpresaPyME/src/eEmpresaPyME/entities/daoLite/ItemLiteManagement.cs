@@ -48,7 +48,7 @@ namespace eEmpresaPyME.entities.daoLite
         public ItemLiteXpo ToSelectServicioByCodigo(String codigo, UnitOfWork session)
         {
             XPCollection<ItemLiteXpo> c1 = new XPCollection<ItemLiteXpo>(session, 
-                new DevExpress.Xpo.XPQuery<ItemLiteXpo>(session).Where(item => !item.IsEliminado && !string.IsNullOrEmpty(item.Codigo) && item.Codigo.ToUpper().Contains(codigo.ToUpper())));
+                new DevExpress.Xpo.XPQuery<ItemLiteXpo>(session).Where(item => !item.IsEliminado && !string.IsNullOrEmpty(item.Codigo) && item.Codigo.ToUpper().Equals(codigo.ToUpper())));
             c1.Reload();
             return c1.FirstOrDefault();
         }
@@ -89,7 +89,7 @@ namespace eEmpresaPyME.entities.daoLite
         public ItemLiteXpo ToSelectServicioByCodigoSinInventarios(String codigo, UnitOfWork session)
         {
             XPCollection<ItemLiteXpo> c1 = new XPCollection<ItemLiteXpo>(session,
-                new DevExpress.Xpo.XPQuery<ItemLiteXpo>(session).Where(item => ! item.IsEliminado && item.Codigo.ToUpper().Contains(codigo.ToUpper())));
+                new DevExpress.Xpo.XPQuery<ItemLiteXpo>(session).Where(item => ! item.IsEliminado && item.Codigo.ToUpper().Equals(codigo.ToUpper())));
             c1.Reload();
             return c1.FirstOrDefault();
         }
