@@ -25,13 +25,14 @@ namespace eEmpresaPyME.forms.ErrorControl
             lbNombre.Text = "";
             lbTipo.Text = "Tipo: " + Tipo;
             tbDescripcion.Text = Error;
-            while (Excep.InnerException != null)
+            var inner = Excep;
+            while (inner.InnerException != null)
             {
+                inner = inner.InnerException;
                 tbDescripcion.Text += "\r\n" + "\r\n" +
                         "=======================================================================" + "\r\n" + "Inner Exception:" + "\r\n" + "\r\n" +
-                        Excep.Message + "\r\n" + "\r\n"+
-                        Excep.StackTrace + "\r\n" + "\r\n";
-                Excep = Excep.InnerException;
+                        inner.Message + "\r\n" + "\r\n"+
+                        inner.StackTrace + "\r\n" + "\r\n";
             }
             InicarWorkerEnviaCorreo();
         }
