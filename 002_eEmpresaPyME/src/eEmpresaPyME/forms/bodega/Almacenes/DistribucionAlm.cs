@@ -121,6 +121,9 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
                 _almSel = almacen;
                 sePrecioUnitario.Value = Decimal.Round(_almSel.PrecioUnitario, 2);
                 sePrecioPublico.Value = Decimal.Round(_almSel.PrecioVentaPublico, 2);
+                _totalDescuento = _almSel.TotalDescuentoUnitario;
+                _totalIeps = _almSel.TotalIepsUnitario;
+                _totalIva = _almSel.TotalIvaUnitario;
                 seDescuento.Value = _almSel.Descuento;
                 seStockMin.Value = _almSel.StockMin;
                 spinStockMax.Value = _almSel.StockMax;
@@ -142,6 +145,9 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
             {
                 sePrecioUnitario.Value = Decimal.Round(ItemSel.PrecioUnitario, 2);
                 sePrecioPublico.Value = Decimal.Round(ItemSel.PrecioPublico, 2);
+                _totalDescuento = ItemSel.TotalDescuentoUnitario;
+                _totalIeps = ItemSel.TotalIepsUnitario;
+                _totalIva = ItemSel.TotalIvaUnitario;
                 seDescuento.Value = ItemSel.Descuento;
                 seStockMin.Value = ItemSel.StockMin;
                 spinStockMax.Value = ItemSel.StockMax;
@@ -238,6 +244,8 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
             }
             else
             {
+                ItemSel.CantidadDisp = (nuevoAlmacen.Producto.CantidadDisp = (nuevoAlmacen.Producto.CantidadDisp + seCantidad.Value));
+                nuevoAlmacen.Delete();
                 XtraMessageBox.Show("No se pudo guardar. Intentelo mas tarde.", "Adverntencia",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);  
             }
@@ -296,6 +304,8 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
            }
            else
            {
+               _almSel.Cantidad -= seCantidad.Value;
+               ItemSel.CantidadDisp = (_almSel.Producto.CantidadDisp = (_almSel.Producto.CantidadDisp + seCantidad.Value));
                XtraMessageBox.Show("No se pudo modificar. Intentelo mas tarde.", "Adverntencia",
                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
            }
@@ -571,6 +581,8 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
         private void sePrecioPublico_EditValueChanged(object sender, EventArgs e)
         {
             if (_reajustandoPrecio) return;
+
+            _reajustandoPrecio = true;
 
             var impuesto = ItemSel.Impuesto;
             // Unlike the unit-price handler, this one passes the tax rate on as stored, without a
