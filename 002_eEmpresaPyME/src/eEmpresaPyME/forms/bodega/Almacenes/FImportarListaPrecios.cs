@@ -178,7 +178,7 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
 
     private void workerImportarListaPrecios_DoWork(object sender, DoWorkEventArgs e) {
       try {
-        // Row problems are collected here but never shown to the user.
+        // Row problems are collected here and shown to the user when the import finishes.
         string mensajex = string.Empty;
         using (var reader = new StreamReader(_pathImportar, Encoding.Default)) {
           string linea = string.Empty;
@@ -190,11 +190,11 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
             numerolinea++;
             if (ignorarenc) {
               ignorarenc = false;
-              mensajex += DateTime.Now.ToString(@"yyyy-MM-ddTHH:mm:ss") + " Encabezado ingnorado";
+              mensajex += DateTime.Now.ToString(@"yyyy-MM-ddTHH:mm:ss") + " Encabezado ingnorado" + Environment.NewLine;
               continue;
             }
             //Separamos
-            var linsep = linea.Split(',');
+            var linsep = SepararCsv(linea);
             // Only columns 0, 2, 3, 4 and 5 are read, yet 7 are required so the file keeps the
             // export layout (code, name, unit price, IVA, IEPS, discount, public price).
             if (linsep.Length < 7) {
@@ -227,10 +227,12 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
               continue;
             }
             decimal valorpunitario;
-            // A value that does not parse is not reported; TryParse leaves it at 0 and the row is
-            // still applied. Parsing uses the current culture, so "1,5" and "1.5" differ by
-            // locale.
-            decimal.TryParse(punitario, out valorpunitario);
+            // A value that does not parse is reported and the row is skipped. Parsing uses the
+            // current culture, so "1,5" and "1.5" differ by locale.
+            if (!decimal.TryParse(punitario, out valorpunitario)) {
+              mensajex += "Fila No. " + numerolinea + ", Valor no valido en la columna P.Unitario[\"" + punitario + "\"]." + Environment.NewLine;
+              continue;
+            }
             //Iva
             var iva = linsep[3];
             // The IVA column is cleaned and parsed, so an empty cell still rejects the row, but
@@ -252,7 +254,10 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
               continue;
             }
             decimal valoreips;
-            decimal.TryParse(ieps, out valoreips);
+            if (!decimal.TryParse(ieps, out valoreips)) {
+              mensajex += "Fila No. " + numerolinea + ", Valor no valido en la columna IEPS(%)[\"" + ieps + "\"]." + Environment.NewLine;
+              continue;
+            }
             //Descuento
             var descuento = linsep[5];
             descuento = descuento.Trim().Replace(@"$", "").Replace(@"-", "").Replace(@"%", "");
@@ -262,7 +267,10 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
               continue;
             }
             decimal valordescuento;
-            decimal.TryParse(descuento, out valordescuento);
+            if (!decimal.TryParse(descuento, out valordescuento)) {
+              mensajex += "Fila No. " + numerolinea + ", Valor no valido en la columna Descuento(%)[\"" + descuento + "\"]." + Environment.NewLine;
+              continue;
+            }
             //Reemplazamos valores del producto
             producto.PUnitario = valorpunitario;
             producto.TasaIeps = valoreips;
@@ -273,6 +281,7 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
           }
           reader.Close();
         }
+        e.Result = mensajex;
       } catch (Exception ex) {
         ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
       }
@@ -281,6 +290,28 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
     private void workerImportarListaPrecios_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
       Habilitar();
       gridViewAlmacenes.RefreshData();
+      if (!e.Cancelled && e.Error == null && !string.IsNullOrEmpty(e.Result as string))
+        XtraMessageBox.Show((string)e.Result, "Resultado de la importación", MessageBoxButtons.OK, MessageBoxIcon.Information);
+    }
+
+    private static string[] SepararCsv(string linea) {
+      var campos = new List<string>();
+      var actual = new StringBuilder();
+      bool entreComillas = false;
+      for (int i = 0; i < linea.Length; i++) {
+        char c = linea[i];
+        if (c == '"') {
+          if (entreComillas && i + 1 < linea.Length && linea[i + 1] == '"') {
+            actual.Append('"');
+            i++;
+          } else entreComillas = !entreComillas;
+        } else if (c == ',' && !entreComillas) {
+          campos.Add(actual.ToString());
+          actual.Length = 0;
+        } else actual.Append(c);
+      }
+      campos.Add(actual.ToString());
+      return campos.ToArray();
     }
 
     private void btnGuardar_Click(object sender, EventArgs e) {
