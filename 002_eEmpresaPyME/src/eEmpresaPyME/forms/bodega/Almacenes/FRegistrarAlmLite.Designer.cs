@@ -270,14 +270,14 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
             this.seIvaCompra.Properties.Appearance.Options.UseFont = true;
             this.seIvaCompra.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.seIvaCompra.Properties.DisplayFormat.FormatString = "P2";
+            this.seIvaCompra.Properties.DisplayFormat.FormatString = "n2";
             this.seIvaCompra.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.seIvaCompra.Properties.Increment = new decimal(new int[] {
             5,
             0,
             0,
             65536});
-            this.seIvaCompra.Properties.Mask.EditMask = "P2";
+            this.seIvaCompra.Properties.Mask.EditMask = "n2";
             this.seIvaCompra.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.seIvaCompra.Properties.MaxLength = 6;
             this.seIvaCompra.Properties.MaxValue = new decimal(new int[] {
