@@ -296,6 +296,10 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
                 pbCarga.Invoke( new Action( () => pbCarga.Text = "Buscando producto..." ) );
                 _itemSel = new ItemManagementXpo( _session ).ToSelectByCodigoXpo( codigo, _session );
                 if( _itemSel == null ) return;
+                if( _itemSel.TipoItem != 1 ) {
+                    _itemSel = null;
+                    return;
+                }
                 pbCarga.Invoke( new Action( () => {
                     _asignando = true;
                     lbNombre.Text = _itemSel.Nombre;
@@ -449,8 +453,13 @@ namespace eEmpresaPyME.forms.bodega.Almacenes {
                 HabilitarParcial1();
                 teCodigo.Focus();
             }
-            else DevExpress.XtraEditors.XtraMessageBox.Show( "No se pudo guardar los cambios intentelo " +
-                "más tarde.", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+            else {
+                DevExpress.XtraEditors.XtraMessageBox.Show( "No se pudo guardar los cambios intentelo " +
+                    "más tarde.", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                HabilitarParcial2();
+                if( _usuLog.Perfil.Nombre.Equals( "Administrador(a)" ) || _usuLog.FSuper )
+                    cbeSucursales.Enabled = true;
+            }
             return;
         }
 
