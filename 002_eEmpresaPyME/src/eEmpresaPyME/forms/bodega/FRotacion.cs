@@ -151,11 +151,12 @@ namespace eEmpresaPyME.forms.bodega
                                                       // daily average and truncates. On a Wednesday, 4 ×
                                                       // 3.571 = 14.28 becomes 14.
                                                       var cant = (long) (DiaSemana(now.DayOfWeek) * prom);
-                                                      // A negative branch stock counts as a shortfall and
+                                                      // A negative available stock counts as a shortfall and
                                                       // is added to the amount to buy.
-                                                      if (cantSuc < 0)
-                                                          cant += (-1)*(long)cantSuc; 
-                                                      if (cantSuc >= cant)
+                                                      var disp = cantSuc + item.CantidadDisp;
+                                                      if (disp < 0)
+                                                          cant += (-1)*(long)disp; 
+                                                      if (disp >= cant)
                                                       {
                                                           meSug.Text = "No se requiere adquirir mas de este producto " +
                                                                        "para terminar su semana, su promedio de venta " +
