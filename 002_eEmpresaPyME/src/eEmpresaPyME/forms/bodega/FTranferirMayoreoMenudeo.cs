@@ -49,6 +49,12 @@ namespace eEmpresaPyME.forms.bodega
             seCantTransferir.Enabled = true;
             sbAceptar.Enabled = true;
             sbCancelar.Enabled = true;
+            beProductoMayoreo.Enabled = true;
+            beProductoMenuddeo.Enabled = true;
+            seTasaCambioMayoreo.Enabled = true;
+            radioMayoreoMenudeo.Enabled = true;
+            radioMenudeoMayoreo.Enabled = true;
+            comboSucursales.Enabled = true;
             UseWaitCursor = false;
             KeyPreview = true;
             lciCarga.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -62,6 +68,12 @@ namespace eEmpresaPyME.forms.bodega
             seCantTransferir.Enabled = false;
             sbAceptar.Enabled = false;
             sbCancelar.Enabled = false;
+            beProductoMayoreo.Enabled = false;
+            beProductoMenuddeo.Enabled = false;
+            seTasaCambioMayoreo.Enabled = false;
+            radioMayoreoMenudeo.Enabled = false;
+            radioMenudeoMayoreo.Enabled = false;
+            comboSucursales.Enabled = false;
             UseWaitCursor = true;
             KeyPreview = false;
             lciCarga.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -185,9 +197,9 @@ namespace eEmpresaPyME.forms.bodega
                 beProductoMenuddeo.Text = _productoMenudeo.Producto.Codigo + " - " + _productoMenudeo.Producto.Nombre;
                 lbCantDispMenudeo.Text = "CANTIDAD DISPONIBLE:" + Environment.NewLine + _productoMenudeo.Cantidad.ToString("n3");
             }
-            // The button is enabled once both products are chosen. In the pieces-to-packs branch
-            // it may be turned off again.
-            if (_productoMayoreo != null && _productoMenudeo != null)
+            // For packs to pieces, the button is enabled once both products are chosen and pack
+            // stock exists. The pieces-to-packs branch enables it itself.
+            if (_productoMayoreo != null && _productoMenudeo != null && radioMayoreoMenudeo.Checked && _productoMayoreo.Cantidad > 0)
                 sbAceptar.Enabled = true;
 
             if (radioMayoreoMenudeo.Checked) //Tranferencia a menudeo
@@ -223,7 +235,7 @@ namespace eEmpresaPyME.forms.bodega
                 {
                     // For pieces to packs, piece stock and a positive rate are both needed before
                     // a quantity can be entered.
-                    if (_productoMenudeo.Cantidad > 0)
+                    if (_productoMenudeo.Cantidad > 0 && seTasaCambioMayoreo.Value > 0)
                     {
                         sbAceptar.Enabled = true;
                         seCantTransferir.Enabled = true;
