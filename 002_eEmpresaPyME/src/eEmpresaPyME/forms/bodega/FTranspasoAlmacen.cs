@@ -249,7 +249,7 @@ namespace eEmpresaPyME.forms.bodega
                 }
 
                 SucursalXpo desde = cbeDeSuc.SelectedItem as SucursalXpo;
-                // This message does not stop the save. Only the same-branch,
+                // This message does not stop the save. Only the destination, same-branch,
                 // warehouse-to-warehouse and empty-list checks below return.
                 if (desde == null && cbeDeSuc.SelectedIndex != 0)
                 {
@@ -266,6 +266,7 @@ namespace eEmpresaPyME.forms.bodega
 
                     cbeDeSuc.Focus();
                     cbeDeSuc.ShowPopup();
+                    return;
                 }
                 if (hasta != null && desde != null && hasta.IdSucursal == desde.IdSucursal)
                 {
@@ -719,6 +720,7 @@ namespace eEmpresaPyME.forms.bodega
             // Received implies sent. Checking "received" also checks "sent", which raises the
             // "sent" authorization prompt if the user lacks that permission.
             if (cheRecibido.Checked) cheEnviado.Checked = true;
+            if (cheRecibido.Checked && !cheEnviado.Checked) cheRecibido.Checked = false;
         }
 
         private void FTranspasoAlmacen_FormClosing(object sender, FormClosingEventArgs e)
