@@ -329,7 +329,7 @@ namespace eEmpresaPyME.forms.bodega
 		{
 			Habilitar();
 
-            if (e.Cancelled || e.Error != null)
+            if (e.Cancelled || e.Error != null || _usuario == null)
                 return;
 
             // Index 0 must be the all-branches entry and index 1 the virtual warehouse.
@@ -685,19 +685,19 @@ namespace eEmpresaPyME.forms.bodega
 
                     // The summary items on this grid carry the Tags "PrecioDeCompraBV",
                     // "PrecioPublicoBV", "PrecioDeCompraIvaTotalBv" and "PrecioPublicoTotalBv".
-                    // None of them matches these cases, so nothing is accumulated for them.
+                    // Each Tag picks which accumulator receives the row.
                     switch (fieldName)
                     {
-                        case "PrecioVenta":
+                        case "PrecioPublicoBV":
                             _sumatoriaPrecioPublicoBv = _sumatoriaPrecioPublicoBv + (val2 * cantidadDisp);
                             break;
-                        case "PrecioCompra":
+                        case "PrecioDeCompraBV":
                             _sumatoriaPrecioCompraBv = _sumatoriaPrecioCompraBv + (val * cantidadDisp);
                             break;
-                        case "PrecioVentaTotal":
+                        case "PrecioPublicoTotalBv":
                             _sumatoriaPrecioPublicoTotalBv = _sumatoriaPrecioPublicoTotalBv + (val2 * cantidadDisp);
                             break;
-                        case "PrecioCompraTotal":
+                        case "PrecioDeCompraIvaTotalBv":
                             _sumatoriaPrecioCompraTotalBv = _sumatoriaPrecioCompraTotalBv + (val * cantidadDisp);
                             break;
                     }
@@ -705,16 +705,16 @@ namespace eEmpresaPyME.forms.bodega
                 case CustomSummaryProcess.Finalize:
                     switch (fieldName)
                     {
-                        case "PrecioVenta":
+                        case "PrecioPublicoBV":
                             e.TotalValue = _sumatoriaPrecioPublicoBv;
                             break;
-                        case "PrecioCompra":
+                        case "PrecioDeCompraBV":
                             e.TotalValue = _sumatoriaPrecioCompraBv;
                             break;
-                        case "PrecioVentaTotal":
+                        case "PrecioPublicoTotalBv":
                             e.TotalValue = _sumatoriaPrecioPublicoTotalBv;
                             break;
-                        case "PrecioCompraTotal":
+                        case "PrecioDeCompraIvaTotalBv":
                             e.TotalValue = _sumatoriaPrecioCompraTotalBv;
                             break;
                     }
