@@ -150,6 +150,7 @@ namespace eEmpresaPyME.forms.bodega
             if (!_usuLogeado.Perfil.Menus.Cancelar)
             {
                 var f = new FAutoriza(_sesion, "Cancelar traspaso");
+                f.ShowDialog();
                 if (!f.Autorizo) return;
                 usuAutorizo = f.UsuAutorizo;
             }
