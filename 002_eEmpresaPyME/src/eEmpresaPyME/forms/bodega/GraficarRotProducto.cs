@@ -255,6 +255,11 @@ namespace eEmpresaPyME.forms.bodega {
             laDiagrama.Label.Angle = 50;
             laDiagrama.Label.EnableAntialiasing = DefaultBoolean.True;
             
+            if (nv == 0) {
+                ccGrafica.Dock = DockStyle.Fill;
+                return;
+            }
+
             // This annotation is added first, so it sits at AnnotationRepository index 0.
             // CheOcultarSerieCheckedChanged depends on that.
             var ventasMax = new TextAnnotation("diaMayorVenta", "Dia con la mayor cantidad de ventas: " + mayorVenta.ToString("n3"));
@@ -301,12 +306,15 @@ namespace eEmpresaPyME.forms.bodega {
                 // The combo is refilled on the UI thread. "=Todas=" is re-added first so that
                 // index 0 always means all branches.
                 pbCarga.Invoke(new Action(() => {
+                    var previa = cbeSucursales.SelectedItem;
                     cbeSucursales.Properties.Items.Clear();
                     cbeSucursales.Properties.Items.Add("=Todas=");
                     foreach (var suc in listaSuc) {
                         cbeSucursales.Properties.Items.Add(suc);
                     }
                     cbeSucursales.SelectedIndex = 0;
+                    var idxPrevia = previa == null ? -1 : cbeSucursales.Properties.Items.IndexOf(previa);
+                    if (idxPrevia > 0) cbeSucursales.SelectedIndex = idxPrevia;
                 }));
             } catch (InvalidOperationException) {
                 _errorworker = true;
@@ -414,7 +422,6 @@ namespace eEmpresaPyME.forms.bodega {
                 }
 
             serie.Visible = !cheOcultarSerie.Checked;
-            ccGrafica.AnnotationRepository.AddRange(anotaciones.ToArray());
         }
 
         private void SbActualizarClick(object sender, EventArgs e) {
