@@ -271,14 +271,17 @@ namespace eEmpresaPyME.forms.bodega.Merma
         private void btnLimpiar_Click(object sender, EventArgs e)
         {
             _almacenSeleccionado = null;
-            _usuarioSeleccionado = null;
-            comboSucursal.SelectedItem = null;
+            if (_usuario.Perfil.Permisos.Any(x => x.Clave.Equals("CATALOGOS-02-06-07-03")))
+            {
+                _usuarioSeleccionado = null;
+                comboSucursal.SelectedItem = null;
+                txtUsuario.Text = string.Empty;
+            }
             DateTime now = DateTime.Now;
             dateEditDesde.DateTime = new DateTime(now.Year, now.Month, 1, 0, 0, 0);
             // Unlike the load defaults, Hasta here keeps the current time of day.
             dateEditHasta.DateTime = now;
             txtProducto.Text = string.Empty;
-            txtUsuario.Text = string.Empty;
             // Clearing the filters immediately runs a new search with the reset values.
             btnBuscar_Click(null, null);
         }
@@ -355,6 +358,7 @@ namespace eEmpresaPyME.forms.bodega.Merma
                 pymeClientPerformance.utilsStandalone.ExceptionUtilKernel.HandleKernelException(exception);
                 XtraMessageBox.Show("Ocurrio un problema al cargar. Detalles: "
                     + Environment.NewLine + exception.Message, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                throw;
             }
         }
 
