@@ -132,12 +132,12 @@ namespace eEmpresaPyME.forms.bodega
         {
             try
             {
-                _serSel = gvServicios.GetRow(gvServicios.FocusedRowHandle) as ItemXpo;
-                if (_serSel == null) return;
+                var filaSel = gvServicios.GetRow(gvServicios.FocusedRowHandle) as ItemXpo;
+                if (filaSel == null) return;
                 if (e.Button.ButtonType != DevExpress.XtraEditors.NavigatorButtonType.Remove) return;
                 if (
                     DevExpress.XtraEditors.XtraMessageBox.Show(
-                        "Está seguro que desea borrar el Servicio \"" + _serSel.Nombre + "\"", "Aviso", MessageBoxButtons.YesNo,
+                        "Está seguro que desea borrar el Servicio \"" + filaSel.Nombre + "\"", "Aviso", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question) == DialogResult.No)
                 {
                     // Marking the event handled stops the grid from removing the row itself.
@@ -149,13 +149,14 @@ namespace eEmpresaPyME.forms.bodega
                 // A service linked to any warehouse cannot be deleted. Only when the lookup finds
                 // none does the soft delete go ahead.
                 AlmacenXpo almacenXpo =
-                    new AlmacenManagementXpo(_session).ToSelectAllXpo(_serSel, _session).
+                    new AlmacenManagementXpo(_session).ToSelectAllXpo(filaSel, _session).
                         FirstOrDefault();
                 if (almacenXpo == null)
                 {
 
                     // Reload pulls current database values before flagging, so stale edits held in
                     // the session are not saved along with the delete.
+                    _serSel = filaSel;
                     _serSel.Reload();
 
                     if (_serSel != null)
@@ -549,11 +550,11 @@ namespace eEmpresaPyME.forms.bodega
             txtCodigo.Text = _serSel.Codigo;
             sePrecioUnitario.Value = _serSel.PrecioUnitario;
 
-            // A stored IVA of 0 with a positive rate is recomputed. decimal.Round with no digits
-            // rounds to whole units, using banker's rounding. Example: 16% of 99.99 is 15.9984,
-            // which becomes 16.
+            // A stored IVA of 0 with a positive rate is recomputed. decimal.Round with 2 digits
+            // rounds to cents, using banker's rounding. Example: 16% of 99.99 is 15.9984,
+            // which becomes 16.00.
             if (_serSel.TotalIvaUnitario == 0 && _serSel.Impuesto != null && _serSel.Impuesto.Porcentaje > 0)
-                _serSel.TotalIvaUnitario = decimal.Round(_serSel.Impuesto.Porcentaje / 100 * _serSel.PrecioUnitario);
+                _serSel.TotalIvaUnitario = decimal.Round(_serSel.Impuesto.Porcentaje / 100 * _serSel.PrecioUnitario, 2);
 
             seTotalIva.Value = _serSel.TotalIvaUnitario;
             // A missing public price is rebuilt as unit price plus IVA. Example: 100 at 16% gives
@@ -584,8 +585,9 @@ namespace eEmpresaPyME.forms.bodega
             seTotalDescuento.Value = _serSel.TotalDescuentoUnitario;
 
             txtClaveSat.Text = string.Empty;
-            // The SAT key is looked up again by id. If it is not found, _claveProdServSat keeps
-            // its previous value.
+            _claveProdServSat = null;
+            // The SAT key is looked up again by id. If it is not found, _claveProdServSat stays
+            // null.
             if (_serSel.IdClaveProdServSat > 0)
             {
                 _claveProdServSat = new ClaveProdServSatBc().ToSelect(x => x.IdClaveProdServSat == _serSel.IdClaveProdServSat);
@@ -807,8 +809,7 @@ namespace eEmpresaPyME.forms.bodega
             catch (Exception ex)
             {
                 ExceptionUtilClient.HandleException(ex);
-                DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al recargar la información. Detalles:" 
-                    + ex.Message, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                throw;
             }
         }
 
@@ -819,6 +820,9 @@ namespace eEmpresaPyME.forms.bodega
         private void WorkerRecargaGridRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Habilitar();
+            if (e.Error != null)
+                DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al recargar la información. Detalles:" 
+                    + e.Error.Message, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             if (e.Cancelled || e.Error != null) return;
             cbeIva.Properties.Items.Clear();
             cbeIva.Properties.Items.AddRange(_listaImpuestosIva);
@@ -1029,7 +1033,7 @@ namespace eEmpresaPyME.forms.bodega
 
         /// <summary>
         /// Checking sets the rate to 2 and recalculates, so ISH enters the public price. Unchecking
-        /// zeroes the total but does not recalculate the public price.
+        /// zeroes the total and recalculates the public price.
         /// </summary>
         private void checkRetieneIsh_CheckedChanged(object sender, EventArgs e)
         {
@@ -1039,8 +1043,8 @@ namespace eEmpresaPyME.forms.bodega
             {
                 spinTasaIsh.Properties.ReadOnly = false;
                 spinTasaIsh.Value = 2m;
-                CalcularFromPrecioUnitario();
             }
+            CalcularFromPrecioUnitario();
         }
 
         private void spinTasaIsh_EditValueChanged(object sender, EventArgs e)
