@@ -132,7 +132,11 @@ namespace eEmpresaPyME.forms.configuraciones
 
         private void WorkerEntrarRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (_errorworker) return;
+            if (_errorworker)
+            {
+                Application.ExitThread();
+                return;
+            }
             NominaKernel.utils.Config.LoadSingleton = eEmpresaPyME.utils.Config.DelegateLoadSingleton;
             NominaKernel.utils.Config.CargaConfiguracion = eEmpresaPyME.utils.Config.DelegateCargaConfiguracion;
             if (_numeroArchivos == 0)
