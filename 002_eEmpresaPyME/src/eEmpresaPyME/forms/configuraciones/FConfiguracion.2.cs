@@ -106,6 +106,7 @@ namespace eEmpresaPyME.forms.configuraciones
             tabFacturacion.Enabled = true;
             tabInventario.Enabled = true;
             tabNomina.Enabled = true;
+            teLugarExp.Enabled = true;
             UseWaitCursor = false;
             lciCarga.Visibility = LayoutVisibility.Never;
         }
@@ -350,11 +351,9 @@ namespace eEmpresaPyME.forms.configuraciones
             EmpresaSingleton.Configuracion.LugarExpedicion = lugarExpedicion;
             EmpresaSingleton.Configuracion.LugarExpedicionNomina = lugarExpedicionNomina;
 
-            // This uses the relative name RFC + "_cfdi.eEmpresa" rather than PathFile, so it
-            // resolves against the process working directory. For example, RFC ABC123 gives
-            // ABC123_cfdi.eEmpresa.
+            // This writes to PathFile, the same configuration file the other settings use.
             if (LeerEscribirArchivoConfiguracion.WriteFileSerialize(
-                    EmpresaSingleton.Configuracion.RfcEmpresa + "_cfdi.eEmpresa",
+                    EmpresaSingleton.Configuracion.PathFile,
                     EmpresaSingleton.Configuracion))
             {
                 // The second singleton may have no configuration loaded. It is only updated when
@@ -373,8 +372,11 @@ namespace eEmpresaPyME.forms.configuraciones
                 EmpresaSingleton.Configuracion.LugarExpedicion = locatAux;
                 EmpresaSingleton.Configuracion.LugarExpedicionNomina = lugarNominaAux;
 
-                emp.EmpresaSingleton.Configuracion.LugarDeExpedicion = locatAux;
-                emp.EmpresaSingleton.Configuracion.LugarExpedicionNomina = lugarNominaAux;
+                if (emp.EmpresaSingleton.Configuracion != null)
+                {
+                    emp.EmpresaSingleton.Configuracion.LugarDeExpedicion = locatAux;
+                    emp.EmpresaSingleton.Configuracion.LugarExpedicionNomina = lugarNominaAux;
+                }
                 XtraMessageBox.Show(@"NO SE PUDO ESCRIBIR EL ARCHIVO DE CONFIGURACIÓN", @"Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
