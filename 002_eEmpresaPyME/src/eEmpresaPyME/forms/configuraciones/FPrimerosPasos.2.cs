@@ -506,7 +506,7 @@ namespace eEmpresaPyME.forms.configuraciones
                 }
                 catch (Exception ex)
                 {
-                    _session.CommitChanges();
+                    _session.RollbackTransaction();
                     ExceptionUtil.HandleException(ex, false);
                     FinalizarWorker();
                     e.Handled = true;
