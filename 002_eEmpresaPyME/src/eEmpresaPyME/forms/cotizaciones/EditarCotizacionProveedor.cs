@@ -337,7 +337,7 @@ namespace eEmpresaPyME.forms.cotizaciones
                 // Authorization requires a known registering user who is a different person from
                 // the logged-in user. A null UsuarioRegistro falls to the else branch, so such a
                 // quotation can never be newly authorized here.
-                if(this._CotizacionSeleccionada.UsuarioRegistro != null && this._CotizacionSeleccionada.UsuarioRegistro.IdPersona != this._UsuarioLogueado.IdPersona)
+                if(!this._VerificaAutorizo && this._CotizacionSeleccionada.UsuarioRegistro != null && this._CotizacionSeleccionada.UsuarioRegistro.IdPersona != this._UsuarioLogueado.IdPersona)
                 {
                     this._CotizacionSeleccionada.UsuarioAutorizo = this._UsuarioLogueado;
                     this._CotizacionSeleccionada.IsAutorizada = true;
