@@ -218,9 +218,10 @@ namespace eEmpresaPyME.forms.empresarial {
                 var config = EmpresaSingleton.Configuracion;
 
                 // The record is re-read by the singleton's IdEmpresa instead of editing _empresa.
-                // Only CorreoCcp and the registration number are copied from _empresa.
+                // Only CorreoCcp is copied from _empresa.
                 var ed = ared.ToSelectXpo(EmpresaSingleton.GetInstance(_session).IdEmpresa, _session);
                 ed.CorreoCcp = _empresa.CorreoCcp;
+                pbCarga.Invoke(new Action(() => {
                 ed.CorreoElectronico = txtCorreo.Text.Trim();
                 if (ed.Direccion == null)
                     ed.Direccion = new DireccionXpo(_session);
@@ -239,6 +240,7 @@ namespace eEmpresaPyME.forms.empresarial {
                 ed.RFC = txtRFC.Text.Trim();
                 ed.STelefonos = memoTelefonos.Text.Trim();
                 ed.Curp = txtCurp.Text.Trim();
+                }));
                 byte[] contenido = null;
                 // _defaultImg is compared by reference. Any other image, even one that looks the
                 // same, counts as user content.
@@ -273,10 +275,10 @@ namespace eEmpresaPyME.forms.empresarial {
                     if (ed.Direccion != null)
                         config.DireccionContacto = "Calle: " + ed.Direccion.Calle + " No. " + ed.Direccion.NumeroExterior + " Col. " + ed.Direccion.Colonia + "  C.P. " + ed.Direccion.CodigoPostal + " " + (ed.Direccion.Ciudad != null ? ed.Direccion.Ciudad.ToString() : "") + "," +
                                                    (ed.Direccion.Estado != null ? ed.Direccion.Estado.ToString() : "");
-                    // The issuer e-mail list is appended to, not replaced. Each save adds the
-                    // contact e-mail plus ",CC" to whatever the static list already holds.
-                    // Example: "x@a" + "y@b,z@c" → "x@ay@b,z@c" on the first save.
-                    global::entities.orm.empresarial.EmpresaSingleton.CorreosElectronicosEmisor = global::entities.orm.empresarial.EmpresaSingleton.CorreosElectronicosEmisor + (!string.IsNullOrEmpty(ed.CorreoElectronico) ? ed.CorreoElectronico : "") + (!string.IsNullOrEmpty(ed.CorreoCcp) ? (string.IsNullOrEmpty(ed.CorreoElectronico) ? "" : ",") + ed.CorreoCcp : "");
+                    // The issuer e-mail list is replaced on each save with the contact e-mail
+                    // plus ",CC".
+                    // Example: "y@b" and "z@c" → "y@b,z@c".
+                    global::entities.orm.empresarial.EmpresaSingleton.CorreosElectronicosEmisor = (!string.IsNullOrEmpty(ed.CorreoElectronico) ? ed.CorreoElectronico : "") + (!string.IsNullOrEmpty(ed.CorreoCcp) ? (string.IsNullOrEmpty(ed.CorreoElectronico) ? "" : ",") + ed.CorreoCcp : "");
                 }
                 //Se guardan los datos de la cédula
                 byte[] imgdonataria = null;
@@ -301,13 +303,15 @@ namespace eEmpresaPyME.forms.empresarial {
                     };
                     ed.ImagenCedula = strm2;
                 }
+                pbCarga.Invoke(new Action(() => {
                 ed.NoAutorizacion = teNoAutorizacion.Text.Trim();
                 ed.FechaAutorizacion = dteFechaAutorizacion.DateTime;
                 ed.LeyendaDonataria = meLeyendaDonataria.Text.Trim();
                 ed.NumeroDeRegistroPatronal = teRegistroPatronal.Text.Trim();
-                // The static value is taken from _empresa, not from the text box. It holds the
-                // number loaded at startup rather than the one just typed.
-                global::entities.orm.empresarial.EmpresaSingleton.RegistroPatronal = _empresa.NumeroDeRegistroPatronal;
+                }));
+                // The static value is taken from the saved record. It holds the number just
+                // typed.
+                global::entities.orm.empresarial.EmpresaSingleton.RegistroPatronal = ed.NumeroDeRegistroPatronal;
                 if (ared.ToSaveXpo(ed, _session)) {
                     try {
                         // A failure to write the configuration file is ignored. The database save
@@ -315,10 +319,10 @@ namespace eEmpresaPyME.forms.empresarial {
                         LeerEscribirArchivoConfiguracion.WriteFileSerialize<DatosConfiguracion>(config.PathFile, config);
                     }
                     catch { }
-                    XtraMessageBox.Show("Empresa actualizada correctamente!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    pbCarga.Invoke(new Action(() => XtraMessageBox.Show("Empresa actualizada correctamente!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 }
                 else
-                    XtraMessageBox.Show("No se pudo actualizar los datos de la Empresa", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    pbCarga.Invoke(new Action(() => XtraMessageBox.Show("No se pudo actualizar los datos de la Empresa", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
             }
             catch (Exception qexp) {
                 _errorworker = true;
