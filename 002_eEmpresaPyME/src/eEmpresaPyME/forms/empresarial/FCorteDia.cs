@@ -143,7 +143,7 @@ namespace eEmpresaPyME.forms.empresarial
             {
                 var fecha = dteFecha.DateTime;
                 var usuario = cbeUsuario.SelectedItem as UsuarioXpo;
-                var idUsuario = usuario != null ? usuario.IdPersona : 0;
+                var idUsuario = usuario != null ? usuario.IdPersona : (EmpresaSingleton.UsuarioXpoLogueado.Perfil.Menus.RepGlobales ? 0 : EmpresaSingleton.UsuarioXpoLogueado.IdPersona);
                 // With no active branch the queries get 0 as the branch id.
                 var idSucursal = EmpresaSingleton.SucursalActiva != null ? EmpresaSingleton.SucursalActiva.IdSucursal : 0;
                 //OBTENER FECHA INICIAL Y FINAL
@@ -205,13 +205,14 @@ namespace eEmpresaPyME.forms.empresarial
                 #endregion
 
                 //OBTENER TOTALES POR MEDIO DE PAGO
-                _totalMtEfectivo = pagoVentasEfectivo + pagospedidoEfectivo + pagoscfdiEfectivo;
-                _totalMtTarjeta = pagoVentasTarjeta + pagospedidoTarjeta + pagoscfdiTarjeta;
-                _totalMtCheque = pagoVentasCheque + pagospedidoCheque + pagoscfdiCheque;
-                _totalMtVale = pagoVentasVale + pagospedidoVale + pagoscfdiVale;
-                _totalMtTransferencia = pagoVentasTransferencia + pagospedidoTransferencia + pagoscfdiTransferencia;
-                _totalMtOtro = pagoVentasOtro + pagospedidoOtro + pagoscfdiOtro;
-                _totalMtNoIdentificado = pagoVentasNoEspecificado + pagospedidoNoEspecificado + pagoscfdiNoEspecificado;
+                var pagosFactImpElec = pagoscbb.Concat(pagoscfd).ToList();
+                _totalMtEfectivo = pagoVentasEfectivo + pagospedidoEfectivo + pagoscfdiEfectivo + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.EFECTIVO || x.TTipoPago == (int)PagoXpo.TipoMedioPago.SOBRANTE).Sum(x => x.Monto - x.Cambio);
+                _totalMtTarjeta = pagoVentasTarjeta + pagospedidoTarjeta + pagoscfdiTarjeta + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.TARJETA).Sum(x => x.Monto - x.Cambio);
+                _totalMtCheque = pagoVentasCheque + pagospedidoCheque + pagoscfdiCheque + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.CHEQUE).Sum(x => x.Monto - x.Cambio);
+                _totalMtVale = pagoVentasVale + pagospedidoVale + pagoscfdiVale + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.VALE).Sum(x => x.Monto - x.Cambio);
+                _totalMtTransferencia = pagoVentasTransferencia + pagospedidoTransferencia + pagoscfdiTransferencia + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.TRANSFERENCIA).Sum(x => x.Monto - x.Cambio);
+                _totalMtOtro = pagoVentasOtro + pagospedidoOtro + pagoscfdiOtro + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.OTRO).Sum(x => x.Monto - x.Cambio);
+                _totalMtNoIdentificado = pagoVentasNoEspecificado + pagospedidoNoEspecificado + pagoscfdiNoEspecificado + pagosFactImpElec.Where(x => x.TTipoPago == (int)PagoXpo.TipoMedioPago.NOESPECIFICADO).Sum(x => x.Monto - x.Cambio);
 
                 //OBTENER VENTAS
                 mpbCarga.Invoke(new Action(() => { mpbCarga.Text = @"Cargando ventas ..."; }));
@@ -596,7 +597,7 @@ namespace eEmpresaPyME.forms.empresarial
             // closed.
             var corte = new CorteCajaAux
             {
-                Sucursal = _session.GetObjectByKey<SucursalXpo>(EmpresaSingleton.SucursalActiva.IdSucursal),
+                Sucursal = EmpresaSingleton.SucursalActiva != null ? _session.GetObjectByKey<SucursalXpo>(EmpresaSingleton.SucursalActiva.IdSucursal) : null,
                 UsuarioXpo = cbeUsuario.SelectedItem as UsuarioXpo,
                 FechaCorte = DateTime.Now,
                 FechaDe = _fechaDesde,
