@@ -88,6 +88,7 @@ namespace eEmpresaPyME.forms.empresarial
                 lcgAcuCam.Enabled = false;
                 lciVerCambio.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 VerCambio = false;
+                sbAceptar.Enabled = true;
                 sbAceptar.Focus();
             }
             else
@@ -331,6 +332,8 @@ namespace eEmpresaPyME.forms.empresarial
             {
                 Cambio = 0.0M;
                 Pago = seAcumulado.Value;
+                ImpTicket = cheImpTicket.Checked;
+                Reporte = cheImpReport.Checked;
                 Vender = true;
                 // An order may close with less than the total; change is set only when the
                 // payments reach it. Example: total 200, paid 250 gives change 50, while paid 120
