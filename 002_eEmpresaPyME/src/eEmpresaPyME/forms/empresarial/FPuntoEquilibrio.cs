@@ -155,6 +155,7 @@ namespace eEmpresaPyME.forms.empresarial{
 		}
 		
 		private void SbActualizarClick(object sender, EventArgs e){
+			if(workerPDEmensual.IsBusy) return;
 			epValida.ClearErrors();
 			if(!Valida()) return;
 			
@@ -337,7 +338,7 @@ namespace eEmpresaPyME.forms.empresarial{
 				}
 				
 				
-				List<FacturaimpresaXpo> pedidos = _listaFacturasCbb.FindAll(pd => pd.FechaExpedicion>=new DateTime(_fechaReporte.Year, _fechaReporte.Month, i, 0, 0, 0) && pd.FechaExpedicion<=new DateTime(_fechaReporte.Year, _fechaReporte.Month, i, 23, 59, 59));
+				List<PedidoXpo> pedidos = _listaPedidos.FindAll(pd => pd.FechaExpedicion>=new DateTime(_fechaReporte.Year, _fechaReporte.Month, i, 0, 0, 0) && pd.FechaExpedicion<=new DateTime(_fechaReporte.Year, _fechaReporte.Month, i, 23, 59, 59));
 				utilidad += pedidos.Sum(pd=>pd.Utilidad);
 				
 				// The target row is written before it is reduced by the day's profit. The line
@@ -396,7 +397,7 @@ namespace eEmpresaPyME.forms.empresarial{
 			SucursalXpo sucSel = cbeSucursal.SelectedItem as SucursalXpo;
 			if(sucSel==null) return;
 			
-			FCostosMes costosMes= new FCostosMes(sucSel.IdSucursal, _session, _fechaReporte);
+			FCostosMes costosMes= new FCostosMes(sucSel.IdSucursal, _session, new DateTime(int.Parse(cbeAnio.Text), cbeMes.SelectedIndex+1, 1));
 			costosMes.ShowDialog();
 			// After the cost editor closes, the report is reloaded so the chart reflects the
 			// edited amounts.
@@ -418,8 +419,10 @@ namespace eEmpresaPyME.forms.empresarial{
 				// If the month has no cost catalogue yet, the cost editor is opened before the
 				// costs are read.
 				if(!new CostosManagementXpo(_session).CompruebaCostosSuc(_sucSel.IdSucursal, _fechaReporte, _session)){
-					FCostosMes costosMes= new FCostosMes(_sucSel.IdSucursal, _session, _fechaReporte);
-					costosMes.ShowDialog();
+					Invoke(new Action(() => {
+						FCostosMes costosMes= new FCostosMes(_sucSel.IdSucursal, _session, _fechaReporte);
+						costosMes.ShowDialog(this);
+					}));
 				}
 				
 				pbCarga.Invoke(new Action(() => { pbCarga.Text = "Obteniendo lista de costos del mes..."; }));
