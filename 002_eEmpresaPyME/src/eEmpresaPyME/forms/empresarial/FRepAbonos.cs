@@ -110,7 +110,7 @@ namespace eEmpresaPyME.forms.empresarial
             }
             if (e.KeyCode == Keys.F12)
             {
-                ImprimirRep();
+                SbImprimirRepClick(null, null);
             }
         }
 
@@ -288,10 +288,12 @@ namespace eEmpresaPyME.forms.empresarial
                 if (workerAbono.CancellationPending) return;
                 mpbCarAbo.Invoke(new Action(() => { mpbCarAbo.Text = @"Cargando abonos..."; }));
                 var abonoManagementXpo = new AbonoManagementXpo(_session);
-                // A profile with the RepGlobales menu flag passes 0, so payments from every user
-                // are included. Any other profile passes its own IdPersona, which limits the query
-                // to that user's payments.
-                var usuarioLogueado = _usuario.Perfil.Menus.RepGlobales ? 0 : _usuario.IdPersona;
+                // A user chosen in the user field is passed by IdPersona. Otherwise a profile with
+                // the RepGlobales menu flag passes 0, so payments from every user are included, and
+                // any other profile passes its own IdPersona, which limits the query to that
+                // user's payments.
+                var usuarioLogueado = _usuarioSeleccionado != null ? _usuarioSeleccionado.IdPersona
+                    : (_usuario.Perfil.Menus.RepGlobales ? 0 : _usuario.IdPersona);
                 var sucursalXpo = cbeSucursal.SelectedItem as SucursalXpo;
 
                 // Index 0 is the "=Todas=" entry, a string and not a SucursalXpo, so it is forced
@@ -365,6 +367,7 @@ namespace eEmpresaPyME.forms.empresarial
             {
                 ExceptionUtil.HandleException(x, false);
                 FinalizarWorkers();
+                e.Cancel = true;
             }
         }
 
