@@ -193,7 +193,7 @@ namespace eEmpresaPyME.forms.empresarial
 		{
 			// KeyPreview is set, so the form receives F5 and F12 even when the grid has focus.
 			if (e.KeyCode == Keys.F5) SbActualizarClick(null, null);
-			if (e.KeyCode == Keys.F12 && _listaClientes.Count > 0)
+			if (e.KeyCode == Keys.F12 && _listaClientes.Count > 0 && _usuarioXpoLogueado.TienePermiso("REPORTES-04-10-02"))
 			{
 				string titulo = "Reporte de clientes con deuda ";
 				ReportesProc.MuestraRepCliente(_listaClientes, 1, titulo, cheEncabezado.Checked, _session);
@@ -291,6 +291,7 @@ namespace eEmpresaPyME.forms.empresarial
 		{
 			Habilitar();
 			if (e.Cancelled || e.Error != null) return;
+			if (_clienteXpoSeleccionado == null || _listaReCre == null || _listaPedCre == null) return;
 			// When there are no credit sales, no credit orders and no opening debt, there is
 			// nothing to preview.
 			if (_listaReCre.Count <= 0 && _listaPedCre.Count <= 0 && _clienteXpoSeleccionado.DeudaInicial <= decimal.Zero)
@@ -581,7 +582,6 @@ namespace eEmpresaPyME.forms.empresarial
 			});
 			ribePagar.Name = "ribePagar";
 			ribePagar.ButtonClick += RibePagarButtonClick;
-			ribePagar.ButtonPressed += RibePagarButtonClick;
 			// 
 			// sbImprimirReporte
 			// 
