@@ -423,6 +423,7 @@ namespace eEmpresaPyME.forms.empresarial.Proveedor {
 			var frmBuscar = new essentials.BuscarProveedor(_session);
 			frmBuscar.ShowDialog();
 			if (frmBuscar.ProSel == null) return;
+			Limpiar();
 			_provSel = frmBuscar.ProSel;
 			LlenarFormulario();
 		}
@@ -494,13 +495,13 @@ namespace eEmpresaPyME.forms.empresarial.Proveedor {
 		}
 
 		private void GcProvedoresEmbeddedNavigatorButtonClick(object sender, NavigatorButtonClickEventArgs e) {
-			if (e.Button.ButtonType == NavigatorButtonType.Remove) return;
+			if (e.Button.ButtonType != NavigatorButtonType.Remove) return;
 
 			var pTemp = gridViewProvedores.GetRow(gridViewProvedores.FocusedRowHandle) as ProveedorXpo;
 			if (pTemp == null) return;
 			if (pTemp.DeudaAct > 0) {
 				XtraMessageBox.Show("El Proveedor no puede ser eliminado hasta que se cubra la deuda actual. " + "\nSu deuda actual es:" +
-					_provSel.DeudaAct.ToString("C2"),
+					pTemp.DeudaAct.ToString("C2"),
 					"Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				e.Handled = true;
 			} else {
@@ -510,7 +511,7 @@ namespace eEmpresaPyME.forms.empresarial.Proveedor {
 					return;
 				}
 				pTemp.IsEliminado = true;
-				if (new ProvedoresManagementXpo(_session).ToSaveXpo(_provSel, _session)) {
+				if (new ProvedoresManagementXpo(_session).ToSaveXpo(pTemp, _session)) {
 					XtraMessageBox.Show("Se elimino correctamente el proveedor.", "Notificación", MessageBoxButtons.OK,
 						MessageBoxIcon.Information);
 					_listaProvedores.Remove(_listaProvedores.Find(x => x.IdPersona == pTemp.IdPersona));
