@@ -580,9 +580,9 @@ namespace eEmpresaPyME.forms.empresarial
         {
             // The empty-string check relies on the country handler setting EditValue to
             // string.Empty while it clears this list, so the cascade stops here instead of
-            // reloading cities; if EditValue is ever null this Equals call throws before the try
+            // reloading cities; a null EditValue does not match and falls through to the try
             // block.
-            if (comboEstado.EditValue.Equals(string.Empty)) return;
+            if (string.Empty.Equals(comboEstado.EditValue)) return;
             try
             {
                 var estado = comboEstado.SelectedItem as Estado;
