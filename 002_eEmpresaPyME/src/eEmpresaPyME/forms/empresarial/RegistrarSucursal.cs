@@ -539,20 +539,22 @@ namespace eEmpresaPyME.forms.empresarial
                 // level.
                 if (sucursal.Direccion.Estado != null)
                 {
-                    var estados = new EstadoManagementXpo(_session).ToSelectAllXpo(_session);
+                    var estados = new EstadoManagementXpo(_session).ToSelectAllXpo(sucursal.Direccion.Pais, _session);
                     foreach (var estado in estados) cbEstado.Items.Add(estado);
                     cbEstado.SelectedItem = sucursal.Direccion.Estado;
                 }
                 if (sucursal.Direccion.Ciudad != null)
                 {
-                    var ciudades = new CiudadManagementXpo(_session).ToSelectAllXpo(_session);
+                    cbCiudad.Items.Clear();
+                    var ciudades = new CiudadManagementXpo(_session).ToSelectAllXpo(sucursal.Direccion.Estado, _session);
                     foreach (var ciudad in ciudades) cbCiudad.Items.Add(ciudad);
                     cbCiudad.SelectedItem = sucursal.Direccion.Ciudad;
                 }
                 if (sucursal.Direccion.Localidad != null)
                 {
-                    var estados = new EstadoManagementXpo(_session).ToSelectAllXpo(_session);
-                    foreach (var estado in estados) cbLocalidad.Items.Add(estado);
+                    cbLocalidad.Items.Clear();
+                    var lstlocalidades = new LocalidadManagementXpo(_session).ToSelectAllXpo(sucursal.Direccion.Ciudad, _session);
+                    foreach (var localidad in lstlocalidades) cbLocalidad.Items.Add(localidad);
                     cbLocalidad.SelectedItem = sucursal.Direccion.Localidad;
                 }
             }
