@@ -72,17 +72,19 @@ namespace eEmpresaPyME.forms.empresarial
                 chartSeries.Label.Font = _grafica.Series[x].Label.Font;
                 // Value data members are added after ChangeView, so they belong to the series in
                 // its final view type.
-                chartSeries.ValueDataMembers.AddRange(new[] { _grafica.Series[x].ValueDataMembers.ToString() });
+                var miembros = new string[_grafica.Series[x].ValueDataMembers.Count];
+                for (int v = 0; v < miembros.Length; v++) miembros[v] = _grafica.Series[x].ValueDataMembers[v];
+                chartSeries.ValueDataMembers.AddRange(miembros);
                 ccGrafica.Series.Add(chartSeries);
                 // The Series object itself is the combo item, which is why the handlers can cast
                 // SelectedItem back to Series and edit it in place.
                 cbeSeries.Properties.Items.Add(chartSeries);
             }
             // The title object comes from the passed chart, not from a copy of it.
-            ccGrafica.Titles.Add(_grafica.Titles[0]);
+            if (_grafica.Titles.Count > 0) ccGrafica.Titles.Add(_grafica.Titles[0]);
             Text = _titulo;
-            teTitulo.Text = ccGrafica.Titles[0].Text;
-            cbeSeries.SelectedIndex = 1;
+            teTitulo.Text = ccGrafica.Titles.Count > 0 ? ccGrafica.Titles[0].Text : string.Empty;
+            cbeSeries.SelectedIndex = 0;
             var serie = cbeSeries.SelectedItem as Series;
             if (serie != null) colorSeries.Color = serie.View.Color;
         }
