@@ -374,7 +374,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 ItemSeleccionado=itm,
                 NoIdentificacion = txtCodigoProv.Text.ToUpper().Trim(),
                 Unidad = "N/A",
-                ValorUnitario =spinPUnitarioItemProv.Value,IsEliminado=true
+                ValorUnitario =spinPUnitarioItemProv.Value,IsEliminado=false
             };
             // Per-item VAT is computed from the catalogue purchase price and rate, not from the
             // unit price typed on screen. Example: price 100, VAT 16, net quantity 3 gives 100 *
