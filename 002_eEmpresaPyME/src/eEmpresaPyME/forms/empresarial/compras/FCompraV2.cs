@@ -392,7 +392,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
 
                 // The logged-in user is loaded into this form's own session, so objects saved
                 // through _sesion can reference it within the same unit of work.
-                _usuarioLogeado = _sesion.GetLoadedObjectByKey<UsuarioXpo>(EmpresaSingleton.UsuarioXpoLogueado.IdPersona);
+                _usuarioLogeado = _sesion.GetObjectByKey<UsuarioXpo>(EmpresaSingleton.UsuarioXpoLogueado.IdPersona);
 
                 if (workerInicial.CancellationPending) return;
 
