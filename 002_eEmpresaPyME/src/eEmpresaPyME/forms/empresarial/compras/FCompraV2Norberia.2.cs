@@ -252,7 +252,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                     this._otroComprobanteBytes = this._compraSeleccionada.OtroComprobante.ContentBytes;
                 }
 
-                this.layoutProductos.Enabled = true;
+                this.layoutProductos.Enabled = this._proveedorSeleccionado != null;
 
                 // If any line came from a CFDI, the lines and totals must match that invoice. So
                 // adding products, editing grid cells and changing payment or totals are all
@@ -507,7 +507,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                         {
                             itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                             {
-                                Importe = decimal.Round((item.PrecioDeCompra * ((item.IvaCompra) / 100) * itemCompra.CantidadNeta), 2),
+                                Importe = decimal.Round((itemCompra.ValorUnitario * ((item.IvaCompra) / 100) * itemCompra.CantidadNeta), 2),
                                 Impuesto = c_Impuesto.Iva,
                                 TasaOCuota = tipoTasaIva.Value,
                                 TipoFactor = c_TipoFactor.Tasa,
@@ -537,7 +537,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                         {
                             itemCompra.Impuestos.Add(new ItemCompraImpuestoXpo(this._sesionNoPersistente)
                             {
-                                Importe = decimal.Round((item.PrecioDeCompra * ((item.TasaIepsCompra) / 100) * itemCompra.CantidadNeta), 2),
+                                Importe = decimal.Round((itemCompra.ValorUnitario * ((item.TasaIepsCompra) / 100) * itemCompra.CantidadNeta), 2),
                                 Impuesto = c_Impuesto.Ieps,
                                 TasaOCuota = tipoTasaIeps.Value,
                                 TipoFactor = c_TipoFactor.Tasa,
