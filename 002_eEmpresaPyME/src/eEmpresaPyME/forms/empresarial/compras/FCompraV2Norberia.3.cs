@@ -130,9 +130,9 @@ namespace eEmpresaPyME.forms.empresarial.compras
         /// </summary>
         private void CargaInfoFromCFD()
         {
-            _asignado = true;
             if (_accion == TypeCompraAccion.NUEVA)
             {
+                _asignado = true;
                 // A supplier already chosen in the form is kept. Otherwise one is saved from the
                 // invoice issuer and added to the local list only if its IdPersona is not there
                 // yet, which keeps the search list free of duplicates.
@@ -539,6 +539,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 {
                     TituloVentana = @"Autoriza producto"
                 };
+                auto.ShowDialog();
                 if (!auto.Autorizo) return;
                 usu = auto.UsuAutorizo;
             }
