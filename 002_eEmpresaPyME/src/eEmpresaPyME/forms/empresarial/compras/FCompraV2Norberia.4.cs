@@ -50,6 +50,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 {
                     TituloVentana = "Autoriza proveedor"
                 };
+                frmAutoriza.ShowDialog();
                 if (!frmAutoriza.Autorizo) return;
                 uAutotizoRegistroProveedor = frmAutoriza.UsuAutorizo;
             }
