@@ -392,7 +392,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 // the same unit of work as the purchase, and it is then reloaded from the
                 // database.
                 _usuarioLogeado =
-                    _sesion.GetLoadedObjectByKey<UsuarioXpo>(
+                    _sesion.GetObjectByKey<UsuarioXpo>(
                         eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.UsuarioXpoLogueado.IdPersona);
                 _usuarioLogeado.ReloadF();
                 // When no separate authorizing user was passed in, the logged-in user is recorded
