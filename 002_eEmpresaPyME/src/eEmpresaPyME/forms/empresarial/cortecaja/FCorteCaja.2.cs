@@ -90,8 +90,8 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                 var rLoginManagement = new RLoginManagementXpo(_session);
                 var firstLogin = rLoginManagement.GetFirstLoginAfterCorte(_session, _fechaDesde, idUsurioLog, idSucursal);
                 // If the user first logged in after the last closing, the period starts at that
-                // login. firstLogin is dereferenced without a null check.
-                if (_fechaDesde < firstLogin.Fecha)
+                // login. Without such a login the period starts at the last closing.
+                if (firstLogin != null && _fechaDesde < firstLogin.Fecha)
                 {
                     _fechaDesde = firstLogin.Fecha;
                 }
@@ -323,9 +323,8 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                     {
                                         return;
                                     }
-                                    // For these software types the vouchers editor is overwritten
-                                    // with a count of invoices, not an amount.
-                                    spinVTPVale.Value = facturasCbb.Count;
+                                    // For these software types the invoice count is recorded.
+                                    _corteCajaAux.NoFacturas = facturasCbb.Count;
                                 }));
                         break;
                     case (int)TipoSoftware.Cfd:
@@ -344,7 +343,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                                     {
                                         return;
                                     }
-                                    spinVTPVale.Value = facturasCfd.Count;
+                                    _corteCajaAux.NoFacturas = facturasCfd.Count;
                                 }));
                         break;
                     case (int)TipoSoftware.Cfdi:
@@ -537,10 +536,9 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                 }
                 var pagosAbono = pagos.FindAll(x => x.PagoA == (int)TipoPagoA.ABONO);
                 // Unlike the other method buckets, cash account payments also match TTipoPago 1
-                // even when the SAT key differs. Such a payment can be counted in both cash and
-                // another bucket.
+                // when no SAT key is set.
                 pagoAbonosEfectivo =
-                    pagosAbono.FindAll(x => (!string.IsNullOrEmpty(x.ClaveSatMetodoPago) && x.ClaveSatMetodoPago.Equals("01")) || x.TTipoPago == 1).Sum(x => x.Monto - x.Cambio);
+                    pagosAbono.FindAll(x => (!string.IsNullOrEmpty(x.ClaveSatMetodoPago) && x.ClaveSatMetodoPago.Equals("01")) || (x.TTipoPago == 1 && string.IsNullOrEmpty(x.ClaveSatMetodoPago))).Sum(x => x.Monto - x.Cambio);
                 //cheque
                 pagoAbonosCheque = pagosAbono.FindAll(
                     x => !string.IsNullOrEmpty(x.ClaveSatMetodoPago) && x.ClaveSatMetodoPago.Equals("02")).Sum(x => x.Monto - x.Cambio);
@@ -559,7 +557,7 @@ namespace eEmpresaPyME.forms.empresarial.cortecaja
                          && !x.ClaveSatMetodoPago.Equals("01") && !x.ClaveSatMetodoPago.Equals("02") && !x.ClaveSatMetodoPago.Equals("04")
                          && !x.ClaveSatMetodoPago.Equals("28") && !x.ClaveSatMetodoPago.Equals("29") && !x.ClaveSatMetodoPago.Equals("03")
                          && !x.ClaveSatMetodoPago.Equals("08")).Sum(x => x.Monto - x.Cambio);
-                pagoAbonosNoEspecificado = pagosAbono.FindAll(x => string.IsNullOrEmpty(x.ClaveSatMetodoPago)).Sum(x => x.Monto - x.Cambio);
+                pagoAbonosNoEspecificado = pagosAbono.FindAll(x => string.IsNullOrEmpty(x.ClaveSatMetodoPago) && x.TTipoPago != 1).Sum(x => x.Monto - x.Cambio);
                 pbCarga.Invoke(
                     new Action(
                         () =>
