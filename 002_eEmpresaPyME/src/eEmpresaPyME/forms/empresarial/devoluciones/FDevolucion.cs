@@ -593,9 +593,8 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
                     "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // The stock lookup here uses the logged-in user's own branch, not the branch chosen in
-            // the combo box. If the user has no branch assigned, this line throws.
-            var alm = new AlmacenManagementXpo(_session).ToSelectByItem(buscar.ItemSel, _usuLogeado.Sucursal.IdSucursal,
+            // The stock lookup here uses the branch chosen in the combo box.
+            var alm = new AlmacenManagementXpo(_session).ToSelectByItem(buscar.ItemSel, _sucSel.IdSucursal,
                                                                         _session);
             if (alm == null)
                 AgregaItemDevuelto(buscar.ItemSel, 1);
@@ -706,10 +705,10 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
 
         private void GvDevolucionesShowingEditor(object sender, CancelEventArgs e)
         {
-            // The grid rows are ProductovendidoAux objects, so this cast to ProductodevueltoXpo
-            // may give null. When it does, no check is made and editing goes ahead.
-            var pDeovlver = gvDevoluciones.GetFocusedRow() as ProductodevueltoXpo;
-            if (pDeovlver == null)
+            // The grid rows are ProductovendidoAux objects. Only the price cell is checked; with no
+            // row focused, editing goes ahead.
+            var pDeovlver = gvDevoluciones.GetFocusedRow() as ProductovendidoAux;
+            if (pDeovlver == null || gvDevoluciones.FocusedColumn != gcvPUnitario)
                 return;
             if (_usuLogeado.Perfil.Menus.CambioPre)
                 return;
@@ -729,7 +728,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
 
         private void GvDevolucionesCellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            var pDeovlver = gvDevoluciones.GetFocusedRow() as ProductodevueltoXpo;
+            var pDeovlver = gvDevoluciones.GetFocusedRow() as ProductovendidoAux;
             if (pDeovlver == null)
             {
                 teProducto.Focus();
@@ -758,7 +757,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
 
         private void RibeEliminarButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            var row = gvDevoluciones.GetFocusedRow() as ProductodevueltoXpo;
+            var row = gvDevoluciones.GetFocusedRow() as ProductovendidoAux;
             if (row == null)
                 return;
             if (XtraMessageBox.Show("Desea eliminar este producto de la lista de devoluciones", "Pregunta",
@@ -849,7 +848,11 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
             gcDevoluciones.DataSource = null;
             gvDevoluciones.RefreshData();
             if (_session != null)
+            {
                 _session.DropChanges();
+                _session.Dispose();
+                _session = null;
+            }
         }
 
         /// <summary>
@@ -922,14 +925,14 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
                 // This selection is lost at once, because the item list is cleared and rebuilt on
                 // the next lines. The selection that remains is the one made at the end of this
                 // block.
-                cbeSucursal.SelectedItem = _listaSucursales.FirstOrDefault(x => x.IdSucursal == _usuLogeado.Sucursal.IdSucursal);
+                cbeSucursal.SelectedItem = _listaSucursales.FirstOrDefault(x => _usuLogeado.Sucursal != null && x.IdSucursal == _usuLogeado.Sucursal.IdSucursal);
 
                 cbeSucursal.Properties.Items.Clear();
                 cbeSucursal.Properties.Items.Add("=TODAS=");
                 cbeSucursal.Properties.Items.AddRange(_listaSucursales);
                 cbeSucursal.SelectedIndex = 0;
                 cbeSucursal.Properties.ReadOnly = true;
-                cbeSucursal.SelectedItem = _listaSucursales.FirstOrDefault(x => x.IdSucursal == _usuLogeado.Sucursal.IdSucursal);
+                cbeSucursal.SelectedItem = _listaSucursales.FirstOrDefault(x => _usuLogeado.Sucursal != null && x.IdSucursal == _usuLogeado.Sucursal.IdSucursal);
 
                 _usuarioSeleccionado = null;
             }
