@@ -174,6 +174,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
                 {
                     XtraMessageBox.Show("SOLO VENTAS SIN ABONOS PUEDEN UTILIZAR EL MODULO DE DEVOLUCIONES.", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Invoke(new Action(() => { Close(); }));
+                    return;
                 }
                 if (WorkerGuardar.CancellationPending) return;
                 gridProductosVendidos.Invoke(new Action(() =>
@@ -576,7 +577,9 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
             if (e.Cancelled || e.Error != null) return;
             if (Devolucion != null)
             {
+                var devolucionGuardada = Devolucion;
                 Limpiar();
+                Devolucion = devolucionGuardada;
                 if (XtraMessageBox.Show("¿DESEA IMPRIMIR EL COMPROBANTE?", "Notificación", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     if (ReportesProc.ValidaImpresora())
                     {
@@ -609,8 +612,8 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones
 
         private void GvDevolucionesShowingEditor(object sender, CancelEventArgs e)
         {
-            var item = gvProductosVendidos.GetFocusedRow() as ProductodevueltoXpo;
-            if (item == null) return;
+            var item = gvProductosVendidos.GetFocusedRow() as ProductovendidoAux;
+            if (item == null || gvProductosVendidos.FocusedColumn != gcvPUnitario) return;
             // Users whose profile allows price changes skip the authorization dialog. Others must
             // be authorized, or the edit is cancelled.
             if (_usuLogeado.Perfil.Menus.CambioPre)
