@@ -96,8 +96,9 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones {
                 // The existing session is reused while connected, so both workers and the dialogs
                 // share one UnitOfWork.
                 if (_sesion == null || !_sesion.IsConnected) _sesion = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
-                // A null session ends the work quietly, with no error in the completed event.
+                // A null session ends the work as cancelled, so the completed event skips the results.
                 if (_sesion == null) {
+                    e.Cancel = true;
                     return;
                 }
 
@@ -116,6 +117,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones {
             catch (Exception ex) {
                 ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
                 XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:" + Environment.NewLine, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Cancel = true;
                 FinalizarWorker();
             }
         }
@@ -224,6 +226,10 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones {
         /// refresh reads objects from a closed session.
         /// </summary>
         private void FRepDevolucionFormClosing(object sender, FormClosingEventArgs e) {
+            if (workerInicial.IsBusy || workerDevoluciones.IsBusy) {
+                e.Cancel = true;
+                return;
+            }
             FinalizarWorker();
             gridDevoluciones.DataSource = null;
             gvDevoluciones.RefreshData();
@@ -259,7 +265,7 @@ namespace eEmpresaPyME.forms.empresarial.devoluciones {
         /// reloaded.
         /// </summary>
         private void TeUsuarioClick(object sender, EventArgs e) {
-            if (!_usuario.TienePermiso("")) {
+            if (!_usuario.TienePermiso("REPORTES-04-16-04")) {
                 XtraMessageBox.Show("No cuenta con permisos para ver información de otros usuarios, verifiquelo con el administrador", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
