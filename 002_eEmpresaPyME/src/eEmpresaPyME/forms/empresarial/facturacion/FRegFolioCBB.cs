@@ -461,11 +461,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion
 
             if (XtraMessageBox.Show("Esta seguro de borrar el(los) siguiente(s) folio(s):\n" + inf, "Confirmación", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-            // The loop's upper bound is the NFolio of the last element of the list loaded for the
-            // branch, not the largest number in the filtered list. The loop only reaches folios up
-            // to that value, and gaps in the numbering are skipped because Find returns null for
-            // them.
-            var mayorFolio = _listaFoliosPerEliminar.Last().NFolio;
+            // The loop's upper bound is the largest NFolio in the list loaded for the branch. The
+            // loop only reaches folios up to that value, and gaps in the numbering are skipped
+            // because Find returns null for them.
+            var mayorFolio = _listaFoliosPerEliminar.Max(x => x.NFolio);
             var folIni = seRangoInicialEliminar.Value;
 
             var serie = cbeSerie.EditValue;
@@ -597,15 +596,15 @@ namespace eEmpresaPyME.forms.empresarial.facturacion
             if (_listaFoliosPerEliminar == null) return;
             if (!(_listaFoliosPerEliminar.Count > 0)) return;
             
-            // Only folios with IsActive set are offered for deletion; folios already used are
-            // excluded. The first remaining folio becomes the fixed starting point.
-            _listaFoliosPerEliminar = _listaFoliosPerEliminar.FindAll(x => x.IsActive);
+            // Only folios with IsActive set and matching the chosen series and approval number are
+            // offered for deletion; folios already used are excluded. The smallest remaining folio
+            // becomes the fixed starting point.
+            _listaFoliosPerEliminar = _listaFoliosPerEliminar.FindAll(x => x.IsActive && x.NumeroAprobacion.Equals(numeroApro) && x.Serie.Equals(serie));
 
             if (_listaFoliosPerEliminar != null && _listaFoliosPerEliminar.Count > 0)
             {
-                // This takes the first folio in the order returned by the query, not the smallest
-                // NFolio. The value is read-only for the user.
-                seRangoInicialEliminar.Value = _listaFoliosPerEliminar.First().NFolio;
+                // This takes the smallest NFolio. The value is read-only for the user.
+                seRangoInicialEliminar.Value = _listaFoliosPerEliminar.Min(x => x.NFolio);
                 sbEliminar.Enabled = true;
 
                 lbInfoEliminar.Text = "El folio a partir de cual puede borrar se muestra en el rango inicial. " +
@@ -789,10 +788,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion
         private void FinalizarWorkers()
         {
             // CancelAsync is called only on workers that are not busy, and the session is
-            // disconnected only when it is already disconnected.
+            // disconnected only when it is connected.
             if (workerFolios != null && !workerFolios.IsBusy)   workerFolios.CancelAsync();
             if (workerSucursales != null && !workerSucursales.IsBusy) workerSucursales.CancelAsync();
-            if (_session != null && !_session.IsConnected) _session.Disconnect();
+            if (_session != null && _session.IsConnected) _session.Disconnect();
         }
         /// <summary>
         /// Evento que cierra la conexión de datos cuendo se cierra el formulario
