@@ -280,9 +280,14 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.Folios
             // mientras que se mantenga entre el rango se itera.
             while (folIni <= folFin)
             {
-                // Every number between the start and the end is expected to be present in
-                // listaFolios.
+                // Numbers between the start and the end that are missing from listaFolios
+                // (already used folios) are skipped.
                 var f = listaFolios.Find(x => x.NFolio == folIni); // buscamos el folio.
+                if (f == null)
+                {
+                    folIni++;
+                    continue;
+                }
                 f.Delete(); //eliminamos el folio.
                 // Removing the folio from both cached lists keeps the grid and the free-folio
                 // count in step without going back to the server.
@@ -335,10 +340,13 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.Folios
                         listaAnoAprobacion.Add(folioCbb.AnioAprobacion);
                     }
                 }
+                cbeSerie.Properties.Items.Clear();
                 cbeSerie.Properties.Items.AddRange(listaSeries); // Cargamos combo.
                 cbeSerie.Enabled = true;
+                cbeNumeroAprobacion.Properties.Items.Clear();
                 cbeNumeroAprobacion.Properties.Items.AddRange(listaNoAprobacion); // cargamos combo.
                 cbeNumeroAprobacion.Enabled = true;
+                cbeAnioAprobacion.Properties.Items.Clear();
                 cbeAnioAprobacion.Properties.Items.AddRange(listaAnoAprobacion); // cargamos combo.
                 cbeAnioAprobacion.Enabled = true;
                 sbEliminar.Enabled = true;
@@ -574,7 +582,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.Folios
                 workerFolios.CancelAsync(); // marcamos para cancelar
             if (workerSucursales != null && !workerSucursales.IsBusy)
                 workerSucursales.CancelAsync(); // marcamos para cancelar
-            if (_session != null && !_session.IsConnected)
+            if (_session != null && _session.IsConnected)
                 _session.Disconnect(); // cerramos conexion de base de datos creada en el proceso en caso que no se cerrara.
         }
 
