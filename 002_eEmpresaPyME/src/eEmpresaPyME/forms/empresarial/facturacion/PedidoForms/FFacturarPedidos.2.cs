@@ -161,7 +161,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms
                     xx.LugarExpedicion += @", " + e1.ExpedidoEn.localidad;
             }
             //RECEPTOR
-            r1.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.Nombre : string.Empty;
+            r1.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.NombreCompleto : string.Empty;
             r1.rfc = _clienteXpoSel.RFC;
             r1.Domicilio = new t_Ubicacion();
             // For these two generic RFCs the receiver address is filled from the issuer's own
