@@ -384,25 +384,24 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms {
                 // impHospedaje is always zero here, so only the per-unit discount times the
                 // quantity is added.
                 _descuento = _descuento + temporalDescuento * prod.TotalProductos + impHospedaje * prod.TotalProductos;
-                // _descuento is the running discount of all rows handled so far, not only of this
-                // row. The IVA, IEPS, retention, profit and lodging figures for each row below are
-                // therefore based on the cumulative discount. Their values depend on the order of
-                // rows in _listaPvAux.
-                prod.IVA = (prod.Importe - _descuento) * (prod.TasaIva / 100);
+                var descuentoRenglon = temporalDescuento * prod.TotalProductos;
+                // The IVA, IEPS, retention, profit and lodging figures for each row below are
+                // based on that row's own discount only.
+                prod.IVA = (prod.Importe - descuentoRenglon) * (prod.TasaIva / 100);
                 _iva = _iva + prod.IVA;
-                prod.IEPS = (prod.Importe - _descuento) * (prod.TasaIEPS / 100);
+                prod.IEPS = (prod.Importe - descuentoRenglon) * (prod.TasaIEPS / 100);
                 _dTotalIeps += prod.IEPS;
                 // Index 2 of cbeTipo is the only case that retains IVA row by row, using
                 // _dTasaRetIva. When the form's _tasaIva is zero or negative, the row's retention
                 // is forced to 0.
                 if (cbeTipo.SelectedIndex == 2) {
-                    prod.TotalIvaRet = _tasaIva <= 0 ? 0M : (prod.Importe - _descuento) * (_dTasaRetIva / 100);
+                    prod.TotalIvaRet = _tasaIva <= 0 ? 0M : (prod.Importe - descuentoRenglon) * (_dTasaRetIva / 100);
                     _retIva = _retIva + prod.TotalIvaRet;
                 }
-                prod.Utilidad = prod.Importe - _descuento - prod.PrecioCompra * prod.TotalProductos;
+                prod.Utilidad = prod.Importe - descuentoRenglon - prod.PrecioCompra * prod.TotalProductos;
                 // Lodging tax applies only to rows marked AplicaIsh. It uses the last
                 // TasaHospedaje read at load, so every row shares one rate.
-                if (prod.AplicaIsh) _hospedaje = _hospedaje + ((prod.Importe - _descuento) * _porcentajeHospedaje / 100);
+                if (prod.AplicaIsh) _hospedaje = _hospedaje + ((prod.Importe - descuentoRenglon) * _porcentajeHospedaje / 100);
             }
             seSubtotal.Value = _subtotal = decimal.Parse(_subtotal.ToString(Config.PrecisionDecimales, Config.RedondeoDecimales, Config.TruncarDecimales));
             seIva.Value = _iva = decimal.Parse(_iva.ToString(Config.PrecisionDecimales, Config.RedondeoDecimales, Config.TruncarDecimales));
