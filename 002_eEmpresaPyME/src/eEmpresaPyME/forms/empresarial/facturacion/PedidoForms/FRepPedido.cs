@@ -412,9 +412,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms
                                     MessageBoxIcon.Warning);
                 return;
             }
+            if (WorkerAccion.IsBusy) return;
             _pedidoSeleccionado = pedidoXpo;
             _accion = 4;
-            WorkerAccion.RunWorkerAsync();
+            IniciaWorkerAccion();
         }
 
         private void barButtonItemCancelarPedido_ItemClick(object sender, ItemClickEventArgs e)
