@@ -175,14 +175,14 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                                     // A stock failure rolls back the session and returns before
                                     // stamping, so no invoice is issued.
                                     _sesion.RollbackTransaction();
-                                    ConcretoVenta = true;
+                                    ConcretoVenta = false;
                                     return;
                                 }
                             if (_comprobantev33.TipoDeComprobante == LandaNia.Cfdi.v33.c_TipoDeComprobante.E)
                                 if (!new AlmacenManagementXpo(_sesion).SumarProductoFromAlmacen(_listaPvAux, Sucursal.IdSucursal, _sesion))
                                 {
                                     _sesion.RollbackTransaction();
-                                    ConcretoVenta = true;
+                                    ConcretoVenta = false;
                                     return;
                                 }
                             // Records that stock was touched, so a failed stamping can undo it
