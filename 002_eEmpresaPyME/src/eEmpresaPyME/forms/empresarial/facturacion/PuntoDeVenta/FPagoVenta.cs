@@ -246,13 +246,13 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
         {
             seAcumulado.Value = 0;
             seCambio.Value = 0;
+            foreach (PagoAuxPagVen pago in ListaPagosTemp) pago.Cambio = 0;
             var acumulado = ListaPagosTemp.Sum(x => x.Monto);
             var totalCambio = ListaPagosTemp.Sum(x => x.Cambio);
             // Change already assigned to payments is subtracted before comparing with the total.
             // Without this, each repeated call would add the same surplus to the last payment's
             // Cambio again. Example: a total of 100 paid with 60 and 50 gives acumulado 110 and
-            // diferencia 10 on the first call. Once 10 is stored as Cambio, the next call gives
-            // diferencia 0.
+            // diferencia 10. Every call clears all Cambio first, so it stores 10 again, never more.
             var realAcumulado = acumulado - totalCambio;
             var diferencia = realAcumulado - seTotalAPagar.Value;
             seAcumulado.Value = acumulado;
