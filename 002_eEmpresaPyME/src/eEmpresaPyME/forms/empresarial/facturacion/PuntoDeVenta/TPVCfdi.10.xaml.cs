@@ -621,7 +621,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
         private void miEditarComplementoIedu_OnClick(object sender, RoutedEventArgs e)
         {
-            var row = gcVentas.GetRow(gcVentas.GetSelectedRowHandles()[0]) as ProductovendidoAux;
+            var handles = gcVentas.GetSelectedRowHandles();
+            if (handles == null || handles.Length == 0) return;
+            var row = gcVentas.GetRow(handles[0]) as ProductovendidoAux;
             if (row == null) return;
             // The IEDU complement editor opens only for product or service keys that need it. The
             // key is compared in upper case, and a null key is passed as null.
