@@ -209,7 +209,6 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                     }
                     /* Para venta por pagar directo*/
                     if (TipoRelacionSat.Clave.ToUpper().Equals("07"))
-                        if (TipoRelacionSat.Clave.ToUpper().Equals("03"))
                         {
                             this.searchMetodoPagoSat.EditValue =
                                  _listaMetodoPagoSat.FirstOrDefault(x => x.Clave.ToUpper().Equals("PPD"));
@@ -257,9 +256,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                         if (DocumentosRelacionados.FirstOrDefault()?.ComprobanteV32 != null)
                             comboSerie.EditValue = DocumentosRelacionados.FirstOrDefault()?.ComprobanteV32.serie;
                     }
-                    //Siempre el asignado con respecto a los items
-                    this.searchTipoComprobante.EditValue =
-                        (this.searchTipoComprobante.ItemsSource as List<pymeClient.entities.orm.ef.Cfd33.TipoComprobanteSat>).FirstOrDefault();
+                    //Si el asignado no está en los items, toma el primero de los items
+                    var tiposPermitidos = this.searchTipoComprobante.ItemsSource as List<pymeClient.entities.orm.ef.Cfd33.TipoComprobanteSat>;
+                    if (!tiposPermitidos.Contains(this.searchTipoComprobante.EditValue as pymeClient.entities.orm.ef.Cfd33.TipoComprobanteSat))
+                        this.searchTipoComprobante.EditValue = tiposPermitidos.FirstOrDefault();
                     // Clears the search box after it was used to add the copied concepts.
                     teProducto.Text = string.Empty;
                 }
