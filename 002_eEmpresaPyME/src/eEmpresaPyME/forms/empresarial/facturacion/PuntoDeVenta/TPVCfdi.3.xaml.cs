@@ -86,6 +86,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
             }
             catch (Exception exception)
             {
+                _vCobrar.Vender = false;
                 ExceptionUtilKernel.HandleKernelException(exception, true, true, false);
                 XtraMessageBox.Show("Ocurrio un problema al validar la venta. Detalles:" + Environment.NewLine + exception.Message, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // After an exception the method returns normally, so WorkerValidaCompleted still
@@ -373,9 +374,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                         : ((productos.Importe - productos.DescuentoTotal) * (productos.TasaIsh / 100)).Round(2);
                 }
 
-                // tasaIsh keeps only the last line's rate, even when that rate is zero. The
+                // tasaIsh keeps the rate of the last line that has a lodging amount. The
                 // lodging entry below uses this single rate for the summed amount.
-                tasaIsh = productos.TasaIsh;
+                if (productos.TotalIsh > 0)
+                    tasaIsh = productos.TasaIsh;
                 _hospedaje += productos.TotalIsh;
 
                 // The components are recalculated after the parent line's figures are final.
