@@ -104,7 +104,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                     PrecioUnitarioOriginal = precioUnitario,
                     Descuento = alm.UtlizaDesc ? alm.Descuento : alm.Producto.Descuento,
                     UnidadMedida = alm.Producto.UnidadMedida.Signo,
-                    Utilidad = alm.PrecioUnitario - alm.Producto.PrecioDeCompra,                    
+                    Utilidad = precioUnitario - alm.Producto.PrecioDeCompra,                    
                     IdProducto = alm.Producto.IdItem,
                     PrecioCompra = alm.Producto.PrecioDeCompra,
                     PrecioCompraIva = alm.Producto.PrecioDeCompra,
