@@ -560,6 +560,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
                 // Every sold line is copied field by field into a quoted product, including its
                 // SAT product and unit keys, so the quotation keeps the full tax breakdown.
+                _listaProductosCot.Clear();
                 foreach (ProductovendidoAux x in _listaProductosVenAux)
                 {
                     var productocotizado = new ProductocotizadoXpo(_session)
