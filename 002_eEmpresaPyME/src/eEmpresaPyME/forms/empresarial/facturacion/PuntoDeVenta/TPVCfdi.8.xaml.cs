@@ -358,7 +358,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
             }
 
             //Asignamos la informacion del receptor (Datos del cliente)            
-            receptor.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.Nombre : string.Empty;
+            receptor.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.NombreCompleto : string.Empty;
             receptor.rfc = _clienteXpoSel.RFC;
             receptor.Domicilio = new t_Ubicacion();
             // A customer with no address gets the company's address as their domicile.
