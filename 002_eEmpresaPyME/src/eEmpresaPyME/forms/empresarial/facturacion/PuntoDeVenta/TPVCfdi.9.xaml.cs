@@ -227,9 +227,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
             #region Datos Receptor
 
-            // The buyer name is set from Nombre only when NombreCompleto is not null; otherwise it
+            // The buyer name is set from NombreCompleto when it is not null; otherwise it
             // is an empty string.
-            receptor.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.Nombre : string.Empty;
+            receptor.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.NombreCompleto : string.Empty;
             receptor.rfc = _clienteXpoSel.RFC;
             
             receptor.Domicilio = new t_Ubicacion();
