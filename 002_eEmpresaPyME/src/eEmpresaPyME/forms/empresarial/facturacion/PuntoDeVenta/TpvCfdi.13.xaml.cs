@@ -143,8 +143,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
             }
             catch (Exception ex)
             {
-                // An exception here is handled but does not clear isOk, so the method can still
-                // return true if the failure happened before any check set it false.
+                // An exception here is handled and clears isOk, so the method returns false
+                // whenever the checks could not all run.
+                isOk = false;
                 pymeClientPerformance.utilsStandalone.ExceptionUtilClient.HandleException(ex);
             }
 
