@@ -345,7 +345,7 @@ private void InitializeComponent() {
             // gridColumn3
             // 
             this.gridColumn3.Caption = "Emisor";
-            this.gridColumn3.FieldName = "CFDIProcess.ReceptorString";
+            this.gridColumn3.FieldName = "CFDIProcess.EmisorString";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.OptionsColumn.AllowEdit = false;
             this.gridColumn3.Visible = true;
