@@ -299,7 +299,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
         {
             // Handlers are called with null arguments, which they do not use. Deshabilitar turns
             // KeyPreview off, so these shortcuts are inactive while the worker runs.
-            if (e.KeyCode == Keys.F1)
+            if (e.KeyCode == Keys.F1 && sbAceptar.Enabled)
                 SbAceptarClick(null, null);
             if (e.KeyCode == Keys.F10)
                 SbBuscarClienteClick(null, null);
@@ -434,6 +434,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 // _codeResponse.
                 if (_session != null)
                     _session.RollbackTransaction();
+                _codeResponse = null;
                 ex.HandleKernelException();
 
                 XtraMessageBox.Show("Ocurrio un problema al generar la factura. Detalles:" + ex.Message + Environment.NewLine + ex.StackTrace, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
