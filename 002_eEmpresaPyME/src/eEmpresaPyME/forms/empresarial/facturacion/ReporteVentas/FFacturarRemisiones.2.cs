@@ -44,6 +44,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
                     che2Millar.Checked = false;
                     lciEstimacion.Visibility = LayoutVisibility.Never;
                     lciAmortizacion.Visibility = LayoutVisibility.Never;
+                    return;
                 } else {
                     _porcentaje2Millar = impuesto.Porcentaje;
                 }
@@ -75,6 +76,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
                     che5Millar.Checked = false;
                     lciEstimacion.Visibility = LayoutVisibility.Never;
                     lciAmortizacion.Visibility = LayoutVisibility.Never;
+                    return;
                 } else {
                     _porcentaje5Millar = impuesto.Porcentaje;
                 }
@@ -100,12 +102,13 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
             // Turning lodging on clears both per-mille percentages and unchecks both boxes. Each
             // uncheck re-enters its handler, which hides the estimate and amortization fields.
             if (!row.AplicaIsh) {
-                _porcentaje2Millar = 0;
-                _porcentaje5Millar = 0;
                 if (_ishXpo == null) {
                     _porcentajeHospedaje = 0;
                     row.AplicaIsh = false;
+                    return;
                 } else {
+                    _porcentaje2Millar = 0;
+                    _porcentaje5Millar = 0;
                     // Reloads the tax so the current stored percentage is used, not the one loaded
                     // with the form.
                     _ishXpo.Reload();
@@ -455,8 +458,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
                     _resultadoFactura = 5;
                     XtraMessageBox.Show("Ocurrio un problema a realizar la venta, intente mas tarde. Si el problema persiste consulte a su proveedor de software.", "Advertecia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-            } catch (InvalidOperationException) {
+            } catch (InvalidOperationException exception) {
                 _errorworker = true;
+                ExceptionUtil.HandleException(exception, false);
                 FinalizarWorkers();
             } catch (Exception exception) {
                 _errorworker = true;
