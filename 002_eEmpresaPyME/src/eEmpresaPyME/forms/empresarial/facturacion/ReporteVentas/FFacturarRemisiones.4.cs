@@ -142,7 +142,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                 if (cfdiEmisor.ExpedidoEn.localidad != null && !cfdiEmisor.ExpedidoEn.localidad.Equals(string.Empty))
                     factura.LugarExpedicion += ", " + cfdiEmisor.ExpedidoEn.localidad;
             }
-            cfdiReceptor.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.Nombre : string.Empty;
+            cfdiReceptor.nombre = _clienteXpoSel.NombreCompleto != null ? _clienteXpoSel.NombreCompleto : string.Empty;
             cfdiReceptor.rfc = _clienteXpoSel.RFC;
             cfdiReceptor.Domicilio = new t_Ubicacion();
             // For the generic RFCs for the general public and for foreigners, the receiver address
