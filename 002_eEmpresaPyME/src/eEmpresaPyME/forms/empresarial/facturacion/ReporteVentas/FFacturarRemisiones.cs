@@ -445,7 +445,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
 
                 decimal totalDescuentoGral = 0;
                 if (pv.TasaDescuentoGral > 0)
+                {
                     totalDescuento = dosDecimales ? decimal.Round(decimal.Round(pv.PrecioUnitario * pv.TasaDescuentoGral, 2) * pv.TotalProductos, 2) : decimal.Round(pv.Importe * pv.TasaDescuentoGral, 2);
+                    totalDescuentoGral = decimal.Round(pv.PrecioUnitario * pv.TasaDescuentoGral, 2);
+                }
 
                 var dd = descuentoPU + totalDescuentoGral;
                 var dt = importeDescuento + totalDescuento;
