@@ -288,8 +288,14 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas {
             // This clears the grid and asks each busy worker to cancel. The sales worker never
             // checks CancellationPending, so it only stops at its end. The session is disconnected
             // right away, even if a worker is still using it.
-            gridControlRemisiones.DataSource = null;
-            gridViewRemisiones.RefreshData();
+            Action limpiarGrid = () => {
+                gridControlRemisiones.DataSource = null;
+                gridViewRemisiones.RefreshData();
+            };
+            if (gridControlRemisiones.InvokeRequired)
+                gridControlRemisiones.Invoke(limpiarGrid);
+            else
+                limpiarGrid();
             if (workerSucursales != null && workerSucursales.IsBusy)
                 workerSucursales.CancelAsync();
             if (workerVentas != null && workerVentas.IsBusy)
