@@ -146,10 +146,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
             amortizacion = 0;
             // A failed parse leaves the value at zero, which shows the plain label.
             decimal.TryParse(txtAmortizacion.Text.Trim().Replace("$", ""), out amortizacion);
-            if (amortizacion > 0)
+            if (amortizacion > 0 && ImporteTotalBruto != 0)
             {
                 // Percentage of the gross total, for example 150 over 1,500 gives 10. A zero
-                // ImporteTotalBruto makes the division throw.
+                // ImporteTotalBruto shows the plain label instead.
                 porcentajeAmortizacion = ((amortizacion * 100) / ImporteTotalBruto);
                 layoutAmortizacion.Text = "Amortizacion " + porcentajeAmortizacion.ToString(6) + "%:";
             }
