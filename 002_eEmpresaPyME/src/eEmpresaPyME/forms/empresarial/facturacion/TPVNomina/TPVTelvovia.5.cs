@@ -242,11 +242,11 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina {
                 txtTotalExentoPercepciones.Text = totalExentoPercepciones.ToString(6m);
                 txtTotalGravadoDeducciones.Text = totalGravadoDeducciones.ToString(6m);
                 txtTotalExentoDeducciones.Text = totalExentoDeducciones.ToString(6m);
-                // Each basket line becomes a single unit priced at all perceptions combined, so
-                // the payroll amount enters the loop below as ordinary line importe. With two
-                // lines the gross amount is counted twice.
+                // Each basket line becomes a single unit; the first is priced at all perceptions
+                // combined and the rest at zero, so the payroll amount enters the loop below once
+                // as ordinary line importe.
                 cestaProductos.ForEach(e => e.TotalProductos = 1);
-                cestaProductos.ForEach(e => e.PrecioUnitario = (totalGravadoPercepciones + totalExentoPercepciones));
+                cestaProductos.ForEach(e => e.PrecioUnitario = (ReferenceEquals(e, cestaProductos[0]) ? (totalGravadoPercepciones + totalExentoPercepciones) : 0.0m));
                 cestaProductos.ForEach(e => e.Importe = (e.TotalProductos * e.PrecioUnitario));
             }
 
