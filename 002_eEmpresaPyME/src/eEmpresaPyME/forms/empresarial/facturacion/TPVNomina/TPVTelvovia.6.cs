@@ -77,9 +77,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
             }));
             this.txtTelefonosCliente.Invoke(new Action(() =>
             {
-                // Phones are appended to whatever text is already in the box, each followed by a
+                // The box is emptied and phones are appended to it, each followed by a
                 // space, and the trailing space is trimmed afterwards; with only a home and a
                 // mobile number the result is "home mobile".
+                this.txtTelefonosCliente.Text = string.Empty;
                 if (!string.IsNullOrEmpty(empleadoSeleccionado.TelefonoCasa)) this.txtTelefonosCliente.Text += (empleadoSeleccionado.TelefonoCasa + " ");
                 if (!string.IsNullOrEmpty(empleadoSeleccionado.TelefonoCelular)) this.txtTelefonosCliente.Text += (empleadoSeleccionado.TelefonoCelular + " ");
                 if (!string.IsNullOrEmpty(empleadoSeleccionado.TelefonoOtro)) this.txtTelefonosCliente.Text += (empleadoSeleccionado.TelefonoOtro + " ");
@@ -392,7 +393,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
 
                     // The recipient list joins the employee's address with the company's
                     // addresses, separated by a comma.
-                    var setting = new NominaKernel.formas.Custom.MailSend(cfdi, factura.Empleado.CorreoElectronico + "," + (_emp != null ? _emp.GetCorreos : string.Empty), _emp.STelefonos, _emp != null ? _emp.GetCorreos : string.Empty);
+                    var setting = new NominaKernel.formas.Custom.MailSend(cfdi, factura.Empleado.CorreoElectronico + "," + (_emp != null ? _emp.GetCorreos : string.Empty), _emp != null ? _emp.STelefonos : string.Empty, _emp != null ? _emp.GetCorreos : string.Empty);
                     setting.NombreXML = string.Format("COMPROBANTE_CFDI_{0}.xml", factura.UUID);
                     setting.ShowDialog();
                 }
