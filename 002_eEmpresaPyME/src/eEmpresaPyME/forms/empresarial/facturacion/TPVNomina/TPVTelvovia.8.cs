@@ -58,7 +58,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
                 version = "3.2",
                 folio = "0",
                 sello = "XXXXX-XXXXX-XXXXX-XXXXX-XXXXX",
-                tipoDeComprobante = ComprobanteTipoDeComprobante.traslado,
+                tipoDeComprobante = (this.radioTipoComprobante.SelectedIndex == 1 || IsNominaOwner)
+                    ? ComprobanteTipoDeComprobante.egreso
+                    : ComprobanteTipoDeComprobante.ingreso,
                 fecha = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")),
                 formaDePago = comboFormaPago.Text.Trim(),
                 noCertificado = EmpresaSingleton.SucursalActiva.NumeroCetificado
@@ -266,7 +268,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
                         ? emp.Direccion.Estado.Nombre
                         : null;
                 if (emp.Direccion.Ciudad != null)
-                    c.Receptor.Domicilio.municipio = !emp.Direccion.Estado.Nombre.Equals(string.Empty)
+                    c.Receptor.Domicilio.municipio = !emp.Direccion.Ciudad.Nombre.Equals(string.Empty)
                         ? emp.Direccion.Ciudad.Nombre
                         : null;
                 if (emp.Direccion.Localidad != null)
@@ -302,7 +304,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
                         ? this._emp.Direccion.Estado.Nombre
                         : null;
                 if (this._emp.Direccion.Ciudad != null)
-                    c.Receptor.Domicilio.municipio = !this._emp.Direccion.Estado.Nombre.Equals(string.Empty)
+                    c.Receptor.Domicilio.municipio = !this._emp.Direccion.Ciudad.Nombre.Equals(string.Empty)
                         ? this._emp.Direccion.Ciudad.Nombre
                         : null;
                 if (this._emp.Direccion.Localidad != null)
@@ -404,9 +406,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
             n.Banco = empleadoSeleccionado.Banco > 0 ? empleadoSeleccionado.Banco.ToString("000") : null;
             n.FechaInicioRelLaboral =
                 DateTime.Parse(empleadoSeleccionado.FechaIngreso.ToString("yyyy-MM-ddTHH:mm:ss"));
-            // Seniority is counted in whole days from the hire date to now, truncated. For
-            // example, 400.9 days becomes 400.
-            n.Antiguedad = (int)DateTime.Now.Subtract(empleadoSeleccionado.FechaIngreso).TotalDays;
+            // Seniority is counted in whole weeks from the hire date to now, truncated. For
+            // example, 400.9 days becomes 57.
+            n.Antiguedad = (int)(DateTime.Now.Subtract(empleadoSeleccionado.FechaIngreso).TotalDays / 7);
             n.Puesto = !string.IsNullOrEmpty(this.txtPuesto.Text) ? this.txtPuesto.Text : null;
             // TipoContrato, TipoJornada and PeriocidadPago are dereferenced directly, so the
             // selected employee must have all three set.
