@@ -342,14 +342,15 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina {
                     numeroRecibos, fileNameZip, gzipNomina);
                 if (fechaRecepcion != null)
                     MessageBox.Show("Se ha enviado la nomina para timbrar con fecha de recepcion:" + fechaRecepcion.Value.ToShortDateString(), "Informacion", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                else MessageBox.Show( "No fue posible enviar la peticion de timbrado de la nomina satisfactoriamente", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                else { MessageBox.Show( "No fue posible enviar la peticion de timbrado de la nomina satisfactoriamente", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning); return false; }
             }
             catch(Exception ex) {
                 // Errors are handled here and not rethrown to the caller.
                 ex.HandleException(false);
+                return false;
             }
-            // True is returned on every path, including failures. The outcome reaches the user
-            // only through the message boxes.
+            // True is returned only when the service gives a reception date. The outcome also
+            // reaches the user through the message boxes.
             return true;
         }
         public List<pymeClient.DortaVan.Envios> GetEnviosMasRecientes() {
