@@ -182,9 +182,9 @@ namespace eEmpresaPyME.forms.essentials
                 // The label is the day number plus the abbreviated month name in the current
                 // culture, for example "5 mar".
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                // Records are matched to a row by day of month only. Cancelled records never
+                // Records are matched to a row by calendar date. Cancelled records never
                 // count.
-                var listaRemisiones = ListaRemisiones.FindAll( x => x.FechaExpedicion.Day == i.Day && !x.IsCancelado );
+                var listaRemisiones = ListaRemisiones.FindAll( x => x.FechaExpedicion.Date == i.Date && !x.IsCancelado );
                 row["ImporteTotal"] = listaRemisiones.Sum( x => x.Total );
                 tabla.Rows.Add( row );
             }
@@ -739,7 +739,7 @@ namespace eEmpresaPyME.forms.essentials
             {
                 // Each row's share of the grand total, in percent. For example, 5 units out of 200
                 // gives 5 * 100 / 200 = 2.5.
-                var porTotal = System.Convert.ToDecimal( row.Values[ 4 ] ) * System.Convert.ToDecimal( 100 ) / sumTotal;
+                var porTotal = sumTotal == 0 ? 0m : System.Convert.ToDecimal( row.Values[ 4 ] ) * System.Convert.ToDecimal( 100 ) / sumTotal;
                 if ( porTotal > porMayor )
                 {
                     porMayor = porTotal;
