@@ -282,7 +282,8 @@ namespace eEmpresaPyME.forms.essentials {
                     }
                     catch ( Exception ex2 ) {
                         // A failure in one row is reported and logged with its code and message,
-                        // without stopping the import.
+                        // without stopping the import. Its uncommitted objects are discarded first.
+                        _sesion.RollbackTransaction();
                         ExceptionUtilKernel.HandleKernelException(ex2, true, true);
 
                         pbCarga.Invoke(new Action(() =>
