@@ -133,7 +133,7 @@ namespace eEmpresaPyME.forms.essentials {
         /// second one.
         /// </summary>
         private void IniciaWorker() {
-            if (this.WorkerInicial.IsBusy)
+            if (this.WorkerInicial.IsBusy || this.WorkerGuardaEdita.IsBusy)
                 return;
             this.Deshabilitar();
             this._errorworker = false;
@@ -362,9 +362,16 @@ namespace eEmpresaPyME.forms.essentials {
                                 }));
                                 return;
                             }
+                        if (paisAgregar == null) {
+                            this.mpbCarga.Invoke(new Action(() => {
+                                this.valido = false;
+                                this.epValidacion.SetError(this.cbPais, "* Seleccione un País");
+                            }));
+                            return;
+                        }
                         this._estadoseleccionado.Nombre = this.teNuevoEstado.Text.Trim();
-                        // This reassigns the parent from the lookup. paisAgregar is null if
-                        // nothing was selected in cbPais.
+                        // This reassigns the parent from the lookup, which was checked above
+                        // to hold a country selected in cbPais.
                         this._estadoseleccionado.Pais = paisAgregar;
                         this.mpbCarga.Invoke(new Action(() => {
                             this.mpbCarga.Text = "Editando Estado...";
@@ -529,6 +536,13 @@ namespace eEmpresaPyME.forms.essentials {
                             this.mpbCarga.Invoke(new Action(() => {
                                 this.valido = false;
                                 this.epValidacion.SetError(this.teNuevaLoc, "* Campo requerido");
+                            }));
+                            return;
+                        }
+                        if (ciudadAgregar == null) {
+                            this.mpbCarga.Invoke(new Action(() => {
+                                this.valido = false;
+                                this.epValidacion.SetError(this.cbMunDel, "* Seleccione un Municipio/Delegación");
                             }));
                             return;
                         }
@@ -1045,6 +1059,8 @@ namespace eEmpresaPyME.forms.essentials {
         /// reloaded.
         /// </summary>
         void SbRecargarClick(object sender, EventArgs e) {
+            if (this.WorkerGuardaEdita.IsBusy)
+                return;
             this.Limpia();
             this.IniciaWorker();
         }
