@@ -47,6 +47,11 @@ namespace eEmpresaPyME.forms.essentials
             // Caps the amount at the current debt so a payment cannot exceed what the client owes;
             // this replaces the large designer default.
             seMonto.Properties.MaxValue = ClienteXpoSel.DeudaAct;
+            if (ClienteXpoSel.DeudaAct <= 0)
+            {
+                seMonto.Enabled = false;
+                sbAceptar.Enabled = false;
+            }
             seMonto.Focus();
             seMonto.SelectAll();
         }
@@ -176,6 +181,7 @@ namespace eEmpresaPyME.forms.essentials
                 }
                 else
                 {
+                    seMonto.Properties.MaxValue = ClienteXpoSel.DeudaAct;
                     seMonto.Focus();
                     seMonto.SelectAll();
                 }
