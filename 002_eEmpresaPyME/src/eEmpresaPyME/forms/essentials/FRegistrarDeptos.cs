@@ -213,7 +213,7 @@ namespace eEmpresaPyME.forms.essentials {
                         fAutoriza.ShowDialog();
                         if (!fAutoriza.Autorizo)
                             return;
-                        _usuarioAutorizo = fAutoriza.UsuAutorizo;
+                        usuario = fAutoriza.UsuAutorizo;
                     }
                     bool guardo = dao.EliminarCategoria(categoria, _usuario, usuario);
                     if (guardo)
