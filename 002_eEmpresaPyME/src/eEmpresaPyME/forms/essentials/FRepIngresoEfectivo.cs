@@ -374,8 +374,7 @@ namespace eEmpresaPyME.forms.essentials
 			Habilitar();
 			if (e.Cancelled || e.Error != null)
 				return;
-			gridControlIngresoEfectivo.DataSource = _listaPersistente;
-			gridViewIngresoEfectivo.RefreshData();
+			ChbCanceladoCheckedChanged(null, null);
 			dateDesde.Focus();
 		}
 
@@ -390,7 +389,7 @@ namespace eEmpresaPyME.forms.essentials
 			{
 				// Cancellation is only polled between steps, so a close during a slow connect or
 				// query still waits for that call to return.
-				if (workerInicial.CancellationPending) return;
+				if (workerInicial.CancellationPending) { e.Cancel = true; return; }
 				pbCargar.Invoke(new Action(() =>
 				{
 					pbCargar.Text = "Conectando...";
@@ -399,7 +398,7 @@ namespace eEmpresaPyME.forms.essentials
 				if (_session == null)
 					_session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
-				if (workerInicial.CancellationPending) return;
+				if (workerInicial.CancellationPending) { e.Cancel = true; return; }
 				pbCargar.Invoke(new Action(() =>
 				{
 					pbCargar.Text = "Cargando sucursales...";
@@ -410,7 +409,7 @@ namespace eEmpresaPyME.forms.essentials
 				// run.
 				if (_usuLogeado == null)
 				{
-					if (workerInicial.CancellationPending) return;
+					if (workerInicial.CancellationPending) { e.Cancel = true; return; }
 					pbCargar.Invoke(new Action(() =>
 					{
 						pbCargar.Text = "Obteniedo datos de usuario...";
@@ -423,6 +422,7 @@ namespace eEmpresaPyME.forms.essentials
 			catch (Exception ex)
 			{
 				ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
+				e.Cancel = true;
 				FinalizarWorkers();
 				XtraMessageBox.Show(
 					"Ocurrio un problema al cargar los registros. Detalles:" + Environment.NewLine +
