@@ -31,7 +31,7 @@ namespace eEmpresaPyME.forms.essentials
             System.DateTime dtAhora = System.DateTime.Now;
             var hoy = new System.DateTime(dtAhora.Year, dtAhora.Month, 1, 0, 0, 0);
             dateDesdeRetiroEfectivo.DateTime = hoy;
-            dateHastaRetiroEfectivo.DateTime = System.DateTime.Parse(dtAhora.ToString("dd/MM/yyyy 00:00:00"));
+            dateHastaRetiroEfectivo.DateTime = dtAhora.Date;
 
             lcgcPagos.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             IniciarWorkerSucursales();
@@ -294,9 +294,12 @@ namespace eEmpresaPyME.forms.essentials
             catch (System.Exception ex)
             {
                 pymeClientPerformance.utilsStandalone.ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
-                DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
-                    + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                FinalizarWorkers();
+                Invoke(new System.Action(() =>
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
+                        + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    FinalizarWorkers();
+                }));
             }
         }
 
@@ -344,6 +347,7 @@ namespace eEmpresaPyME.forms.essentials
                 DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
                     + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 FinalizarWorkers();
+                throw;
             }
         }
 
