@@ -245,8 +245,8 @@ namespace eEmpresaPyME.forms.essentials.Perfiles
                     return;
 
                 usuAutorizo = fAutoriza.UsuAutorizo;
-                teNombrePerfil.Properties.ReadOnly = true;
-                meDescripcion.Properties.ReadOnly = true;
+                teNombrePerfil.Properties.ReadOnly = false;
+                meDescripcion.Properties.ReadOnly = false;
             }
 
             lbTitulo.Text = "» Nuevo Perfil «";
@@ -366,11 +366,16 @@ namespace eEmpresaPyME.forms.essentials.Perfiles
 
         private void WorkerPerfilesRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Both outcomes re-enable the form; only a successful load moves focus to the name
-            // box.
+            // Both outcomes re-enable the form, except the permission-checked controls while no
+            // user is loaded; only a successful load moves focus to the name box.
             if (_errorworker)
             {
                 Habilitar();
+                if (_usuLogeado == null)
+                {
+                    gridControlPerfiles.Enabled = false;
+                    sbNuevo.Enabled = false;
+                }
             }
             else
             {
