@@ -159,7 +159,7 @@ namespace eEmpresaPyME.forms.login
             toolTipItem12.LeftIndent = 6;
             toolTipItem12.Text = "Coontrasela asignada a este usuario.";
             toolTipTitleItem28.LeftIndent = 6;
-            toolTipTitleItem28.Text = "Por defecto: 123456";
+            toolTipTitleItem28.Text = "Consulte al administrador del sistema.";
             superToolTip4.Items.Add(toolTipTitleItem27);
             superToolTip4.Items.Add(toolTipItem12);
             superToolTip4.Items.Add(toolTipSeparatorItem12);
@@ -217,7 +217,7 @@ namespace eEmpresaPyME.forms.login
             this.lbNoPuedoEntrar.Name = "lbNoPuedoEntrar";
             this.lbNoPuedoEntrar.Size = new System.Drawing.Size(121, 18);
             toolTipItem13.Text = "Si nececesita recuperar su contrasela de click aqui.";
-            toolTipTitleItem29.Text = "Recuerde que el usuario por defecto es:\r\nUsuario->admin\r\nContraseña->123456";
+            toolTipTitleItem29.Text = "Consulte al administrador del sistema para obtener acceso.";
             superToolTip5.Items.Add(toolTipItem13);
             superToolTip5.Items.Add(toolTipSeparatorItem13);
             superToolTip5.Items.Add(toolTipTitleItem29);
