@@ -173,6 +173,11 @@ namespace eEmpresaPyME.forms.offline
         {
             Habilita();
             teCodigo.Focus();
+            if (e.Error != null)
+            {
+                ExceptionUtil.HandleException(e.Error, false);
+                return;
+            }
             if (ItemSelLite == null)
             {
                 XtraMessageBox.Show("No se encontro el Producto", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
