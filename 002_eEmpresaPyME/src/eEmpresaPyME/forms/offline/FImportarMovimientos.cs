@@ -166,7 +166,7 @@ namespace eEmpresaPyME.forms.offline
                     continue;
                 }
 
-                ClienteXpo cliente = new global::entities.dao.empresarial.ClienteManagementXpo(sesionServ).ToSelectXpo(ventaLite.Cliente.IdClienteLite, sesionServ);
+                ClienteXpo cliente = ventaLite.Cliente == null ? null : new global::entities.dao.empresarial.ClienteManagementXpo(sesionServ).ToSelectXpo(ventaLite.Cliente.IdClienteLite, sesionServ);
                 // A missing customer only blocks credit sales; a cash sale is saved with no
                 // customer.
                 if (cliente == null && ventaLite.IsCredito)
@@ -248,7 +248,7 @@ namespace eEmpresaPyME.forms.offline
                 };
 
                 // Pagos
-                if (ventaLite.Pagos != null)
+                if (ventaLite.Pagos != null && ventaLite.Pagos.Count > 0)
                 {
                     // Every local payment is copied as a non-canceled server payment with the
                     // branch and user names taken from the server records.
@@ -592,7 +592,7 @@ namespace eEmpresaPyME.forms.offline
             {
                 Usuario = usu,
                 Fecha = eEmpresaPyME.entities.dao.especial.MysqlFun.GetFechaFromMySql(_sesionServ),
-                Log = Encoding.UTF8.GetBytes(Log),
+                Log = Encoding.UTF8.GetBytes(Log ?? string.Empty),
                 Status = 1
             };
 
