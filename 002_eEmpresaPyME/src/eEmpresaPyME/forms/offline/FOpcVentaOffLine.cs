@@ -205,9 +205,10 @@ namespace eEmpresaPyME.forms.offline
                 Cambio = 0.00M;
                 Pago = sePago.Value;
                 Vender = true;
-                if (sePago.Value >= Total)
+                var cubierto = icbeTipoPago.SelectedIndex == 1 ? sePago.Value * Config.TipoCambioDolar : sePago.Value;
+                if (cubierto >= Total)
                 {
-                    Cambio = Pago - Total;
+                    Cambio = cubierto - Total;
                 }
                 base.Close();
             }
