@@ -208,10 +208,10 @@ namespace eEmpresaPyME.forms.offline
         /// </summary>
         private void WorkerVentaDoWork(object sender, DoWorkEventArgs e)
         {
+            _concretoVenta = false;
             try
             {
-                // Nothing is prepared, so nothing is saved and _concretoVenta keeps its previous
-                // value.
+                // Nothing is prepared, so nothing is saved and _concretoVenta stays false.
                 if (_movimientoVenFin == null)
                     return;
                 RemisionLiteManagement remisionManagement = new RemisionLiteManagement();
@@ -940,11 +940,8 @@ namespace eEmpresaPyME.forms.offline
                 remision.ProductosVendidos.Add(producto);
                 remision.Utilidad += producto.Utilidad;
             }
-            // Line margins already include the general discount (see RealizarCuentas), and this
-            // subtracts it once more at sale level. Example: a subtotal of 100.00 at 0.10 takes
-            // another 10.00 off.
-            if (cheDescGral.Checked)
-                remision.Utilidad -= remision.SubTotal * seDesGral.Value;
+            // Line margins already include the general discount (see RealizarCuentas), so no
+            // further discount is taken at sale level.
 
             // These fields carry the sale to the worker and to its completion handler. They have
             // to be set before IniciarWorkerVenta.
@@ -1215,7 +1212,7 @@ namespace eEmpresaPyME.forms.offline
 
         /// <summary>
         /// Opening the price editor needs permission or authorization. On refusal the discounts are
-        /// reset, but the editor itself still opens.
+        /// reset and the editor is closed.
         /// </summary>
         private void RisePUnitarioEnter(object sender, EventArgs e)
         {
@@ -1227,6 +1224,7 @@ namespace eEmpresaPyME.forms.offline
             autoriza.ShowDialog();
             if (!autoriza.Autorizo)
             {
+                gvVentas.HideEditor();
                 cheDescuento.Checked = true;
                 teProductoSer.Focus();
                 XtraMessageBox.Show("No tiene permisos para modificar descuentos.");
