@@ -46,10 +46,9 @@ namespace eEmpresaPyME.forms.offline
                 {
                     Font = new Font("Arial",
                                        float.Parse(EmpresaSingleton.Configuracion.FontsSize));
-                    // FontsSize is parsed twice, once as float and once as int. A value with a
-                    // decimal part such as "8.5" passes float.Parse but makes int.Parse throw, and
-                    // the catch below then stops the whole ticket.
-                    if (int.Parse(EmpresaSingleton.Configuracion.FontsSize) > 8)
+                    // FontsSize is parsed as float both for the font and for the size check, so a
+                    // value with a decimal part such as "8.5" is accepted by both.
+                    if (float.Parse(EmpresaSingleton.Configuracion.FontsSize) > 8)
                     {
                         // For font sizes above 8 the right margin drops from 626 (set in the
                         // designer) to 596. That widens the printable area by 30, which matches
@@ -275,21 +274,21 @@ namespace eEmpresaPyME.forms.offline
                             _remisionLite.Pagos.Cast<PagoLiteXpo>().ToList())
                         lbFormadepago.Text += lista.GetDes() + Environment.NewLine;
                 }
-                lbLeyenda.Text = string.Empty;
-                // The cancellation notice goes before the fixed legend, so the legend is always
-                // the last line.
-                if (_remisionLite.IsCancelado)
-                {
-                    lbLeyenda.Text += "\n\n** Esta venta actualmente se encuentra cancelada **";
-                    lbLeyenda.Text += "\nFecha de cancelación: " + _remisionLite.FechaCancelacion.ToLongDateString();
-                    lbLeyenda.Text += "\n\n";
-                }
-                lbLeyenda.Text += "ESTE DOCUMENTO NO ES UN COMPROBANTE FISCAL VÁLIDO.";
-
-                // This runs on every call. If the report is generated again with the same
-                // instance, the footer keeps shrinking by 150 each time.
-                ReportFooter.Height -= 150;
             }
+            lbLeyenda.Text = string.Empty;
+            // The cancellation notice goes before the fixed legend, so the legend is always
+            // the last line.
+            if (_remisionLite.IsCancelado)
+            {
+                lbLeyenda.Text += "\n\n** Esta venta actualmente se encuentra cancelada **";
+                lbLeyenda.Text += "\nFecha de cancelación: " + _remisionLite.FechaCancelacion.ToLongDateString();
+                lbLeyenda.Text += "\n\n";
+            }
+            lbLeyenda.Text += "ESTE DOCUMENTO NO ES UN COMPROBANTE FISCAL VÁLIDO.";
+
+            // This runs on every call. If the report is generated again with the same
+            // instance, the footer keeps shrinking by 150 each time.
+            ReportFooter.Height -= 150;
         }
     }
 }
