@@ -133,8 +133,7 @@ namespace eEmpresaPyME.reportes.Facturas
         }
 
         /// <summary>
-        /// This is read at data-source time, not at assignment time. Sucursal.Direccion is
-        /// dereferenced without a check whenever Sucursal is set, and Folio is dereferenced without
+        /// This is read at data-source time, not at assignment time. Folio is dereferenced without
         /// a check.
         /// </summary>
         public FacturaimpresaXpo FacImpresa
@@ -205,8 +204,8 @@ namespace eEmpresaPyME.reportes.Facturas
                     lbTituloE.Text = strEmpresa;
                 }
 
-                // Without a branch, lbTituloS1 and lbTituloS keep their designer text.
-                if (FacImpresa.Sucursal!=null)
+                // Without a branch or a branch address, lbTituloS1 and lbTituloS keep their designer text.
+                if (FacImpresa.Sucursal!=null && FacImpresa.Sucursal.Direccion != null)
                 {
                     string strSucursal = string.Empty;
                     lbTituloS1.Text = "DOMICILIO ESTABLECIMIENTO";
@@ -253,7 +252,7 @@ namespace eEmpresaPyME.reportes.Facturas
                         if (FacImpresa.Cliente.Direccion.CodigoPostal != null && !FacImpresa.Cliente.Direccion.CodigoPostal.Equals(string.Empty))
                             lbRDireccion.Text += " C.P. " + FacImpresa.Cliente.Direccion.CodigoPostal;
                     }
-                    else
+                    else if (empresa != null && empresa.Direccion != null)
                     {
                         // A client with no address of its own is printed with the company's
                         // address.
