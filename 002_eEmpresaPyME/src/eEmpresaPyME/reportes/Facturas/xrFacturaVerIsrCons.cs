@@ -214,9 +214,9 @@ namespace eEmpresaPyME.reportes.Facturas {
                                 lbRDireccion.Text = lbRDireccion.Text + " C.P. " + FacImpresa.Cliente.Direccion.CodigoPostal;
                             }
                         }
-                        else {
+                        else if (empresa != null && empresa.Direccion != null) {
                             // When the customer has no address, the issuer's address is printed in
-                            // its place. This branch reads empresa.Direccion directly.
+                            // its place. It is skipped when the company or its address is missing.
                             lbRDireccion.Text = empresa.Direccion.Calle;
 
                             if (empresa.Direccion.NumeroInterior != null && !(empresa.Direccion.NumeroInterior.Trim().Equals(""))) {
@@ -324,7 +324,7 @@ namespace eEmpresaPyME.reportes.Facturas {
                     // the current culture.
                     lbTotalConLetra.Text = FacImpresa.Total > decimal.Zero ? numalet.ToCustomCardinal(FacImpresa.Total).ToUpper() : numalet.ToCustomCardinal(0).ToUpper();
 
-                    lbRetIsr.Text = facImpresa.Isr.ToString("c2");
+                    RetIsr.Text = facImpresa.Isr.ToString("c2");
                     lbRetIva.Text = facImpresa.RetIva.ToString("c2");
                     xrlSubtotal.Text = FacImpresa.Subtotal.ToString("c2");
                     // TasaIva is expected as a percentage, e.g. 16 prints "IVA (16.00%)". A
