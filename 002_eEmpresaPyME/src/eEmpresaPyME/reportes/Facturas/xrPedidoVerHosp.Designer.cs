@@ -84,7 +84,7 @@ namespace eEmpresaPyME.reportes.Facturas
 
                     lbTituloE.Text = textoEncabezadoEmpresa;
                 }
-                if(Pedidoo.Sucursal != null){
+                if(Pedidoo.Sucursal != null && Pedidoo.Sucursal.Direccion != null){
                     var textoEncabezadoEstablecimiento = string.Empty;
 
                     lbTituloS1.Text = "DOMICILIO ESTABLECIMIENTO";
