@@ -111,8 +111,8 @@ namespace eEmpresaPyME.reportes.Facturas
                     lbTituloE.Text = daum;
                 }
 
-                // Only the branch is null-checked here, not its address.
-                if (Pedidoo.Sucursal != null)
+                // Both the branch and its address are null-checked here.
+                if (Pedidoo.Sucursal != null && Pedidoo.Sucursal.Direccion != null)
                 {
                     string temp = string.Empty;
                     lbTituloS1.Text = "DOMICILIO ESTABLECIMIENTO";
