@@ -199,7 +199,7 @@ namespace eEmpresaPyME.reportes.Facturas
                     lbTituloE.Text = datosEmpresa;
                 }
 
-                if (this.Pedidoo.Sucursal != null)
+                if (this.Pedidoo.Sucursal != null && this.Pedidoo.Sucursal.Direccion != null)
                 {
                     eEmpresaPyME.entities.XpoDB.DireccionXpo direccionSucursal = this.Pedidoo.Sucursal.Direccion;
 
