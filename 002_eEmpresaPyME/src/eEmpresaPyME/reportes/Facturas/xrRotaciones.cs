@@ -156,7 +156,9 @@ namespace eEmpresaPyME.reportes.Facturas
        {
            string txt = string.Empty;
         lbTituloS1.Text = "DOMICILIO ESTABLECIMIENTO";
-        // Unlike the company block, the branch's Direccion is dereferenced without a null check.
+        // As in the company block, the branch's address lines are added only when Direccion is set.
+        if (_suc.Direccion != null)
+        {
         txt += _suc.Direccion.Calle+"\n";
         if (_suc.Direccion.NumeroInterior != null && !_suc.Direccion.NumeroInterior.Trim().Equals(""))
         {
@@ -193,6 +195,7 @@ namespace eEmpresaPyME.reportes.Facturas
         if (_suc.Direccion.CodigoPostal != null && !_suc.Direccion.CodigoPostal.Equals(string.Empty))
         {
          txt += "\nC.P. " + _suc.Direccion.CodigoPostal;
+        }
         }
 
         lbTituloS.Text = txt;
