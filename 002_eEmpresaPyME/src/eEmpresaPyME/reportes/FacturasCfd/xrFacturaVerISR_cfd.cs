@@ -359,8 +359,11 @@ namespace eEmpresaPyME.reportes.FacturasCfd
                      }                
                  }
 
-                 lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                 lbRRfc.Text = FacElectronica.Cliente.RFC;
+                 if (FacElectronica.Cliente != null)
+                 {
+                     lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
+                     lbRRfc.Text = FacElectronica.Cliente.RFC;
+                 }
                  // A zero or negative discount prints the fixed text "$0.00". A positive one uses
                  // the current culture's currency format.
                  lbDescuento.Text = FacElectronica.Descuento > 0
