@@ -153,8 +153,8 @@ namespace eEmpresaPyME.reportes.FacturasCfd
                             lbRDireccion.Text += " C.P. " + emp.Direccion.CodigoPostal;
                     }
                 }
-                lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                lbRRfc.Text = FacElectronica.Cliente.RFC;
+                lbRRazonSocial.Text = FacElectronica.Cliente != null ? FacElectronica.Cliente.Nombre : String.Empty;
+                lbRRfc.Text = FacElectronica.Cliente != null ? FacElectronica.Cliente.RFC : String.Empty;
                 lbDescuento.Text = FacElectronica.Descuento > 0
                                         ? FacElectronica.Descuento.ToString("c2")
                                         : "$0.00";
@@ -163,7 +163,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd
                 lbFormaPago.Text = FacElectronica.FormadePago;
                 lbCadenaOriginal.Text = _facelec.CadenaOriginal;
                 lbSelloDigital.Text = _facelec.SelloDigital;
-                lbNumCertificado.Text = _facelec.Sucursal.NumeroCetificado;
+                lbNumCertificado.Text = _facelec.Sucursal != null ? _facelec.Sucursal.NumeroCetificado : String.Empty;
                 lbAñoAprovacion.Text = _facelec.FolioCfd.AnioAprobacion.ToString();
                 lbNumAprovacion.Text = _facelec.FolioCfd.NumeroAprobacion.ToString();
                 
@@ -416,7 +416,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd
 
             lbCadenaOriginal.Text = _facelec.CadenaOriginal;
             lbSelloDigital.Text = _facelec.SelloDigital;
-            lbNumCertificado.Text = _facelec.Sucursal.NumeroCetificado;
+            lbNumCertificado.Text = _facelec.Sucursal != null ? _facelec.Sucursal.NumeroCetificado : String.Empty;
             lbAñoAprovacion.Text = _facelec.FolioCfd.AnioAprobacion.ToString();
             lbNumAprovacion.Text = _facelec.FolioCfd.NumeroAprobacion.ToString();
 
