@@ -700,7 +700,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         lbRDireccion.Text += " C.P. " + loc.codigoPostal;
                     }
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     // When the XML receptor has no Domicilio, the issuer's DomicilioFiscal from
                     // the same XML is printed as the customer address.
@@ -789,7 +789,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
             lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
             var nl = new Numalet { MascaraSalidaDecimal = "00/100 M.N.", SeparadorDecimalSalida = "pesos", ApocoparUnoParteEntera = true };
             lbTotalConLetra.Text = esqFactura.total > 0 ? nl.ToCustomCardinal(esqFactura.total).ToUpper() : nl.ToCustomCardinal(0).ToUpper();
-            lbLeyenda.Text = FacElectronica.LeyendaFactura;
             #endregion
 
             #region Articulos
@@ -821,8 +820,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
                 dsFactura.ArticulosTable.Rows.Add(prW);
             }
-            lbLeyenda.Text = _facelec.LeyendaFactura;
-            lbLeyenda.Visible = !String.IsNullOrEmpty(_facelec.LeyendaFactura);
+            lbLeyenda.Visible = !String.IsNullOrEmpty(lbLeyenda.Text);
 
 
             #endregion
@@ -1379,13 +1377,13 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
             lbLeyenda.Text = FacLite.LeyendaFactura;
             if (FacLite.MetodoDePago.Equals("No Identificado"))
             {
-                var pagos = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                var pagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                 if (pagos.Count > 1)
                 {
                     if (!string.IsNullOrEmpty(lbLeyenda.Text))
                         lbLeyenda.Text += Environment.NewLine;
 
-                    foreach (PagoXpo pg in pagos)
+                    foreach (PagoLiteXpo pg in pagos)
                     {
                         lbLeyenda.Text += " | " + pg.GetDes() + " | ";
                     }
@@ -1394,7 +1392,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
             lbLeyenda.Visible = !string.IsNullOrEmpty(lbLeyenda.Text);
             var nl = new Numalet { MascaraSalidaDecimal = "00/100 M.N.", SeparadorDecimalSalida = "pesos", ApocoparUnoParteEntera = true };
             lbTotalConLetra.Text = esqFactura.total > 0 ? nl.ToCustomCardinal(esqFactura.total).ToUpper() : nl.ToCustomCardinal(0).ToUpper();
-            lbLeyenda.Text = FacLite.LeyendaFactura;
             #endregion
 
             #region Articulos
@@ -1435,8 +1432,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
                 dsFactura.ArticulosTable.Rows.Add(prW);
             }
-            lbLeyenda.Text = FacLite.LeyendaFactura;
-            lbLeyenda.Visible = !String.IsNullOrEmpty(FacLite.LeyendaFactura);
+            lbLeyenda.Visible = !String.IsNullOrEmpty(lbLeyenda.Text);
 
 
             #endregion
