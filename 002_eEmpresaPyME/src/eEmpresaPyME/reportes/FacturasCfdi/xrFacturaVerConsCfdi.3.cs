@@ -179,8 +179,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         }
                     }
                 }
-                lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
-                lbRRfc.Text = FacLite.Cliente.RFC;
+                if (FacLite.Cliente != null)
+                {
+                    lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
+                    lbRRfc.Text = FacLite.Cliente.RFC;
+                }
                 // A zero or negative discount prints the fixed text "$0.00" rather than a
                 // culture-formatted amount.
                 lbDescuento.Text = FacLite.Descuento > 0 ? FacLite.Descuento.ToString("c2") : "$0.00";
@@ -245,7 +248,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbCincoMillar.Text = _facelec.CincoMillar.ToString("c2");
                 lbTotalPagar.Text = _facelec.Total.ToString("c2");
 
-                List<ProductovendidoXpo> pvs = FacLite.ProductosVendidos.Cast<ProductovendidoXpo>().ToList();
+                List<ProductovendidoLiteXpo> pvs = FacLite.ProductosVendidos.Cast<ProductovendidoLiteXpo>().ToList();
 
                 // One header row keyed by IdComprobante. The item rows point to it through
                 // IdFactura, which ties them to this invoice in the dataset.
@@ -253,7 +256,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 fila.id = FacLite.IdComprobante;
                 dsFactura.Factura.AddFacturaRow(fila);
 
-                foreach (ProductovendidoXpo pv in pvs)
+                foreach (ProductovendidoLiteXpo pv in pvs)
                 {
                     var fila2 = dsFactura.ArticulosTable.NewArticulosTableRow();
                     // Whole quantities print without decimals and fractional ones with three, so
@@ -262,7 +265,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     fila2.Codigo = pv.Codigo;
                     fila2.IdFactura = FacLite.IdComprobante;
                     fila2.Descripcion = pv.Descripcion;
-                    fila2.Importe = Convert.ToDecimal(pv.PrecioUnitario * (int)pv.TotalProductos);
+                    fila2.Importe = Convert.ToDecimal(pv.PrecioUnitario) * Convert.ToDecimal(pv.TotalProductos);
                     fila2.PrecioUnitario = Convert.ToDecimal(pv.PrecioUnitario);
                     fila2.TipoIva = "";
                     fila2.TotalIva = 0;
@@ -542,7 +545,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 fila2.IdFactura = FacLite.IdComprobante;
                 // An empty description falls back to the product name.
                 fila2.Descripcion = string.IsNullOrEmpty(pv.Descripcion) ? pv.Nombre : pv.Descripcion;
-                fila2.Importe = Convert.ToDecimal(pv.PrecioUnitario * (int)pv.TotalProductos);
+                fila2.Importe = Convert.ToDecimal(pv.PrecioUnitario) * Convert.ToDecimal(pv.TotalProductos);
                 fila2.PrecioUnitario = Convert.ToDecimal(pv.PrecioUnitario);
                 fila2.TipoIva = "";
                 fila2.TotalIva = 0;
