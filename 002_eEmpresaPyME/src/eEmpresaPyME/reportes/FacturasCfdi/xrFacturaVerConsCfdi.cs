@@ -363,8 +363,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         }
                     }
                 }
-                lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                lbRRfc.Text = FacElectronica.Cliente.RFC;
+                if (FacElectronica.Cliente != null)
+                {
+                    lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
+                    lbRRfc.Text = FacElectronica.Cliente.RFC;
+                }
                 lbDescuento.Text = FacElectronica.Descuento > 0 ? FacElectronica.Descuento.ToString("c2") : "$0.00";
                 lbFecha.Text = FacElectronica.FechaExpedicion.ToString("dd/MM/yyyy HH:mm:ss");
                 lbFormaPago.Text = FacElectronica.FormadePago;
