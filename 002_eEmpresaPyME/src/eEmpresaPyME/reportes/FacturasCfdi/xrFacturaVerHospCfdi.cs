@@ -406,7 +406,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     rowComanda.Codigo = productovendidoXpo.Codigo;
                     rowComanda.IdFactura = FacElectronica.IdComprobante;
                     rowComanda.Descripcion = productovendidoXpo.Descripcion;
-                    rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario * (int)productovendidoXpo.TotalProductos);
+                    rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario) * Convert.ToDecimal(productovendidoXpo.TotalProductos);
                     rowComanda.PrecioUnitario = Convert.ToDecimal(productovendidoXpo.PrecioUnitario);
                     // The per-line tax is left empty and zero; taxes appear only in the totals.
                     rowComanda.TipoIva = "";
@@ -628,7 +628,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 rowComanda.Codigo = productovendidoXpo.Codigo;
                 rowComanda.IdFactura = FacElectronica.IdComprobante;
                 rowComanda.Descripcion = productovendidoXpo.Descripcion;
-                rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario * (int)productovendidoXpo.TotalProductos);
+                rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario) * Convert.ToDecimal(productovendidoXpo.TotalProductos);
                 rowComanda.PrecioUnitario = Convert.ToDecimal(productovendidoXpo.PrecioUnitario);
                 rowComanda.TipoIva = "";
                 rowComanda.TotalIva = 0;
@@ -836,7 +836,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     // An empty description falls back to the product name. The online paths print
                     // the description as it is.
                     rowComanda.Descripcion = string.IsNullOrEmpty(productovendidoXpo.Descripcion) ? productovendidoXpo.Nombre : productovendidoXpo.Descripcion;
-                    rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario * (int)productovendidoXpo.TotalProductos);
+                    rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario) * Convert.ToDecimal(productovendidoXpo.TotalProductos);
                     rowComanda.PrecioUnitario = Convert.ToDecimal(productovendidoXpo.PrecioUnitario);
                     rowComanda.TipoIva = "";
                     rowComanda.TotalIva = 0;
@@ -1013,7 +1013,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 rowComanda.Codigo = productovendidoXpo.Codigo;
                 rowComanda.IdFactura = FacLite.IdComprobante;
                 rowComanda.Descripcion = string.IsNullOrEmpty(productovendidoXpo.Descripcion) ? productovendidoXpo.Nombre : productovendidoXpo.Descripcion;
-                rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario * (int)productovendidoXpo.TotalProductos);
+                rowComanda.Importe = Convert.ToDecimal(productovendidoXpo.PrecioUnitario) * Convert.ToDecimal(productovendidoXpo.TotalProductos);
                 rowComanda.PrecioUnitario = Convert.ToDecimal(productovendidoXpo.PrecioUnitario);
                 rowComanda.TipoIva = "";
                 rowComanda.TotalIva = 0;
