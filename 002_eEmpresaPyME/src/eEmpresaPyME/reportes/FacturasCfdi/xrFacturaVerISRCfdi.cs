@@ -289,8 +289,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                             lbRDireccion.Text += " C.P. " + empresa.Direccion.CodigoPostal;
                         }
                 }
-                lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                lbRRfc.Text = FacElectronica.Cliente.RFC;
+                if (FacElectronica.Cliente != null) lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
+                if (FacElectronica.Cliente != null) lbRRfc.Text = FacElectronica.Cliente.RFC;
                 // A zero or negative discount prints the literal "$0.00", which is fixed text
                 // independent of culture. Positive values use "c2", so their currency symbol
                 // follows the current culture.
@@ -360,7 +360,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     articulo.Codigo=item.Codigo;
                     articulo.IdFactura= FacElectronica.IdComprobante;
                     articulo.Descripcion= item.Descripcion;
-                    articulo.Importe=Convert.ToDecimal(item.PrecioUnitario*(int) item.TotalProductos);
+                    articulo.Importe=Convert.ToDecimal(item.PrecioUnitario)*Convert.ToDecimal(item.TotalProductos);
                     articulo.PrecioUnitario=Convert.ToDecimal(item.PrecioUnitario);
                     // Line items carry no VAT of their own. VAT appears only as the invoice-level
                     // IVA total in the footer.
@@ -608,7 +608,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         lbRDireccion.Text += " C.P. " + cliente.codigoPostal;
                     }
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     var empr = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = empr.calle + " ";
@@ -697,7 +697,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 articulo.Codigo=item.Codigo;
                 articulo.IdFactura= FacElectronica.IdComprobante;
                 articulo.Descripcion= item.Descripcion;
-                articulo.Importe=Convert.ToDecimal(item.PrecioUnitario*(int) item.TotalProductos);
+                articulo.Importe=Convert.ToDecimal(item.PrecioUnitario)*Convert.ToDecimal(item.TotalProductos);
                 articulo.PrecioUnitario=Convert.ToDecimal(item.PrecioUnitario);
                 articulo.TipoIva="";
                 articulo.TotalIva=0;
@@ -883,8 +883,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         }
                     }
                 }
-                lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
-                lbRRfc.Text = FacLite.Cliente.RFC;
+                if (FacLite.Cliente != null) lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
+                if (FacLite.Cliente != null) lbRRfc.Text = FacLite.Cliente.RFC;
                 lbDescuento.Text = FacLite.Descuento > 0 ? FacLite.Descuento.ToString("c2") : "$0.00";
                 lbFecha.Text = FacLite.FechaExpedicion.ToString("dd/MM/yyyy HH:mm:ss");
                 lbFormaPago.Text = FacLite.FormadePago;
@@ -936,7 +936,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     // Offline line items fall back to the product name when the description is
                     // empty, which the online path does not do.
                     articulo.Descripcion = (string.IsNullOrEmpty(item.Descripcion)) ? item.Nombre : item.Descripcion;
-                    articulo.Importe = Convert.ToDecimal(item.PrecioUnitario * (int)item.TotalProductos);
+                    articulo.Importe = Convert.ToDecimal(item.PrecioUnitario) * Convert.ToDecimal(item.TotalProductos);
                     articulo.PrecioUnitario = Convert.ToDecimal(item.PrecioUnitario);
                     articulo.TipoIva = "";
                     articulo.TotalIva = 0;
@@ -1214,7 +1214,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 articulo.Codigo = item.Codigo;
                 articulo.IdFactura = FacLite.IdComprobante;
                 articulo.Descripcion = (string.IsNullOrEmpty(item.Descripcion)) ? item.Nombre : item.Descripcion;
-                articulo.Importe = Convert.ToDecimal(item.PrecioUnitario * (int)item.TotalProductos);
+                articulo.Importe = Convert.ToDecimal(item.PrecioUnitario) * Convert.ToDecimal(item.TotalProductos);
                 articulo.PrecioUnitario = Convert.ToDecimal(item.PrecioUnitario);
                 articulo.TipoIva = "";
                 articulo.TotalIva = 0;
