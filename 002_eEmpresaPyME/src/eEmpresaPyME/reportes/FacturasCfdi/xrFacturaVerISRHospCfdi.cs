@@ -1189,7 +1189,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbTituloE.Text = informacion;
 
             }
-            if (FacElectronica.Sucursal != null)
+            if (FacLite.SucursalDir != null)
             {
                 string cadena2 = string.Empty;
                 lbTituloS1.Text = "LUGAR DE EXPEDICIÓN";
@@ -1215,6 +1215,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     cadena2 += FacLite.SucursalDir + "\n";
                     lbTituloS.Text = cadena2;
                 }
+            }
 
 
             if (esqFactura.Receptor != null)
@@ -1381,7 +1382,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 " usando el certificado del SAT No. " + FacLite.NoCertificadoSAT;
 
             brQr.Text = FacLite.QrCadena;
-            }
         }
 
         protected override void Dispose(bool disposing)
