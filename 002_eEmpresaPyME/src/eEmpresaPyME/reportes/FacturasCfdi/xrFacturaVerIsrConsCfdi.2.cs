@@ -154,11 +154,10 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     if (!string.IsNullOrEmpty(domicilio.codigoPostal))
                         lbRDireccion.Text += " C.P. " + domicilio.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     // With no receptor address, the issuer's fiscal address is printed instead.
-                    // Emisor and its DomicilioFiscal are dereferenced here without a check, so
-                    // both must be present.
+                    // This happens only when Emisor and its DomicilioFiscal are both present.
                     var domicilio = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = domicilio.calle + " ";
                     if (!string.IsNullOrEmpty(domicilio.noInterior))
