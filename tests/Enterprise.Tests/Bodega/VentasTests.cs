@@ -66,6 +66,35 @@ namespace Enterprise.Tests.Bodega
             }
         }
 
+        /// <summary>A return of one coffee in branch NORTE, where the coffee has no stock row yet: the new row holds the one coffee, once.</summary>
+        [Fact]
+        public void DevolucionSinAlmacenEnLaSucursalCreaLaExistenciaDeLoDevuelto()
+        {
+            using (var empresa = new EmpresaBodega("devolucion_nueva", "REPORTES-04-16-04"))
+            using (var ventanas = new Ventanas())
+            {
+                empresa.Configuracion.UsaIventarios = true;
+                var norte = new SucursalXpo(empresa.Sesion) { Nombre = "NORTE", Descripcion = "Sucursal norte" };
+                new ClienteXpo(empresa.Sesion) { Nombre = "ANA", NombreCompleto = "ANA LOPEZ", RFC = "LOAA800101AB1", FechaReg = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+                VentaTpvTests.Existencia(empresa, "CAF-1", 80m, 5m);
+                using (var forma = new FDevolucion())
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "WorkerSucursales").IsBusy);
+                    var sucursales = Ventanas.Campo<ComboBoxEdit>(forma, "cbeSucursal");
+                    sucursales.SelectedItem = sucursales.Properties.Items.Cast<object>().OfType<SucursalXpo>().Single(s => s.Nombre == "NORTE");
+                    Ventanas.Campo<TextEdit>(forma, "teProducto").Text = "CAF-1";
+                    Ventanas.Invoca(forma, "TeProductoKeyDown", forma, new KeyEventArgs(Keys.Return));
+                    Ventanas.Invoca(forma, "SbAceptarClick", forma, EventArgs.Empty);
+                    Ventanas.Espera(() => ventanas.Mensajes.Contains("¿DESEA IMPRIMIR EL COMPROBANTE?"));
+                }
+                Assert.Equal("Se ha registrado la devolución correctamente.", ventanas.Mensajes[0]);
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(1m, sesion.Query<AlmacenXpo>().Single(a => a.Sucursal.IdSucursal == norte.IdSucursal).Cantidad);
+            }
+        }
+
         /// <summary>The month's rent and maintenance of the branch give the break-even point: both costs listed and charted.</summary>
         [Fact]
         public void PuntoDeEquilibrioSumaLosCostosDelMes()
