@@ -599,6 +599,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 			bool isRestador = false;
 			FeCfdiXpo feFiXpo = null;
 			bool isSuccess = false;
+			List<ProductovendidoAux> listaPvPendientes = new List<ProductovendidoAux>();
+			List<ProductovendidoAux> listaPvEntregados = new List<ProductovendidoAux>();
 
 			try
 			{
@@ -606,8 +608,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				esquemaFact.fecha = fechaServer;
 				if (EmpresaSingleton.Configuracion.UsaIventarios)
 				{
-					List<ProductovendidoAux> listaPvPendientes = new List<ProductovendidoAux>();
-					List<ProductovendidoAux> listaPvEntregados = new List<ProductovendidoAux>();
+					listaPvPendientes = new List<ProductovendidoAux>();
+					listaPvEntregados = new List<ProductovendidoAux>();
 
 					foreach (ProductovendidoAux pvAux in listaPvAux)
 					{
@@ -681,9 +683,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				{
 					sesion.RollbackTransaction();
 					if (restarProductosSuc)
-						new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(listaPvAux, fiAuxCfdi.Sucursal.IdSucursal, sesion);
+						new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(listaPvPendientes, fiAuxCfdi.Sucursal.IdSucursal, sesion);
 					if (sumarProductosSuc)
-						new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(listaPvAux, fiAuxCfdi.Sucursal.IdSucursal, sesion);
+						new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(listaPvEntregados, fiAuxCfdi.Sucursal.IdSucursal, sesion);
 
 					XtraMessageBox.Show("NO HAY FOLIOS DISPONIBLES PARA ESTA SUCURSAL.", "Notificación", MessageBoxButtons.OK,
 										MessageBoxIcon.Exclamation);
@@ -821,7 +823,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 					{
 						if (conUow == null || conUow.IsConnected == false)
 							conUow = ConfigLite.ConectarNuevo(EmpresaSingleton.Configuracion);
-						if (!new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(listaPvAux, fiAuxCfdi.Sucursal.IdSucursal, sesion))
+						if (!new AlmacenManagementXpo(sesion).SumarProductoFromAlmacen(listaPvPendientes, fiAuxCfdi.Sucursal.IdSucursal, sesion))
 						{
 							LogLiteXpo log = new LogLiteXpo(conUow)
 							{
@@ -833,7 +835,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 								Sincronizo = false,
 								Tipo = (int)TypeLog.SumaAlmacen
 							};
-							new LogLiteManagement().AgregaListaPvLite(ref log, listaPvAux, sesion);
+							new LogLiteManagement().AgregaListaPvLite(ref log, listaPvPendientes, sesion);
 							LogLiteManagement logmgmnt = new LogLiteManagement();
 							logmgmnt.ToSaveLog(log, conUow);
 						}
@@ -842,7 +844,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 					{
 						if (conUow == null || conUow.IsConnected == false)
 							conUow = ConfigLite.ConectarNuevo(EmpresaSingleton.Configuracion);
-						if (!new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(listaPvAux, fiAuxCfdi.Sucursal.IdSucursal, sesion))
+						if (!new AlmacenManagementXpo(sesion).RestarProductoFromAlmacen(listaPvEntregados, fiAuxCfdi.Sucursal.IdSucursal, sesion))
 						{
 							LogLiteXpo log = new LogLiteXpo(conUow)
 							{
@@ -854,7 +856,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 								Sincronizo = false,
 								Tipo = (int)TypeLog.RestaAlmacen
 							};
-							new LogLiteManagement().AgregaListaPvLite(ref log, listaPvAux, sesion);
+							new LogLiteManagement().AgregaListaPvLite(ref log, listaPvEntregados, sesion);
 							LogLiteManagement logmgmnt = new LogLiteManagement();
 							logmgmnt.ToSaveLog(log, conUow);
 						}
