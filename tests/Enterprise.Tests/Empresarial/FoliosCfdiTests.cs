@@ -4,6 +4,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
+using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
 using eEmpresaPyME.forms.empresarial.facturacion.Folios;
 using Enterprise.Tests.Bodega;
@@ -70,6 +71,21 @@ namespace Enterprise.Tests.Empresarial
                 }
                 using (var sesion = empresa.NuevaSesion())
                     Assert.Equal("A1", new FolioCfdiManagementXpo(sesion).GetCandidatoFromsucursal(empresa.Sucursal.IdSucursal, sesion, 0).ToString());
+            }
+        }
+
+        /// <summary>Folios stored out of order (3, 2, 1 on one date): the candidate without an attempt count is still the lowest one.</summary>
+        [Fact]
+        public void CandidatoSinIntentoEsElFolioMasBajo()
+        {
+            using (var empresa = new EmpresaBodega("empresa_folios_orden"))
+            {
+                var fecha = DateTime.Today;
+                foreach (var n in new[] { 3L, 2L, 1L })
+                    new FolioCfdiXpo(empresa.Sesion) { Serie = "A", NFolio = n, Sucursal = empresa.Sucursal, IsActive = true, FechaIngreso = fecha };
+                empresa.Sesion.CommitChanges();
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal("A1", new FolioCfdiManagementXpo(sesion).GetCandidatoFromsucursal(empresa.Sucursal.IdSucursal, sesion).ToString());
             }
         }
     }
