@@ -960,8 +960,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 
         /// <summary>
         /// Payments on invoices in the window are filtered again by their own date and state, by
-        /// PagoA equal to 4, and by exact branch and user ids. Here, an id of 0 matches only
-        /// payments whose stored id is 0, not every id.
+        /// PagoA equal to 4, and by branch and user ids. An id of zero or less skips that filter,
+        /// as for the invoices.
         /// </summary>
         public List<PagoXpo> ToSelectAllPagosFacturaCfdForCorte(long idusuario, long idsuc, DateTime fInicia, DateTime fFin, UnitOfWork sesion)
         {
@@ -989,7 +989,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 {
                     List<PagoXpo> pagos = f.Pagos.Cast<PagoXpo>().ToList();
                     listaPagosFact.AddRange(pagos.Where(p => p.Fecha >= fInicia && p.Fecha <= fFin && !p.IsCancelado &&
-                        p.PagoA == 4 && p.IdSucursal == idsuc && p.IdUsuario == idusuario));
+                        p.PagoA == 4 && (idsuc <= 0 || p.IdSucursal == idsuc) && (idusuario <= 0 || p.IdUsuario == idusuario)));
                 }
             }
 
