@@ -132,8 +132,8 @@ namespace eEmpresaPyME.reportes.CortesCaja
                 lbDatosExpedicion.Text += "Usuario: " + Corte.UsuarioXpo.NombreCompleto + Environment.NewLine;
             else
                 lbDatosExpedicion.Text += "Usuario: =TODOS=" + Environment.NewLine;
-            // Sucursal is read without a null check, so it must always be loaded.
-            lbDatosExpedicion.Text += "Sucursal: " + Corte.Sucursal.Nombre + Environment.NewLine + Environment.NewLine;
+            // The day closing has no branch when none is active.
+            lbDatosExpedicion.Text += "Sucursal: " + (Corte.Sucursal != null ? Corte.Sucursal.Nombre : "") + Environment.NewLine + Environment.NewLine;
 
             // Each title label is paired line by line with its amount label, here lbTotVentas.
             // Adding, removing or reordering a line on one side without the other shifts every
