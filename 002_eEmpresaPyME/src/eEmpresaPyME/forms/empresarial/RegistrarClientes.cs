@@ -603,9 +603,8 @@ namespace eEmpresaPyME.forms.empresarial
         private void ComboCiudadSelectedIndexChanged(object sender, EventArgs e)
         {
             // Same guard as for the state combo: the state handler blanks this value to
-            // string.Empty when it resets the lists, and a null EditValue would throw here outside
-            // the try block.
-            if (comboCiudad.EditValue.Equals(string.Empty)) return;
+            // string.Empty when it resets the lists; a null EditValue does not match.
+            if (string.Empty.Equals(comboCiudad.EditValue)) return;
             try
             {
                 var c = comboCiudad.SelectedItem as Ciudad;
