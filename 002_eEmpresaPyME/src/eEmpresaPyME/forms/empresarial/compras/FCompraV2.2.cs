@@ -376,10 +376,9 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 Unidad = "N/A",
                 ValorUnitario =spinPUnitarioItemProv.Value,IsEliminado=false
             };
-            // Per-item VAT is computed from the catalogue purchase price and rate, not from the
-            // unit price typed on screen. Example: price 100, VAT 16, net quantity 3 gives 100 *
-            // 0.16 * 3 = 48.00. If the rate has no matching SAT rate code, no VAT line is added at
-            // all.
+            // Per-item VAT is computed from the unit price typed on screen and the catalogue rate.
+            // Example: price 100, VAT 16, net quantity 3 gives 100 * 0.16 * 3 = 48.00. If the rate
+            // has no matching SAT rate code, no VAT line is added at all.
             if (itm.IvaCompra > 0) //ESTO ES EN BASE A LO INTRODUCIDO  
             {
                 // The percentage is turned into a six-decimal fraction to look up the SAT rate
@@ -389,7 +388,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 {
                     itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                     {
-                        Importe = decimal.Round((itm.PrecioDeCompra * (itm.IvaCompra / 100)) * itmcomp.CantidadNeta, 2),
+                        Importe = decimal.Round((itmcomp.ValorUnitario * (itm.IvaCompra / 100)) * itmcomp.CantidadNeta, 2),
                         Impuesto = c_Impuesto.Iva,
                         TasaOCuota = cTiposTasa.Value,
                         TipoFactor = c_TipoFactor.Tasa,
@@ -417,7 +416,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                 {
                     itmcomp.Impuestos.Add(new ItemCompraImpuestoXpo(_sesionNoPersistente)
                     {
-                        Importe = decimal.Round((itm.PrecioDeCompra * (itm.TasaIepsCompra / 100)) * itmcomp.CantidadNeta, 2),
+                        Importe = decimal.Round((itmcomp.ValorUnitario * (itm.TasaIepsCompra / 100)) * itmcomp.CantidadNeta, 2),
                         Impuesto = c_Impuesto.Ieps,
                         TasaOCuota = cTiposTasa.Value,
                         TipoFactor = c_TipoFactor.Tasa,
