@@ -495,7 +495,7 @@ namespace eEmpresaPyME.forms.empresarial.compras
                         NoIdentificacion = item.Codigo,
                         Unidad = "N/A",
                         ValorUnitario = this.spinPUnitarioItemProv.Value,
-                        IsEliminado = true,
+                        IsEliminado = false,
                     };
 
                     if (item.IvaCompra > 0)
