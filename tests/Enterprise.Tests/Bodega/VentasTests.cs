@@ -160,6 +160,38 @@ namespace Enterprise.Tests.Bodega
             }
         }
 
+        /// <summary>
+        /// An account payment of 100.00 marked cash (type 1) but paid by transfer (SAT key 03) counts once in the cash cut:
+        /// as a transfer, not in cash too.
+        /// </summary>
+        [Fact]
+        public void CorteDeCajaCuentaUnaVezElAbonoPorTransferencia()
+        {
+            using (var empresa = new EmpresaBodega("corte_abono"))
+            using (new Ventanas())
+            {
+                new RLoginXpo(empresa.Sesion)
+                {
+                    Fecha = DateTime.Now.AddMinutes(-5), IdUsuario = empresa.Usuario.IdPersona, NombreUsuario = "admin",
+                    IdSucursal = empresa.Sucursal.IdSucursal, IsEntrada = true
+                };
+                new PagoXpo(empresa.Sesion)
+                {
+                    Fecha = DateTime.Now.AddMinutes(-1), Monto = 100m, TTipoPago = 1, ClaveSatMetodoPago = "03", PagoA = (int)TipoPagoA.ABONO,
+                    IdUsuario = empresa.Usuario.IdPersona, IdSucursal = empresa.Sucursal.IdSucursal
+                };
+                empresa.Sesion.CommitChanges();
+                using (var forma = new FCorteCaja(1))
+                {
+                    forma.Show();
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy
+                        && !Ventanas.Campo<BackgroundWorker>(forma, "workerActualiza").IsBusy);
+                    Assert.Equal(0m, Ventanas.Campo<SpinEdit>(forma, "spinEditATPEfectivo").Value);
+                    Assert.Equal(100m, Ventanas.Campo<SpinEdit>(forma, "spinEditATPTotal").Value);
+                }
+            }
+        }
+
         /// <summary>The debt printout of a client sums what his orders still owe: 92.80 with 50 paid leaves 42.80.</summary>
         [Fact]
         public void DeudaDelClienteSumaLoQueDebenSusPedidos()
