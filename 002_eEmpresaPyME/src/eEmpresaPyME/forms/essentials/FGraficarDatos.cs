@@ -208,7 +208,7 @@ namespace eEmpresaPyME.forms.essentials
                 row[ "Día" ] = i.Day + " " + i.ToString( "MMM" );
                 // Only positive profits are summed, so a day with losses shows the total of its
                 // profitable records alone.
-                var listaRemisiones = ListaRemisiones.FindAll( x => x.FechaExpedicion.Day == i.Day && x.Utilidad > 0 && !x.IsCancelado );
+                var listaRemisiones = ListaRemisiones.FindAll( x => x.FechaExpedicion.Date == i.Date && x.Utilidad > 0 && !x.IsCancelado );
                 row[ "Utilidad" ] = listaRemisiones.Sum( x => x.Utilidad );
                 tablaUtilidades.Rows.Add( row );
             }
@@ -262,9 +262,9 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaVentas.NewRow();
                 row[ "Día" ] = i.Day + " " + i.ToString( "MMM" );
-                // Same day-of-month rule as the delivery notes. The filter uses IsCancelada on
+                // Same calendar-date rule as the delivery notes. The filter uses IsCancelada on
                 // orders.
-                var listaPedidos = ListaPedidos.FindAll( x => x.FechaExpedicion.Day == i.Day && !x.IsCancelada );
+                var listaPedidos = ListaPedidos.FindAll( x => x.FechaExpedicion.Date == i.Date && !x.IsCancelada );
                 row[ "ImporteTotal" ] = listaPedidos.Sum( x => x.Total );
                 tablaVentas.Rows.Add( row );
             }
@@ -287,7 +287,7 @@ namespace eEmpresaPyME.forms.essentials
                 var row = tablaUtilidades.NewRow();
                 row[ "Día" ] = i.Day + " " + i.ToString( "MMM" );
                 // Profit counts only positive values from uncancelled orders.
-                var listaPedidos = ListaPedidos.FindAll( x => x.FechaExpedicion.Day == i.Day && x.Utilidad > 0 && !x.IsCancelada );
+                var listaPedidos = ListaPedidos.FindAll( x => x.FechaExpedicion.Date == i.Date && x.Utilidad > 0 && !x.IsCancelada );
                 row[ "Utilidad" ] = listaPedidos.Sum( x => x.Utilidad );
                 tablaUtilidades.Rows.Add( row );
             }
@@ -334,8 +334,8 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaVentas.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                // Invoices are summed per day of month and exclude cancelled ones.
-                var listaPedidos = ListaFacturas.FindAll(x => x.FechaExpedicion.Day == i.Day && !x.IsCancelado );
+                // Invoices are summed per calendar date and exclude cancelled ones.
+                var listaPedidos = ListaFacturas.FindAll(x => x.FechaExpedicion.Date == i.Date && !x.IsCancelado );
                 row["ImporteTotal"] = listaPedidos.Sum(x => x.Total);
                 tablaVentas.Rows.Add(row);
             }
@@ -357,7 +357,7 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaUtilidades.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                var listaPedidos = ListaFacturas.FindAll( x => x.FechaExpedicion.Day == i.Day && x.Utilidad > 0 && !x.IsCancelado );
+                var listaPedidos = ListaFacturas.FindAll( x => x.FechaExpedicion.Date == i.Date && x.Utilidad > 0 && !x.IsCancelado );
                 row["Utilidad"] = listaPedidos.Sum(x => x.Utilidad);
                 tablaUtilidades.Rows.Add(row);
             }
@@ -405,7 +405,7 @@ namespace eEmpresaPyME.forms.essentials
                 var row = tablaVentas.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
                 // Same daily total rule, applied to ListaFacturasCfd.
-                var listaPedidos = ListaFacturasCfd.FindAll(x => x.FechaExpedicion.Day == i.Day && !x.IsCancelado);
+                var listaPedidos = ListaFacturasCfd.FindAll(x => x.FechaExpedicion.Date == i.Date && !x.IsCancelado);
                 row["ImporteTotal"] = listaPedidos.Sum(x => x.Total);
                 tablaVentas.Rows.Add(row);
             }
@@ -427,7 +427,7 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaUtilidades.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                var listaPedidos = ListaFacturasCfd.FindAll(x => x.FechaExpedicion.Day == i.Day && x.Utilidad > 0 && !x.IsCancelado);
+                var listaPedidos = ListaFacturasCfd.FindAll(x => x.FechaExpedicion.Date == i.Date && x.Utilidad > 0 && !x.IsCancelado);
                 row["Utilidad"] = listaPedidos.Sum(x => x.Utilidad);
                 tablaUtilidades.Rows.Add(row);
             }
@@ -475,7 +475,7 @@ namespace eEmpresaPyME.forms.essentials
                 var row = tablaVentas.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
                 // Same daily total rule, applied to ListaFacturasCfdi.
-                var listaPedidos = ListaFacturasCfdi.FindAll(x => x.FechaExpedicion.Day == i.Day && !x.IsCancelado);
+                var listaPedidos = ListaFacturasCfdi.FindAll(x => x.FechaExpedicion.Date == i.Date && !x.IsCancelado);
                 row["ImporteTotal"] = listaPedidos.Sum(x => x.Total);
                 tablaVentas.Rows.Add(row);
             }
@@ -497,7 +497,7 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaUtilidades.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                var listaPedidos = ListaFacturasCfdi.FindAll(x => x.FechaExpedicion.Day == i.Day && x.Utilidad > 0 && !x.IsCancelado);
+                var listaPedidos = ListaFacturasCfdi.FindAll(x => x.FechaExpedicion.Date == i.Date && x.Utilidad > 0 && !x.IsCancelado);
                 row["Utilidad"] = listaPedidos.Sum(x => x.Utilidad);
                 tablaUtilidades.Rows.Add(row);
             }
@@ -545,7 +545,7 @@ namespace eEmpresaPyME.forms.essentials
                 var row = tablaVentas.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
                 // Same daily total rule, applied to ListaFacturasCfdiAux.
-                var listaPedidos = ListaFacturasCfdiAux.FindAll(x => x.FechaExpedicion.Day == i.Day && !x.IsCancelado);
+                var listaPedidos = ListaFacturasCfdiAux.FindAll(x => x.FechaExpedicion.Date == i.Date && !x.IsCancelado);
                 row["ImporteTotal"] = listaPedidos.Sum(x => x.Total);
                 tablaVentas.Rows.Add(row);
             }
@@ -567,7 +567,7 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaUtilidades.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                var listaPedidos = ListaFacturasCfdiAux.FindAll(x => x.FechaExpedicion.Day == i.Day && x.Utilidad > 0 && !x.IsCancelado);
+                var listaPedidos = ListaFacturasCfdiAux.FindAll(x => x.FechaExpedicion.Date == i.Date && x.Utilidad > 0 && !x.IsCancelado);
                 row["Utilidad"] = listaPedidos.Sum(x => x.Utilidad);
                 tablaUtilidades.Rows.Add(row);
             }
@@ -615,8 +615,8 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaVentas.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                // Deposits are grouped by FechaIngreso day of month and exclude cancelled ones.
-                var listaPedidos = ListaIngresosEfectivo.FindAll(x => x.FechaIngreso.Day == i.Day && !x.IsCancelado);
+                // Deposits are grouped by FechaIngreso calendar date and exclude cancelled ones.
+                var listaPedidos = ListaIngresosEfectivo.FindAll(x => x.FechaIngreso.Date == i.Date && !x.IsCancelado);
                 row["Monto"] = listaPedidos.Sum(x => x.Monto);
                 tablaVentas.Rows.Add(row);
             }
@@ -660,8 +660,8 @@ namespace eEmpresaPyME.forms.essentials
             {
                 var row = tablaVentas.NewRow();
                 row["Día"] = i.Day + " " + i.ToString("MMM");
-                // Withdrawals are grouped by FechaRetiro day of month and exclude cancelled ones.
-                var listaPedidos = ListaRetirosEfectivo.FindAll(x => x.FechaRetiro.Day == i.Day && !x.IsCancelado);
+                // Withdrawals are grouped by FechaRetiro calendar date and exclude cancelled ones.
+                var listaPedidos = ListaRetirosEfectivo.FindAll(x => x.FechaRetiro.Date == i.Date && !x.IsCancelado);
                 row["Monto"] = listaPedidos.Sum(x => x.Monto);
                 tablaVentas.Rows.Add(row);
             }
@@ -887,7 +887,7 @@ namespace eEmpresaPyME.forms.essentials
             foreach ( var row in ListaRotacion )
             {
                 // Same percent share as in the single report. For example, 30 out of 600 gives 5.
-                var porTotal = System.Convert.ToDecimal( row.Values[ 4 ] ) * System.Convert.ToDecimal( 100 ) / sumTotal;
+                var porTotal = sumTotal == 0 ? 0m : System.Convert.ToDecimal( row.Values[ 4 ] ) * System.Convert.ToDecimal( 100 ) / sumTotal;
                 if ( porTotal > porMayor )
                 {
                     porMayor = porTotal;
