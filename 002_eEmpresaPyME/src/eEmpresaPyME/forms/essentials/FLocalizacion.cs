@@ -461,6 +461,13 @@ namespace eEmpresaPyME.forms.essentials {
                                 }));
                                 return;
                             }
+                        if (estadoAgregar == null) {
+                            this.mpbCarga.Invoke(new Action(() => {
+                                this.valido = false;
+                                this.epValidacion.SetError(this.cbEstado, "* Seleccione un Estado");
+                            }));
+                            return;
+                        }
                         this._ciudadseleccionado.Nombre = this.teNuevoMunDel.Text.Trim();
                         this._ciudadseleccionado.Estado = estadoAgregar;
                         this.mpbCarga.Invoke(new Action(() => {
