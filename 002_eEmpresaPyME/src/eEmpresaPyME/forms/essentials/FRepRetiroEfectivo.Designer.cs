@@ -344,9 +344,12 @@ namespace eEmpresaPyME.forms.essentials
             catch (System.Exception ex)
             {
                 pymeClientPerformance.utilsStandalone.ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
-                DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
-                    + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                FinalizarWorkers();
+                Invoke(new System.Action(() =>
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
+                        + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    FinalizarWorkers();
+                }));
                 throw;
             }
         }
@@ -522,9 +525,12 @@ namespace eEmpresaPyME.forms.essentials
             catch (System.Exception ex)
             {
                 pymeClientPerformance.utilsStandalone.ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
-                DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
-                    + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                FinalizarWorkers();
+                Invoke(new System.Action(() =>
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Ocurrio un problema al cargar los registros. Detalles:"
+                        + System.Environment.NewLine, "Notificación", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    FinalizarWorkers();
+                }));
             }
         }
 
