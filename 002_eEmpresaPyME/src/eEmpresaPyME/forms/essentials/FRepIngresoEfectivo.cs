@@ -352,13 +352,16 @@ namespace eEmpresaPyME.forms.essentials
 				// the grid is still bound; FinalizarWorkers clears it first, but the completed
 				// handler then rebinds _listaPersistente.
 				ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
-				XtraMessageBox.Show(
-					"Ocurrio un problema al cargar los registros. Detalles:" + Environment.NewLine +
-					ex.Message, "Notificación", MessageBoxButtons.OK,
-					MessageBoxIcon.Exclamation);
-				// FinalizarWorkers also disconnects _session; since _session is not set back to
-				// null, a later search reuses the disconnected unit of work.
-				FinalizarWorkers();
+				Invoke(new Action(() =>
+				{
+					XtraMessageBox.Show(
+						"Ocurrio un problema al cargar los registros. Detalles:" + Environment.NewLine +
+						ex.Message, "Notificación", MessageBoxButtons.OK,
+						MessageBoxIcon.Exclamation);
+					// FinalizarWorkers also disconnects _session; since _session is not set back to
+					// null, a later search reuses the disconnected unit of work.
+					FinalizarWorkers();
+				}));
 			}
 		}
 
@@ -423,11 +426,14 @@ namespace eEmpresaPyME.forms.essentials
 			{
 				ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
 				e.Cancel = true;
-				FinalizarWorkers();
-				XtraMessageBox.Show(
-					"Ocurrio un problema al cargar los registros. Detalles:" + Environment.NewLine +
-					ex.Message, "Notificación", MessageBoxButtons.OK,
-					MessageBoxIcon.Exclamation);
+				Invoke(new Action(() =>
+				{
+					FinalizarWorkers();
+					XtraMessageBox.Show(
+						"Ocurrio un problema al cargar los registros. Detalles:" + Environment.NewLine +
+						ex.Message, "Notificación", MessageBoxButtons.OK,
+						MessageBoxIcon.Exclamation);
+				}));
 			}
 		}
 
