@@ -1016,8 +1016,6 @@ namespace eEmpresaPyME.forms.offline
                 remision.ProductosVendidos.Add(producto);
                 remision.Utilidad += producto.Utilidad;
             }
-            if (cheDescGral.Checked)
-                remision.Utilidad -= remision.SubTotal * seDesGral.Value;
 
             remision.FechaCredito = remision.FechaExpedicion;
             remision.Cliente = _clienteSeleccionado;
