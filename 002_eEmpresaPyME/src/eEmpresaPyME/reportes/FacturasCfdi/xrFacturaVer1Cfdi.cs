@@ -1065,13 +1065,13 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbLeyenda.Text = FacLite.LeyendaFactura;
                 if (FacLite.MetodoDePago.Equals("No Identificado"))
                 {
-                    var pagos = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                    var pagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (pagos.Count > 1)
                     {
                         if (!string.IsNullOrEmpty(lbLeyenda.Text))
                             lbLeyenda.Text += Environment.NewLine;
 
-                        foreach (PagoXpo pg in pagos)
+                        foreach (PagoLiteXpo pg in pagos)
                         {
                             lbLeyenda.Text += " | " + pg.GetDes() + " | ";
                         }
