@@ -475,7 +475,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     nuevoArticulo.Codigo = prod.Codigo;
                     nuevoArticulo.IdFactura = this.FacLite.IdComprobante;
                     nuevoArticulo.Descripcion = string.IsNullOrEmpty(prod.Descripcion) ? prod.Nombre : prod.Descripcion;
-                    nuevoArticulo.Importe = Convert.ToDecimal(prod.PrecioUnitario * (int)prod.TotalProductos);
+                    nuevoArticulo.Importe = Convert.ToDecimal(prod.PrecioUnitario) * Convert.ToDecimal(prod.TotalProductos);
                     nuevoArticulo.PrecioUnitario = Convert.ToDecimal(prod.PrecioUnitario);
                     nuevoArticulo.TipoIva = "";
                     nuevoArticulo.TotalIva = 0;
