@@ -361,10 +361,10 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbTituloE.Text = empText;
             }
 
-            // The branch block depends on FacElectronica.Sucursal, but lbTituloS is assigned only
-            // when FacLite.SucursalDir is non-empty. Without it, the ExpedidoEn text built here is
+            // The branch block depends on FacLite.SucursalDir, and lbTituloS is assigned only
+            // when it is non-empty. Without it, the ExpedidoEn text built here is
             // never shown.
-            if (FacElectronica.Sucursal != null)
+            if (FacLite.SucursalDir != null)
             {
                 string sucText = string.Empty;
                 lbTituloS1.Text = "LUGAR DE EXPEDICIÓN";
