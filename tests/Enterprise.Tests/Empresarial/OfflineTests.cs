@@ -86,6 +86,53 @@ namespace Enterprise.Tests.Empresarial
         }
 
         /// <summary>
+        /// A cash sale of a bread (30.00) kept in the local copy with no customer and an empty payment list: the import
+        /// puts it on the server with one automatic cash payment of its total.
+        /// </summary>
+        [Fact]
+        public void VentaDeContadoSinClienteNiPagosSeSubeConSuPago()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_offline_contado"))
+            using (new Ventanas())
+            {
+                var archivo = ConfigLite.GetPathDatabase(empresa.Configuracion.RfcEmpresa).Replace('\\', '/');
+                Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                if (File.Exists(archivo)) File.Delete(archivo);
+                try
+                {
+                    var sesionLite = ConfigLite.Init(empresa.Configuracion);
+                    var sucursal = new SucursalLiteXpo(sesionLite) { IdSucursal = empresa.Sucursal.IdSucursal, Nombre = empresa.Sucursal.Nombre };
+                    var usuario = new UsuarioLiteXpo(sesionLite) { IdUsuario = empresa.Usuario.IdPersona, Login = "admin", NombreCompleto = "ADMINISTRADOR", Sucursal = sucursal, IsActivo = true };
+                    var venta = new RemisionLiteXpo(sesionLite)
+                    {
+                        Sucursal = sucursal.IdSucursal, Usuario = usuario.IdUsuario, FechaExpedicion = DateTime.Now, IsCredito = false,
+                        SubTotal = 30m, Total = 30m, Pago = 30m, Utilidad = 15m
+                    };
+                    venta.ProductosVendidos.Add(new ProductovendidoLiteXpo(sesionLite) { Codigo = "PAN-1", Nombre = "PAN", Descripcion = "PAN", TipoItem = 1, TotalProductos = 1m, PrecioUnitario = 30m, Importe = 30m, UnidadMedida = "PZA" });
+                    sesionLite.CommitChanges();
+                    var ventas = new XPCollection<RemisionLiteXpo>(sesionLite).Where(v => !v.IsEliminado).ToList();
+                    using (var forma = new FImportarMovimientos(ventas, new List<AbonoLiteXpo>(), new List<IngresoEfectivoLiteXpo>(), new List<RetiroEfectivoLiteXpo>(), sesionLite))
+                    {
+                        forma.Show();
+                        Ventanas.Espera(() => forma.IsDisposed || !forma.Visible);
+                        Assert.Equal(0, forma.NoErrores);
+                    }
+                }
+                finally
+                {
+                    if (File.Exists(archivo)) File.Delete(archivo);
+                }
+
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var venta = new XPCollection<RemisionXpo>(sesion).Single();
+                    Assert.Null(venta.Cliente);
+                    Assert.Equal(30m, venta.Pagos.Cast<PagoXpo>().Single().Monto);
+                }
+            }
+        }
+
+        /// <summary>
         /// With the server out of reach, the start's options (OpcionesInicio) lead to the offline access and its point of
         /// sale (FTpvOffLine), where two coffees and a bread (2 x 50.00 + 30.00 + 16 % IVA = 150.80) are sold for 200.00
         /// in cash into the local copy; back on line, the main window's start imports the note to the server with its lines
