@@ -194,6 +194,37 @@ namespace Enterprise.Tests.Bodega
             }
         }
 
+        /// <summary>
+        /// The price list back from the spreadsheet, which quotes a name with a comma: the row keeps its columns and the
+        /// product's base price becomes the new one.
+        /// </summary>
+        [Fact]
+        public void ImportarListaDePreciosLeeElNombreEntreComillas()
+        {
+            using (var empresa = new EmpresaBodega("listaprecios"))
+            using (var ventanas = new Ventanas())
+            {
+                var item = Producto(empresa, "CAF-250", 10m);
+                var archivo = Path.GetTempFileName();
+                File.WriteAllLines(archivo, new[] { "CODIGO,NOMBRE,P.UNITARIO,IVA(%),IEPS(%),DESCUENTO(%),P.PUBLICO", "CAF-250,\"CAFE, 250 G\",85,16,0,0,98.6" });
+                using (var forma = new FImportarListaPrecios())
+                {
+                    forma.Show();
+                    var importar = Ventanas.Campo<SimpleButton>(forma, "btnImportar");
+                    Ventanas.Espera(() => importar.Enabled);
+                    // The file as the file dialog hands it over.
+                    Ventanas.Asigna(forma, "_pathImportar", archivo);
+                    Ventanas.Invoca(forma, "IniciarWorkerImportarListaPrecios");
+                    Ventanas.Espera(() => importar.Enabled);
+                    Ventanas.Campo<SimpleButton>(forma, "btnGuardar").PerformClick();
+                    Ventanas.Espera(() => importar.Enabled);
+                }
+                File.Delete(archivo);
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(85m, sesion.GetObjectByKey<ItemXpo>(item.IdItem).PrecioUnitario);
+            }
+        }
+
         /// <summary>A template row with the quantity, the purchase's IVA rate and whether it is a purchase filled in.</summary>
         private static string Captura(string fila, string cantidad, string tasaIva, string registrarCompra)
         {
