@@ -196,7 +196,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
 
             #region RECEPTOR (rfc, nombreCompleto, calle, entreCalles, cP, colonia, localidad, noExterior, noInterior, pais, estado, municipio
 
-            comprobanteReceptor.nombre = _clienteXpoSel.NombreCompleto == null ? string.Empty : _clienteXpoSel.Nombre;
+            comprobanteReceptor.nombre = _clienteXpoSel.NombreCompleto == null ? string.Empty : _clienteXpoSel.NombreCompleto;
             comprobanteReceptor.rfc = _clienteXpoSel.RFC;
             comprobanteReceptor.Domicilio = new Schemas.t_Ubicacion();
 
