@@ -135,6 +135,30 @@ namespace Enterprise.Tests.PuntoDeVenta
             }
         }
 
+        /// <summary>F1 once the global invoice is stamped (the window stays open) does not stamp the same notes again.</summary>
+        [Fact]
+        public void F1TrasTimbrarNoTimbraOtraVezLasMismasNotas()
+        {
+            using (var empresa = new EmpresaBodega("factura_global_f1"))
+            using (var ventanas = new Ventanas())
+            {
+                var notas = Notas(empresa, "30001000000300023716");
+                var emisor = new EmpresaXpo(empresa.Sesion) { RazonSocial = EmpresaPyme.RazonSocial, RFC = EmpresaPyme.Rfc };
+                using (var forma = new FFacturaGlobal2017(empresa.Sesion, empresa.Usuario, empresa.Sucursal, emisor) { ListaAFacturar = notas.Take(2).ToList() })
+                {
+                    forma.Show();
+                    var worker = Ventanas.Campo<BackgroundWorker>(forma, "workerFacturaCfdi");
+                    Ventanas.Campo<ComboBoxEdit>(forma, "comboSerie").EditValue = "F";
+                    Ventanas.Campo<SimpleButton>(forma, "sbAceptar").PerformClick();
+                    Ventanas.Espera(() => !worker.IsBusy && ventanas.Mensajes.Any(m => m.StartsWith("Factura global creada") || m.StartsWith("Ocurrio")), 120);
+                    Ventanas.Invoca(forma, "FFacturarRemisionesKeyDown", null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F1));
+                    Ventanas.Espera(() => !worker.IsBusy, 120);
+                }
+                Assert.Equal(1, ventanas.Mensajes.Count(m => m.StartsWith("Factura global creada correctamente")));
+                Assert.Single(Filas("SELECT IdCfdi FROM cfds"));
+            }
+        }
+
         /// <summary>A stamped global invoice cancelled through CFDIProcess is marked cancelled and its notes are free again.</summary>
         [Fact]
         public void CancelarLaFacturaGlobalLiberaSusNotas()
