@@ -208,7 +208,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 // | a |  | b | ".
                 if (FacLite.MetodoDePago.Equals("No Identificado"))
                 {
-                    List<PagoXpo> pagos = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                    List<PagoLiteXpo> pagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (pagos.Count > 1)
                     {
                         // The break is added only when a legend already exists, so the breakdown
@@ -216,7 +216,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         if (!string.IsNullOrEmpty(lbLeyenda.Text))
                             lbLeyenda.Text += Environment.NewLine;
 
-                        foreach (PagoXpo pago in pagos)
+                        foreach (PagoLiteXpo pago in pagos)
                         {
                             lbLeyenda.Text += " | " + pago.GetDes() + " | ";
                         }
@@ -508,13 +508,13 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
             if (FacLite.MetodoDePago.Equals("No Identificado"))
             {
-                List<PagoXpo> pagos = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                List<PagoLiteXpo> pagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                 if (pagos.Count > 1)
                 {
                     if (!string.IsNullOrEmpty(lbLeyenda.Text))
                         lbLeyenda.Text += Environment.NewLine;
 
-                    foreach (PagoXpo pago in pagos)
+                    foreach (PagoLiteXpo pago in pagos)
                     {
                         lbLeyenda.Text += " | " + pago.GetDes() + " | ";
                     }
