@@ -804,11 +804,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbLeyenda.Text = FacLite.LeyendaFactura;
                 if (FacLite.MetodoDePago.Equals("No Identificado"))
                 {
-                    List<Pago> pagos = FacLite.Pagos.Cast<Pago>().ToList();
+                    List<PagoLiteXpo> pagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (pagos.Count > 1)
                     {
                         if (!string.IsNullOrEmpty(lbLeyenda.Text)) lbLeyenda.Text += Environment.NewLine;
-                        foreach (Pago pago in pagos)
+                        foreach (PagoLiteXpo pago in pagos)
                         {
                             lbLeyenda.Text += " | " + pago.GetDes() + " | ";
                         }
@@ -983,11 +983,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
             lbLeyenda.Text = FacLite.LeyendaFactura;
             if (FacLite.MetodoDePago.Equals("No Identificado"))
             {
-                List<Pago> pagos = FacLite.Pagos.Cast<Pago>().ToList();
+                List<PagoLiteXpo> pagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                 if (pagos.Count > 1)
                 {
                     if (!string.IsNullOrEmpty(lbLeyenda.Text)) lbLeyenda.Text += Environment.NewLine;
-                    foreach (Pago pago in pagos)
+                    foreach (PagoLiteXpo pago in pagos)
                     {
                         lbLeyenda.Text += " | " + pago.GetDes() + " | ";
                     }
