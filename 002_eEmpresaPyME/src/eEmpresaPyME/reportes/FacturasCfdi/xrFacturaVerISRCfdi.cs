@@ -901,8 +901,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbLeyenda.Text = FacLite.LeyendaFactura;
                 if (FacLite.MetodoDePago.Equals("No Identificado"))
                 {
-                    // Offline payments are cast to the same PagoXpo type used online.
-                    var lstpagos = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                    // Offline payments are the lite invoice's own PagoLiteXpo records.
+                    var lstpagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (lstpagos.Count > 1)
                     {
                         if (!string.IsNullOrEmpty(lbLeyenda.Text))
@@ -1183,7 +1183,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
             if (FacLite.MetodoDePago.Equals("No Identificado"))
             {
-                var lstpagos = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                var lstpagos = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                 if (lstpagos.Count > 1)
                 {
                     if (!string.IsNullOrEmpty(lbLeyenda.Text))
