@@ -1062,11 +1062,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 {
                     // The Pagos elements must be PagoXpo or the Cast throws and lands in the
                     // catch.
-                    List<PagoXpo> listaPagosXpo = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                    List<PagoLiteXpo> listaPagosXpo = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (listaPagosXpo.Count > 1)
                     {
                         if (!string.IsNullOrEmpty(lbLeyenda.Text)) lbLeyenda.Text += Environment.NewLine;
-                        foreach (PagoXpo pagoXpo in listaPagosXpo)
+                        foreach (PagoLiteXpo pagoXpo in listaPagosXpo)
                         {
                             lbLeyenda.Text += " | " + pagoXpo.GetDes() + " | ";
                         }
@@ -1310,11 +1310,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
             if (FacLite.MetodoDePago.Equals("No Identificado"))
             {
-                List<PagoXpo> listaPagosXpo = FacLite.Pagos.Cast<PagoXpo>().ToList();
+                List<PagoLiteXpo> listaPagosXpo = FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                 if (listaPagosXpo.Count > 1)
                 {
                     if (!string.IsNullOrEmpty(lbLeyenda.Text)) lbLeyenda.Text += Environment.NewLine;
-                    foreach (PagoXpo pagoXpo in listaPagosXpo)
+                    foreach (PagoLiteXpo pagoXpo in listaPagosXpo)
                     {
                         lbLeyenda.Text += " | " + pagoXpo.GetDes() + " | ";
                     }
