@@ -184,7 +184,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 // not a PagoXpo.
                 if (this.FacLite.MetodoDePago.Equals("No Identificado"))
                 {
-                    var comple = this.FacLite.Pagos.Cast<PagoXpo>().ToList();
+                    var comple = this.FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (comple.Count > 1)
                     {
                         // A line break is added only when the legend already has text, so an empty
@@ -438,7 +438,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
                 if (this.FacLite.MetodoDePago.Equals("No Identificado"))
                 {
-                    var comple = this.FacLite.Pagos.Cast<PagoXpo>().ToList();
+                    var comple = this.FacLite.Pagos.Cast<PagoLiteXpo>().ToList();
                     if (comple.Count > 1)
                     {
                         if (!string.IsNullOrEmpty(lbLeyenda.Text)) lbLeyenda.Text += Environment.NewLine;
