@@ -495,7 +495,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd {
                     if (!string.IsNullOrEmpty(domi.estado)) lbRDireccion.Text = lbRDireccion.Text + domi.estado + ",";
                     if (!string.IsNullOrEmpty(domi.pais)) lbRDireccion.Text = lbRDireccion.Text + domi.pais;
                     if (!string.IsNullOrEmpty(domi.codigoPostal)) lbRDireccion.Text = lbRDireccion.Text + " C.P. " + domi.codigoPostal;
-                } else {
+                } else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null) {
                     var df = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = df.calle;
                     if (!string.IsNullOrEmpty(df.noInterior)) lbRDireccion.Text = lbRDireccion.Text + "No. Interior " + df.noInterior+ " ";
