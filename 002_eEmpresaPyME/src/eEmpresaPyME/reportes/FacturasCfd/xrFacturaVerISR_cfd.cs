@@ -590,10 +590,10 @@ true};
                     if (!string.IsNullOrEmpty(re.pais)) lbRDireccion.Text += re.pais;
                     if (!string.IsNullOrEmpty(re.codigoPostal)) lbRDireccion.Text += " C.P. " + re.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     // A receiver without Domicilio shows the issuer's fiscal address. This
-                    // requires Emisor.DomicilioFiscal to be present.
+                    // happens only when Emisor and its DomicilioFiscal are both present.
                     var ee = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = ee.calle;
                     if (!string.IsNullOrEmpty(ee.noInterior)) lbRDireccion.Text += "No. Interior " + ee.noInterior + " ";
