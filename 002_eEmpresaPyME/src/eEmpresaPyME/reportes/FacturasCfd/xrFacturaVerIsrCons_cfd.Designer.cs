@@ -369,7 +369,7 @@ namespace eEmpresaPyME.reportes.FacturasCfd
                     if (!String.IsNullOrEmpty(dom.codigoPostal))
                         lbRDireccion.Text += " C.P. " + dom.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     var dom = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text =  dom.calle;
