@@ -1305,7 +1305,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         lbRDireccion.Text += " C.P. " + loc.codigoPostal;
                     }
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     // Same fallback as the connected XML path: no receptor Domicilio means the
                     // issuer's fiscal address is printed.
