@@ -143,7 +143,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     if (!string.IsNullOrEmpty(ord.codigoPostal))
                         lbRDireccion.Text += " C.P. " + ord.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     t_UbicacionFiscal df = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = df.calle + " ";
