@@ -443,7 +443,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     if (!string.IsNullOrEmpty(ubi.codigoPostal))
                         lbRDireccion.Text += " C.P. " + ubi.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     LandaNia.Cfdi.v32.t_UbicacionFiscal ubi = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = ubi.calle + " ";
