@@ -547,7 +547,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     if (!string.IsNullOrEmpty(direccion.pais)) lbRDireccion.Text += direccion.pais;
                     if (!string.IsNullOrEmpty(direccion.codigoPostal)) lbRDireccion.Text += " C.P. " + direccion.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     // When the XML has no customer domicile, the issuer's fiscal domicile is
                     // printed as the customer address. This requires Emisor and its
@@ -947,7 +947,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     if (!string.IsNullOrEmpty(direccion.pais)) lbRDireccion.Text += direccion.pais;
                     if (!string.IsNullOrEmpty(direccion.codigoPostal)) lbRDireccion.Text += " C.P. " + direccion.codigoPostal;
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     t_UbicacionFiscal direccion = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = direccion.calle + " ";
