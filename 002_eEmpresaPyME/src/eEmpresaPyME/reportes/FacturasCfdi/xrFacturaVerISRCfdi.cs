@@ -1129,7 +1129,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         lbRDireccion.Text += " C.P. " + cliente.codigoPostal;
                     }
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     var empr = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = empr.calle + " ";
