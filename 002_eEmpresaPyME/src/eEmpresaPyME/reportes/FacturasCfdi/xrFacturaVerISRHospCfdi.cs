@@ -741,7 +741,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                                 lbRDireccion.Text += " C.P. " + receptorDom.codigoPostal;
                             }
                         }
-                        else
+                        else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                     {
                         // A receptor without Domicilio shows the issuer's fiscal address, which
                         // needs both Emisor and DomicilioFiscal in the XML.
@@ -1260,7 +1260,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         lbRDireccion.Text += " C.P. " + receptorDom.codigoPostal;
                     }
                 }
-                else
+                else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                 {
                     var resplDom = esqFactura.Emisor.DomicilioFiscal;
                     lbRDireccion.Text = resplDom.calle + " ";
