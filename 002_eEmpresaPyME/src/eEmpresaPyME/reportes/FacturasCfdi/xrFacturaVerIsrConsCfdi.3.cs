@@ -387,7 +387,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         if (!string.IsNullOrEmpty(receptorDir.pais)) this.lbRDireccion.Text += receptorDir.pais;
                         if (!string.IsNullOrEmpty(receptorDir.codigoPostal)) this.lbRDireccion.Text += " C.P. " + receptorDir.codigoPostal;
                     }
-                    else
+                    else if (esqFactura.Emisor != null && esqFactura.Emisor.DomicilioFiscal != null)
                     {
                         t_UbicacionFiscal receptorFiscal = esqFactura.Emisor.DomicilioFiscal;
                         this.lbRDireccion.Text = receptorFiscal.calle + " ";
