@@ -347,7 +347,6 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta {
                     productovendidoAux.RetieneIsr = false;
                     productovendidoAux.RetieneIva = false;
                 }
-                if (chbDescGral.IsChecked != null) if (chbDescGral.IsChecked.Value) remi.Utilidad -= remi.SubTotal * sePorcentajeDescGral.Value;
                 // These fields carry the print, change and report choices into the finalize step,
                 // and the report choice is always off for cash and credit sales.
                 _verCambioVenFin = vercambio;
@@ -442,9 +441,6 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta {
                 foreach (var productovendidoAux in _listaProductosVenAux) {
                     remi.Utilidad += productovendidoAux.Utilidad;
                 }
-                // Unlike the cash path there is no null check here, so an indeterminate checkbox
-                // throws and ends up in the catch below.
-                if (chbDescGral.IsChecked.Value) remi.Utilidad -= remi.SubTotal * sePorcentajeDescGral.Value;
                 foreach (var productovendidoAux in _listaProductosVenAux) {
                     productovendidoAux.AplicaIsh = false;
                     productovendidoAux.RetieneIsr = false;
