@@ -104,16 +104,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                 }
 
 
-                // Invoice profit is the sum of the line profits before the general discount is
-                // applied.
+                // Invoice profit is the sum of the line profits, which already take off the
+                // general discount.
                 foreach (var x in _listaProductosVenAux)
                     factura.Utilidad += x.Utilidad;
-
-                // The general discount is taken off the summed line profits as subtotal times the
-                // spinner value, used as is. For example, with a subtotal of 1000 and a value of
-                // 0.10, profit drops by 100.
-                if (chbDescGral.IsChecked.HasValue && chbDescGral.IsChecked.Value)
-                    factura.Utilidad -= factura.SubTotal * sePorcentajeDescGral.Value;
 
 
                 DefineTipoDeImpresionCfdi(factura);
@@ -394,11 +388,6 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
 
                     foreach (var x in _listaProductosVenAux)
                         pedido.Utilidad += x.Utilidad;
-
-                    // Same profit adjustment as on invoices. With a subtotal of 1000 and a value
-                    // of 0.10, the order profit is lowered by 100.
-                    if (chbDescGral.IsChecked.HasValue && chbDescGral.IsChecked.Value)
-                        pedido.Utilidad -= pedido.Subtotal * sePorcentajeDescGral.Value;
 
                     // An advance is capped at the total. With a total of 500, a payment of 600
                     // gives Adelanto 500 and IsPagado true, while a payment of 200 gives Adelanto
