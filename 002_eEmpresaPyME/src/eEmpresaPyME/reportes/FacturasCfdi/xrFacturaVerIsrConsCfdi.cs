@@ -337,10 +337,10 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                             lbRDireccion.Text += " C.P. " + FacElectronica.Cliente.Direccion.CodigoPostal;
                         }
                     }
-                    else
+                    else if (empresa != null && empresa.Direccion != null)
                     {
-                        // This fallback reads empresa.Direccion, so it relies on both the issuer
-                        // and its address being present.
+                        // This fallback reads empresa.Direccion, so it runs only when both the
+                        // issuer and its address are present.
                         lbRDireccion.Text = empresa.Direccion.Calle;
                         if (empresa.Direccion.NumeroInterior != null && !empresa.Direccion.NumeroInterior.Trim().Equals(""))
                         {
@@ -379,8 +379,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
 
 
 
-                lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                lbRRfc.Text = FacElectronica.Cliente.RFC;
+                if (FacElectronica.Cliente != null) lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
+                if (FacElectronica.Cliente != null) lbRRfc.Text = FacElectronica.Cliente.RFC;
                 lbDescuento.Text = FacElectronica.Descuento > (decimal) 0.0 ? FacElectronica.Descuento.ToString("c2") : "$0.00";
                 lbFecha.Text = FacElectronica.FechaExpedicion.ToString("dd/MM/yyyy HH:mm:ss");
                 lbFormaPago.Text = FacElectronica.FormadePago;
