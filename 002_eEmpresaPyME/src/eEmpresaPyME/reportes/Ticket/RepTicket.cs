@@ -92,7 +92,7 @@ namespace eEmpresaPyME.reportes.Ticket {
                     Font = new Font("Arial", float.Parse(EmpresaSingleton.Configuracion.FontsSize));
                     // Fonts above 8 get a layout 30 units wider. Full-width labels grow by 30. The
                     // three item columns each grow by 10, and price and amount shift right by 10.
-                    if (int.Parse(EmpresaSingleton.Configuracion.FontsSize) > 8)
+                    if (float.Parse(EmpresaSingleton.Configuracion.FontsSize) > 8)
                     {
                         // The right margin drops from 626 to 596, giving back the 30 units the
                         // controls grow by. Keep the two in step or the layout overflows the page.
@@ -259,7 +259,7 @@ namespace eEmpresaPyME.reportes.Ticket {
             // example, 1,000 − 50 + 152 gives 1,102.
             if (_factura.DosMillar > 0 || _factura.CincoMillar > 0) { //Se agregan si se nececitan
                 lbTitTotales.Text += "Tot. s/deduciones:\n";
-                lbTotales.Text += "\n" + (_factura.Subtotal - _factura.Descuento + _factura.IVA).ToString("c2") + "\n";
+                lbTotales.Text += (_factura.Subtotal - _factura.Descuento + _factura.IVA).ToString("c2") + "\n";
             }
 
             if (_factura.ImpuestoHospedaje > 0) { //Se agregan si se nececitan
@@ -343,7 +343,7 @@ namespace eEmpresaPyME.reportes.Ticket {
                         }
                         break;
                     default:
-                        lbTitTotales.Text += "Su Pago\nCAMBIO:\n";
+                        lbTitTotales.Text += "Total:\nSu Pago\nCAMBIO:\n";
                         lbTotales.Text += _factura.Total.ToString("c2") + "\n"+
                                           _factura.Pago.ToString("c2") + "\n"+
                                           (_factura.Pago - _factura.Total).ToString("c2") + "\n";
