@@ -75,9 +75,8 @@ namespace eEmpresaPyME.reportes.Ticket {
 		  if (EmpresaSingleton.Configuracion.FontsSize != null) {
 			 Font = new Font("Arial", float.Parse(EmpresaSingleton.Configuracion.FontsSize));
 
-			 // FontsSize is parsed here as an integer, so a value like "8.5" throws at this point.
-			 // The catch below handles it and leaves the rest of the ticket unfilled.
-			 if (Int32.Parse(EmpresaSingleton.Configuracion.FontsSize) > 8) {
+			 // FontsSize is parsed here as a decimal number, so a value like "8.5" is accepted.
+			 if (float.Parse(EmpresaSingleton.Configuracion.FontsSize) > 8) {
 				// For fonts larger than 8, the right margin shrinks by 30 from the designer's 626.
 				// This makes room for the labels below, which grow by 30 in width.
 				Margins = new Margins(31, 596, 30, 20);
@@ -229,7 +228,7 @@ namespace eEmpresaPyME.reportes.Ticket {
 		  lbTitTotales.Text += "Tot. s/deducciones:\n";
 		  // The total before the per-thousand deductions is subtotal minus discount plus VAT. For
 		  // example, 100.00 - 10.00 + 16.00 = 106.00.
-		  lbTotales.Text += "\n" + (_factura.SubTotal - _factura.Descuento + _factura.Iva).ToString("c2") + "\n";
+		  lbTotales.Text += (_factura.SubTotal - _factura.Descuento + _factura.Iva).ToString("c2") + "\n";
 		}
 
 		if (_factura.ImpuestoHospedaje > decimal.Zero) {
