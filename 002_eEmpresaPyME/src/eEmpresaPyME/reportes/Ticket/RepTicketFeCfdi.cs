@@ -55,9 +55,9 @@ namespace eEmpresaPyME.reportes.Ticket
                 PrintingSystem.ShowMarginsWarning = false;
 
                 // Only whole sizes 9 and 10 widen the layout. Any other size keeps the 58 mm
-                // design widths. The size is read back through its string form, so 9 pt formats as
-                // "9" and parses to 9.
-                if (int.Parse(Font.Size.ToString()) == 9)
+                // design widths. The size is compared as a number, so a fractional size such as
+                // 8.5 pt keeps the design widths.
+                if (Font.Size == 9)
                 {
                     // Controls grow by the gap between paper widths less 20 units, so they stay
                     // inside the wider page instead of running to its edge.
@@ -65,7 +65,7 @@ namespace eEmpresaPyME.reportes.Ticket
                     AumentaAncho(anchoDif - 20);
                     PageWidth = Config.Ancho70mm;
                 }
-                if (int.Parse(Font.Size.ToString()) == 10)
+                if (Font.Size == 10)
                 {
                     int anchoDif = Config.Ancho78mm - Config.Ancho58mm;
                     AumentaAncho(anchoDif - 20);
@@ -271,8 +271,8 @@ namespace eEmpresaPyME.reportes.Ticket
                             var pesos = _remision.Pago * _remision.TipoCambio;
                             lbTitTotales.Text += Environment.NewLine + "Total:" + Environment.NewLine + "Tipo de pago:" + Environment.NewLine + "Su Pago(dlls):" +
                                                  Environment.NewLine + "Equivale a:" + Environment.NewLine + "CAMBIO:";
-                            lbTotales.Text += _remision.Total.ToString("c2") +
-                                              Environment.NewLine + Environment.NewLine + "Dlls." +
+                            lbTotales.Text += Environment.NewLine + _remision.Total.ToString("c2") +
+                                              Environment.NewLine + "Dlls." +
                                               Environment.NewLine + _remision.Pago.ToString("n2") + Environment.NewLine + pesos.ToString("c2") +
                                               Environment.NewLine + (pesos - _remision.Total).ToString("c2");
                             lbFormadepago.Text = Environment.NewLine + "PAGADO CON: Dolares";
@@ -431,7 +431,7 @@ namespace eEmpresaPyME.reportes.Ticket
             if (_factura.DosMillar > 0 || _factura.CincoMillar > 0)
             {
                 lbTitTotales.Text += "Tot. s/deducciones:\n";
-                lbTotales.Text += Environment.NewLine + (_factura.SubTotal - _factura.Descuento + _factura.Iva).ToString("c2") + Environment.NewLine;
+                lbTotales.Text += (_factura.SubTotal - _factura.Descuento + _factura.Iva).ToString("c2") + Environment.NewLine;
             }
             if (_factura.ImpuestoHospedaje > 0)
             {
