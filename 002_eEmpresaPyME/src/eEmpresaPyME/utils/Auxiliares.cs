@@ -268,9 +268,9 @@ namespace eEmpresaPyME.utils
                     TasaIsrRet = productoCotizado.TasaIsrRet,
                     TotalIsrRetUnitario = productoCotizado.TotalIsrRetUnitario,
                     TotalIsrRet = productoCotizado.TotalIsrRet,
-                    IdClaveUnidadSat = productoCotizado.IdClaveProdServSat,
+                    IdClaveUnidadSat = productoCotizado.IdClaveUnidadSat,
                     ClaveUnidadSat = productoCotizado.ClaveUnidadcSat,
-                    IsDescuentoExento = productoCotizado.IsDescuentoExento
+                    IsDescuentoExcento = productoCotizado.IsDescuentoExento
                 };
                 nuevaLista.Add(productoVendido);
             }
