@@ -56,16 +56,18 @@ namespace eEmpresaPyME.utils
                 var att = node.Attributes;
                 if (att != null)
                 {
-                    if (att[1] != null)
-                        decimal.TryParse(att[1].Value, out ValorVenta);
+                    decimal venta;
+                    if (att[1] != null && decimal.TryParse(att[1].Value, out venta))
+                        ValorVenta = venta;
                 }
                 // Only the count of zero is checked, so a response with a single element throws
                 // here and the method returns false.
                 att = nodeList[1].Attributes;
                 if (att != null)
                 {
-                    if (att[1] != null)
-                        decimal.TryParse(att[1].Value, out ValorCompra);
+                    decimal compra;
+                    if (att[1] != null && decimal.TryParse(att[1].Value, out compra))
+                        ValorCompra = compra;
                     
                 }
                     
