@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -19,6 +20,7 @@ namespace eEmpresaPyME.utils
         public static bool UPDATE_SCHEMA = true;
         public static bool IS_RESTART = false;
         private static string _connectionString;
+        private static readonly HashSet<string> _updatedSchemas = new HashSet<string>();
 
         public static bool ExisteBaseLite(string rfc)
         {
@@ -73,6 +75,7 @@ namespace eEmpresaPyME.utils
                     unitOfWork.UpdateSchema(typeof(ControlContingencia));
                     unitOfWork.UpdateSchema(typeof(EntradaSalidaInventario));
                     UPDATE_SCHEMA = false;
+                    _updatedSchemas.Add(_connectionString);
                 }
             }
             catch (Exception ex)
@@ -96,9 +99,9 @@ namespace eEmpresaPyME.utils
 
                 IDataLayer dataLayer = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.SchemaAlreadyExists);
                 // UPDATE_SCHEMA is static and is cleared only after every table update succeeds,
-                // so the schema is rebuilt at most once per process; if a call fails, the next
+                // so the schema is rebuilt at most once per database per process; if a call fails, the next
                 // Init or ConectarNuevo tries again.
-                if (UPDATE_SCHEMA) UpdateSchemaManual();
+                if (UPDATE_SCHEMA || !_updatedSchemas.Contains(_connectionString)) UpdateSchemaManual();
                 return new UnitOfWork(dataLayer);
             }
             catch (Exception ex)
@@ -122,7 +125,7 @@ namespace eEmpresaPyME.utils
                 if (!ExisteBaseLite(dc.RfcEmpresa)) UpdateSchemaManual();
 
                 IDataLayer dataLayer = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.SchemaAlreadyExists);
-                if (UPDATE_SCHEMA) UpdateSchemaManual();
+                if (UPDATE_SCHEMA || !_updatedSchemas.Contains(_connectionString)) UpdateSchemaManual();
                 return new UnitOfWork(dataLayer);
             }
             catch (Exception ex)
