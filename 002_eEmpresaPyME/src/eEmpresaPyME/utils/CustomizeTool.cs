@@ -656,7 +656,10 @@ namespace eEmpresaPyME.utils
 
                 PerfilXpo perfil = perfilPersistente.ToSelectXpoByNombre("Administrador(a)", sesion);
                 if (perfil == null)
+                {
                     LoadCsvPerfiles(sesion);
+                    perfil = perfilPersistente.ToSelectXpoByNombre("Administrador(a)", sesion);
+                }
 
                 UsuarioManagementXpo usuarioPersistente = new UsuarioManagementXpo(sesion);
                 UsuarioXpo usuario = usuarioPersistente.ToSelectByLoginXpo("admin", sesion);
