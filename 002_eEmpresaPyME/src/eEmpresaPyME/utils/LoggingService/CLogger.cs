@@ -94,9 +94,12 @@ namespace eEmpresaPyME.utils.LoggingService
                             if (Temp != null)
                             {
                                 objLog = new ObjLog();
-                                // A line must have at least 12 '|' fields once it reaches the
-                                // checks below; a shorter line throws and ends the whole search.
+                                // A line with fewer than 12 '|' fields is skipped.
                                 rengloViaLog = Temp.Split('|');//variable con cada valor del renglon guardado
+                                if (rengloViaLog.Length < 12)
+                                {
+                                    continue;
+                                }
 
                                 objLog.Campo3 = rengloViaLog[2];
                                 // Only lines whose third field is the RFC of the current company
