@@ -175,10 +175,10 @@ namespace eEmpresaPyME.utils
             {
                 // The loop runs one step per pass: it reads the highest version recorded for
                 // distribution 2000, applies the next step and records it, until a version with no
-                // case reaches default and returns. A step that returns false saves nothing, so
-                // the next pass reads the same version and retries the same step without end. The
-                // cases from "1.3" onward record nothing on false, while "0" to "1.2" always
-                // record.
+                // case reaches default and returns. A step that returns false saves nothing, and
+                // the loop then returns, so the step is tried again on the next run. The cases
+                // "1.1" and from "1.3" onward record nothing on false, while "0", "1.0" and "1.2"
+                // always record.
                 string actualVersion = versionManagment.MaxVersionDBByDist(EmpresaSingleton.GetConnectionStringMYSQL(), 2000);
                 Version version = null;
                 switch (actualVersion)
@@ -212,9 +212,9 @@ namespace eEmpresaPyME.utils
                         versionManagment.ToSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), version);
                         break;
                     case "1.1":
-                        // The bool returned by ExecuteVersionDB_1_2 is ignored here, so 1.2 is
-                        // recorded even when CorrigeCampoDescripcion returns false.
-                        ExecuteVersionDB_1_2();
+                        // 1.2 is recorded only when CorrigeCampoDescripcion returns true.
+                        if (!ExecuteVersionDB_1_2())
+                            break;
                         version = new Version();
                         version.Name = "DRATELIN_2000";
                         version.VersionApp = "1.1.0.30";
@@ -431,6 +431,10 @@ namespace eEmpresaPyME.utils
                     default:
                         return;
                 }
+                // A step that returns false records nothing; the update stops here and the step is
+                // tried again on the next run.
+                if (version == null)
+                    return;
             }
         }
 
