@@ -234,8 +234,11 @@ namespace eEmpresaPyME.utils.cfd
                             if (informacionAduanera.aduana.Trim().Equals(""))
                                 throw new Exception(string.Format("El concepto con indice:{0} su informacion aduanera el campo aduana no puede ir vacio", index));
                         }
-                        catch
+                        catch (InvalidCastException)
                         { 
+                        }
+                        catch (NullReferenceException)
+                        {
                         }
 
                         try
@@ -245,7 +248,10 @@ namespace eEmpresaPyME.utils.cfd
                             if (predial.numero.Trim().Equals(""))
                                 throw new Exception(string.Format("El concepto con indice:{0} ComprobanteConceptoCuentaPredial  el campo numero no puede ir vacio", index));
                         }
-                        catch
+                        catch (InvalidCastException)
+                        {
+                        }
+                        catch (NullReferenceException)
                         {
                         }
 
@@ -267,8 +273,11 @@ namespace eEmpresaPyME.utils.cfd
                                     throw new Exception(string.Format("El campo aduana de la informacion aduanera del concepto con indice{0} no puede ser nulo", index));
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { 
+                        }
+                        catch (NullReferenceException)
+                        {
                         }
                     }
                 }
@@ -321,16 +330,15 @@ namespace eEmpresaPyME.utils.cfd
             linea.Append(factura.condicionesDePago);
 
             linea.Append("|");
-            // "n2" uses the current culture and adds group separators, so 1234.5 is written as
-            // "1,234.50" under an English culture. A change of the machine's culture changes this
-            // string.
-            linea.Append(factura.subTotal.ToString("n2"));
+            // The amount is written as the XML serializer writes it, with no group separators and
+            // independent of the machine's culture.
+            linea.Append(XmlConvert.ToString(factura.subTotal));
 
             linea.Append("|");
             linea.Append(factura.descuento);
 
             linea.Append("|");
-            linea.Append(factura.total.ToString("n2"));
+            linea.Append(XmlConvert.ToString(factura.total));
 
             linea.Append("|");
             linea.Append(factura.metodoDePago);
@@ -406,26 +414,29 @@ namespace eEmpresaPyME.utils.cfd
             linea.Append(factura.Receptor.nombre);
 
             //receptor/domicilio
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.calle);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.noExterior);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.noInterior);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.colonia);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.localidad);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.referencia);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.municipio);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.estado);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.pais);
-            linea.Append("|");
-            linea.Append(factura.Receptor.Domicilio.codigoPostal);
+            if (factura.Receptor.Domicilio != null)
+            {
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.calle);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.noExterior);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.noInterior);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.colonia);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.localidad);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.referencia);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.municipio);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.estado);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.pais);
+                linea.Append("|");
+                linea.Append(factura.Receptor.Domicilio.codigoPostal);
+            }
 
             //conceptos
             foreach (Schemas.ComprobanteConceptosConcepto concepto in factura.Conceptos)
