@@ -264,14 +264,14 @@ namespace eEmpresaPyME.utils.mysqldb
                     if (drDatos.Read())
                     {
 
-                        // Column 0 (address) and columns 4 and 5 are selected but not read here;
+                        // Column 0 (address) and columns 3 and 5 are selected but not read here;
                         // the read indexes must follow the SELECT order.
                         if (!drDatos.IsDBNull(1))
                             EmpresaSingleton.Configuracion.RfcEmpresa = drDatos.GetString(1);
                         if (!drDatos.IsDBNull(2))
                             EmpresaSingleton.Configuracion.NombreRazonSocial = drDatos.GetString(2);
-                        if (!drDatos.IsDBNull(3))
-                            EmpresaSingleton.Configuracion.CorreoContacto = drDatos.GetString(3);
+                        if (!drDatos.IsDBNull(4))
+                            EmpresaSingleton.Configuracion.CorreoContacto = drDatos.GetString(4);
                         if (!drDatos.IsDBNull(6))
                             EmpresaSingleton.Configuracion.RegistroPatronal = drDatos.GetString(6);
                     }
