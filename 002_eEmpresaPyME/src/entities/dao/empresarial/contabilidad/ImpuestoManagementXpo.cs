@@ -19,8 +19,12 @@ namespace entities.dao.empresarial.contabilidad
         {
             // A null or disconnected session is replaced by a new connection from the company
             // configuration, but only inside this constructor.
+            bool sesionNueva = false;
             if (session == null || !session.IsConnected)
+            {
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
+                sesionNueva = true;
+            }
 
             if (session.Connection != null)
             {
@@ -29,6 +33,9 @@ namespace entities.dao.empresarial.contabilidad
                 session.Connection.Close();
                 session.Connection.Open();
             }
+
+            if (sesionNueva)
+                session.Dispose();
         }
 
         /// <summary>
