@@ -14,13 +14,19 @@ namespace entities.dao.empresarial.facturacion
     {
         public ComprobanteManagementXpo(UnitOfWork session)
         {
+            bool sesionNueva = false;
             if (session == null || !session.IsConnected)
+            {
                 session = Config.ConectarNuevo(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.Configuracion);
+                sesionNueva = true;
+            }
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (sesionNueva)
+                session.Dispose();
         }
         /// <summary>
         /// Loads every invoice and filters in memory; invoices without a branch would throw on
