@@ -437,7 +437,7 @@ namespace entities.dao.empresarial.facturacion
 
             // Only paid, not cancelled orders with positive profit and no printed or regular
             // invoice are listed, newest first.
-            return lista.Where(pe => pe.Sucursal.IdSucursal == idSuc && pe.FechaExpedicion >= fInica && pe.FechaExpedicion <= fFinal && !pe.IsCancelada && pe.Utilidad > 0 && pe.IsPagado && pe.FacturaImp == null && pe.Factura == null).OrderByDescending(x=>x.FechaExpedicion).ToList();
+            return lista.Where(pe => pe.Sucursal != null && pe.Sucursal.IdSucursal == idSuc && pe.FechaExpedicion >= fInica && pe.FechaExpedicion <= fFinal && !pe.IsCancelada && pe.Utilidad > 0 && pe.IsPagado && pe.FacturaImp == null && pe.Factura == null).OrderByDescending(x=>x.FechaExpedicion).ToList();
         }
 
         public List<PedidoXpo> ToSelectAllByUsuCredito(long idCliente, UnitOfWork session)
