@@ -90,14 +90,14 @@ namespace entities.dao.essentials
         }
 
         /// <summary>
-        /// Only the column is upper-cased, so nombre must already be upper case for a match, e.g.
-        /// "ADMIN" matches a stored "Admin" but "Admin" does not.
+        /// Both the column and nombre are upper-cased, so the match ignores case, e.g.
+        /// "ADMIN" and "Admin" both match a stored "Admin".
         /// </summary>
         public bool ExistePerfil(UnitOfWork session, string nombre)
         {
             DevExpress.Xpo.DB.SelectedData result = session.ExecuteQuery(
                 "select nombre from perfil " +
-                "where UPPER(nombre)=@p0",
+                "where UPPER(nombre)=UPPER(@p0)",
                 new QueryParameterCollection(new OperandValue(nombre)));
             DevExpress.Xpo.DB.SelectStatementResult r = result.ResultSet[0];
 
