@@ -351,6 +351,17 @@ namespace LandaNia.Cfdi.v33
                 stream.Close();
                 writer.Close();
                 stream.Close();
+                // The schema location is passed as the "schemaLocation" prefix entry; move it to
+                // an xsi:schemaLocation attribute on the complement root.
+                var xsdDecl = xmlDoc.DocumentElement.GetAttributeNode("xmlns:schemaLocation");
+                if (xsdDecl != null)
+                {
+                    xmlDoc.DocumentElement.Attributes.Remove(xsdDecl);
+                    var schemaLocation = xmlDoc.CreateAttribute("xsi", "schemaLocation",
+                        "http://www.w3.org/2001/XMLSchema-instance");
+                    schemaLocation.Value = xsdDecl.Value;
+                    xmlDoc.DocumentElement.Attributes.Append(schemaLocation);
+                }
                 // Complemento is created on first use. In the else branch, Any is assumed to be
                 // non-null.
                 if (factura.Complemento == null)
