@@ -630,7 +630,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
             // 
             this.xrTableCell122.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
             this.xrTableCell122.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "FechaExpedicion", "{0:yyyy-MM-ddThh:mm:ss}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "FechaExpedicion", "{0:yyyy-MM-ddTHH:mm:ss}")});
             this.xrTableCell122.Font = new System.Drawing.Font("Arial", 7F);
             this.xrTableCell122.Name = "xrTableCell122";
             this.xrTableCell122.StylePriority.UseBorders = false;
@@ -819,7 +819,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix {
             // 
             this.xrTableCell754.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.xrTableCell754.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TimbreFiscalV11.FechaTimbrado", "{0:yyyy-MM-ddThh:mm:ss}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TimbreFiscalV11.FechaTimbrado", "{0:yyyy-MM-ddTHH:mm:ss}")});
             this.xrTableCell754.Font = new System.Drawing.Font("Arial", 7F);
             this.xrTableCell754.Name = "xrTableCell754";
             this.xrTableCell754.StylePriority.UseBorders = false;
