@@ -952,6 +952,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             // 
             // xrTableCell417
             // 
+            this.xrTableCell417.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Nombre")});
             this.xrTableCell417.Name = "xrTableCell417";
             this.xrTableCell417.StylePriority.UseTextAlignment = false;
             this.xrTableCell417.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
