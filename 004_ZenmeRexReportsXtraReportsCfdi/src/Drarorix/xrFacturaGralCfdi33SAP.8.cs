@@ -37,6 +37,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             this.xrTableCell436});
 			((XRControl)(this.xrTableRow167)).Name = "xrTableRow167";
 			this.xrTableRow167.Weight = 1;
+			((XRControl)(this.xrTableCell433)).DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Nombre")});
 			((XRControl)(this.xrTableCell433)).Name = "xrTableCell433";
 			this.xrTableCell433.StylePriority.UseTextAlignment = false;
 			this.xrTableCell433.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
@@ -614,6 +616,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             this.xrTableCell480});
 			((XRControl)(this.xrTableRow181)).Name = "xrTableRow181";
 			this.xrTableRow181.Weight = 1;
+			((XRControl)(this.xrTableCell478)).DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_InformacionAduaneraTerceros.Numero")});
 			((XRControl)(this.xrTableCell478)).Name = "xrTableCell478";
 			this.xrTableCell478.StylePriority.UseTextAlignment = false;
 			((XRControl)(this.xrTableCell478)).Text = "xrTableCell478";
