@@ -790,7 +790,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 				// xrTableCell375
 				// 
 				this.xrTableCell375.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-			new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosNotario.IdDatosNotario")});
+			new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosNotario.EntidadFederativa")});
 				this.xrTableCell375.Name = "xrTableCell375";
 				this.xrTableCell375.StylePriority.UseTextAlignment = false;
 				this.xrTableCell375.Text = "xrTableCell375";
