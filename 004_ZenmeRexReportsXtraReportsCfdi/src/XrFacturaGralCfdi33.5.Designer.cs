@@ -577,6 +577,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.xrTableCell420});
             this.xrTableRow161.Name = "xrTableRow161";
             this.xrTableRow161.Weight = 1D;
+            this.xrTableCell417.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Nombre")});
             this.xrTableCell417.Name = "xrTableCell417";
             this.xrTableCell417.StylePriority.UseTextAlignment = false;
             this.xrTableCell417.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
@@ -706,6 +708,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.xrTableCell436});
             this.xrTableRow167.Name = "xrTableRow167";
             this.xrTableRow167.Weight = 1D;
+            this.xrTableCell433.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Nombre")});
             this.xrTableCell433.Name = "xrTableCell433";
             this.xrTableCell433.StylePriority.UseTextAlignment = false;
             this.xrTableCell433.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
