@@ -408,7 +408,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // xrTableCell122
             // 
             this.xrTableCell122.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "FechaExpedicion", "{0:yyyy-MM-ddThh:mm:ss}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "FechaExpedicion", "{0:yyyy-MM-ddTHH:mm:ss}")});
             this.xrTableCell122.Font = new System.Drawing.Font("Arial", 7F);
             this.xrTableCell122.Name = "xrTableCell122";
             this.xrTableCell122.StylePriority.UseFont = false;
