@@ -69,7 +69,7 @@ namespace ZenmeRex.Reports.Utils
                     // CreateDocument must run before the export so the pages exist.
                     xr.ExportToPdf(pdfOutput);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if(cfdi.ComprobanteV33 != null)
                 {
@@ -88,7 +88,7 @@ namespace ZenmeRex.Reports.Utils
                     MemoryStream pdfOutput = new MemoryStream();
                     xr.ExportToPdf(pdfOutput);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -141,7 +141,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -162,7 +162,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -213,7 +213,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -234,7 +234,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -286,7 +286,7 @@ namespace ZenmeRex.Reports.Utils
                     MemoryStream pdfOutput = new MemoryStream();
                     xr.ExportToPdf(pdfOutput);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -414,7 +414,7 @@ namespace ZenmeRex.Reports.Utils
                     MemoryStream pdfOutput = new MemoryStream();
                     xr.ExportToPdf(pdfOutput);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -431,7 +431,7 @@ namespace ZenmeRex.Reports.Utils
                     MemoryStream pdfOutput = new MemoryStream();
                     xr.ExportToPdf(pdfOutput);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -481,7 +481,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -502,7 +502,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -552,7 +552,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -572,7 +572,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -633,7 +633,7 @@ namespace ZenmeRex.Reports.Utils
                 // The export is xlsx, not xls.
                 xr.ExportToXlsx(excelOutput);
                 if (excelOutput != null)
-                    report = excelOutput.GetBuffer();
+                    report = excelOutput.ToArray();
             }
             return report;
         }
@@ -699,7 +699,7 @@ namespace ZenmeRex.Reports.Utils
                     MemoryStream pdfOutput = new MemoryStream();
                     xr.ExportToPdf(pdfOutput);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -763,7 +763,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -784,7 +784,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
@@ -848,7 +848,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
                 else if (cfdi.ComprobanteV33 != null)
                 {
@@ -869,7 +869,7 @@ namespace ZenmeRex.Reports.Utils
                     };
                     xr.ExportToImage(pdfOutput, options);
                     if (pdfOutput != null)
-                        report = pdfOutput.GetBuffer();
+                        report = pdfOutput.ToArray();
                 }
             }
             return report;
