@@ -159,7 +159,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.xrLabel13.SizeF = new System.Drawing.SizeF(300.7031F, 23F);
             this.xrLabel13.StylePriority.UseFont = false;
             this.xrLabel13.StylePriority.UseTextAlignment = false;
-            this.xrLabel13.Text = "Complemento servicios parciales de construcción";
+            this.xrLabel13.Text = "Complemento aerolíneas";
             this.xrLabel13.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.DetailReport1.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail19,
