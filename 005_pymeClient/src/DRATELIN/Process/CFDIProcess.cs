@@ -780,7 +780,7 @@ namespace DRATELIN.Process
         /// A missing PagoFiscal compares as null, not false, so it is excluded. The result is null
         /// when the record has no related list.
         /// </summary>
-        public List<DoctoRelacionado> Doctos => Cfdi.DocumentosRelacionados== null ? null : Cfdi.DocumentosRelacionados.Where(x => x.PagoFiscal?.Cfdi.IsEliminada == false).ToList();
+        public List<DoctoRelacionado> Doctos => Cfdi?.DocumentosRelacionados== null ? null : Cfdi.DocumentosRelacionados.Where(x => x.PagoFiscal?.Cfdi.IsEliminada == false).ToList();
 
     }
 }
