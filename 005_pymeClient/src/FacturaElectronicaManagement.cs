@@ -60,7 +60,7 @@ namespace
                         if (dts.Tables[0].Rows[i]["IdComprobante"] != null)
                             long.TryParse(dts.Tables[0].Rows[i]["IdComprobante"].ToString(), out idComprobante);
                         DateTime FechaCancelacion = new DateTime();
-                        if (dts.Tables[0].Rows[i]["FechaCancelacion"] != null)
+                        if (dts.Tables[0].Rows[i]["FechaCancelacion"] != null && dts.Tables[0].Rows[i]["FechaCancelacion"] != DBNull.Value)
                             FechaCancelacion = (DateTime)dts.Tables[0].Rows[i]["FechaCancelacion"];
                         DateTime FechaExpedicion = new DateTime();
                         if (dts.Tables[0].Rows[i]["FechaExpedicion"] != null)
@@ -514,7 +514,7 @@ namespace
                         if (dts.Tables[0].Rows[i]["IdComprobante"] != null)
                             long.TryParse(dts.Tables[0].Rows[i]["IdComprobante"].ToString(), out idComprobante);
                         DateTime FechaCancelacion = new DateTime();
-                        if (dts.Tables[0].Rows[i]["FechaCancelacion"] != null)
+                        if (dts.Tables[0].Rows[i]["FechaCancelacion"] != null && dts.Tables[0].Rows[i]["FechaCancelacion"] != DBNull.Value)
                             FechaCancelacion = (DateTime)dts.Tables[0].Rows[i]["FechaCancelacion"];
                         DateTime FechaExpedicion = new DateTime();
                         if (dts.Tables[0].Rows[i]["FechaExpedicion"] != null)
@@ -639,7 +639,7 @@ namespace
                         if (dts.Tables[0].Rows[i]["IdComprobante"] != null)
                             long.TryParse(dts.Tables[0].Rows[i]["IdComprobante"].ToString(), out idComprobante);
                         DateTime FechaCancelacion = new DateTime();
-                        if (dts.Tables[0].Rows[i]["FechaCancelacion"] != null)
+                        if (dts.Tables[0].Rows[i]["FechaCancelacion"] != null && dts.Tables[0].Rows[i]["FechaCancelacion"] != DBNull.Value)
                             FechaCancelacion = (DateTime)dts.Tables[0].Rows[i]["FechaCancelacion"];
                         DateTime FechaExpedicion = new DateTime();
                         if (dts.Tables[0].Rows[i]["FechaExpedicion"] != null)
