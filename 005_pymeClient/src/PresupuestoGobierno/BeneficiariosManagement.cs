@@ -138,8 +138,9 @@ namespace PresupuestoGobierno
 
                 var parameters = new List<MySqlParameter>();
 
-                // Only key and name are sent: no id and no deletion flag, so the update script
+                // Id, key and name are sent; there is no deletion flag, so the update script
                 // cannot see IsEliminado.
+                parameters.Add(new MySqlParameter("@IdBeneficiario", entityClass.IdBeneficiario));
                 parameters.Add(new MySqlParameter("@ClaveBeneficiario", entityClass.ClaveBeneficiario));
                 parameters.Add(new MySqlParameter("@NombreBeneficiario", entityClass.NombreBeneficiario));
 
