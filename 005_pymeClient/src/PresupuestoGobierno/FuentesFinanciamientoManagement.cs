@@ -85,6 +85,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@Nombrefuentesfinanciamiento", entityClass.NombreFuenteFinanciamiento));
                 parameters.Add(new MySqlParameter("@Origenrecursos", entityClass.OrigenRecurso));
                 parameters.Add(new MySqlParameter("@Vigente", entityClass.Vigente));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 MySqlCommand command = new MySqlCommand(pymeClient.RecursosCg.script_update_fuentesfinanciamiento, mySqlConnection, mySqlTransaction);
                 command.Parameters.AddRange(parameters.ToArray());
