@@ -38,7 +38,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@ClaveFuncion", funciones.ClaveFuncion));
                 parameters.Add(new MySqlParameter("@NombreFuncion", funciones.NombreFuncion));
                 //EJECUTAR EL COMANDO
-                funciones.IdFuncion = ToSave(connectionString, funciones, pymeClient.RecursosCg.script_insert_FuncionesCentrosTrabajos, parameters.ToArray(), mySqlConnection, mySqlTransaction);
+                funciones.IdFuncionCentrosTrabajos = ToSave(connectionString, funciones, pymeClient.RecursosCg.script_insert_FuncionesCentrosTrabajos, parameters.ToArray(), mySqlConnection, mySqlTransaction);
                 if (transaction == null && mySqlTransaction != null) { mySqlTransaction.Commit(); }
                 return 1;
             }
