@@ -30,8 +30,8 @@ namespace PresupuestoGobierno
         /// <returns>Verdadero en caso de almacenar la información correctamente</returns> 
         public bool Persists(string connectionString, List<Modalidad> modalidades, CustomizeTool.ReportProgress reportProgress, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {
-            // Stays false unless the commit below is reached. Any exception is rethrown rather
-            // than reported through this value.
+            // Stays false unless the end of the batch below is reached. Any exception is rethrown
+            // rather than reported through this value.
             bool saveSuccessful = false;
 
             MySqlConnection localConnection = null;
@@ -39,11 +39,12 @@ namespace PresupuestoGobierno
 
             try
             {
-                // The batch always runs on a fresh connection built from connectionString, so the
-                // whole list is saved as one unit apart from anything the caller is doing.
-                localConnection = new MySqlConnection(connectionString);
-                localConnection.Open();
-                localTransaction = localConnection.BeginTransaction();
+                // The batch joins the caller's connection and transaction when given, otherwise it
+                // runs on a fresh connection built from connectionString as one unit of its own.
+                localConnection = connection ?? new MySqlConnection(connectionString);
+                if (connection == null)
+                    localConnection.Open();
+                localTransaction = transaction ?? localConnection.BeginTransaction();
 
                 // Every record goes through the same connection and transaction. If record number
                 // 3 of 5 fails, the rollback below also discards records 1 and 2. An empty list
@@ -57,7 +58,8 @@ namespace PresupuestoGobierno
 
                 if (localTransaction != null)
                 {
-                    localTransaction.Commit();
+                    if (transaction == null)
+                        localTransaction.Commit();
                     saveSuccessful = true;
                 }
 
@@ -66,7 +68,7 @@ namespace PresupuestoGobierno
             {
                 // The transaction is null only if opening the connection or beginning the
                 // transaction failed, so there is nothing to roll back in that case.
-                if (localTransaction != null)
+                if (transaction == null && localTransaction != null)
                     localTransaction.Rollback();
 
                 // The original exception is passed on, so callers see the database error rather
@@ -77,7 +79,7 @@ namespace PresupuestoGobierno
             {
                 // Always runs, on success and on failure. Closing returns the connection to the
                 // pool.
-                if (localConnection != null)
+                if (connection == null && localConnection != null)
                     localConnection.Close();
             }
 
