@@ -37,11 +37,12 @@ namespace PresupuestoGobierno
 
             try
             {
-                // The batch always opens its own connection and transaction from connectionString,
-                // so all records commit together or none do.
-                localConnection = new MySqlConnection(connectionString);
-                localConnection.Open();
-                localTransaction = localConnection.BeginTransaction();
+                // The batch joins the caller's connection and transaction when given; otherwise it
+                // opens its own from connectionString, so all records commit together or none do.
+                localConnection = connection ?? new MySqlConnection(connectionString);
+                if (connection == null)
+                    localConnection.Open();
+                localTransaction = transaction ?? localConnection.BeginTransaction();
 
                 // One failing insert rolls back every earlier insert in this batch. An empty list
                 // still commits and returns true.
@@ -50,18 +51,18 @@ namespace PresupuestoGobierno
                     ToSave(connectionString, organismo, localConnection, localTransaction);
                 }
                 
-                if (localTransaction != null)
+                if (transaction == null && localTransaction != null)
                 {
                     localTransaction.Commit();
-                    saveSuccessful = true;
                 }
+                saveSuccessful = true;
                 
             }
             catch
             {
                  // A null transaction means the connection open or the transaction begin failed,
                  // so there is nothing to undo.
-                 if (localTransaction != null)
+                 if (transaction == null && localTransaction != null)
                     localTransaction.Rollback();
 
                  throw;
@@ -70,7 +71,7 @@ namespace PresupuestoGobierno
             {
                 // Always runs, on success and on failure. Closing returns the connection to the
                 // pool.
-                if (localConnection != null)
+                if (connection == null && localConnection != null)
                     localConnection.Close();
             }
 
