@@ -30,6 +30,14 @@ namespace PresupuestoGobierno
 
             if ((row.Table.Columns.Contains("idampliacion")) && long.TryParse(row["idampliacion"].ToString(), out lIdampliacion))
                 ret.IdAmpliacion = lIdampliacion;
+            if (row.Table.Columns.Contains("NumeroOficio"))
+                ret.NumeroOficio = row["NumeroOficio"].ToString();
+            if ((row.Table.Columns.Contains("ampliacion")) && decimal.TryParse(row["ampliacion"].ToString(), out lVal))
+                ret.Ampliacion = lVal;
+            if ((row.Table.Columns.Contains("tipo")) && int.TryParse(row["tipo"].ToString(), out lInt))
+                ret.Tipo = (TypePresupuestoAoR)lInt;
+            if ((row.Table.Columns.Contains("estado")) && int.TryParse(row["estado"].ToString(), out lInt))
+                ret.Estado = (TypeEstadoMovimientoPresupuestal)lInt;
           
  
             if ((row.Table.Columns.Contains("fecha")) && (DateTime.TryParse(row["fecha"].ToString(), out lFecha)))
