@@ -16,9 +16,8 @@ namespace PresupuestoGobierno
     public class PresupuestoGeneralManagement : brateVex.utils.Behaviour<PresupuestoGeneral>
     {
         /// <summary>
-        /// Unlike the other columns, the two authorization flags are parsed strictly: a value that
-        /// is neither "1" nor readable as a boolean, such as "0" or an empty DBNull, makes
-        /// bool.Parse throw a FormatException.
+        /// The two authorization flags are set when the value is "1" or reads as boolean true; any
+        /// other value, such as "0" or an empty DBNull, leaves them false.
         /// </summary>
         public override PresupuestoGeneral BindEntityClass(DataRow row)
         {
@@ -26,6 +25,7 @@ namespace PresupuestoGobierno
             long lidppto = 0;
             DateTime lDatetime = DateTime.Now;
             decimal lVal;
+            bool lFlag;
             if (long.TryParse(row["idppto"].ToString(), out lidppto))
                 ret.IdPpto = lidppto;
             // A date that fails to parse leaves the field at its default; lDatetime is overwritten
@@ -42,9 +42,9 @@ namespace PresupuestoGobierno
             ret.NombreAutorizo = row["nombreautorizo"].ToString();
             ret.Concepto = row["concepto"].ToString();
             ret.Usuario = row["usuario"].ToString();
-            if ((row["autorizai"] != null) && ((row["autorizai"].ToString().Equals("1")) || bool.Parse(row["autorizai"].ToString())))
+            if ((row["autorizai"] != null) && ((row["autorizai"].ToString().Equals("1")) || (bool.TryParse(row["autorizai"].ToString(), out lFlag) && lFlag)))
                 ret.AutorizaIngreso = true;
-            if ((row["autorizae"] != null) && ((row["autorizae"].ToString().Equals("1")) || bool.Parse(row["autorizae"].ToString())))
+            if ((row["autorizae"] != null) && ((row["autorizae"].ToString().Equals("1")) || (bool.TryParse(row["autorizae"].ToString(), out lFlag) && lFlag)))
                 ret.AutorizaEgreso = true;
             return ret;
         }
