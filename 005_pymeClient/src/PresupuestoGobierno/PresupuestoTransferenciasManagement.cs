@@ -32,6 +32,8 @@ namespace PresupuestoGobierno
             if (row.Table.Columns.Contains("idtransferencia") && long.TryParse(row["idtransferencia"].ToString(), out identificador)) presupuestoTransferencias.IdTransferencia = identificador;
             if (row.Table.Columns.Contains("fecha") && DateTime.TryParse(row["fecha"].ToString(), out dateTime)) presupuestoTransferencias.Fecha = dateTime;
             if (row.Table.Columns.Contains("descripcion")) presupuestoTransferencias.Descripcion = row["descripcion"].ToString();            
+            if (row.Table.Columns.Contains("monto") && decimal.TryParse(row["monto"].ToString(), out dc)) presupuestoTransferencias.Monto = dc;
+            if (row.Table.Columns.Contains("estado") && int.TryParse(row["estado"].ToString(), out index)) presupuestoTransferencias.Estado = (TypeEstadoMovimientoPresupuestal)index;
            
             return presupuestoTransferencias;
         }
@@ -229,6 +231,7 @@ namespace PresupuestoGobierno
                 MySqlCommand vCommand;
                 var mySqlParameters = new List<MySqlParameter>
                 {
+                    new MySqlParameter("@idtransferencia", entityClass.IdTransferencia),
                     new MySqlParameter("@monto", entityClass.Monto),
                     new MySqlParameter("@estado", entityClass.Estado),
                     new MySqlParameter("@fecha", entityClass.Fecha),
