@@ -108,7 +108,8 @@ namespace PresupuestoGobierno
                 {
                     new MySqlParameter("@IdPrograma", entityClass.IdPrograma),
                     new MySqlParameter("@ClavePrograma", entityClass.ClavePrograma),
-                    new MySqlParameter("@NombrePrograma", entityClass.NombrePrograma)
+                    new MySqlParameter("@NombrePrograma", entityClass.NombrePrograma),
+                    new MySqlParameter("@IsEliminada", entityClass.IsEliminada)
                 };
 
                 vCommand = new MySqlCommand(RecursosCg.script_update_programas, vConexion, vTransaction);
