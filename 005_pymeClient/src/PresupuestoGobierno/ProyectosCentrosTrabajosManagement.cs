@@ -80,9 +80,8 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@idcentrostrabajos", proyectos.IdCentroTrabajo));
                 parameters.Add(new MySqlParameter("@idProyecto", proyectos.IdProyecto));
                 parameters.Add(new MySqlParameter("@idFuncion", proyectos.IdFuncion));
-                // The value returned by the base insert is stored in IdFuncion, not in
-                // IdProyectoCentroTrabajo.
-                proyectos.IdFuncion = base.ToSave(connectionString, proyectos, pymeClient.RecursosCg.script_insert_proyectoesCentrosTrabajos, parameters.ToArray(), connectionLocal, transactionLocal);
+                // The value returned by the base insert is stored in IdProyectoCentroTrabajo.
+                proyectos.IdProyectoCentroTrabajo = base.ToSave(connectionString, proyectos, pymeClient.RecursosCg.script_insert_proyectoesCentrosTrabajos, parameters.ToArray(), connectionLocal, transactionLocal);
                 if (transaction == null && transactionLocal != null)
                     transactionLocal.Commit();
                 // Returns 1 whenever no exception was thrown, whatever the base insert returned.
