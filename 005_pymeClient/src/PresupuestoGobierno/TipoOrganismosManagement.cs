@@ -107,6 +107,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@IdTipoorganismo", entityClass.IdTipoOrganismo));
                 parameters.Add(new MySqlParameter("@ClaveTipoorganismo", entityClass.ClaveTipoOrganismo));
                 parameters.Add(new MySqlParameter("@NombreTipoorganismo", entityClass.NombreTipoOrganismo));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
                 //create query with the parameters
                 MySqlCommand command = new MySqlCommand(RecursosCg.script_update_tipoOrganismos, conn, trans);
                 command.Parameters.AddRange(parameters.ToArray());
