@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;
 
@@ -139,8 +140,8 @@ namespace brateVex.utils
                 //Rechazamos si no fue pasada una transaccion entrante
                 if (transaction == null && myTransac != null)
                     myTransac.Rollback();
-                else
-                    ExceptionUtilKernel.HandleKernelException(e);
+
+                ExceptionUtilKernel.HandleKernelException(e);
             }
             finally
             {
@@ -225,10 +226,10 @@ namespace brateVex.utils
                         queryTotalRows.Clear();
 
                         // Later pages drop SQL_CALC_FOUND_ROWS and return one table, so totalRows
-                        // keeps the value read on the first batch. The whole query is upper-cased
-                        // first so a lower-case keyword is also removed. This also upper-cases any
-                        // literal text inside the query.
-                        queryTotalRows.Append(queryBase.ToUpper().Replace("SQL_CALC_FOUND_ROWS", ""));
+                        // keeps the value read on the first batch. The keyword is matched without
+                        // regard to case, so a lower-case keyword is also removed while the rest of
+                        // the query keeps its original text.
+                        queryTotalRows.Append(Regex.Replace(queryBase, "SQL_CALC_FOUND_ROWS", "", RegexOptions.IgnoreCase));
 
                         // The first batch took one row, so paging resumes at offset 1. For 450
                         // matches and pageSize 200 the batches are limit 1 (first), then 1,200,
