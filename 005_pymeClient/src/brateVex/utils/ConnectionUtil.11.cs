@@ -25,7 +25,8 @@ namespace brateVex.utils
         /// Runs the mysqldump binary held in bytesMysqldump with the caller's arguments, writing to
         /// a fresh GUID-named .sql file beside the executable. When restore is true, the same file
         /// is then fed to the mysql binary against connectionStringRestore. Returns the dump file's
-        /// lines, or stdout lines if no file was produced, or null if an exception was handled.
+        /// lines, or stdout lines if no file was produced, or null if an exception was handled or
+        /// the restore failed.
         /// </summary>
         public static String[] Mysqldump(byte[] bytesMysqldump, byte[] bytesMysql, String arguments, Boolean restore = false, String connectionStringRestore = "")
         {
@@ -84,9 +85,12 @@ namespace brateVex.utils
                         // Waiting here makes each restore finish before the next call, which
                         // matters because callers load parent tables before dependent ones.
                         process.WaitForExit();
+                        if (process.ExitCode != 0)
+                            result = null;
                         process.Close();
 
                     }
+                    File.Delete(nameFile);
 
                }
             }
@@ -327,22 +331,22 @@ namespace brateVex.utils
                         // transactions. -c writes complete inserts with column names, and
                         // --single-transaction gives a consistent snapshot per table set. Parent
                         // catalogs are loaded before the nom_ tables and addresses.
-                        ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3} unidaddemedida  terminal empresa empresatieneregimenesfiscales pais estado ciudad localidad nom_estadocivil sucursal menu perfil perfiltienemenus persona usuario asignaciones tipoalmacen -c ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal);
+                        bool restored = ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3} unidaddemedida  terminal empresa empresatieneregimenesfiscales pais estado ciudad localidad nom_estadocivil sucursal menu perfil perfiltienemenus persona usuario asignaciones tipoalmacen -c ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal) != null;
                         //Obtenemos catalogos de horarios
-                        ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3}  xpobjecttype nom_stream nom_tipocontrato nom_departamento nom_oficina nom_puesto nom_tipojornada nom_periocidadpago nom_persona nom_empleado -c ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal);
+                        restored &= ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3}  xpobjecttype nom_stream nom_tipocontrato nom_departamento nom_oficina nom_puesto nom_tipojornada nom_periocidadpago nom_persona nom_empleado -c ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal) != null;
 
 
                         //Hacemos la copy de las direcciones
-                        ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3}  direccion -c -w \"IdDireccion in (SELECT p.Direccion FROM usuario u INNER JOIN persona p ON u.Persona = p.IdPersona UNION SELECT Direccion FROM empresa UNION SELECT Direccion FROM sucursal)\" ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal);
+                        restored &= ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3}  direccion -c -w \"IdDireccion in (SELECT p.Direccion FROM usuario u INNER JOIN persona p ON u.Persona = p.IdPersona UNION SELECT Direccion FROM empresa UNION SELECT Direccion FROM sucursal)\" ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal) != null;
                         // Only addresses referenced by nom_persona are copied, matching the
                         // earlier delete of nom_direccion.
-                        ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3}  nom_direccion -c -w\"IdDireccion in (SELECT Direccion FROM nom_persona)\" ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal);
+                        restored &= ConnectionUtil.Mysqldump(bytesMysqlDump, bytesMysql, String.Format(" -h{0} --port={4} -u{1} -p{2} --no-create-info  --single-transaction --quick {3}  nom_direccion -c -w\"IdDireccion in (SELECT Direccion FROM nom_persona)\" ", connectionStringCurrent.Server, connectionStringCurrent.UserID, connectionStringCurrent.Password, connectionStringCurrent.Database, connectionStringCurrent.Port), true, connectionStringTerminal) != null;
 
 
 
                         reportDescription.Invoke("CATALOGOS PRINCIPALES SINCRONIZADOS SATISFACTORIAMENTE");
 
-                        result = true;
+                        result = restored;
 
                     }
                 }
