@@ -48,6 +48,7 @@ namespace brateVex.utils
                 command = new MySqlCommand(" ALTER TABLE " + tableName+"   CHANGE `" + campo + "` `" + campo + "` " + tipo + "   NULL;", mysql);
                 mysql.Open();
                 command.ExecuteNonQuery();
+                resultado = true;
 
             }
             catch (Exception e)
