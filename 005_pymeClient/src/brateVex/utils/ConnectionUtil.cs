@@ -404,9 +404,9 @@ namespace brateVex.utils
                 // lookups used the old ones and return null once the move has been done.
                 menuArticulo = mm.ToSelect(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), "NominaKernel.formas.PuntoVenta.ItemsProdServ,NominaKernel_articulos");
                 menuImpuestos = mm.ToSelect(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), "NominaKernel.formas.PuntoVenta.CatalogoImpuestos,NominaKernel_impuestos");
-                // This lookup uses the NominaKernel_impuestos suffix, while the enabled branch
-                // writes NominaKernel_unidadesDeMedida, so it does not match the string set there.
-                menuCatalogoUdM = mm.ToSelect(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), "NominaKernel.formas.PuntoVenta.CatalogoUDM,NominaKernel_impuestos");
+                // This lookup uses the NominaKernel_unidadesDeMedida suffix, the same string the
+                // enabled branch writes.
+                menuCatalogoUdM = mm.ToSelect(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), "NominaKernel.formas.PuntoVenta.CatalogoUDM,NominaKernel_unidadesDeMedida");
                 if (menuArticulo != null)
                 {
                     // Re-reads the same row that line 314 already loaded.
@@ -429,9 +429,8 @@ namespace brateVex.utils
                     mm.ToUpdate(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), menuImpuestos);
                 }
                 if (menuCatalogoUdM != null){
-                    // Writes the same form string the enabled branch uses, so this branch leaves
-                    // the unit menu's form as it is.
-                    menuCatalogoUdM.Forma = "NominaKernel.formas.PuntoVenta.CatalogoUDM,NominaKernel_unidadesDeMedida";
+                    // Restores the original form string matched at the start of this method.
+                    menuCatalogoUdM.Forma = "pymeClient.forms.bodega.UnidadesMedida_unidadesDeMedida";
                     mm.ToUpdate(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), menuCatalogoUdM);
                 }
             }
