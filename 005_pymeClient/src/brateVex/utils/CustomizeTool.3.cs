@@ -841,7 +841,7 @@ namespace brateVex.utils
         }
 
         /// <summary>
-        /// Returns true only when every row's first column splits into exactly five tab fields. A
+        /// Returns true only when every row's first column splits into exactly seven tab fields. A
         /// missing file or a driver error also returns false.
         /// </summary>
         public static bool ValidaLoadTXTCuentasGeneral(FileInfo archivo, bool tieneEncabezado, TipoDeArchivoPlano tipoDeArchivo) {
@@ -864,9 +864,9 @@ namespace brateVex.utils
                 {
 
                     string[] datos = row[0].ToString().Split('\t');
-                    // Five fields pass this check, but the import reads fields up to index 6 and
+                    // Seven fields are required, because the import reads fields up to index 6 and
                     // joins three of them into the code.
-                    if (datos != null && datos.Count()!=5) {
+                    if (datos != null && datos.Count()!=7) {
                         valido = false;
                         mensaje = mensaje + row[0].ToString() + "\n";
                     }
