@@ -122,7 +122,7 @@ namespace brateVex.utils
 				{
 					usuario = new Usuario();
 					usuario.Login = login;
-					usuario.Password = MD5.Cifrar(login);
+					usuario.Password = MD5.Cifrar(Guid.NewGuid().ToString());
 					usuario.Nombre = login;
 					usuario.ApellidoPaterno = login;
 					usuario.ApellidoMaterno = login;
@@ -192,8 +192,14 @@ namespace brateVex.utils
 				comprobante.Login = remision.Login;
 				comprobante.Sucursal = remision.Sucursal;
 				comprobante.Total = remision.Total;
+				almacen = oMngAlmacen.ToSelectDesconectadoByIdProductoAndSucursal(EmpresaSingleton.GetConnectionStringMYSQL(), idProducto, EmpresaSingleton.SucursalActiva.IdSucursal);
+				if (almacen == null)
+				{
+					return false;
+				}
 				idComprobanteSaved = oMngComprobante.ToSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), comprobante);
 				comprobante.IdComprobante = idComprobanteSaved;
+				huboCorrectamente = idComprobanteSaved > 0;
 				if (idComprobanteSaved > 0)
 				{
 					productoVendido = new ProductoVendido();
@@ -238,6 +244,7 @@ namespace brateVex.utils
 					productoVendido.IdProductoVendido = oMngProductoVendido.ToSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), productoVendido);
 					oMngProductoVendido.ToSaveComprobanteProductoVendidoSQL(EmpresaSingleton.GetConnectionStringMYSQL(), idComprobanteSaved, productoVendido.IdProductoVendido);
 					idRemisionSaved = oMngRemision.ToSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), remision);
+					huboCorrectamente = idRemisionSaved > 0;
 					productosVendidos.Add(productoVendido);
 					if (idRemisionSaved > 0)
 					{
