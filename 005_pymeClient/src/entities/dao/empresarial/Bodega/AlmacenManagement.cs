@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using MySql.Data.MySqlClient;
@@ -249,19 +250,19 @@ namespace entities.dao.empresarial.Bodega
             if (port == 0) port = 3306;
             StringBuilder query = new StringBuilder();
             // Producto and Impuesto must be set, or building the statement throws before any
-            // connection opens. Decimals are written with the current culture, so a comma
-            // separator turns one value into two.
+            // connection opens. Decimals are written with the invariant culture, so the
+            // separator is always a point.
             query.Append("INSERT INTO almacen(Producto, StockMax, StockMin, Cantidad, Descuento, Impuesto, IsEliminado, VenderSinExistencia, TipoOrdenamientoCompra, CantidadDecimal, IdTipoAlmacen, IsIedu) VALUES("
                 + almacen.Producto.IdItem
                 + ", " + almacen.StockMax
                 + ", " + almacen.StockMin
                 + ", " + almacen.Cantidad
-                + ", " + almacen.Descuento
+                + ", " + almacen.Descuento.ToString(CultureInfo.InvariantCulture)
                 + ", " + almacen.Impuesto.IdImpuesto
                 + ", " + 0
                 + ", " + almacen.VenderSinExistencia.ToString()
                 + ", " + almacen.TipoOrdenamientoCompra
-                + ", " + almacen.CantidadDecimal
+                + ", " + almacen.CantidadDecimal.ToString(CultureInfo.InvariantCulture)
                 + ", " + almacen.IdTipoAlmacen + ", "
                 + almacen.IsIedu
                 + "); SELECT LAST_INSERT_ID()");
@@ -602,8 +603,8 @@ namespace entities.dao.empresarial.Bodega
         }
 
         /// <summary>
-        /// Purchased units of the product still holding stock, filtered by the year, month and day
-        /// parts of the purchase date, each compared separately.
+        /// Purchased units of the product still holding stock, bought up to the end of the given
+        /// day.
         /// </summary>
         public decimal SumTotalDeProductosCompradosCantidadActualMayorACeroByIdProductoAndYearMonthDay(string connectionString, long idProducto, int year, int month, int day)
         {
@@ -613,7 +614,7 @@ namespace entities.dao.empresarial.Bodega
             try
             {
                 connection = new MySqlConnection(connectionString);
-                command = new MySqlCommand(@"Select Sum(CantidadComprada) FROM compra WHERE Producto = " + idProducto + " AND CantidadActual > 0 AND YEAR(FechaCompra) <= " + year + " AND MONTH(FechaCompra) <= " + month + " AND DAY(FechaCompra) <= " + day, connection);
+                command = new MySqlCommand(@"Select Sum(CantidadComprada) FROM compra WHERE Producto = " + idProducto + " AND CantidadActual > 0 AND FechaCompra < (MAKEDATE(" + year + ", 1) + INTERVAL " + (month - 1) + " MONTH + INTERVAL " + day + " DAY)", connection);
                 connection.Open();
                 object result = command.ExecuteScalar();
                 decimal.TryParse(result.ToString(), out suma);
@@ -637,7 +638,7 @@ namespace entities.dao.empresarial.Bodega
             try
             {
                 connection = new MySqlConnection(connectionString);
-                command = new MySqlCommand(@"Select Sum(CantidadComprada) FROM compra WHERE Producto = " + idProducto + " AND CantidadActual > 0 AND YEAR(FechaCompra) <= " + year + " AND MONTH(FechaCompra) <= " + month, connection);
+                command = new MySqlCommand(@"Select Sum(CantidadComprada) FROM compra WHERE Producto = " + idProducto + " AND CantidadActual > 0 AND FechaCompra < (MAKEDATE(" + year + ", 1) + INTERVAL " + month + " MONTH)", connection);
                 connection.Open();
                 object result = command.ExecuteScalar();
                 decimal.TryParse(result.ToString(), out suma);
@@ -1031,12 +1032,12 @@ namespace entities.dao.empresarial.Bodega
                 + ", StockMax = " + almacen.StockMax
                 + ", StockMin = " + almacen.StockMin
                 + ", Cantidad = " + almacen.Cantidad
-                + ", Descuento = " + almacen.Descuento
+                + ", Descuento = " + almacen.Descuento.ToString(CultureInfo.InvariantCulture)
                 + ", Impuesto = " + almacen.Impuesto.IdImpuesto
                 + ", IsEliminado = " + almacen.IsEliminado.ToString()
                 + ", VenderSinExistencia = " + almacen.VenderSinExistencia.ToString()
                 + ", TipoOrdenamientoCompra = " + almacen.TipoOrdenamientoCompra
-                + ", CantidadDecimal=" + almacen.CantidadDecimal
+                + ", CantidadDecimal=" + almacen.CantidadDecimal.ToString(CultureInfo.InvariantCulture)
                 + ", IdTipoAlmacen=" + almacen.IdTipoAlmacen
                 + ", IsIedu=" + almacen.IsIedu.ToString()
                 + " WHERE IdAlmacen = " + almacen.IdAlmacen
@@ -1153,7 +1154,7 @@ namespace entities.dao.empresarial.Bodega
                                                                 "CodigoArticulo " +
                                                                "FROM compra c) AS c ON pv.Codigo = c.CodigoArticulo " +
                                                         "INNER JOIN stocks s ON pv.IdProductoVendido = s.IdProductoVendido AND s.IsCancelada = FALSE " +
-                                                        "WHERE s.IdCompra > 0) AS tablaProductoVendido " +
+                                                        "WHERE s.IdCompra > 0 GROUP BY pv.IdAlmacen) AS tablaProductoVendido " +
                                                     "ON a.IdAlmacen = tablaProductoVendido.Almacen " +
                                                     "WHERE a.IsEliminado = FALSE) AS resumen WHERE RowNumber BETWEEN " + idMenor + " AND " + idMayor, connection);
                 }
@@ -1189,7 +1190,7 @@ namespace entities.dao.empresarial.Bodega
                                                     "CodigoArticulo " +
                                                     "FROM compra c) AS c ON pv.Codigo = c.CodigoArticulo " +
                                                     "INNER JOIN stocks s ON pv.IdProductoVendido = s.IdProductoVendido AND s.IsCancelada = FALSE " +
-                                                    "WHERE s.IdCompra > 0) AS tablaProductoVendido " +
+                                                    "WHERE s.IdCompra > 0 GROUP BY pv.IdAlmacen) AS tablaProductoVendido " +
                                                     "ON a.IdAlmacen = tablaProductoVendido.Almacen " +
                                                     "WHERE a.IsEliminado = FALSE) AS resumen WHERE RowNumber BETWEEN " + idMenor + " AND " + idMayor, connection);
                 }
@@ -1378,7 +1379,7 @@ namespace entities.dao.empresarial.Bodega
                                                      "FROM compra c) as c ON pv.Codigo = c.CodigoArticulo " +
                                                 "INNER JOIN " +
                                                     "stocks s ON pv.IdProductoVendido = s.IdProductoVendido AND s.IsCancelada = false " +
-                                                "WHERE TipoItem = 1 AND s.IdCompra > 0) as tablaProductoVendido " +
+                                                "WHERE TipoItem = 1 AND s.IdCompra > 0 GROUP BY pv.IdAlmacen) as tablaProductoVendido " +
                                                 "ON a.IdAlmacen = tablaProductoVendido.Almacen " +
                                             " WHERE a.IsEliminado = false AND a.IdAlmacen > " + indiceMenor + " AND a.IdAlmacen <= " + indiceMayor + " ORDER BY it.Nombre", connection);
                 connection.Open();
