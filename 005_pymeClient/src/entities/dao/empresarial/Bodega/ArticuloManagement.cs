@@ -12,6 +12,7 @@ using pymeClientPerformance;
 using entities.orm.empresarial;
 using entities.orm.essentials;
 using System.IO;
+using System.Globalization;
 
 namespace entities.dao.empresarial.Bodega
 {
@@ -377,12 +378,12 @@ namespace entities.dao.empresarial.Bodega
             {
                 myConn = new MySqlConnection(connectionString);
                 // The cross-joined (SELECT @i:=0) resets the counter inside the same statement, so
-                // numbering starts at 1 on every call. The upper bound is pageSize itself, not
-                // startRowIndex + pageSize: (1, 20) returns rows 1 to 20, while (21, 20) returns
-                // nothing. Rows are numbered in join order, and ORDER BY Nombre only sorts the
+                // numbering starts at 1 on every call. The upper bound is startRowIndex + pageSize - 1:
+                // (1, 20) returns rows 1 to 20, and (21, 20) returns rows 21 to 40. Rows are
+                // numbered in join order, and ORDER BY Nombre only sorts the
                 // page that was cut.
                 cmd = new MySqlCommand("SELECT * FROM (SELECT @i:=@i+1 AS RowNumber, i.IdItem, i.Nombre, i.Descripcion, i.Codigo, i.PrecioUnitario FROM articulo a INNER JOIN item i ON a.Item = i.IdItem AND i.IsEliminado = FALSE AND i.TipoItem = 1 " +
-                                        " INNER JOIN almacen al ON i.IdItem = al.Producto INNER JOIN sucursaltienealmacenes sa ON al.IdAlmacen = sa.Almacen AND sa.Sucursal = " + EmpresaSingleton.SucursalActiva.IdSucursal + ", (SELECT @i:=0) iterador) AS resumen WHERE RowNumber BETWEEN " + startRowIndex + " AND " + pageSize +
+                                        " INNER JOIN almacen al ON i.IdItem = al.Producto INNER JOIN sucursaltienealmacenes sa ON al.IdAlmacen = sa.Almacen AND sa.Sucursal = " + EmpresaSingleton.SucursalActiva.IdSucursal + ", (SELECT @i:=0) iterador) AS resumen WHERE RowNumber BETWEEN " + startRowIndex + " AND " + (startRowIndex + pageSize - 1) +
                                         " ORDER BY Nombre", myConn);
                 myConn.Open();
                 MySqlDataAdapter myAda = new MySqlDataAdapter(cmd);
@@ -505,9 +506,9 @@ namespace entities.dao.empresarial.Bodega
             // The item update and the articulo update are sent as one command inside one
             // transaction, so either both apply or neither does. UnidadMedida must not be null
             // here, or building the string throws before the try block.
-            string insert = "Update item set Nombre=@nombre, Descripcion=@descripcion, Codigo =@codigo, PrecioUnitario = " + articulo.PrecioUnitario +
+            string insert = "Update item set Nombre=@nombre, Descripcion=@descripcion, Codigo =@codigo, PrecioUnitario = " + articulo.PrecioUnitario.ToString(CultureInfo.InvariantCulture) +
                             ", IsEliminado =" + articulo.IsEliminado.ToString() + ", TipoItem =" + articulo.TipoItem + ", Foto =" + foto +
-                            " where IdItem=" + articulo.IdItem + "; Update articulo set UnidadMedida=" + articulo.UnidadMedida.IdUnidadDeMedida + ", PorcentajeUtilidad =" + articulo.PorcentajeUtilidad + " where Item = " + articulo.IdItem + ";";
+                            " where IdItem=" + articulo.IdItem + "; Update articulo set UnidadMedida=" + articulo.UnidadMedida.IdUnidadDeMedida + ", PorcentajeUtilidad =" + articulo.PorcentajeUtilidad.ToString(CultureInfo.InvariantCulture) + " where Item = " + articulo.IdItem + ";";
             sb.Append(insert);
 
             MySqlTransaction myTrans = null;
