@@ -61,10 +61,10 @@ namespace entities.dao.empresarial.Bodega
                 conn = new MySql.Data.MySqlClient.MySqlConnection(connectionString + "; Allow User Variables=True;");
 
                 // SET @rownum=0 must come first in the same batch, or numbering carries on from an
-                // earlier run on a pooled connection. The inner query numbers the month's rows and
-                // the outer query keeps rows startRowIndex+1 to startRowIndex+maximunRows. For
-                // example, startRowIndex 20 and maximunRows 10 keep rows 21 to 30. The outer ORDER
-                // BY sorts only the rows already chosen for the page.
+                // earlier run on a pooled connection. The inner query numbers the month's rows
+                // newest first and the outer query keeps rows startRowIndex+1 to
+                // startRowIndex+maximunRows. For example, startRowIndex 20 and maximunRows 10 keep
+                // rows 21 to 30.
                 cmd = new MySql.Data.MySqlClient.MySqlCommand(@"SET @rownum=0; Select * from (SELECT 
 IdCompra, Provedor,
 Producto, FechaCompra, SubTotal, Impuesto, Total, Sucursal, CantidadComprada,
@@ -86,7 +86,7 @@ LEFT OUTER JOIN item it ON compra.Producto = it.IdItem
 LEFT OUTER JOIN cliente cte ON compra.Provedor = cte.Persona
 LEFT OUTER JOIN persona p ON compra.Provedor = p.IdPersona
 LEFT OUTER JOIN sucursal s ON compra.Sucursal = s.IdSucursal
-WHERE YEAR(FechaCompra) = " + year + @" and MONTH(FechaCompra) = " + month + @" ) as resumen where resumen.row_Number between " + (startRowIndex + 1) + " and " + (startRowIndex + maximunRows) + " ORDER BY FechaCompra DESC  ", conn);
+WHERE YEAR(FechaCompra) = " + year + @" and MONTH(FechaCompra) = " + month + @" ORDER BY FechaCompra DESC ) as resumen where resumen.row_Number between " + (startRowIndex + 1) + " and " + (startRowIndex + maximunRows) + " ORDER BY FechaCompra DESC  ", conn);
                 conn.Open();
                 MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(cmd);
                 System.Data.DataSet data = new System.Data.DataSet();
@@ -285,8 +285,8 @@ WHERE YEAR(FechaCompra) = " + year + @" and MONTH(FechaCompra) = " + month + @" 
                 // Required for the @rownum assignment in the query.
                 conn = new MySql.Data.MySqlClient.MySqlConnection(connectionString + "; Allow User Variables=True;");
 
-                // With startRowIndex 0 and maximunRows 25, rows 1 to 25 of that day are kept; the
-                // outer ORDER BY sorts only that page.
+                // With startRowIndex 0 and maximunRows 25, the 25 newest rows of that day are
+                // kept.
                 cmd = new MySql.Data.MySqlClient.MySqlCommand(@"SET @rownum=0; Select * from (SELECT 
 IdCompra, Provedor,
 Producto, FechaCompra, SubTotal, Impuesto, Total, Sucursal, CantidadComprada,
@@ -308,7 +308,7 @@ LEFT OUTER JOIN item it ON compra.Producto = it.IdItem
 LEFT OUTER JOIN cliente cte ON compra.Provedor = cte.Persona
 LEFT OUTER JOIN persona p ON compra.Provedor = p.IdPersona
 LEFT OUTER JOIN sucursal s ON compra.Sucursal = s.IdSucursal
-WHERE YEAR(FechaCompra) = " + year + " and MONTH(FechaCompra) = " + month + " and DAY (FechaCompra) = " + day + " ) as resumen where resumen.row_Number between " + (startRowIndex + 1) + " and " + (startRowIndex + maximunRows) + " ORDER BY FechaCompra DESC  ", conn);
+WHERE YEAR(FechaCompra) = " + year + " and MONTH(FechaCompra) = " + month + " and DAY (FechaCompra) = " + day + " ORDER BY FechaCompra DESC ) as resumen where resumen.row_Number between " + (startRowIndex + 1) + " and " + (startRowIndex + maximunRows) + " ORDER BY FechaCompra DESC  ", conn);
 
                 conn.Open();
                 MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(cmd);
