@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using entities.orm.empresarial;
 using entities.orm.empresarial.bodega;
@@ -384,11 +385,11 @@ namespace entities.dao.empresarial.Bodega {
             MySqlCommand command = null;
             MySqlConnection conn = null;
             StringBuilder commandString = new StringBuilder();
-            // Price, flag and type are written into the SQL text with .NET formatting. A decimal
-            // formats with the thread culture, so a comma decimal separator changes the statement.
+            // Price, flag and type are written into the SQL text with .NET formatting. The decimal
+            // is formatted with the invariant culture, so its separator is always a point.
             // A bool formats as True or False, which MySQL reads as its boolean literals.
             String queryInsertSQL = "INSERT INTO item(Nombre, Descripcion, Codigo, PrecioUnitario, IsEliminado, TipoItem, Foto,Sku) " +
-                "VALUES(@nombre, @descripcion, @codigo, " + item.PrecioUnitario +
+                "VALUES(@nombre, @descripcion, @codigo, " + item.PrecioUnitario.ToString(CultureInfo.InvariantCulture) +
                 ", " + item.IsEliminado + ", " + item.TipoItem + ", " + fotoId + ", @sku); select LAST_INSERT_ID();";
 
             commandString.Append(queryInsertSQL);
@@ -443,7 +444,7 @@ namespace entities.dao.empresarial.Bodega {
 
             StringBuilder commandString = new StringBuilder();
             String queryUpdateSQL = "Update item set Nombre=@nombre, Descripcion=@descripcion" +
-                ", Codigo =@codigo, PrecioUnitario = " + item.PrecioUnitario + ", IsEliminado =" + item.IsEliminado + ", TipoItem =" + item.TipoItem + ", Foto =" + fotoId + " where IdItem=" + item.IdItem + ";";
+                ", Codigo =@codigo, PrecioUnitario = " + item.PrecioUnitario.ToString(CultureInfo.InvariantCulture) + ", IsEliminado =" + item.IsEliminado + ", TipoItem =" + item.TipoItem + ", Foto =" + fotoId + " where IdItem=" + item.IdItem + ";";
 
             commandString.Append(queryUpdateSQL);
 
@@ -532,9 +533,9 @@ namespace entities.dao.empresarial.Bodega {
                 port = 3306;
 
             var commandString = new StringBuilder();
-            // The percentage is concatenated with the thread culture, for example 25.5 becomes
-            // "25.5" or "25,5" depending on the separator.
-            var queryUpdateSQL = "UPDATE articulo SET PorcentajeUtilidad = " + utilidad + "  where Item = " + idItem + ";";
+            // The percentage is concatenated with the invariant culture, for example 25.5 becomes
+            // "25.5" whatever the thread culture's separator.
+            var queryUpdateSQL = "UPDATE articulo SET PorcentajeUtilidad = " + utilidad.ToString(CultureInfo.InvariantCulture) + "  where Item = " + idItem + ";";
 
             commandString.Append(queryUpdateSQL);
 
