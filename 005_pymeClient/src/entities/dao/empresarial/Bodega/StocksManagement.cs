@@ -513,7 +513,7 @@ namespace entities.dao.empresarial.Bodega
                 {
 
                     almacen = alma.ToSelectDesconectadoByIdAlmacen(connectionString, s.IdAlmacen);
-                    comprobante = cpbtm.ToSelectDesconectadoByIdProductoVendido(connectionString, s.IdComprobante);
+                    comprobante = cpbtm.ToSelectDesconectadoByIdComprobante(connectionString, s.IdComprobante);
                     if (almacen.TipoOrdenamientoCompra <= 2)
                     {
                         compras = cm.ToSelectAllDesconectadoByIdProductoAndSucursal(connectionString, almacen.Producto.IdItem,almacen.TipoOrdenamientoCompra, comprobante.Sucursal.IdSucursal);
@@ -1110,8 +1110,8 @@ namespace entities.dao.empresarial.Bodega
         }
 
         /// <summary>
-        /// Hour, minute and second are each compared on their own against their bounds, not as one
-        /// time of day. Example: 10:30:00 to 11:15:00 leaves out 10:45:00, because 45 &gt; 15.
+        /// Hour, minute and second are combined into one time of day and compared against both
+        /// bounds, inclusive.
         /// </summary>
         public List<Stocks> ToSelectAllDesconectadoByYearMonthDayAndHrInicioFin(string connectionString, int year, int month, int day,int hrInicio,
             int minInicio, int segInicio, int hrFin, int minFin, int segFin)
@@ -1129,9 +1129,9 @@ namespace entities.dao.empresarial.Bodega
                 // issue date and time.
                 comando = new MySql.Data.MySqlClient.MySqlCommand("SELECT s.IdStocks, s.IdComprobante, s.IdAlmacen, s.IdCompra, s.Cantidad, s.IdSucursal, s.IsCancelada, s.ExistenciaCompra, s.IdProductoVendido "
                 + "FROM stocks s INNER JOIN comprobante c ON s.IdComprobante = c.IdComprobante "
-                + "Where YEAR(c.FechaExpedicion) = @year and MONTH(c.FechaExpedicion) = @month AND DAY(c.FechaExpedicion) = @day AND HOUR(c.FechaExpedicion) >=@hrInicio"+
-                " AND MINUTE(c.FechaExpedicion) >= @minInicio AND SECOND(c.FechaExpedicion) >= @segInicio"+
-                " AND HOUR(c.FechaExpedicion) <= @hrFin AND MINUTE(c.FechaExpedicion) <= @minFin AND SECOND(c.FechaExpedicion) <= @segFin" +
+                + "Where YEAR(c.FechaExpedicion) = @year and MONTH(c.FechaExpedicion) = @month AND DAY(c.FechaExpedicion) = @day"+
+                " AND TIME(c.FechaExpedicion) >= MAKETIME(@hrInicio, @minInicio, @segInicio)"+
+                " AND TIME(c.FechaExpedicion) <= MAKETIME(@hrFin, @minFin, @segFin)" +
                 " ORDER BY c.FechaExpedicion", conexion);
                 comando.Parameters.AddWithValue("@year", year);
                 comando.Parameters.AddWithValue("@month", month);
@@ -1226,7 +1226,7 @@ namespace entities.dao.empresarial.Bodega
         }
 
         /// <summary>
-        /// Same per-field time comparison as the daily version, applied across every day of the
+        /// Same time-of-day comparison as the daily version, applied across every day of the
         /// month.
         /// </summary>
         public List<Stocks> ToSelectAllDesconectadoByYearMonthAndHrInicioFin(string connectionString, int year, int month,int hrInicio,
@@ -1243,9 +1243,9 @@ namespace entities.dao.empresarial.Bodega
                 conexion = new MySql.Data.MySqlClient.MySqlConnection(connectionString);
                 comando = new MySql.Data.MySqlClient.MySqlCommand("SELECT s.IdStocks, s.IdComprobante, s.IdAlmacen, s.IdCompra, s.Cantidad, s.IdSucursal, s.IsCancelada, s.ExistenciaCompra, s.IdProductoVendido "
                 + "FROM stocks s INNER JOIN comprobante c ON s.IdComprobante = c.IdComprobante "
-                + "Where YEAR(c.FechaExpedicion) = @year and MONTH(c.FechaExpedicion) = @month AND HOUR(c.FechaExpedicion) >=@hrInicio" +
-                " AND MINUTE(c.FechaExpedicion) >= @minInicio AND SECOND(c.FechaExpedicion) >= @segInicio" +
-                " AND HOUR(c.FechaExpedicion) <= @hrFin AND MINUTE(c.FechaExpedicion) <= @minFin AND SECOND(c.FechaExpedicion) <= @segFin" +
+                + "Where YEAR(c.FechaExpedicion) = @year and MONTH(c.FechaExpedicion) = @month" +
+                " AND TIME(c.FechaExpedicion) >= MAKETIME(@hrInicio, @minInicio, @segInicio)" +
+                " AND TIME(c.FechaExpedicion) <= MAKETIME(@hrFin, @minFin, @segFin)" +
                 " ORDER BY c.FechaExpedicion", conexion);
                 comando.Parameters.AddWithValue("@year", year);
                 comando.Parameters.AddWithValue("@month", month);
@@ -1622,8 +1622,9 @@ namespace entities.dao.empresarial.Bodega
         /// <summary>
         /// Relinks unassigned rows (IdCompra 0) to purchase lots. The first lot touched rewrites
         /// the existing row in place; every later lot gets a new row. Any part still uncovered
-        /// becomes a fresh unassigned row. Unlike the sale path, a lot holding exactly the pending
-        /// quantity takes the rest, because the test is &lt;=.
+        /// becomes a fresh unassigned row; a row that no lot covers stays as it is. Unlike the
+        /// sale path, a lot holding exactly the pending quantity takes the rest, because the test
+        /// is &lt;=.
         /// </summary>
         public Boolean ToUpdateByStocksIdCompraCeroAsociacion(string connectionString, List<Stocks> listaStocks)
         {
@@ -1645,7 +1646,7 @@ namespace entities.dao.empresarial.Bodega
                 {
 
                     almacen = alma.ToSelectDesconectadoByIdAlmacenOptimizado(connectionString, s.IdAlmacen);
-                    comprobante = cpbtm.ToSelectDesconectadoByIdProductoVendido(connectionString, s.IdComprobante);
+                    comprobante = cpbtm.ToSelectDesconectadoByIdComprobante(connectionString, s.IdComprobante);
                     // TipoOrdenamientoCompra up to 2 is passed through as the ordering argument.
                     // Higher values use the custom-order query, which takes no ordering argument.
                     if (almacen.TipoOrdenamientoCompra <= 2)
@@ -1738,7 +1739,7 @@ namespace entities.dao.empresarial.Bodega
                     }
                     // The leftover row copies IsCancelada and the branch from the source row. A
                     // cancelled source therefore yields a cancelled leftover.
-                    if (cantidadTemp > 0)
+                    if (cantidadTemp > 0 && cont > 0)
                     {
                         stock = new Stocks();
                         stock.Cantidad = cantidadTemp;
@@ -2306,8 +2307,8 @@ namespace entities.dao.empresarial.Bodega
 
         /// <summary>
         /// Same lot split as the first overload, but the receipt is read once per item by
-        /// IdComprobante instead of through the sold item. Exceptions here are swallowed without
-        /// being handled or logged.
+        /// IdComprobante instead of through the sold item. Exceptions are passed to
+        /// HandleKernelException.
         /// </summary>
         public Boolean ToSaveByProductosVendidos(string connectionString,
             List<ProductoVendido> listaProductos,long idComprobante)
@@ -2394,8 +2395,9 @@ namespace entities.dao.empresarial.Bodega
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                pymeClientPerformance.utilsStandalone.ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
                 
             }
             return operacion;
