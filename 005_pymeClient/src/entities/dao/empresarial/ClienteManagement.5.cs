@@ -323,9 +323,10 @@ namespace entities.dao.empresarial
                             val.ApellidoPaterno = sApellidoPaterno;
                             val.CodigoCliente = sCodigoCliente;
                             val.CorreoElectronico = sCorreoElectronico;
-                            // Cuenta is created empty and idCuenta is not copied into it, so
-                            // callers get a non-null Cuenta with default values.
+                            // Cuenta is always created and carries only idCuenta, so callers get
+                            // a non-null Cuenta whose other fields keep default values.
                             val.Cuenta = new entities.orm.empresarial.contabilidad.Cuenta();
+                            val.Cuenta.IdCuenta = idCuenta;
                             val.CURP = sCURP;
                             val.Direccion = new entities.orm.essentials.Direccion();
                             val.Direccion.Calle = sCalle;
