@@ -300,8 +300,8 @@ namespace entities.dao.empresarial
         #region Ciudad
         nombre = element.Direccion.Ciudad.Nombre;
         parametros.Add(new MySqlParameter("@pCiudad", nombre ?? String.Empty));
-        query.Append("INSERT INTO Ciudad( Nombre,IsEliminado,Estado ) SELECT @pCiudad,FALSE,@IdEstado FROM DUAL WHERE NOT EXISTS (SELECT * FROM ciudad WHERE nombre = @pCiudad); ");
-        query.Append("SET @IdCiudad=(SELECT IdCiudad FROM Ciudad WHERE Nombre=@pCiudad); ");
+        query.Append("INSERT INTO Ciudad( Nombre,IsEliminado,Estado ) SELECT @pCiudad,FALSE,@IdEstado FROM DUAL WHERE NOT EXISTS (SELECT * FROM ciudad WHERE nombre = @pCiudad AND Estado = @IdEstado); ");
+        query.Append("SET @IdCiudad=(SELECT IdCiudad FROM Ciudad WHERE Nombre=@pCiudad AND Estado=@IdEstado); ");
         query.Append("SET @IdCiudad=(SELECT  IF(ROW_COUNT()>0, LAST_INSERT_ID(), @IdCiudad)); ");
         #endregion
 
