@@ -134,9 +134,9 @@ namespace entities.dao.empresarial
                 command.Parameters.AddWithValue("@CodigoCliente", cliente.CodigoCliente);
                 command.Parameters.AddWithValue("@IdTipoCliente", cliente.IdTipoCliente);
                 command.Parameters.AddWithValue("@IdPrecioEspecial", cliente.IdPrecioEspecial);
-                // The text name of the level (NNivelEducativo) is bound here, not the numeric
-                // IdNivelEstudio that BindEntityClass reads from the same NivelEducativo column.
-                command.Parameters.AddWithValue("@NivelEducativo", cliente.NNivelEducativo);
+                // The numeric IdNivelEstudio is bound here, the same value that BindEntityClass
+                // reads from the NivelEducativo column.
+                command.Parameters.AddWithValue("@NivelEducativo", cliente.IdNivelEstudio);
                 command.Parameters.AddWithValue("@Rvoe", cliente.Rvoe);
 
                 if (connection == null)
@@ -195,8 +195,8 @@ namespace entities.dao.empresarial
                 command.Parameters.AddWithValue("@CodigoCliente", cliente.CodigoCliente);
                 command.Parameters.AddWithValue("@IdTipoCliente", cliente.IdTipoCliente);
                 command.Parameters.AddWithValue("@IdPrecioEspecial", cliente.IdPrecioEspecial);
-                // As in ToUpdate, the level is bound by its text name, not by IdNivelEstudio.
-                command.Parameters.AddWithValue("@NivelEducativo", cliente.NNivelEducativo);
+                // As in ToUpdate, the level is bound by its numeric IdNivelEstudio.
+                command.Parameters.AddWithValue("@NivelEducativo", cliente.IdNivelEstudio);
                 command.Parameters.AddWithValue("@Rvoe", cliente.Rvoe);
 
                 command.Prepare();
