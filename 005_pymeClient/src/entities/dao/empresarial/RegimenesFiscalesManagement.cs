@@ -73,13 +73,14 @@ namespace entities.dao.empresarial
                 connection = new MySqlConnection(connectionString);
                 connection.Open();
                 transaction = connection.BeginTransaction();
-                // The return values are ignored, and the inner methods catch their own errors, so
-                // a failed insert does not stop the commit.
+                // The delete's return value is ignored and the inner methods catch their own
+                // errors; a failed insert throws here so the whole transaction is rolled back.
                 ToDeleteByIdEmpresaSQL(connectionString, idEmpresa, connection, transaction);
                 // A null list throws here and the delete is rolled back; an empty list leaves the
                 // company with no regimes.
                 foreach(EmpresaTieneRegimenesFiscales element in elements)
-                    ToSaveSQL(connectionString, element, connection, transaction);
+                    if (ToSaveSQL(connectionString, element, connection, transaction) == 0)
+                        throw new Exception("The fiscal regime could not be saved.");
                 
                 if (transaction != null)
                     transaction.Commit();
