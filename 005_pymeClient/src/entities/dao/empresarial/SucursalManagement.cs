@@ -27,7 +27,7 @@ namespace entities.dao.empresarial
 
         /// <summary>
         /// Maps one branch row. Stream columns become Stream objects carrying only IdStream, with
-        /// no content loaded. For CodigoBidimensional even the id is not copied.
+        /// no content loaded. CodigoBidimensional is mapped the same way.
         /// </summary>
         public override orm.empresarial.Sucursal BindEntityClass(DataRow row)
         {
@@ -67,10 +67,13 @@ namespace entities.dao.empresarial
             sucursal.LeyendaPiePag = row["LeyendaPiePag"].ToString();
             sucursal.Referencia = row["Referencia"].ToString();
 
-            // A numeric CodigoBidimensional only produces an empty Stream, so IdStream stays 0 and
-            // no content is present.
+            // A numeric CodigoBidimensional produces a Stream carrying only its IdStream, with no
+            // content present.
             if (long.TryParse(row["CodigoBidimensional"].ToString(), out tmpLong))
+            {
                 sucursal.CodigoBidimensional = new orm.essentials.Stream();
+                sucursal.CodigoBidimensional.IdStream = tmpLong;
+            }
 
             return sucursal;
         }
@@ -137,7 +140,7 @@ namespace entities.dao.empresarial
             string selectQuery = "Select  AnioAprobacion,NumeroAprobacion,NFolio,IsActive,IdFolio,Serie,IsEliminado,FechaIngreso, current_timestamp() as FechaExpedicion,FechaTramite "
                 +" from sucursaltienefolios 	inner join folio	on sucursaltienefolios.folio=folio.idfolio " +
                   " where sucursal=" + idSucursal.ToString() + " and isActive=1	and IsEliminado=0 and IFNULL(TipoFolio,0)= " + tipoFacturacion + " " +
-                  " and tpv=" + tpv.ToString() + " order by NFolio limit 1 for update";
+                  " and IFNULL(TPV,0)=" + tpv.ToString() + " order by NFolio limit 1 for update";
 
             
             
@@ -224,11 +227,10 @@ namespace entities.dao.empresarial
 
             {
                 // On MySQL error number 1213 the reservation is attempted once more. That new
-                // attempt uses the configured TipoFacturacion and the current terminal, not the
-                // idSucursal-independent arguments the caller passed. Its result is not returned
-                // by this call, and the original exception still reaches the handler.
+                // attempt uses the same arguments the caller passed, and its result is returned
+                // by this call. The original exception still reaches the handler.
                 if (e.Number == 1213)
-                    BloquearUltimoFolioDisponibleBySucursal(connectionString, idSucursal, EmpresaSingleton.Configuracion.TipoFacturacion,  EmpresaSingleton.Terminal.IdTerminal);
+                    folioM = BloquearUltimoFolioDisponibleBySucursal(connectionString, idSucursal, tipoFacturacion, tpv);
                 // This branch does not roll back explicitly. Closing the connection in finally
                 // ends the open transaction without a commit.
                 ExceptionUtilKernel.HandleKernelException(e, true, true);
