@@ -76,30 +76,29 @@ namespace entities.dao.empresarial.contabilidad
 
             entityClass.ExpresionRegular = row["ExpresionRegular"].ToString();
             entityClass.Estructura = row["Estructura"].ToString();
-            // Equals("1") compares the boxed column value with a string, so the flag is set only
-            // when the column comes back as the string "1"; a numeric or boolean 1 leaves the flag
-            // false.
-            if (row["IsActivo"].Equals("1"))
+            // IsFlagSet accepts the column as the text or number 1 or as a boolean true; any other
+            // value leaves the flag false.
+            if (IsFlagSet(row["IsActivo"]))
             {
                 entityClass.IsActivo = true;
             }
 
-            if (row["IsAlfanumerico"].Equals("1"))
+            if (IsFlagSet(row["IsAlfanumerico"]))
             {
                 entityClass.IsAlfanumerico = true;
             }
 
-            if (row["IsRigido"].Equals("1"))
+            if (IsFlagSet(row["IsRigido"]))
             {
                 entityClass.IsRigido = true;
             }
 
-            if (row["IsEliminado"].Equals("1"))
+            if (IsFlagSet(row["IsEliminado"]))
             {
                 entityClass.IsEliminado = true;
             }
 
-            if (row["IsCurrent"].Equals("1"))
+            if (IsFlagSet(row["IsCurrent"]))
             {
                 entityClass.IsCurrent = true;
             }
@@ -151,7 +150,7 @@ namespace entities.dao.empresarial.contabilidad
                 entityClass.YearEjercicio = i;
             }
 
-            if (row["IsEnumerable"].Equals("1"))
+            if (IsFlagSet(row["IsEnumEnabled"]))
             {
                 entityClass.IsEnumEnabled = true;
             }
@@ -171,6 +170,12 @@ namespace entities.dao.empresarial.contabilidad
             }
 
             return entityClass;
+        }
+
+        private static bool IsFlagSet(object value)
+        {
+            var text = Convert.ToString(value);
+            return text == "1" || string.Equals(text, bool.TrueString, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
