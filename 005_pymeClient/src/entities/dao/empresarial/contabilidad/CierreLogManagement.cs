@@ -165,7 +165,7 @@ namespace entities.dao.empresarial.contabilidad
                 sb.Append(string.Format(" update balanzasLog set isConsistente=false where Balanza={0}; ", element.Catalogo.IdCatalogo));
                 sb.Append(" Update balanzaslog set isConsistente=true where IdBalanzasLog=" + element.IdCierreLog.ToString() + "; ");
                 // --- Borrando Saldos Iniciales
-                sb.Append(" delete from balanza where YearEjercicio="+ (element.DateEjercicio.Year+1)+"; ");
+                sb.Append(string.Format(" delete b from balanza b inner join cuenta c on b.Cuenta=c.IdCuenta and c.catalogo={0} where b.YearEjercicio={1}; ", element.Catalogo.IdCatalogo, (element.DateEjercicio.Year+1)));
 
                 sb.Append(string.Format(Recursos.ScripUpdateCierreLog,
                    ConnectionUtil.GetDateInMysqlToString(element.FechaCorte),
@@ -178,16 +178,15 @@ namespace entities.dao.empresarial.contabilidad
                 command = new MySqlCommand(sb.ToString(), connectionLocal, transactionLocal);
                 if (command.ExecuteNonQuery() > 0){
                     pymeClient.entities.dao.empresarial.contabilidad.AsientoManagement dao = new pymeClient.entities.dao.empresarial.contabilidad.AsientoManagement();
-                    // The commit and the IsActivo flag happen only when this method owns the
-                    // transaction. With a transaction supplied by the caller, result stays false
-                    // even on success.
+                    // The commit happens only when this method owns the transaction. The result
+                    // and the IsActivo flag are set on success in either case.
                     if(dao.ToDeleteSQL(connectionString, element.PolizaCierre, connectionLocal, transactionLocal))
+                    {
                         if (transactionLocal != null && transaction == null)
-                        {
                             transactionLocal.Commit();
-                            result = true;
-                            element.IsActivo = true;
-                        }
+                        result = true;
+                        element.IsActivo = true;
+                    }
                 }
             }
             catch (Exception ex)
