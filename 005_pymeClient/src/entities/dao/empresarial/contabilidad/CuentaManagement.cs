@@ -40,10 +40,10 @@ namespace entities.dao.empresarial.contabilidad
             entity.Codigo = row["Codigo"].ToString();
             if (int.TryParse(row["Posicion"].ToString(), out i)) entity.Posicion = i;
             if (int.TryParse(row["Nivel"].ToString(), out i)) entity.Nivel = i;
-            if (row["IsEditable"].Equals("1")) entity.IsEditable = true;
-            if (row["IsNaturaleza"].Equals("1"))
+            if (IsFlagSet(row["IsEditable"])) entity.IsEditable = true;
+            if (row["IsNaturaleza"] != DBNull.Value)
             {
-                switch (l)
+                switch (IsFlagSet(row["IsNaturaleza"]) ? 1 : 0)
                 {
                     case 0:
                         entity.IsNaturaleza = TypeNaturaleza.Acredora;
@@ -53,11 +53,11 @@ namespace entities.dao.empresarial.contabilidad
                         break;
                 }
             }
-            if (row["IsActivoPasivoCapital"].Equals("1")) entity.IsActivoPasivoCapital = true;
-            if (row["IsEliminado"].Equals("1")) entity.IsEliminado = true;
-            if (row["SuperCuenta"].Equals("1")) entity.SuperCuenta = new Cuenta();
-            if (row["IsActiva"].Equals("1")) entity.IsActiva = true;
-            if (row["IsUsada"].Equals("1")) entity.IsUsada = true;
+            if (IsFlagSet(row["IsActivoPasivoCapital"])) entity.IsActivoPasivoCapital = true;
+            if (IsFlagSet(row["IsEliminado"])) entity.IsEliminado = true;
+            if (long.TryParse(row["SuperCuenta"].ToString(), out l) && l > 0) entity.SuperCuenta = new Cuenta { IdCuenta = l };
+            if (IsFlagSet(row["IsActiva"])) entity.IsActiva = true;
+            if (IsFlagSet(row["IsUsada"])) entity.IsUsada = true;
             entity.Descripcion = row["Descripcion"].ToString();
             if (long.TryParse(row["IdSucursal"].ToString(), out l)) entity.IdSucursal = l;
             if (long.TryParse(row["NumeroCuenta"].ToString(), out l)) entity.NumeroCuenta = l;
@@ -92,7 +92,7 @@ namespace entities.dao.empresarial.contabilidad
             if (long.TryParse(row["Catalogo"].ToString(), out l)) entity.Catalogo = l;
             entity.CodigoAgrupador = row["CodigoAgrupador"].ToString();
             entity.CodigoContrapartida = row["CodigoContrapartida"].ToString();
-            if (row["IsCuentaBancaria"].Equals("1")) entity.IsCuentaBancaria = true;
+            if (IsFlagSet(row["IsCuentaBancaria"])) entity.IsCuentaBancaria = true;
             entity.Banco = row["Banco"].ToString();
             entity.ClaveSatBanco = row["ClaveSatBanco"].ToString();
             if (int.TryParse(row["TipoRubro"].ToString(), out i))
@@ -128,6 +128,12 @@ namespace entities.dao.empresarial.contabilidad
             return entity;
         }
 
+        private static bool IsFlagSet(object value)
+        {
+            string text = value == null ? String.Empty : value.ToString();
+            return text == "1" || text.Equals(Boolean.TrueString, StringComparison.OrdinalIgnoreCase);
+        }
+
         /// <summary>
         /// Guardar una entidad de negocio
         /// </summary>
@@ -146,7 +152,7 @@ namespace entities.dao.empresarial.contabilidad
             parameters.Add(new MySqlParameter { ParameterName = "@IsNaturaleza", Value = entityClass.IsNaturaleza });
             parameters.Add(new MySqlParameter { ParameterName = "@IsActivoPasivoCapital", Value = entityClass.IsActivoPasivoCapital });
             parameters.Add(new MySqlParameter { ParameterName = "@IsEliminado", Value = entityClass.IsEliminado });
-            parameters.Add(new MySqlParameter { ParameterName = "@SuperCuenta", Value = entityClass.SuperCuenta });
+            parameters.Add(new MySqlParameter { ParameterName = "@SuperCuenta", Value = entityClass.SuperCuenta != null && entityClass.SuperCuenta.IdCuenta > 0 ? (object)entityClass.SuperCuenta.IdCuenta : DBNull.Value });
             parameters.Add(new MySqlParameter { ParameterName = "@IsActiva", Value = entityClass.IsActiva });
             parameters.Add(new MySqlParameter { ParameterName = "@IsUsada", Value = entityClass.IsUsada });
             parameters.Add(new MySqlParameter { ParameterName = "@Descripcion", Value = entityClass.Descripcion });
@@ -221,7 +227,7 @@ namespace entities.dao.empresarial.contabilidad
                 command.Parameters.AddWithValue("@IsNaturaleza", cuenta.IsNaturaleza);
                 command.Parameters.AddWithValue("@IsActivoPasivoCapital", cuenta.IsActivoPasivoCapital);
                 command.Parameters.AddWithValue("@IsEliminado", cuenta.IsEliminado);
-                command.Parameters.AddWithValue("@SuperCuenta", cuenta.SuperCuenta);
+                command.Parameters.AddWithValue("@SuperCuenta", cuenta.SuperCuenta != null && cuenta.SuperCuenta.IdCuenta > 0 ? (object)cuenta.SuperCuenta.IdCuenta : DBNull.Value);
                 command.Parameters.AddWithValue("@IsActiva", cuenta.IsActiva);
                 command.Parameters.AddWithValue("@IsUsada", cuenta.IsUsada);
                 command.Parameters.AddWithValue("@Descripcion", cuenta.Descripcion);
@@ -362,6 +368,9 @@ namespace entities.dao.empresarial.contabilidad
                 {
                     for (int i = 0; i < ada.Tables[0].Rows.Count; i++)
                     {
+                        IsEditable = false;
+                        IsNaturaleza = false;
+                        IsActivoPasivoCapital = false;
                         long.TryParse(ada.Tables[0].Rows[i][0].ToString(), out IdCuenta);
                         Nombre = ada.Tables[0].Rows[i][1] + "";
                         Codigo = ada.Tables[0].Rows[i][2] + "";
@@ -433,7 +442,7 @@ namespace entities.dao.empresarial.contabilidad
                     cuentaUpdate = ToSelectDesconectado(connectionString, item.IdCuenta);
                     // For example, parent "101" and child number 5 give "101-5". The recursion
                     // then rebuilds the grandchildren from this new code.
-                    cuentaUpdate.Codigo = cuenta.Codigo + "-" + item.NumeroCuenta;
+                    cuentaUpdate.Codigo = cuenta.Codigo + "-" + cuentaUpdate.NumeroCuenta;
                     ToUpdateSQL(connectionString, cuentaUpdate);
                     // The recursion descends depth-first, so each child is saved before its own
                     // children are recomposed.
@@ -476,7 +485,7 @@ namespace entities.dao.empresarial.contabilidad
             {
                 conn = new MySqlConnection(connectionString);
                 command = new MySqlCommand("Select IdCuenta, Nombre, Codigo, Posicion, Nivel, IsEditable, IsNaturaleza,"
-                    + "IsActivoPasivoCapital, Descripcion, IdSucursal, SuperCuenta from Cuenta c where c.IsEliminado = false "
+                    + "IsActivoPasivoCapital, Descripcion, IdSucursal, SuperCuenta, CodigoAgrupador from Cuenta c where c.IsEliminado = false "
                     + "order by c.IdCuenta,c.Nivel, c.Posicion ", conn);
                 conn.Open();
                 MySqlDataAdapter da = new MySqlDataAdapter(command);
@@ -486,6 +495,9 @@ namespace entities.dao.empresarial.contabilidad
                 {
                     for (int i = 0; i < ada.Tables[0].Rows.Count; i++)
                     {
+                        IsEditable = false;
+                        IsNaturaleza = false;
+                        IsActivoPasivoCapital = false;
                         long.TryParse(ada.Tables[0].Rows[i][0].ToString(), out IdCuenta);
                         Nombre = ada.Tables[0].Rows[i][1] + "";
                         Codigo = ada.Tables[0].Rows[i][2] + "";
@@ -517,6 +529,7 @@ namespace entities.dao.empresarial.contabilidad
                         cuentaContabilidad.IsActivoPasivoCapital = IsActivoPasivoCapital;
                         cuentaContabilidad.Descripcion = Descripcion;
                         cuentaContabilidad.IdSucursal = IdSucursal;
+                        cuentaContabilidad.CodigoAgrupador = ada.Tables[0].Rows[i][11] + "";
                         if (IdCuentaPadre > 0) cuentaContabilidad.SuperCuenta = ToSelectDesconectado(connectionString, IdCuentaPadre);
                         cuentasContabilidadLst.Add(cuentaContabilidad);
                     }
@@ -841,11 +854,10 @@ namespace entities.dao.empresarial.contabilidad
                         + " IsEliminadoPadre,c1.SuperCuenta AS SuperCuentaPadre, c1.CodigoAgrupador as CodigoAgrupadorPadre, c1.IsActiva AS IsActivaPadre"
                         + ", c1.IsUsada AS IsUsadaPadre, c1.Descripcion AS DescripcionPadre, c1.IdSucursal AS IdSucursalPadre, c1.NumeroCuenta AS NumeroCuentaPadre "
                         + "FROM \tCuenta c0 LEFT OUTER JOIN Cuenta c1"
-                        + " ON c0.CodigoAgrupador=c1.Codigo");
-            // Both sides of the join are filtered on the catalog. This keeps only accounts whose
-            // parent, found by grouping code, is in the same catalog.
+                        + " ON c0.CodigoAgrupador=c1.Codigo and c1.Catalogo = " + idCatalogo);
+            // The parent, found by grouping code, is joined only from the same catalog, and
+            // accounts without such a parent are still listed.
             query.Append(" WHERE c0.Catalogo = " + idCatalogo);
-            query.Append(" and c1.Catalogo = " + idCatalogo);
             query.Append("  order by c0.Codigo, c0.SuperCuenta, c0.Nivel , c0.Posicion ");
 
 
