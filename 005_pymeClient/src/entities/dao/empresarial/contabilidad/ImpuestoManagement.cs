@@ -897,11 +897,10 @@ namespace entities.dao.empresarial.contabilidad
         /// </summary>
         public Impuesto ToSaveCreate(string connectionString, string nombreIVA, decimal porcentajeIVA)
         {
-            // The lookup for an existing tax goes through
-            // EmpresaSingleton.GetConnectionStringMYSQL(), not through the connectionString
-            // argument; only the insert below uses the argument. Name and percentage must both
+            // The lookup for an existing tax and the insert below both use the
+            // connectionString argument. Name and percentage must both
             // match exactly for a row to count as existing.
-            Impuesto impuestoTemp = new ImpuestoManagement().ToSelectDesconectadoByNombrePorcentaje(EmpresaSingleton.GetConnectionStringMYSQL(), nombreIVA, porcentajeIVA);
+            Impuesto impuestoTemp = new ImpuestoManagement().ToSelectDesconectadoByNombrePorcentaje(connectionString, nombreIVA, porcentajeIVA);
 
             // A null here means no active row with this exact name and percentage, or that the
             // lookup failed and was handled by HandleKernelException; either way a new row is
