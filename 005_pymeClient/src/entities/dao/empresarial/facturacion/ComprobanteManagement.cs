@@ -786,9 +786,9 @@ namespace entities.dao.empresarial.facturacion
                 // The day is matched on the calendar parts of FechaExpedicion, so the time of day
                 // is ignored. For example, year, month and day taken from any moment of a day
                 // select all that day's receipts at the terminal.
-                cmdMySQL = new MySqlCommand("SELECT IdComprobante, FechaExpedicion, Total, DescGral, TasaIVA, Sucursal, Login, IdUsuarioVendio, IdTerminal FROM comprobante c "
-                    + "Left Outer Joing remision re ON c.IdComprobante AND re.IsCotizacion = false "
-                    + "WHERE YEAR(FechaExpedicion) = " + year + " AND MONTH(FechaExpedicion) = " + month + " AND DAY(FechaExpedicion) = " + day + " AND IdTerminal = " + terminal, connectMySQL);
+                cmdMySQL = new MySqlCommand("SELECT c.IdComprobante, c.FechaExpedicion, c.Total, c.DescGral, c.TasaIVA, c.Sucursal, c.Login, c.IdUsuarioVendio, c.IdTerminal FROM comprobante c "
+                    + "LEFT OUTER JOIN remision re ON c.IdComprobante = re.Comprobante AND re.IsCotizacion = false "
+                    + "WHERE YEAR(c.FechaExpedicion) = " + year + " AND MONTH(c.FechaExpedicion) = " + month + " AND DAY(c.FechaExpedicion) = " + day + " AND c.IdTerminal = " + terminal, connectMySQL);
                 connectMySQL.Open();
                 MySqlDataAdapter adapterMySQL = new MySqlDataAdapter(cmdMySQL);
                 DataSet dataSetMySQL = new DataSet();
