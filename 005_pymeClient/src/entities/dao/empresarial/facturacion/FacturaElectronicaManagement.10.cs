@@ -682,6 +682,7 @@ namespace entities.dao.empresarial.facturacion
                             llaPri.LocateFileSystem = locateFilesytemKeyS;
                             llaPri.Nombre = nombreKeyS;
                             llaPri.Path = pathKeyS;
+                            objResult.Sucursal.LlavePrivada = llaPri;
                         }
                         //Certificado
                         if (certificadoDigital > 0)
