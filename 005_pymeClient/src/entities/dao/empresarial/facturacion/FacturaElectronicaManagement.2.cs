@@ -113,7 +113,7 @@ namespace entities.dao.empresarial.facturacion
                         if (dataSet.Tables[0].Rows[0]["FechaExpedicion"] != null)
                             fExped = (DateTime)dataSet.Tables[0].Rows[0]["FechaExpedicion"];
                         DateTime fCancelac = default(DateTime);
-                        if (dataSet.Tables[0].Rows[0]["FechaCancelacion"] != null)
+                        if (dataSet.Tables[0].Rows[0]["FechaCancelacion"] != null && dataSet.Tables[0].Rows[0]["FechaCancelacion"] != DBNull.Value)
                             fCancelac = (DateTime)dataSet.Tables[0].Rows[0]["FechaCancelacion"];
                         decimal tot = default(decimal);
                         if (dataSet.Tables[0].Rows[0]["Total"] != null)
@@ -375,7 +375,7 @@ namespace entities.dao.empresarial.facturacion
                         if (dataSet.Tables[0].Rows[i]["FechaExpedicion"] != null)
                             fExped = (DateTime)dataSet.Tables[0].Rows[i]["FechaExpedicion"];
                         DateTime fCancelac = default(DateTime);
-                        if (dataSet.Tables[0].Rows[i]["FechaCancelacion"] != null)
+                        if (dataSet.Tables[0].Rows[i]["FechaCancelacion"] != null && dataSet.Tables[0].Rows[i]["FechaCancelacion"] != DBNull.Value)
                             fCancelac = (DateTime)dataSet.Tables[0].Rows[i]["FechaCancelacion"];
                         decimal tot = default(decimal);
                         if (dataSet.Tables[0].Rows[i]["Total"] != null)
