@@ -139,7 +139,7 @@ namespace entities.dao.empresarial.facturacion
 							tmp16 = (DateTime)ds.Tables[0].Rows[i]["FechaExpedicion"];
 
 						DateTime tmp17 = default(DateTime);
-						if (ds.Tables[0].Rows[i]["FechaCancelacion"] != null)
+						if (ds.Tables[0].Rows[i]["FechaCancelacion"] != null && ds.Tables[0].Rows[i]["FechaCancelacion"] != DBNull.Value)
 							tmp17 = (DateTime)ds.Tables[0].Rows[i]["FechaCancelacion"];
 
 						decimal tmp18 = default(decimal);
@@ -417,18 +417,17 @@ namespace entities.dao.empresarial.facturacion
             ProductoVendidoManagement pvm = new ProductoVendidoManagement();
 
             // Each step opens its own connection and transaction, so a failure in a later step
-            // leaves the earlier deletions committed. The bool results of the calls are not
-            // checked.
-            pvm.ToDeleteComprobanteTieneProductosVendidosSQL(connectionString, idFacturaElectronica);
+            // leaves the earlier deletions committed. Every step runs, whatever the result of the
+            // one before.
+            ban = pvm.ToDeleteComprobanteTieneProductosVendidosSQL(connectionString, idFacturaElectronica);
 
-            ToDeleteSQL(connectionString, idFacturaElectronica);
+            ban = ToDeleteSQL(connectionString, idFacturaElectronica) && ban;
 
             ComprobanteManagement cm = new ComprobanteManagement();
 
-            cm.ToDeleteSQL(connectionString, idFacturaElectronica);
+            ban = cm.ToDeleteSQL(connectionString, idFacturaElectronica) && ban;
 
-            // Always returns true once the three calls return.
-            ban = true;
+            // Returns true only when all three calls succeed.
 
             return ban;
         }
@@ -474,7 +473,7 @@ namespace entities.dao.empresarial.facturacion
                         long.TryParse(ds.Tables[0].Rows[0]["IdComprobante"].ToString(), out tmp1);
 
                     DateTime tmp2 = default(DateTime);
-                    if (ds.Tables[0].Rows[0]["FechaCancelacion"] != null)
+                    if (ds.Tables[0].Rows[0]["FechaCancelacion"] != null && ds.Tables[0].Rows[0]["FechaCancelacion"] != DBNull.Value)
                         tmp2 = (DateTime)ds.Tables[0].Rows[0]["FechaCancelacion"];
 
                     DateTime tmp3 = default(DateTime);
@@ -556,9 +555,9 @@ namespace entities.dao.empresarial.facturacion
                 sb.Append("Left Outer Join folio fo ON fe.Folio = fo.IdFolio ");
                 sb.Append("Left Outer Join remision re ON c.IdComprobante = re.Comprobante ");
                 // The client can come from either the voucher's general client or the invoice's
-                // client. The OR join can yield one row per matching person.
-                sb.Append("LEFT OUTER JOIN cliente cte ON (c.IdClienteGral = cte.Persona OR fe.Cliente = cte.Persona) ");
-                sb.Append("LEFT OUTER JOIN persona per ON (c.IdClienteGral = per.IdPersona OR fe.Cliente = per.IdPersona) ");
+                // client. The invoice's client is used when present, otherwise the general client.
+                sb.Append("LEFT OUTER JOIN cliente cte ON (IFNULL(fe.Cliente, c.IdClienteGral) = cte.Persona) ");
+                sb.Append("LEFT OUTER JOIN persona per ON (IFNULL(fe.Cliente, c.IdClienteGral) = per.IdPersona) ");
                 // year, month and day are compared separately on FechaExpedicion. For example,
                 // 2024, 3, 7 selects that date at any time of day.
                 sb.Append("WHERE c.Sucursal = " + idSucursal + " ");
