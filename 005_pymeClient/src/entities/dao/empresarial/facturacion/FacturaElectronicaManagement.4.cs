@@ -320,10 +320,21 @@ namespace entities.dao.empresarial.facturacion
             StreamManagement streamManager = new StreamManagement();
             // The XML is saved next, and its stream id goes into the XML column of the invoice
             // row.
-            facturaElectronica.XML.IdStream = streamManager.ToSaveSQL(connectionString, facturaElectronica.XML, null, null);
+            try
+            {
+                facturaElectronica.XML.IdStream = streamManager.ToSaveSQL(connectionString, facturaElectronica.XML, null, null);
+            }
+            catch
+            {
+                PurgaFacturaSQL(connectionString, facturaElectronica.IdComprobante);
+                throw;
+            }
 
             if (facturaElectronica.XML.IdStream <= 0)
+            {
+                PurgaFacturaSQL(connectionString, facturaElectronica.IdComprobante);
                 throw new Exception("No pudo persistir el objeto XML o CBB");          
+            }
 
             MySqlCommand cmd = null;
             MySqlConnection conn = null;
@@ -403,6 +414,7 @@ namespace entities.dao.empresarial.facturacion
                 cmd.ExecuteNonQuery();
 
                 tx.Commit();
+                tx = null;
 
                 bool isSavedProductsInFactura = true;
                 ProductoVendidoManagement prodVendidoMan = new ProductoVendidoManagement();
@@ -454,9 +466,8 @@ namespace entities.dao.empresarial.facturacion
             }
             catch (Exception ex)
             {
-                // If the commit has already run, this rollback would throw inside the catch and
-                // skip the purge and the handler. The rollback is only meant for failures before
-                // the commit.
+                // Once the commit has run the transaction is cleared, so this rollback only runs
+                // for failures before the commit.
                 if(tx != null)
                     tx.Rollback();
                 //Quitar factura si ocurrio algun error
