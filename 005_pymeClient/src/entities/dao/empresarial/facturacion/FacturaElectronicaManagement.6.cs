@@ -69,7 +69,7 @@ namespace entities.dao.empresarial.facturacion
             // This only applies when a remision is given and is not already used. Otherwise no
             // update is added to the script.
             if (remisionAsociada != null && !remisionAsociada.IsUtilizada)
-                sqlRemisionAsociada = " update remision set IsUtilizada = true, Factura = " + comprobante.IdComprobante.ToString() + " where Comprobante = " + remisionAsociada.IdComprobante.ToString() + " ; ";
+                sqlRemisionAsociada = " update remision set IsUtilizada = true, Factura = @IdComprobante where Comprobante = " + remisionAsociada.IdComprobante.ToString() + " ; ";
 
             comprobante.IsEliminada = false;
 
@@ -344,7 +344,6 @@ namespace entities.dao.empresarial.facturacion
             script.Append(" SELECT CAST(IFNULL(@IdStream,0) AS SIGNED) as IdStream, CAST(IFNULL(@IdComprobante,0) AS SIGNED) AS IdComprobante,AnioAprobacion,NumeroAprobacion,NFolio,IsActive,IdFolio,Serie,IsEliminado,FechaIngreso, CURRENT_TIMESTAMP() AS FechaExpedicion,FechaTramite  FROM \tfolio WHERE IdFolio=@IdFolio ; ");
             script.Append(" Update Folio Set IsActive=false where IdFolio= @IdFolio; ");
 
-            script.Append("  COMMIT;  ");
             #endregion
 
             MySqlConnection conn = null;
@@ -366,6 +365,7 @@ namespace entities.dao.empresarial.facturacion
                 // available" branch below.
                 if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                 {
+                    new MySqlCommand("COMMIT;", conn).ExecuteNonQuery();
                     Folio folio = new Folio();
                     comprobante.XML = new entities.orm.essentials.Stream();
                     comprobante.XML.IdStream = long.Parse(ds.Tables[0].Rows[0]["IdStream"].ToString());
@@ -409,6 +409,7 @@ namespace entities.dao.empresarial.facturacion
                 }
                 else
                 {
+                    new MySqlCommand("ROLLBACK;", conn).ExecuteNonQuery();
                     EmpresaSingleton.ReportInLogSingle(ELogLevel.WARN, "10002", "No cuenta con folios disponibles para procesar la factura electronica por favor ingreselos en el menu correspondiente", null);
                     throw new Exception("No cuenta con folios disponibles para procesar la factura electronica por favor ingreselos en el menu correspondiente");
                 }
