@@ -229,16 +229,27 @@ namespace entities.dao.empresarial.facturacion
                     }
                     catch (Exception w)
                     {
-                        // This command is built without the open transaction. The reactivation of
-                        // the number still happens when the outer catch rolls the transaction back
-                        // afterwards.
-                        adapter.UpdateCommand =
-                            new MySqlCommand("  Update Folio Set IsActive=true where IdFolio= " +
-                                             folio.IdFolio +
-                                             "; ",
-                                connection);
-                        adapter.UpdateCommand.CommandTimeout = 36000;
-                        adapter.UpdateCommand.ExecuteNonQuery();
+                        // This command runs on its own connection, outside the open transaction, so
+                        // the reactivation of the number is kept when the outer catch rolls the
+                        // transaction back afterwards.
+                        var unlockConnection =
+                            new MySqlConnection(connectionString +
+                                                "; Allow User Variables=True; maximumpoolsize=100000; default command timeout=36000;");
+                        try
+                        {
+                            unlockConnection.Open();
+                            adapter.UpdateCommand =
+                                new MySqlCommand("  Update Folio Set IsActive=true where IdFolio= " +
+                                                 folio.IdFolio +
+                                                 "; ",
+                                    unlockConnection);
+                            adapter.UpdateCommand.CommandTimeout = 36000;
+                            adapter.UpdateCommand.ExecuteNonQuery();
+                        }
+                        finally
+                        {
+                            unlockConnection.Close();
+                        }
                         EmpresaSingleton.ReportInLogSingle(ELogLevel.INFO, "3",
                             "Se ha desbloqueado el folio:" +
                             (!String.IsNullOrEmpty(folio.Serie) ? "(" + folio.Serie + ")" : String.Empty) + folio.NFolio +
