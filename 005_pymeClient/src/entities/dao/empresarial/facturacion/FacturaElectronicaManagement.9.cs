@@ -160,6 +160,7 @@ namespace entities.dao.empresarial.facturacion
                 cmd.ExecuteNonQuery();
 
                 transaccion.Commit();
+                transaccion = null;
 
                 bool success = true;
 
