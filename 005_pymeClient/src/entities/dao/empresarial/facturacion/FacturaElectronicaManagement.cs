@@ -456,7 +456,7 @@ namespace entities.dao.empresarial.facturacion
                 pFechaIni.ParameterName = "FechaInicio";
 
                 MySqlParameter pFechaFin = new MySqlParameter();
-                pFechaFin.MySqlDbType = MySqlDbType.Date;
+                pFechaFin.MySqlDbType = MySqlDbType.DateTime;
                 pFechaFin.ParameterName = "FechaFin";
 
                 pFechaIni.Value = fechaInicio;
@@ -541,6 +541,7 @@ namespace entities.dao.empresarial.facturacion
                 if (transaction != null)
                     transaction.Rollback();
                 ExceptionUtilKernel.HandleKernelException(ex, true, true);
+                return false;
             }
             finally
             {
@@ -847,7 +848,7 @@ namespace entities.dao.empresarial.facturacion
                 pFechaIni.ParameterName = "FechaInicio";
 
                 MySqlParameter pFechaFin = new MySqlParameter();
-                pFechaFin.MySqlDbType = MySqlDbType.Date;
+                pFechaFin.MySqlDbType = MySqlDbType.DateTime;
                 pFechaFin.ParameterName = "FechaFin";
 
                 pFechaIni.Value = fechaInicio;
