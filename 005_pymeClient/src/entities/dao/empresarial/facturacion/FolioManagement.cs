@@ -1544,7 +1544,7 @@ namespace entities.dao.empresarial.facturacion
                 // These replacements act on the already formatted text. They take effect only if
                 // that exact literal is present in it.
                 if (entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion == entities.orm.empresarial.TypeDistribucion.EFacturacion)
-                    script = script.Replace("AND IFNULL(TPV, 0) = {2} /*TPV*/ ", " {2} ");
+                    script = script.Replace("AND IFNULL(TPV, 0) = " + idTPV + " /*TPV*/ ", " ");
                 command = new MySqlCommand(script.ToString(), connection);
                 command.CommandTimeout = 36000;//variable para especificar el tiempo maximo que puede tardar una consulta 10 horas en este caso no hay restriccion
                 connection.Open();
