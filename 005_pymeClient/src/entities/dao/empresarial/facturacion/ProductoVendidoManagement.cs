@@ -639,7 +639,7 @@ namespace entities.dao.empresarial.facturacion
 
             // Each placeholder starts as the SQL literal null and is replaced only when the
             // property has a value. Text fields become parameter names; numeric and boolean fields
-            // are written into the SQL as their ToString text.
+            // are written into the SQL as their invariant-culture text.
             string Nombre = "null";
             string Descripcion = "null";
             string Codigo = "null";
@@ -683,7 +683,7 @@ namespace entities.dao.empresarial.facturacion
 
                 if (element.PrecioUnitario != null)
                 {
-                    PrecioUnitario = element.PrecioUnitario.ToString();
+                    PrecioUnitario = Convert.ToString(element.PrecioUnitario, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.IsEliminado != null)
@@ -699,12 +699,12 @@ namespace entities.dao.empresarial.facturacion
 
                 if (element.TasaIVA != null)
                 {
-                    TasaIVA = element.TasaIVA.ToString();
+                    TasaIVA = Convert.ToString(element.TasaIVA, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.TasaDescuento != null)
                 {
-                    TasaDescuento = element.TasaDescuento.ToString();
+                    TasaDescuento = Convert.ToString(element.TasaDescuento, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.UnidadMedida != null)
@@ -719,7 +719,7 @@ namespace entities.dao.empresarial.facturacion
 
                 if (element.TotalProductos != null)
                 {
-                    TotalProductos = element.TotalProductos.ToString();
+                    TotalProductos = Convert.ToString(element.TotalProductos, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.IdAlmacen != null)
@@ -821,7 +821,7 @@ namespace entities.dao.empresarial.facturacion
 
                 if (element.PrecioUnitario != null)
                 {
-                    PrecioUnitario = element.PrecioUnitario.ToString();
+                    PrecioUnitario = Convert.ToString(element.PrecioUnitario, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.IsEliminado != null)
@@ -836,12 +836,12 @@ namespace entities.dao.empresarial.facturacion
 
                 if (element.TasaIVA != null)
                 {
-                    TasaIVA = element.TasaIVA.ToString();
+                    TasaIVA = Convert.ToString(element.TasaIVA, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.TasaDescuento != null)
                 {
-                    TasaDescuento = element.TasaDescuento.ToString();
+                    TasaDescuento = Convert.ToString(element.TasaDescuento, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.UnidadMedida != null)
@@ -856,7 +856,7 @@ namespace entities.dao.empresarial.facturacion
 
                 if (element.TotalProductos != null)
                 {
-                    TotalProductos = element.TotalProductos.ToString();
+                    TotalProductos = Convert.ToString(element.TotalProductos, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (element.IdAlmacen != null)
