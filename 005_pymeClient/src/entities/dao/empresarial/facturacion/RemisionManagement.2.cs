@@ -476,6 +476,7 @@ namespace entities.dao.empresarial.facturacion
                 if (dbTrans != null)
                     dbTrans.Rollback();
                 ExceptionUtilKernel.HandleKernelException(e, true, true, false);
+                return false;
 
             }
             finally
