@@ -382,7 +382,7 @@ namespace entities.dao.empresarial.facturacion
                     }
                     #endregion
                     remision = new Remision();
-                    remision.DescGral = descuento;
+                    remision.Descuento = descuento;
                     // The invoice is loaded through the company's own connection string from
                     // EmpresaSingleton, not the connectionString passed in.
                     if (factId > 0)
@@ -471,6 +471,7 @@ namespace entities.dao.empresarial.facturacion
         public Int64 ToSaveSQL(string connectionString, Remision remision)
         {
             Int64 idConsulta = 0;
+            bool insertCommitted = false;
             // A positive id means the object was already persisted, so saving it again would
             // create a duplicate comprobante.
             if(remision.IdComprobante > 0)
@@ -623,6 +624,7 @@ namespace entities.dao.empresarial.facturacion
                 // The remision row is committed before any product is saved, so a product failure
                 // cannot be rolled back here. It is undone by the purge below instead.
                 transaccion.Commit();
+                insertCommitted = true;
 
                 bool saveAllProducts = true;
                 ProductoVendidoManagement productoVendidoManagement = new ProductoVendidoManagement();
@@ -663,12 +665,14 @@ namespace entities.dao.empresarial.facturacion
             }
             catch (Exception ex)
             {
-                // After the commit, a rollback attempt on the already finished transaction can
-                // itself throw from inside this catch.
-                if (transaccion != null)
+                // The rollback applies only before the commit; the purge then removes the rows
+                // already written for this comprobante.
+                if (transaccion != null && !insertCommitted)
                 {
                     transaccion.Rollback();
                 }
+                PurgaRemisionSQL(connectionString, remision.IdComprobante);
+                idConsulta = 0;
                 ExceptionUtilKernel.HandleKernelException(ex);
             }
             finally
@@ -711,7 +715,7 @@ namespace entities.dao.empresarial.facturacion
             MySqlCommand cmd = null;
             MySqlConnection cn = null;
             StringBuilder stb = new StringBuilder();
-            stb.Append("Delete remision");
+            stb.Append("Delete from remision");
             stb.Append(" where Comprobante = " + idRemision.ToString() + ";");
             MySqlTransaction transaccion = null;
             try
@@ -759,8 +763,13 @@ namespace entities.dao.empresarial.facturacion
             MySqlConnection cn = null;
 
             // This method does not take a connection string. It builds one from the stored
-            // configuration, with the port exactly as configured.
-            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + EmpresaSingleton.Configuracion.PuertoBD + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
+            // configuration, using the default port when none is configured.
+            int port = EmpresaSingleton.Configuracion.PuertoBD;
+            if (port == 0)
+            {
+                port = 3306;
+            }
+            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + port + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
 
             try
             {
