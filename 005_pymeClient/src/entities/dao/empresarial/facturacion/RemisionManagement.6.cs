@@ -242,7 +242,7 @@ namespace entities.dao.empresarial.facturacion {
 
                     comprobante = new entities.orm.empresarial.facturacion.Remision();
 
-                    comprobante.DescGral = localDescuento;
+                    comprobante.Descuento = localDescuento;
                     if (localIdFactura > 0)
                     {
                         // The invoice is loaded with the company's MySQL connection string from
