@@ -28,10 +28,9 @@ namespace entities.dao.empresarial.facturacion {
                 mysql.Append(" FROM remision ");
                 mysql.Append(" INNER JOIN Comprobante ");
                 mysql.Append(" ON remision.Comprobante	= Comprobante.IdComprobante	");
-                // IFNULL(FALSE, x) always yields FALSE, because its first argument is never null,
-                // so these two conditions hold for every row and filter nothing. As written,
-                // deleted or used comprobantes are still returned.
-                mysql.Append(" AND IFNULL(FALSE, IsEliminada) = FALSE AND IFNULL(FALSE, IsUtilizada) = FALSE AND Comprobante =");
+                // A NULL flag counts as FALSE, so only comprobantes that are neither deleted nor
+                // used are returned.
+                mysql.Append(" AND IFNULL(IsEliminada, FALSE) = FALSE AND IFNULL(IsUtilizada, FALSE) = FALSE AND Comprobante =");
                 // idComprobante is a long, so concatenating it can only produce digits. The
                 // generated SQL stays well formed without a parameter.
                 mysql.Append(idComprobante.ToString() + " ");
