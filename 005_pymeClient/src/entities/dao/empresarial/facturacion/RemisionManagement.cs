@@ -212,7 +212,7 @@ namespace entities.dao.empresarial.facturacion
                 command.Parameters.AddWithValue("@PorcentajeAmortizacion", remision.PorcentajeAmortizacion);
                 command.Parameters.AddWithValue("@CantidadAmortizacion", remision.CantidadAmortizacion);
                 command.Parameters.AddWithValue("@IsEntregado", remision.IsEntregado);
-                command.Parameters.AddWithValue("@FechaEntrega", remision.FechaVencimiento);
+                command.Parameters.AddWithValue("@FechaEntrega", remision.FechaEntrega);
                 command.Parameters.AddWithValue("@Anticipo", remision.Anticipo);
                 command.Parameters.AddWithValue("@IdUsuarioCompletoPago", remision.IdUsuarioCompletoPago);
                 command.Parameters.AddWithValue("@FechaCompletoPago", remision.FechaCompletoPago);
