@@ -39,9 +39,9 @@ namespace entities.dao.essentials
             entity.Nombre = row["Nombre"].ToString();
             if (long.TryParse(row["Estado"].ToString(), out value))
                 entity.Estado = new EstadoManagement().ToSelectById(EmpresaSingleton.GetConnectionStringMYSQL(), value);
-            // Equals("1") compares the raw column object with a string, so it is true only when
-            // the column comes back as a string "1". Any other value leaves IsEliminado false.
-            if (row["IsEliminado"].Equals("1"))
+            // The column is compared by its text, so "1" or a boolean true marks the city as
+            // deleted. Any other value leaves IsEliminado false.
+            if (row["IsEliminado"].ToString().Equals("1") || row["IsEliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase))
                 entity.IsEliminado = true;
             return entity;
         }
