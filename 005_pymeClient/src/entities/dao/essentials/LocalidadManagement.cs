@@ -45,7 +45,7 @@ namespace entities.dao.essentials
             if (long.TryParse(row["Ciudad"].ToString(), out idTmp))
                 localidad.Ciudad = new CiudadManagement().ToSelectById(entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), idTmp);
             // IsEliminado is only ever set to true here; any other value leaves the default.
-            if (row["IsEliminado"].Equals("1"))
+            if (row["IsEliminado"].ToString().Equals("1") || row["IsEliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase))
                 localidad.IsEliminado = true;
             return localidad;
         }
