@@ -38,10 +38,10 @@ namespace entities.dao.essentials
             menu.Url = row["Url"].ToString();
             menu.Forma = row["Forma"].ToString();
 
-            if (row["Activo"].Equals("1")) menu.Activo = true;
+            if (row["Activo"].ToString() == "1" || row["Activo"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase)) menu.Activo = true;
 
             if (row["IsEliminado"] != null)
-                if (row["IsEliminado"].Equals("1")) menu.IsEliminado = true;
+                if (row["IsEliminado"].ToString() == "1" || row["IsEliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase)) menu.IsEliminado = true;
 
             // A NULL SuperMenu column becomes an empty string, which fails to parse, so SuperMenu
             // stays null for top-level menus.
@@ -402,9 +402,9 @@ namespace entities.dao.essentials
                 conn = new MySqlConnection(connectionString + "; Allow User Variables=True;");
                 StringBuilder sb = new StringBuilder();
                 // LIMIT 1 keeps the transferred data small. Because of SQL_CALC_FOUND_ROWS,
-                // FOUND_ROWS still counts every non-deleted menu whose Url equals the
+                // FOUND_ROWS still counts every non-deleted top-level menu whose Url equals the
                 // distribution, not just the one row returned.
-                sb.Append(string.Format(@"SELECT SQL_CALC_FOUND_ROWS 	IdMenu,Nombre, Descripcion, Url, Forma, CAST(IFNULL(Activo,0) as signed) as Activo, CAST(IFNULL(IsEliminado, 0)as signed) as   IsEliminado, IFNULL(SuperMenu,0) AS SuperMenu  FROM menu where url='{0}' and IsEliminado=false LIMIT 1;", typeDistribucion.ToString()));
+                sb.Append(string.Format(@"SELECT SQL_CALC_FOUND_ROWS 	IdMenu,Nombre, Descripcion, Url, Forma, CAST(IFNULL(Activo,0) as signed) as Activo, CAST(IFNULL(IsEliminado, 0)as signed) as   IsEliminado, IFNULL(SuperMenu,0) AS SuperMenu  FROM menu where IfNULL(SuperMenu,0)=0 and url='{0}' and IsEliminado=false LIMIT 1;", typeDistribucion.ToString()));
                 sb.Append(@"SELECT IFNUll(FOUND_ROWS(),0)  as Total;");
                 command = new MySqlCommand(sb.ToString(), conn);
                 conn.Open();
