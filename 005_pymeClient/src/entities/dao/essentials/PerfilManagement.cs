@@ -92,7 +92,7 @@ namespace entities.dao.essentials
                 if (transaction == null && transactionB != null)
                     transactionB.Commit();
 
-                return retVal = true;
+                return retVal;
             }
             catch (Exception ex)
             {
