@@ -126,7 +126,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     {
                         this.lbRDireccion.Text = this.FacLite.ClienteDir.ToString();
                     }
-                    else
+                    else if (empresaSingleton != null && empresaSingleton.Direccion != null)
                     {
                         this.lbRDireccion.Text = empresaSingleton.Direccion.Calle;
                         if (empresaSingleton.Direccion.NumeroInterior != null && !empresaSingleton.Direccion.NumeroInterior.Trim().Equals(""))
