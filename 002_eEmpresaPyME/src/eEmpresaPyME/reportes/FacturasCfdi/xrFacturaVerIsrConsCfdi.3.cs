@@ -165,8 +165,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     }
                 }
 
-                this.lbRRazonSocial.Text = this.FacLite.Cliente.NombreCompleto;
-                lbRRfc.Text = this.FacLite.Cliente.RFC;
+                if (this.FacLite.Cliente != null) this.lbRRazonSocial.Text = this.FacLite.Cliente.NombreCompleto;
+                if (this.FacLite.Cliente != null) lbRRfc.Text = this.FacLite.Cliente.RFC;
                 lbDescuento.Text = this.FacLite.Descuento > 0 ? this.FacLite.Descuento.ToString("c2") : "$0.00";
                 this.lbFecha.Text = FacLite.FechaExpedicion.ToString("dd/MM/yyyy HH:mm:ss");
                 this.lbFormaPago.Text = FacLite.FormadePago;
