@@ -250,7 +250,7 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     nuevoArticulo.IdFactura = this.FacLite.IdComprobante;
                     // Falls back to the product name when there is no description.
                     nuevoArticulo.Descripcion = string.IsNullOrEmpty(prod.Descripcion) ? prod.Nombre : prod.Descripcion;
-                    nuevoArticulo.Importe = Convert.ToDecimal(prod.PrecioUnitario * ((int)prod.TotalProductos));
+                    nuevoArticulo.Importe = Convert.ToDecimal(prod.PrecioUnitario) * Convert.ToDecimal(prod.TotalProductos);
                     nuevoArticulo.PrecioUnitario = Convert.ToDecimal(prod.PrecioUnitario);
                     // Per-line IVA is left empty and zero; tax appears only in the totals.
                     nuevoArticulo.TipoIva = "";
