@@ -362,12 +362,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 if (!string.IsNullOrEmpty(ubicacion.codigoPostal)) sucursalEmisor += "\nC.P. " + ubicacion.codigoPostal;
             }
 
-            if (!string.IsNullOrEmpty(FacLite.SucursalDir))
+            // The stored branch address is appended after any XML expedition address, so both
+            // can print.
+            if (!string.IsNullOrEmpty(FacLite.SucursalDir)) sucursalEmisor += FacLite.SucursalDir + "\n";
+            lbTituloS.Text = sucursalEmisor;
             {
-                // The stored branch address is appended after any XML expedition address, so both
-                // can print.
-                sucursalEmisor += FacLite.SucursalDir + "\n";
-                lbTituloS.Text = sucursalEmisor;
                 if (esqFactura.Receptor != null)
                 {
                     // Name and RFC are overwritten only when the XML supplies them; otherwise the
