@@ -452,7 +452,7 @@ namespace eEmpresaPyME.utils.cfd
                 linea.Append("|");
                 linea.Append(concepto.valorUnitario);
                 linea.Append("|");
-                linea.Append(concepto.importe.ToString("n2"));
+                linea.Append(XmlConvert.ToString(concepto.importe));
 
                 if (concepto.Items != null)
                 {
