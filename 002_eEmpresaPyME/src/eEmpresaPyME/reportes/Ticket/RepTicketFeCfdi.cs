@@ -508,7 +508,7 @@ namespace eEmpresaPyME.reportes.Ticket
                         }
                         break;
                     default:
-                        lbTitTotales.Text += "Su Pago\nCAMBIO:\n";
+                        lbTitTotales.Text += "Total:\nSu Pago\nCAMBIO:\n";
                         lbTotales.Text += _factura.Total.ToString("c2") + Environment.NewLine + _factura.Pago.ToString("c2") + Environment.NewLine +
                                           (_factura.Pago - _factura.Total).ToString("c2") + Environment.NewLine;
                         break;
@@ -711,7 +711,7 @@ namespace eEmpresaPyME.reportes.Ticket
                         }
                         break;
                     default:
-                        lbTitTotales.Text += "Su Pago\nCAMBIO:\n";
+                        lbTitTotales.Text += "Total:\nSu Pago\nCAMBIO:\n";
                         lbTotales.Text += _pedido.Total.ToString("c2") + Environment.NewLine + _pedido.FPago.ToString("c2") + Environment.NewLine +
                                           (_pedido.FPago - _pedido.Total).ToString("c2") + Environment.NewLine;
                         break;
