@@ -251,9 +251,7 @@ namespace eEmpresaPyME.forms.offline
 
                             break;
                         default:
-                            // This branch writes two titles but three figures, so the figures sit
-                            // one line below their titles.
-                            lbTitTotales.Text += "Su Pago\nCAMBIO:\n";
+                            lbTitTotales.Text += "Total:\nSu Pago\nCAMBIO:\n";
                             lbTotales.Text += _remisionLite.Total.ToString("c2") + "\n" +
                                               _remisionLite.Pago.ToString("c2") + "\n" +
                                               (_remisionLite.Pago - _remisionLite.Total).ToString("c2") + "\n";
