@@ -129,5 +129,22 @@ namespace Enterprise.Tests.PuntoDeVenta
                 cobro.Close();
             }
         }
+
+        /// <summary>A quoted line taken into the sale (CrearNuevaListaPvAux) keeps its SAT unit key and its discount exemption.</summary>
+        [Fact]
+        public void UnaLineaCotizadaPasaALaVentaConSuClaveDeUnidadYSuExencionDeDescuento()
+        {
+            using (var empresa = new EmpresaBodega("tpv_cotizada"))
+            {
+                var cotizada = new ProductocotizadoXpo(empresa.Sesion)
+                {
+                    Codigo = "C1", Nombre = "CAFE C1", TotalProductos = 2m, PrecioUnitario = 100m,
+                    IdClaveProdServSat = 7, IdClaveUnidadSat = 3, IsDescuentoExento = true
+                };
+                var linea = CrearNuevaListaPvAux(new List<ProductocotizadoXpo> { cotizada }).Single();
+                Assert.Equal(3, linea.IdClaveUnidadSat);
+                Assert.True(linea.IsDescuentoExcento);
+            }
+        }
     }
 }
