@@ -70,7 +70,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             this.xrTableRow19.Weight = 1D;
             this.xrCellProdCantidad.Borders = DevExpress.XtraPrinting.BorderSide.Left;
             this.xrCellProdCantidad.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ComprobanteV33.Conceptos.Parte.Cantidad")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ComprobanteV33.Conceptos.Cantidad")});
             this.xrCellProdCantidad.Name = "xrCellProdCantidad";
             this.xrCellProdCantidad.StylePriority.UseBorders = false;
             this.xrCellProdCantidad.StylePriority.UseTextAlignment = false;
