@@ -852,7 +852,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             this.xrLabel13.SizeF = new System.Drawing.SizeF(786.9809F, 23F);
             this.xrLabel13.StylePriority.UseFont = false;
             this.xrLabel13.StylePriority.UseTextAlignment = false;
-            this.xrLabel13.Text = "Complemento servicios parciales de construcción";
+            this.xrLabel13.Text = "Complemento Aerolíneas";
             this.xrLabel13.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
             // DetailReport1
