@@ -37,6 +37,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             this.xrTableCell420});
             this.xrTableRow161.Name = "xrTableRow161";
             this.xrTableRow161.Weight = 1;
+            this.xrTableCell417.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Nombre")});
             this.xrTableCell417.Name = "xrTableCell417";
             this.xrTableCell417.StylePriority.UseTextAlignment = false;
             this.xrTableCell417.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
@@ -202,6 +204,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             //
             // xrTableCell433
             //
+            this.xrTableCell433.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Nombre")});
             this.xrTableCell433.Name = "xrTableCell433";
             this.xrTableCell433.StylePriority.UseTextAlignment = false;
             this.xrTableCell433.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
@@ -1100,6 +1104,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             //
             // xrTableCell478
             //
+            this.xrTableCell478.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_InformacionAduaneraTerceros.Numero")});
             this.xrTableCell478.Name = "xrTableCell478";
             this.xrTableCell478.StylePriority.UseTextAlignment = false;
             this.xrTableCell478.Text = "xrTableCell478";
