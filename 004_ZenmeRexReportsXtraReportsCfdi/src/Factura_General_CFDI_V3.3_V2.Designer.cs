@@ -143,6 +143,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // 
             // xrTableCell417
             // 
+            this.xrTableCell417.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosEnajenantesCopSC.Nombre")});
             this.xrTableCell417.Name = "xrTableCell417";
             this.xrTableCell417.StylePriority.UseTextAlignment = false;
             this.xrTableCell417.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
@@ -341,6 +343,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // 
             // xrTableCell433
             // 
+            this.xrTableCell433.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "NotarioPublico.NotarioPublico_DatosAdquirientesCopSC.Nombre")});
             this.xrTableCell433.Name = "xrTableCell433";
             this.xrTableCell433.StylePriority.UseTextAlignment = false;
             this.xrTableCell433.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
