@@ -240,6 +240,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // 
             // xrTableCell478
             // 
+            this.xrTableCell478.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PorCuentaTercero.PorCuentaTercero_InformacionAduaneraTerceros.Numero")});
             this.xrTableCell478.Name = "xrTableCell478";
             this.xrTableCell478.StylePriority.UseTextAlignment = false;
             this.xrTableCell478.Text = "xrTableCell478";
