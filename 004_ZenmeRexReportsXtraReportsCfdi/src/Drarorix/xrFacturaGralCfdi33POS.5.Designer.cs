@@ -641,6 +641,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             this.xrTableCell164});
             this.xrTableRow81.Name = "xrTableRow81";
             this.xrTableRow81.Weight = 1D;
+            this.xrTableCell164.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Divisas.tipoOperacion")});
             this.xrTableCell164.Font = new System.Drawing.Font("Arial", 8F);
             this.xrTableCell164.Multiline = true;
             this.xrTableCell164.Name = "xrTableCell164";
