@@ -773,6 +773,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             //
             // xrTableCell164
             //
+            this.xrTableCell164.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Divisas.tipoOperacion")});
             this.xrTableCell164.Font = new System.Drawing.Font("Arial", 8F);
             this.xrTableCell164.Multiline = true;
             this.xrTableCell164.Name = "xrTableCell164";
