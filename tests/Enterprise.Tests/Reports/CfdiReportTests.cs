@@ -106,6 +106,27 @@ namespace Enterprise.Tests.Reports
                 cfdi.UUID, FacturasDePrueba.RfcEmisor, FacturasDePrueba.RfcReceptor, FacturasDePrueba.Sello33.Substring(FacturasDePrueba.Sello33.Length - 8)), textos);
         }
 
+        [Theory]
+        [InlineData("estandar")]
+        [InlineData("pos")]
+        public void ElFormatoImprimeLaHoraDeExpedicionDeLaTarde(string formato)
+        {
+            var xml = FacturasDePrueba.Cfdi33();
+            xml.SetAttributeValue("Fecha", "2021-03-15T15:30:00");
+
+            var textos = FacturasDePrueba.Textos(Formato(formato, new CfdiDescriptor(FacturasDePrueba.Timbrar(_sofi, xml))));
+
+            Assert.Contains("2021-03-15T15:30:00", textos);
+        }
+
+        [Fact]
+        public void ElPdfDeCfdiReportTerminaEnSuFinDeArchivo()
+        {
+            var pdf = CFDIReport.GetPdfCfdi(Cfdi33);
+
+            Assert.Equal("%%EOF\n", Encoding.ASCII.GetString(pdf, pdf.Length - 6, 6));
+        }
+
         [Fact]
         public void LaFacturaCanceladaLlevaEnLaMarcaDeAguaLaFechaDelAcuse()
         {
