@@ -390,7 +390,7 @@ namespace brateVex.utils
                     {
                         queryTotalRows.Clear();
 
-                        queryTotalRows.Append(queryBase.ToUpper().Replace("SQL_CALC_FOUND_ROWS", ""));
+                        queryTotalRows.Append(Regex.Replace(queryBase, "SQL_CALC_FOUND_ROWS", "", RegexOptions.IgnoreCase));
 
                         queryTotalRows.Append(string.Format(" limit {0} , {1};", position, pageSize));
 
@@ -690,7 +690,7 @@ namespace brateVex.utils
                     {
                         queryTotalRows.Clear();
 
-                        queryTotalRows.Append(queryBase.ToUpper().Replace("SQL_CALC_FOUND_ROWS",""));
+                        queryTotalRows.Append(Regex.Replace(queryBase, "SQL_CALC_FOUND_ROWS", "", RegexOptions.IgnoreCase));
 
                         queryTotalRows.Append(string.Format(" limit {0} , {1};", position, pageSize));
 
@@ -1324,7 +1324,7 @@ namespace brateVex.utils
                     {
                         queryTotalRows.Clear();
 
-                        queryTotalRows.Append(queryBase.ToUpper().Replace("SQL_CALC_FOUND_ROWS", ""));
+                        queryTotalRows.Append(Regex.Replace(queryBase, "SQL_CALC_FOUND_ROWS", "", RegexOptions.IgnoreCase));
 
                         queryTotalRows.Append(string.Format(" limit {0} , {1};", position, pageSize));
 
