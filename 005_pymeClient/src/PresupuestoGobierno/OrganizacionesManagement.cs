@@ -20,8 +20,8 @@ namespace PresupuestoGobierno
     public class OrganizacionesManagement : Behaviour<Organizacion>
     {        
    /// <summary>
-   /// Saves the whole list in one transaction: any failing row rolls back every earlier row. The
-   /// connection and transaction arguments are ignored, so this never joins a caller's transaction.
+   /// Saves the whole list in one transaction: any failing row rolls back every earlier row. A
+   /// caller's connection and transaction are joined when given and left for the caller to finish.
    /// </summary>
    public bool Persists(string connectionString, List<Organizacion> organizaciones, ReportProgress reportProgress, MySqlConnection connection = null,
                           MySqlTransaction transaction = null)
@@ -34,9 +34,9 @@ namespace PresupuestoGobierno
 
             try
             {
-                _connection = new MySqlConnection(connectionString);
-                _connection.Open();
-                _transaction = _connection.BeginTransaction();
+                _connection = connection ?? new MySqlConnection(connectionString);
+                if (connection == null) _connection.Open();
+                _transaction = transaction ?? _connection.BeginTransaction();
 
                 // An empty list still commits and returns true.
                 foreach (Organizacion organizacion in organizaciones)
@@ -48,7 +48,8 @@ namespace PresupuestoGobierno
 
                 if (_transaction != null)
                 {
-                    _transaction.Commit();
+                    if (transaction == null)
+                        _transaction.Commit();
                     result = true;
                 }
 
@@ -57,12 +58,12 @@ namespace PresupuestoGobierno
             }
             catch
             {
-                if (_transaction != null) _transaction.Rollback();
+                if (transaction == null && _transaction != null) _transaction.Rollback();
                 throw;
             }
             finally
             {
-                if (_connection != null) _connection.Close();
+                if (connection == null && _connection != null) _connection.Close();
             }
             return result;
 
