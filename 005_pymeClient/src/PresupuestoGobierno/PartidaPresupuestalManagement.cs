@@ -19,8 +19,8 @@ namespace PresupuestoGobierno
     {
 
           /// <summary>
-          /// One transaction for the whole list; a failure on any item rolls back all of them. The
-          /// connection and transaction arguments are not used.
+          /// One transaction for the whole list; a failure on any item rolls back all of them. A
+          /// caller's connection and transaction are joined when given and left for the caller to finish.
           /// </summary>
           public bool Persists(string connectionString, List<PartidaPresupuestal> partidaPresupuestal, ReportProgress reportProgress, MySqlConnection connection = null,
                           MySqlTransaction transaction = null)
@@ -33,9 +33,9 @@ namespace PresupuestoGobierno
 
             try
             {
-                _connection = new MySqlConnection(connectionString);
-                _connection.Open();
-                _transaction = _connection.BeginTransaction();
+                _connection = connection ?? new MySqlConnection(connectionString);
+                if (connection == null) _connection.Open();
+                _transaction = transaction ?? _connection.BeginTransaction();
 
                 foreach (PartidaPresupuestal partidas in partidaPresupuestal)
                 {
@@ -44,7 +44,8 @@ namespace PresupuestoGobierno
 
                 if (_transaction != null)
                 {
-                    _transaction.Commit();
+                    if (transaction == null)
+                        _transaction.Commit();
                     result = true;
                 }
 
@@ -53,12 +54,12 @@ namespace PresupuestoGobierno
             }
             catch
             {
-                if (_transaction != null) _transaction.Rollback();
+                if (transaction == null && _transaction != null) _transaction.Rollback();
                 throw;
             }
             finally
             {
-                if (_connection != null) _connection.Close();
+                if (connection == null && _connection != null) _connection.Close();
             }
             return result;
 
