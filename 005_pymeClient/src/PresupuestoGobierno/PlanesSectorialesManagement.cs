@@ -17,8 +17,8 @@ namespace PresupuestoGobierno
     {
         /// <summary>
         /// Saves every plan in one transaction: all are committed together or, on the first
-        /// failure, all are rolled back and the exception is rethrown. The connection and
-        /// transaction arguments are not used; a new connection is always opened and closed here.
+        /// failure, all are rolled back and the exception is rethrown. A caller's connection and
+        /// transaction are joined when given and left for the caller to commit and close.
         /// </summary>
         public bool Persists(string connectionString, List<PlanSectorial> planesSectoriales, brateVex.utils.CustomizeTool.ReportProgress reportProgress, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {
@@ -27,9 +27,9 @@ namespace PresupuestoGobierno
             MySqlTransaction lTransaction = null;
             try
             {
-                lConnection = new MySqlConnection(connectionString);
-                lConnection.Open();
-                lTransaction = lConnection.BeginTransaction();
+                lConnection = connection ?? new MySqlConnection(connectionString);
+                if (connection == null) lConnection.Open();
+                lTransaction = transaction ?? lConnection.BeginTransaction();
                 foreach (PlanSectorial pro in planesSectoriales)
                 {
                     // Passing the shared connection and transaction keeps ToSave from committing
@@ -38,13 +38,14 @@ namespace PresupuestoGobierno
                 }
                 if (lTransaction != null)
                 {
-                    lTransaction.Commit();
+                    if (transaction == null)
+                        lTransaction.Commit();
                     ret = true;
                 }
             }
             catch
             {
-                if (lTransaction != null)
+                if (transaction == null && lTransaction != null)
                 {
                     lTransaction.Rollback();
                 }
@@ -52,7 +53,7 @@ namespace PresupuestoGobierno
             }
             finally
             {
-                if (lConnection != null)
+                if (connection == null && lConnection != null)
                 {
                     // Closing in finally releases the connection whether the batch committed or
                     // failed.
