@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data;
+using MySql.Data.MySqlClient;
 using PresupuestoGobierno;
 using Xunit;
 
@@ -36,6 +38,39 @@ namespace Enterprise.Tests.Database
                 // A work centre that does not exist: no rows.
                 Assert.Empty(centros.ToSelectAllByIdCentroTrabajo(cg, idCentro + 1));
             }
+        }
+
+        [Fact]
+        public void BodiesSavedInsideTheCallersTransactionAreUndoneByItsRollback()
+        {
+            using (var db = TestDatabase.Empresa("budget_tx"))
+            {
+                string cg = db.CreaPresupuesto();
+                using (var conexion = new MySqlConnection(cg))
+                {
+                    conexion.Open();
+                    MySqlTransaction transaccion = conexion.BeginTransaction();
+                    Assert.True(new OrganismosManagement().Persists(cg, new List<Organismo> { new Organismo { ClaveOrganismo = "07", NombreOrganismo = "COLEGIO DE BACHILLERES" } },
+                        porcentaje => { }, conexion, transaccion));
+                    transaccion.Rollback();
+                }
+                Assert.Empty(new OrganismosManagement().ToSelectAllByClaveOrganismo(cg, "07"));
+            }
+        }
+
+        [Fact]
+        public void AGeneralBudgetNotYetAuthorizedIsReadWithItsFlagsOff()
+        {
+            var tabla = new DataTable();
+            foreach (string columna in new[] { "idppto", "fecreg", "fecauto", "cejerfis", "importe_ingresos", "importe_egresos", "nombreautorizo", "concepto",
+                "usuario", "autorizai", "autorizae" })
+                tabla.Columns.Add(columna);
+            tabla.Rows.Add("1", "2018-01-02", "", "2018", "1500000", "1500000", "", "PRESUPUESTO 2018", "admin", "1", "0");
+
+            PresupuestoGeneral presupuesto = new PresupuestoGeneralManagement().BindEntityClass(tabla.Rows[0]);
+            Assert.True(presupuesto.AutorizaIngreso);
+            Assert.False(presupuesto.AutorizaEgreso);
+            Assert.Equal(1500000m, presupuesto.ImporteEgresos);
         }
     }
 }
