@@ -43,9 +43,9 @@ namespace entities.dao.essentials
             
             perfil.Nombre = row["Nombre"].ToString();
             perfil.Descripcion = row["Descripcion"].ToString();
-            // The flag is set only when the cell's value equals the string "1". Any other value or
-            // type leaves it at the Perfil default.
-            if (row["Eliminado"].Equals("1"))
+            // The flag is set when the cell's text is "1" or a boolean true. Any other value leaves
+            // it at the Perfil default.
+            if (row["Eliminado"].ToString().Equals("1") || row["Eliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase))
                 perfil.Eliminado = true;         
 
             return perfil;
