@@ -54,10 +54,9 @@ namespace pymeClient.entities.dao.essentials
             if (long.TryParse(row["Estado"].ToString(), out idattr)) direccion.Estado = new global::entities.dao.essentials.EstadoManagement().ToSelectById(EmpresaSingleton.GetConnectionStringMYSQL(), idattr);
             if (long.TryParse(row["Ciudad"].ToString(), out idattr)) direccion.Ciudad = new global::entities.dao.essentials.CiudadManagement().ToSelectById(EmpresaSingleton.GetConnectionStringMYSQL(), idattr);
             if (long.TryParse(row["Localidad"].ToString(), out idattr)) direccion.Localidad = new global::entities.dao.essentials.LocalidadManagement().ToSelectById(EmpresaSingleton.GetConnectionStringMYSQL(), idattr);
-            // The cell is compared as an object to the string "1". A flag only counts as deleted
-            // when the column comes back as that exact string. Any other representation, for
-            // example a numeric 1, leaves IsEliminado false.
-            if (row["IsEliminado"].Equals("1")) direccion.IsEliminado = true;
+            // The cell is compared by its text, so "1" or a boolean true marks the address as
+            // deleted. Any other value leaves IsEliminado false.
+            if (row["IsEliminado"].ToString().Equals("1") || row["IsEliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase)) direccion.IsEliminado = true;
             return direccion;
         }
 
