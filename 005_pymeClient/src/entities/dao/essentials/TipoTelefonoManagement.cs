@@ -31,9 +31,9 @@ namespace entities.dao.essentials
             if (long.TryParse(row["IdTipoTelefono"].ToString(), out id))
                 entityClass.IdTipoTelefono = id;
             entityClass.Nombre = (row["Nombre"].ToString());
-            // The row counts as deleted only when the stored value equals the string "1". Any
-            // other value or type leaves IsEliminado false.
-            if (row["IsEliminado"].Equals("1"))
+            // The row counts as deleted when the stored value reads as "1" or a boolean true. Any
+            // other value leaves IsEliminado false.
+            if (row["IsEliminado"].ToString().Equals("1") || row["IsEliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase))
                 entityClass.IsEliminado = true;
             return entityClass;
         }
