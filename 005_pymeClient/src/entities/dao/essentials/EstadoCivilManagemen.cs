@@ -23,9 +23,9 @@ namespace entities.dao.essentials {
 
             _tmp.Nombre = row["Nombre"].ToString();
 
-            // Only a row value equal to the string "1" marks the record as removed; any other
-            // value, including DBNull, leaves IsEliminado false.
-            if (row["IsEliminado"].Equals("1")) _tmp.IsEliminado = true;
+            // A row value that reads as "1" or a boolean true marks the record as removed; any
+            // other value, including DBNull, leaves IsEliminado false.
+            if (row["IsEliminado"].ToString().Equals("1") || row["IsEliminado"].ToString().Equals(bool.TrueString, System.StringComparison.OrdinalIgnoreCase)) _tmp.IsEliminado = true;
 
             return _tmp;
         }
