@@ -29,8 +29,8 @@ namespace entities.dao.essentials
         /// <summary>
         /// Maps one row into a Telefono. A NULL IdTelefono or Tipo reads as an empty string through
         /// DBNull.ToString(), so TryParse fails and that field keeps its default. IsEliminado
-        /// becomes true only when the column value equals the string "1". Any other value,
-        /// including a numeric 1 or a boolean, leaves the default.
+        /// becomes true when the column value reads as "1" or a boolean true. Any other value
+        /// leaves the default.
         /// </summary>
         public override entities.orm.essentials.Telefono BindEntityClass(DataRow row)
         {
@@ -38,7 +38,7 @@ namespace entities.dao.essentials
             Telefono telefonoModel = new Telefono();
             if (Int64.TryParse(row["IdTelefono"].ToString(), out telefonoId)) telefonoModel.IdTelefono = telefonoId;
             telefonoModel.Numero = row["Numero"].ToString();
-            if (row["IsEliminado"].Equals("1")) telefonoModel.IsEliminado = true;
+            if (row["IsEliminado"].ToString().Equals("1") || row["IsEliminado"].ToString().Equals(bool.TrueString, StringComparison.OrdinalIgnoreCase)) telefonoModel.IsEliminado = true;
 
             // The type is read with its own lookup on EmpresaSingleton's connection string, not
             // the caller's. That means one extra query per row. The telefonoId variable is reused
