@@ -553,7 +553,7 @@ namespace entities.dao.empresarial.Bodega
             MySqlCommand cmd = null;
             MySqlConnection myConn = null;
             StringBuilder sb = new StringBuilder();
-            string insert = "INSERT INTO item(Nombre, Descripcion, Codigo, PrecioUnitario, IsEliminado, TipoItem, Foto) VALUES(@nombre, @descripcion, @codigo, " + articulo.PrecioUnitario +
+            string insert = "INSERT INTO item(Nombre, Descripcion, Codigo, PrecioUnitario, IsEliminado, TipoItem, Foto) VALUES(@nombre, @descripcion, @codigo, " + articulo.PrecioUnitario.ToString(CultureInfo.InvariantCulture) +
                             ", " + articulo.IsEliminado.ToString() + ", " + articulo.TipoItem + ", " + foto + "); select LAST_INSERT_ID();";
             sb.Append(insert);
 
@@ -612,7 +612,7 @@ namespace entities.dao.empresarial.Bodega
                     // toSaveItemDesconectado has already been committed at this point, so a
                     // failure here rolls back only the articulo insert. The value "null" is
                     // inserted as SQL NULL when there is no unit of measure with an id above 0.
-                    string insert = "INSERT INTO articulo(Item, UnidadMedida, VenderSinExistencia, PorcentajeUtilidad) VALUES(" + idUltimoRegistro + ", " + unidadMedida + ", false, " + articulo.PorcentajeUtilidad + ");select LAST_INSERT_ID();";
+                    string insert = "INSERT INTO articulo(Item, UnidadMedida, VenderSinExistencia, PorcentajeUtilidad) VALUES(" + idUltimoRegistro + ", " + unidadMedida + ", false, " + articulo.PorcentajeUtilidad.ToString(CultureInfo.InvariantCulture) + ");select LAST_INSERT_ID();";
                     sb.Append(insert);
                     myConn = new MySqlConnection(connectionString);
                     cmd = new MySqlCommand(sb.ToString(), myConn);
