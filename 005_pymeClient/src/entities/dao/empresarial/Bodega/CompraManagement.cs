@@ -2055,11 +2055,11 @@ WHERE Producto = " + idProducto + " ORDER BY FechaCompra DESC ", conn);
                 // always written.
                 if (element.CantidadActual != null)
                 {
-                    cantidadActualCOM = element.CantidadActual.ToString();
+                    cantidadActualCOM = element.CantidadActual.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.CantidadComprada != null)
                 {
-                    cantidadCompradaCOM = element.CantidadComprada.ToString();
+                    cantidadCompradaCOM = element.CantidadComprada.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 // Codes go in as parameters, so their text is never pasted into the SQL. Only the
                 // presence test decides between the parameter and NULL.
@@ -2090,7 +2090,7 @@ WHERE Producto = " + idProducto + " ORDER BY FechaCompra DESC ", conn);
                 }
                 if (element.Impuesto != null)
                 {
-                    impuestoCOM = element.Impuesto.ToString();
+                    impuestoCOM = element.Impuesto.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.IsImportadaPoliza != null)
                 {
@@ -2112,7 +2112,7 @@ WHERE Producto = " + idProducto + " ORDER BY FechaCompra DESC ", conn);
                 }
                 if (element.Subtotal != null)
                 {
-                    subTotalCOM = element.Subtotal.ToString();
+                    subTotalCOM = element.Subtotal.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.Sucursal != null)
                 {
@@ -2120,7 +2120,7 @@ WHERE Producto = " + idProducto + " ORDER BY FechaCompra DESC ", conn);
                 }
                 if (element.Total != null)
                 {
-                    totalCOM = element.Total.ToString();
+                    totalCOM = element.Total.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.TipoCompra != null)
                 {
@@ -2207,11 +2207,11 @@ IdAlmacen, CodigoCompra, Posicion, IsImportadaPoliza, TipoCompra) VALUES ("
 
                 if (element.CantidadActual != null)
                 {
-                    cantidadActualCOM = element.CantidadActual.ToString();
+                    cantidadActualCOM = element.CantidadActual.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.CantidadComprada != null)
                 {
-                    cantidadCompradaCOM = element.CantidadComprada.ToString();
+                    cantidadCompradaCOM = element.CantidadComprada.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.CodigoArticulo != null)
                 {
@@ -2239,7 +2239,7 @@ IdAlmacen, CodigoCompra, Posicion, IsImportadaPoliza, TipoCompra) VALUES ("
                 }
                 if (element.Impuesto != null)
                 {
-                    impuestoCOM = element.Impuesto.ToString();
+                    impuestoCOM = element.Impuesto.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.IsImportadaPoliza != null)
                 {
@@ -2259,7 +2259,7 @@ IdAlmacen, CodigoCompra, Posicion, IsImportadaPoliza, TipoCompra) VALUES ("
                 }
                 if (element.Subtotal != null)
                 {
-                    subTotalCOM = element.Subtotal.ToString();
+                    subTotalCOM = element.Subtotal.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.Sucursal != null)
                 {
@@ -2267,7 +2267,7 @@ IdAlmacen, CodigoCompra, Posicion, IsImportadaPoliza, TipoCompra) VALUES ("
                 }
                 if (element.Total != null)
                 {
-                    totalCOM = element.Total.ToString();
+                    totalCOM = element.Total.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (element.TipoCompra != null)
                 {
