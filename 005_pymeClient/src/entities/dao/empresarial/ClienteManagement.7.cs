@@ -313,8 +313,8 @@ namespace entities.dao.empresarial
         if (!string.IsNullOrEmpty(nombre))
         {
           parametros.Add(new MySqlParameter("@pLocalidad", nombre));
-          query.Append("INSERT INTO Localidad( Nombre,IsEliminado,Ciudad ) SELECT @pLocalidad,FALSE,@IdCiudad FROM DUAL WHERE NOT EXISTS (SELECT * FROM localidad WHERE nombre = @pLocalidad); ");
-          query.Append("SET @IdLocalidad=(SELECT IdLocalidad FROM Localidad WHERE Nombre=@pLocalidad); ");
+          query.Append("INSERT INTO Localidad( Nombre,IsEliminado,Ciudad ) SELECT @pLocalidad,FALSE,@IdCiudad FROM DUAL WHERE NOT EXISTS (SELECT * FROM localidad WHERE nombre = @pLocalidad AND Ciudad = @IdCiudad); ");
+          query.Append("SET @IdLocalidad=(SELECT IdLocalidad FROM Localidad WHERE Nombre=@pLocalidad AND Ciudad=@IdCiudad); ");
           query.Append("SET @IdLocalidad=(SELECT  IF(ROW_COUNT()>0, LAST_INSERT_ID(), @IdLocalidad)); ");
         }
         else
