@@ -388,10 +388,10 @@ namespace entities.dao.empresarial
             }
             catch (MySqlException e)
             {
-                // The same MySQL error 1213 handling as the reservation method applies here. It
-                // triggers a reservation, not a repeat of this read, and its result is discarded.
+                // On MySQL error 1213 this read is repeated with the same arguments, and its
+                // result is returned.
                 if (e.Number == 1213)
-                    BloquearUltimoFolioDisponibleBySucursal(connectionString, idSucursal, EmpresaSingleton.Configuracion.TipoFacturacion, EmpresaSingleton.Terminal.IdTerminal);
+                    folioM = GetUltimoFolioDisponibleBySucursal(connectionString, idSucursal, tipoFacturacion, tpv);
                 ExceptionUtilKernel.HandleKernelException(e, true, true);
             }
             catch (Exception ex)
@@ -482,7 +482,7 @@ namespace entities.dao.empresarial
 
             {
                 if (e.Number == 1213)
-                    BloquearUltimoFolioDisponibleBySucursal(connectionString, idSucursal, EmpresaSingleton.Configuracion.TipoFacturacion, EmpresaSingleton.Terminal.IdTerminal);
+                    folioM = GetMenorFolioDisponibleBySucursal(connectionString, idSucursal, tipoFacturacion, tpv);
                 ExceptionUtilKernel.HandleKernelException(e, true, true);
             }
             catch (Exception ex)
