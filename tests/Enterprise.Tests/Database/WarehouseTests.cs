@@ -36,5 +36,35 @@ namespace Enterprise.Tests.Database
                 Assert.Equal(1L, System.Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM almacen")));
             }
         }
+
+        /// <summary>
+        /// The branch inventory grid with sales on two entries: each entry's existence is its purchases less its own sales.
+        /// </summary>
+        [Fact]
+        public void TheInventoryGridSubtractsEachEntrysOwnSales()
+        {
+            using (var db = TestDatabase.Empresa("warehouse_grid"))
+            {
+                var dao = new AlmacenManagement();
+                var vendidos = new Dictionary<long, int>();
+                foreach (var producto in new[] { new { Codigo = "CUA-100", Vendido = 3 }, new { Codigo = "LAP-200", Vendido = 4 } })
+                {
+                    Almacen almacen = dao.ToSelectCreateProductoAlmacen(db.ConnectionString, producto.Codigo, producto.Codigo, producto.Codigo, 10m,
+                        "PZA", "PAPELERIA", "IVA", 16m, 1);
+                    object idCompra = db.Scalar(string.Format("INSERT INTO compra (CodigoArticulo, Producto, IdAlmacen, Sucursal, FechaCompra, CantidadComprada, CantidadActual) " +
+                        "VALUES ('{0}', {1}, {2}, 1, '2018-03-01', 10, 10); SELECT LAST_INSERT_ID()", producto.Codigo, almacen.Producto.IdItem, almacen.IdAlmacen));
+                    object idVendido = db.Scalar(string.Format("INSERT INTO productovendido (Codigo, IdAlmacen, TipoItem) VALUES ('{0}', {1}, 1); SELECT LAST_INSERT_ID()",
+                        producto.Codigo, almacen.IdAlmacen));
+                    db.Scalar(string.Format("INSERT INTO stocks (IdAlmacen, IdCompra, Cantidad, IdSucursal, IsCancelada, IdProductoVendido) VALUES ({0}, {1}, {2}, 1, 0, {3})",
+                        almacen.IdAlmacen, idCompra, producto.Vendido, idVendido));
+                    vendidos[almacen.IdAlmacen] = producto.Vendido;
+                }
+
+                var grid = dao.ToSelectAllObjGridAlmacenesDesconectadoByIdSucursal(db.ConnectionString, 1, 1, 100);
+                Assert.Equal(2, grid.Count);
+                foreach (var fila in grid)
+                    Assert.Equal(10m - vendidos[fila.IdAlmacen], fila.Existencia);
+            }
+        }
     }
 }
