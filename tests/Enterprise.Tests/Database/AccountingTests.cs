@@ -85,5 +85,32 @@ namespace Enterprise.Tests.Database
                 Assert.Equal(4L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM cuenta WHERE Nombre LIKE 'RUBRO %'")));
             }
         }
+
+        /// <summary>
+        /// Reopening a closed year of one catalog deletes that catalog's opening balances of the next year, and no other's.
+        /// </summary>
+        [Fact]
+        public void ReopeningAYearKeepsTheOtherCatalogsBalances()
+        {
+            using (var db = TestDatabase.Empresa("accounting_reopen"))
+            {
+                var cuentas = new List<long>();
+                foreach (string nombre in new[] { "CATALOGO A", "CATALOGO B" })
+                {
+                    object idCatalogo = db.Scalar("INSERT INTO catalogo (Nombre) VALUES ('" + nombre + "'); SELECT LAST_INSERT_ID()");
+                    object idCuenta = db.Scalar("INSERT INTO cuenta (Codigo, Nombre, Catalogo) VALUES ('100', 'CAJA', " + idCatalogo + "); SELECT LAST_INSERT_ID()");
+                    db.Scalar("INSERT INTO balanza (Cuenta, SaldoInicial, YearEjercicio, MesEjercicio) VALUES (" + idCuenta + ", 500, 2019, 1)");
+                    cuentas.Add(Convert.ToInt64(idCuenta));
+                }
+                long idCatalogoA = Convert.ToInt64(db.Scalar("SELECT Catalogo FROM cuenta WHERE IdCuenta = " + cuentas[0]));
+                object idLog = db.Scalar("INSERT INTO balanzaslog (Balanza, DateEjercicio, IsConsistente) VALUES (" + idCatalogoA + ", '2018-01-01', 0); SELECT LAST_INSERT_ID()");
+
+                var cierre = new CierreLog { IdCierreLog = Convert.ToInt64(idLog), Catalogo = new Catalogo { IdCatalogo = idCatalogoA },
+                    DateEjercicio = new DateTime(2018, 1, 1), FechaCorte = new DateTime(2018, 12, 31) };
+                Assert.True(new CierreLogManagement().ReaperturaEjercicio(db.ConnectionString, cierre));
+                Assert.Equal(0L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM balanza WHERE Cuenta = " + cuentas[0])));
+                Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM balanza WHERE Cuenta = " + cuentas[1])));
+            }
+        }
     }
 }
