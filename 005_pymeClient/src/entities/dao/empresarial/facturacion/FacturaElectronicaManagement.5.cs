@@ -77,7 +77,7 @@ namespace entities.dao.empresarial.facturacion
             // (@IdFolio, @IdComprobante, ...) carry the generated ids from one statement to the
             // next.
             var cadenaSQL = new StringBuilder();
-            // Everything up to the COMMIT at the end of the batch is one transaction, so the
+            // Everything up to the COMMIT, sent once a folio was found, is one transaction, so the
             // inserts and the folio lock are committed together.
             cadenaSQL.Append("Start Transaction; ");
             cadenaSQL.Append("Set autocommit=0; ");
@@ -603,7 +603,6 @@ namespace entities.dao.empresarial.facturacion
             // Locks the folio so no other invoice can take it, even while this one is hidden
             // (IsEliminada=true).
             cadenaSQL.Append(" Update Folio Set IsActive=false where IdFolio= @IdFolio; ");
-            cadenaSQL.Append("  COMMIT;  ");
 
             MySqlConnection conn = null;
             MySqlCommand cmd = null;
@@ -627,6 +626,7 @@ namespace entities.dao.empresarial.facturacion
                 // the end.
                 if (dataSetPlanEvenAfter.Tables[0] != null && dataSetPlanEvenAfter.Tables[0].Rows.Count > 0)
                 {
+                    new MySqlCommand("COMMIT;", conn).ExecuteNonQuery();
                     var folioAsignado = new Folio();
 
                     comprobante.XML = new Stream();
@@ -972,6 +972,7 @@ namespace entities.dao.empresarial.facturacion
                 else
                 {
                     // Reached when no free folio matched the query above.
+                    new MySqlCommand("ROLLBACK;", conn).ExecuteNonQuery();
                     EmpresaSingleton.ReportInLogSingle(ELogLevel.WARN, "10002",
                         "No cuenta con folios disponibles para procesar la factura electronica por favor ingreselos en el menu correspondiente");
                     throw new Exception("No cuenta con folios disponibles para procesar la factura electronica por favor ingreselos en el menu correspondiente");
