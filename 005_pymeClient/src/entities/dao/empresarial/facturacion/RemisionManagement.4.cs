@@ -691,16 +691,15 @@ namespace entities.dao.empresarial.facturacion
         /// </summary>
         /// <param name="connectionString">Cadena de conexion</param>
         /// <param name="idRemision">id de la remision</param>
-        /// <returns>true al terminar</returns>
+        /// <returns>true si los tres borrados terminaron bien</returns>
         public Boolean PurgaRemisionSQL(string connectionString, Int64 idRemision)
         {
             Boolean response = false;
             ProductoVendidoManagement productoManagement = new ProductoVendidoManagement();
             ComprobanteManagement comprobanteManagement = new ComprobanteManagement();
-            productoManagement.ToDeleteComprobanteTieneProductosVendidosSQL(connectionString, idRemision);
-            ToDeleteSQL(connectionString, idRemision);
-            comprobanteManagement.ToDeleteSQL(connectionString, idRemision);
-            response = true;
+            response = productoManagement.ToDeleteComprobanteTieneProductosVendidosSQL(connectionString, idRemision);
+            response = ToDeleteSQL(connectionString, idRemision) && response;
+            response = comprobanteManagement.ToDeleteSQL(connectionString, idRemision) && response;
             return response;
         }
         /// <summary>
