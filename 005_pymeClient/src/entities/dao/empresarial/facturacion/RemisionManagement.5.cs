@@ -23,7 +23,7 @@ namespace entities.dao.empresarial.facturacion
             ObjImportacionRemision obj = new ObjImportacionRemision();
             MySqlCommand cmd = null;
             MySqlConnection MyConection = null;
-            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + EmpresaSingleton.Configuracion.PuertoBD + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
+            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + (EmpresaSingleton.Configuracion.PuertoBD == 0 ? 3306 : EmpresaSingleton.Configuracion.PuertoBD) + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
 
             try
             {
@@ -121,7 +121,7 @@ namespace entities.dao.empresarial.facturacion
             long IdComprobante = 0;
             MySqlCommand cmd = null;
             MySqlConnection MyConection = null;
-            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + EmpresaSingleton.Configuracion.PuertoBD + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
+            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + (EmpresaSingleton.Configuracion.PuertoBD == 0 ? 3306 : EmpresaSingleton.Configuracion.PuertoBD) + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
 
             try
             {
@@ -152,7 +152,7 @@ namespace entities.dao.empresarial.facturacion
             bool encontro = false;
             MySqlCommand cmd = null;
             MySqlConnection MyConection = null;
-            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + EmpresaSingleton.Configuracion.PuertoBD + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
+            string connectionString = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + (EmpresaSingleton.Configuracion.PuertoBD == 0 ? 3306 : EmpresaSingleton.Configuracion.PuertoBD) + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
             try
             {
                 MyConection = new MySqlConnection(connectionString);
