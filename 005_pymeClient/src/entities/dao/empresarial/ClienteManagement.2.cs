@@ -547,7 +547,7 @@ namespace entities.dao.empresarial
 
             // Builds its own connection string from the configured server settings instead of
             // taking one as a parameter.
-            string cadenaConexionBDSAT = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + EmpresaSingleton.Configuracion.PuertoBD + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
+            string cadenaConexionBDSAT = "Server=" + EmpresaSingleton.Configuracion.IpServidorBD + ";Port=" + (EmpresaSingleton.Configuracion.PuertoBD == 0 ? 3306 : EmpresaSingleton.Configuracion.PuertoBD) + ";Database=" + EmpresaSingleton.Configuracion.NombreBD + ";UID=" + EmpresaSingleton.Configuracion.UsuarioBD + ";Password=" + EmpresaSingleton.Configuracion.PasswordBD + ";";
 
             bool wasPerformed = false;
             try
