@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Database
 {
-    /// <summary>Billing: an issued CFDI with its XML stored (cfds + stream), read back by id and by UUID; payroll data on it.</summary>
+    /// <summary>Billing: an issued CFDI with its XML stored (cfds + stream), read back by id and by UUID; payroll data on it; an invoice read back by id.</summary>
     public class BillingTests
     {
         private static CFD Cfdi(string uuid)
@@ -61,6 +61,22 @@ namespace Enterprise.Tests.Database
                 Assert.Equal("XEXX010101HNEXXXA4", leido.Curp);
                 Assert.Equal("DOCENCIA", leido.Departamento);
                 Assert.Equal(new DateTime(2018, 3, 15), leido.FechaPago);
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceNeverCancelledIsReadBackById()
+        {
+            using (var db = TestDatabase.Empresa("billing_invoice"))
+            {
+                long id = Convert.ToInt64(db.Scalar("INSERT INTO comprobante (FechaExpedicion, Total, Sucursal) VALUES ('2018-03-01 10:30:00', 116, 1); SELECT LAST_INSERT_ID()"));
+                db.Query("INSERT INTO facturaelectronica (Comprobante, Subtotal, IVA, IsCancelada, FechaCancelacion) VALUES (@id, 100, 16, 0, NULL)",
+                    new MySql.Data.MySqlClient.MySqlParameter("@id", id));
+
+                var leida = new global::entities.dao.empresarial.facturacion.FacturaElectronicaManagement().ToSelectSQLByIdFactura(db.ConnectionString, id);
+                Assert.NotNull(leida);
+                Assert.Equal(116m, leida.Total);
+                Assert.Equal(default(DateTime), leida.FechaCancelacion);
             }
         }
 
