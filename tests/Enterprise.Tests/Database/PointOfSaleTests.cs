@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Database
 {
-    /// <summary>Point of sale: a range of internal folios assigned to a till of the main branch; the till's next folio; a folio assigned twice refused.</summary>
+    /// <summary>Point of sale: a range of internal folios assigned to a till of the main branch; the till's next folio; a folio assigned twice refused; in the e-invoicing distribution the branch's folios shared by its tills.</summary>
     public class PointOfSaleTests
     {
         private static List<Folio> Rango(long desde, long hasta)
@@ -38,6 +38,29 @@ namespace Enterprise.Tests.Database
                 var repetido = Assert.Throws<Exception>(() => dao.ToSaveSQL(db.ConnectionString, Rango(103, 105), 1, progreso.Add));
                 Assert.Contains("103", repetido.Message);
                 Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM folio")));
+            }
+        }
+
+        [Fact]
+        public void UnderEFacturacionAnyTillTakesTheBranchFolios()
+        {
+            var distribucion = global::entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion;
+            using (var db = TestDatabase.Empresa("point_of_sale_shared"))
+            {
+                try
+                {
+                    var dao = new FolioManagement();
+                    Assert.True(dao.ToSaveSQL(db.ConnectionString, Rango(101, 103), 1, progreso => { }));
+                    global::entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion = global::entities.orm.empresarial.TypeDistribucion.EFacturacion;
+
+                    Folio siguiente = dao.GetFolioCandidatoTPV(db.ConnectionString, 1, 1, 8, "T");
+                    Assert.NotNull(siguiente);
+                    Assert.Equal(101L, siguiente.NFolio);
+                }
+                finally
+                {
+                    global::entities.orm.empresarial.EmpresaSingleton.CurrentDistribucion = distribucion;
+                }
             }
         }
     }
