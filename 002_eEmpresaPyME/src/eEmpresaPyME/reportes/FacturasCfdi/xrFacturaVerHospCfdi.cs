@@ -343,9 +343,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         }
                     }
                 }
-                // A Cliente is required from this point on.
-                lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                lbRRfc.Text = FacElectronica.Cliente.RFC;
+                if (FacElectronica.Cliente != null) lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
+                if (FacElectronica.Cliente != null) lbRRfc.Text = FacElectronica.Cliente.RFC;
                 // Zero or negative discounts print as the literal "$0.00" instead of going through
                 // the currency format.
                 lbDescuento.Text = FacElectronica.Descuento > 0 ? FacElectronica.Descuento.ToString("c2") : "$0.00";
@@ -784,8 +783,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         }
                     }
                 }
-                lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
-                lbRRfc.Text = FacLite.Cliente.RFC;
+                if (FacLite.Cliente != null) lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
+                if (FacLite.Cliente != null) lbRRfc.Text = FacLite.Cliente.RFC;
                 lbDescuento.Text = FacLite.Descuento > 0 ? FacLite.Descuento.ToString("c2") : "$0.00";
                 lbFecha.Text = FacLite.FechaExpedicion.ToString("dd/MM/yyyy HH:mm:ss");
                 lbFormaPago.Text = FacLite.FormadePago;
@@ -921,14 +920,10 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 if (!string.IsNullOrEmpty(direccion.pais)) direccionSuc += direccion.pais;
                 if (!string.IsNullOrEmpty(direccion.codigoPostal)) direccionSuc += "\nC.P. " + direccion.codigoPostal;
             }
-            // lbTituloS is assigned only inside this block. The XML ExpedidoEn text therefore
-            // shows only when SucursalDir is also non-empty, and then both are printed one after
-            // the other.
-            if (!string.IsNullOrEmpty(FacLite.SucursalDir))
-            {
-                direccionSuc += FacLite.SucursalDir + "\n";
-                lbTituloS.Text = direccionSuc;
-            }
+            // The stored branch address is appended after any XML expedition address, so both
+            // can print.
+            if (!string.IsNullOrEmpty(FacLite.SucursalDir)) direccionSuc += FacLite.SucursalDir + "\n";
+            lbTituloS.Text = direccionSuc;
             
             if (esqFactura.Receptor != null)
             {
