@@ -427,10 +427,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                             }
                         }
                     }
-                    // Name and RFC are read outside the null check above, so this path requires
-                    // FacElectronica.Cliente to be set.
-                    lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
-                    lbRRfc.Text = FacElectronica.Cliente.RFC;
+                    if (FacElectronica.Cliente != null) lbRRazonSocial.Text = FacElectronica.Cliente.Nombre;
+                    if (FacElectronica.Cliente != null) lbRRfc.Text = FacElectronica.Cliente.RFC;
                     // Zero or negative discounts print the literal "$0.00" rather than a
                     // culture-formatted value.
                     lbDescuento.Text = FacElectronica.Descuento > 0 ? FacElectronica.Descuento.ToString("c2") : "$0.00";
@@ -1040,9 +1038,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         }
                     }
                 }
-                // Cliente is required here, outside the null check above.
-                lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
-                lbRRfc.Text = FacLite.Cliente.RFC;
+                if (FacLite.Cliente != null) lbRRazonSocial.Text = FacLite.Cliente.NombreCompleto;
+                if (FacLite.Cliente != null) lbRRfc.Text = FacLite.Cliente.RFC;
                 lbDescuento.Text = FacLite.Descuento > 0 ? FacLite.Descuento.ToString("c2") : "$0.00";
                 lbFecha.Text = FacLite.FechaExpedicion.ToString("dd/MM/yyyy HH:mm:ss");
                 lbFormaPago.Text = FacLite.FormadePago;
@@ -1189,7 +1186,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbTituloE.Text = informacion;
 
             }
-            if (FacLite.SucursalDir != null)
             {
                 string cadena2 = string.Empty;
                 lbTituloS1.Text = "LUGAR DE EXPEDICIÓN";
@@ -1210,11 +1206,8 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                     if (!string.IsNullOrEmpty(ubica.codigoPostal)) { cadena2 += "\n" + "C.P. " + ubica.codigoPostal; }
                 }
 
-                if (!string.IsNullOrEmpty(FacLite.SucursalDir))
-                {
-                    cadena2 += FacLite.SucursalDir + "\n";
-                    lbTituloS.Text = cadena2;
-                }
+                if (!string.IsNullOrEmpty(FacLite.SucursalDir)) cadena2 += FacLite.SucursalDir + "\n";
+                lbTituloS.Text = cadena2;
             }
 
 
