@@ -361,10 +361,6 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                 lbTituloE.Text = empText;
             }
 
-            // The branch block depends on FacLite.SucursalDir, and lbTituloS is assigned only
-            // when it is non-empty. Without it, the ExpedidoEn text built here is
-            // never shown.
-            if (FacLite.SucursalDir != null)
             {
                 string sucText = string.Empty;
                 lbTituloS1.Text = "LUGAR DE EXPEDICIÓN";
@@ -397,11 +393,11 @@ namespace eEmpresaPyME.reportes.FacturasCfdi
                         sucText += "\nC.P. " + ubi.codigoPostal;
                 }
 
+                // The stored branch address is appended after any XML expedition address, so
+                // both can print.
                 if (!string.IsNullOrEmpty(FacLite.SucursalDir))
-                {
                     sucText += FacLite.SucursalDir + "\n";
-                    lbTituloS.Text = sucText;
-                }
+                lbTituloS.Text = sucText;
             }
 
             if (esqFactura.Receptor != null)
