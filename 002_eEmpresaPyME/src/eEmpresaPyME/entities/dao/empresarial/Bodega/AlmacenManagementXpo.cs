@@ -28,16 +28,19 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
         /// <summary>
         /// A null or disconnected session is replaced with a new one, but the replacement is only
-        /// used locally; the field is never stored.
+        /// used locally and is disposed before the constructor returns.
         /// </summary>
         public AlmacenManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
                 if (session.Connection.State != System.Data.ConnectionState.Open)
                     session.Connection.Open();
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
