@@ -15,12 +15,15 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
         /// </summary>
         public CompraManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected) session = eEmpresaPyME.utils.Config.ConectarNuevo(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.Configuracion);
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva) session = eEmpresaPyME.utils.Config.ConectarNuevo(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
