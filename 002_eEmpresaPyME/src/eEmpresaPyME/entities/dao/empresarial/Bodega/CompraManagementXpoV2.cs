@@ -35,7 +35,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
         public CompraManagementXpoV2(UnitOfWork session) {
             this._sesion = session;
 
-            if(session == null || (!session.IsConnected) )
+            bool nueva = session == null || (!session.IsConnected);
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             // The underlying connection is opened if it exists but is closed, so the first query
@@ -44,6 +45,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
             {
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
         
         public CompraXpoV2 ToSaveXpo(ProveedorXpo proveedor, DateTime fechaCompra, bool actualizarAlmacenes, decimal subTotal, decimal descuento, decimal ipes, decimal iva, decimal total,
