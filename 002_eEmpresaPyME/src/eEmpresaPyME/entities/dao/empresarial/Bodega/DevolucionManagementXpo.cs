@@ -14,16 +14,20 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
     {
         /// <summary>
         /// When no session is given, a new connection is opened from the company configuration.
-        /// That session is never kept, so later calls still use the session passed to each method.
+        /// That session is disposed before the constructor returns, so later calls use the session
+        /// passed to each method.
         /// </summary>
         public DevolucionManagementXpo(UnitOfWork session)
         {
-            if (session == null)
+            bool nueva = session == null;
+            if (nueva)
                 session = Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
             if (session.Connection!=null && !session.Connection.State.Equals(System.Data.ConnectionState.Open))
             {
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
