@@ -16,7 +16,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
         public ItemCompManagementXpo(UnitOfWork session)
         {
             //-Se revisa si en parametro se recibe null o una sesion nueva: 
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 //--Si se recibe se obtiene una nueva para manejarla en el metodo de lo contrario se ocupa la que se envio
                 session = Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
 
@@ -28,6 +29,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
         #region ToSave
         /// <summary>
