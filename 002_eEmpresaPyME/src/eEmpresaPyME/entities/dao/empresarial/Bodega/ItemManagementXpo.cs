@@ -23,8 +23,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
         public ItemManagementXpo(UnitOfWork session)
         {
             // With no session or a disconnected one, a new connection is opened from the shared
-            // configuration; the result lives only in this local variable.
-            if (session == null || !session.IsConnected)
+            // configuration; the result lives only in this local variable and is disposed below.
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);//Patron singleton para la Configuracion de la conexion
 
             // A connected session can still hold a closed ADO.NET connection, so it is opened here
@@ -33,6 +34,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
             {
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public ItemXpo ToSelectXpo( long key, UnitOfWork session)
