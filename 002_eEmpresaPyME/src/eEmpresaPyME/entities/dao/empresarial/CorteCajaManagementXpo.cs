@@ -27,13 +27,16 @@ namespace eEmpresaPyME.entities.dao.empresarial
     {
         public CorteCajaManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public bool ToSaveXpo(UnitOfWork sesion, CorteCajaXpo cc, bool salida, bool realizarRetiroEfectivo) {
