@@ -32,9 +32,10 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         public FacturaElectronicaManagementXpo(UnitOfWork session)
         {
             // A null or disconnected session is replaced by a new connection from the
-            // configuration. The replacement is assigned only to the parameter and is not stored
-            // anywhere in this class.
-            if (session == null || !session.IsConnected)
+            // configuration. The replacement is assigned only to the parameter and is disposed at
+            // the end of this constructor.
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             // Closing and reopening the underlying connection forces a fresh connection state
@@ -44,6 +45,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /*Metodo ORM que se encarga de convertir un objeto procedente de la Capa de Presentación a un objeto Xpo que represente una 
