@@ -24,7 +24,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         /// </summary>
         public FacturaImpresaManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = eEmpresaPyME.utils.Config.ConectarNuevo(
                     entities.orm.empresarial.EmpresaSingleton.Configuracion);
 
@@ -33,6 +34,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
         /// <summary>
         /// Order of steps: server date, stock subtraction, folio, invoice, commit. The flags record
