@@ -47,7 +47,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 		public FeCfdiManagementXpo(UnitOfWork session)
 		{
 			//Control de flujo, si el UnitOfWork es nulo o si no esta conectado a la base de datos.
-			if (session == null || session.IsConnected == false)
+			bool nueva = session == null || session.IsConnected == false;
+			if (nueva)
 				//la variable de sesión se le asigna una nueva sesión(Conexión a la base de datos)
 				session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 			if (session.Connection != null)
@@ -55,6 +56,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 				session.Connection.Close();
 				session.Connection.Open();
 			}
+			if (nueva)
+				session.Dispose();
 		}
 
 		/// <summary>
