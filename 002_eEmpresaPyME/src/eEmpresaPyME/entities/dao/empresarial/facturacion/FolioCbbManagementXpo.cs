@@ -16,8 +16,9 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         public FolioCbbManagementXpo(UnitOfWork session)
         {
             // A null or disconnected session is replaced only in a local variable; the new session
-            // is not kept or returned.
-            if (session == null || !session.IsConnected)
+            // is disposed at the end of this constructor.
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
@@ -25,6 +26,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public bool ToSaveXpo(FolioCbbXpo folio, UnitOfWork session)
