@@ -18,12 +18,15 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
         {
             // A missing or disconnected session is replaced with a new connection from the company
             // configuration.
-            if (session == null || !session.IsConnected) session = utils.Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva) session = utils.Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public bool ToSaveXpo(FolioCfdXpo folio, UnitOfWork sesion)
