@@ -17,7 +17,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 
         public FolioCfdiManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection!=null)
@@ -25,6 +26,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public bool ToSaveXpo(FolioCfdiXpo folio, UnitOfWork sesion)
