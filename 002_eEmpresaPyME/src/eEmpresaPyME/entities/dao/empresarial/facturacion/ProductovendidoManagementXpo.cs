@@ -27,7 +27,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
     {
         public ProductovendidoManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
             {
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             }
@@ -36,6 +37,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
