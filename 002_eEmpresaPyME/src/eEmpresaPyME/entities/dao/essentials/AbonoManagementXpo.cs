@@ -25,7 +25,8 @@ namespace eEmpresaPyME.entities.dao.essentials
         /// </summary>
         public AbonoManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             // The connection is closed and opened again before use.
@@ -34,6 +35,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
