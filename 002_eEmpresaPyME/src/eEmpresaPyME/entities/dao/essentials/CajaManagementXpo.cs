@@ -14,11 +14,12 @@ namespace eEmpresaPyME.entities.dao.essentials
     public class CajaManagementXpo
     {
         /// <summary>
-        /// A replacement session built here is only a local, so it is not kept by this object;
-        /// every method uses the session it is given.
+        /// A replacement session built here is only a local, disposed before the constructor
+        /// returns; every method uses the session it is given.
         /// </summary>
         public CajaManagementXpo(UnitOfWork session) {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
             {
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             }
@@ -27,6 +28,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
