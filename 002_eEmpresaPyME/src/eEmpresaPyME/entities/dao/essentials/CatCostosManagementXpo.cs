@@ -14,7 +14,8 @@ namespace eEmpresaPyME.entities.dao.essentials
     {
         public CatCostosManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
             {
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             }
@@ -23,6 +24,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
