@@ -18,12 +18,13 @@ namespace eEmpresaPyME.entities.dao.essentials
         #region constructor
             /// <summary>
             /// The session is a local copy here, so a replacement session opened when the argument
-            /// is null or disconnected is never kept; every method below uses the session passed to
-            /// it instead.
+            /// is null or disconnected is disposed before the constructor returns; every method below
+            /// uses the session passed to it instead.
             /// </summary>
             public CostosManagementXpo(UnitOfWork session)
             {
-                if (session == null || !session.IsConnected)
+                bool nueva = session == null || !session.IsConnected;
+                if (nueva)
                     session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
                 if (session.Connection != null)
                 {
@@ -32,6 +33,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                     session.Connection.Close();
                     session.Connection.Open();
                 }
+                if (nueva)
+                    session.Dispose();
             }
         #endregion
 
