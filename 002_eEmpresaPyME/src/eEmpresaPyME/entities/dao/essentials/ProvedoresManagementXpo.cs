@@ -22,13 +22,16 @@ namespace eEmpresaPyME.entities.dao.essentials
     {
         public ProvedoresManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = eEmpresaPyME.utils.Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
