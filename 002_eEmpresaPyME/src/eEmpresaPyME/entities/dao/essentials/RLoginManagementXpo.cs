@@ -14,14 +14,17 @@ namespace eEmpresaPyME.entities.dao.essentials
     {
         public RLoginManagementXpo(UnitOfWork session)
         {
-            if (session == null || session.IsConnected == false)
+            bool nueva = session == null || session.IsConnected == false;
+            if (nueva)
                 session = (UnitOfWork)Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
-            // The connection is always closed and reopened. The session chosen here is not kept.
+            // The connection is always closed and reopened. A session opened here is disposed below.
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public RLoginXpo GetLastLogin(UnitOfWork sesion, long idUsu)
