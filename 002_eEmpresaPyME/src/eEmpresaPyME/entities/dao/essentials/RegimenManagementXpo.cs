@@ -22,7 +22,8 @@ namespace eEmpresaPyME.entities.dao.essentials
         {
             // A missing or disconnected session is replaced by a new one, but only inside this
             // constructor, so the caller's variable keeps the old value.
-            if (session == null || session.IsConnected == false)
+            bool nueva = session == null || session.IsConnected == false;
+            if (nueva)
                 session = (UnitOfWork) Config.ConectarNuevo(entities.orm.empresarial.EmpresaSingleton.Configuracion);
             // -- Se no esta abbierta la conexion se abre
             if (session.Connection != null)
@@ -31,6 +32,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
        
         #region Actualizacion
