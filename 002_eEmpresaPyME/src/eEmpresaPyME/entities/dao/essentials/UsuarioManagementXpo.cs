@@ -27,8 +27,9 @@ namespace eEmpresaPyME.entities.dao.essentials
         public UsuarioManagementXpo(UnitOfWork session)
         {
             // The session is only a local parameter here, so any new session opened on this line
-            // is not kept by the instance.
-            if (session == null || !session.IsConnected)
+            // is not kept by the instance; it is disposed at the end of the constructor.
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
@@ -37,6 +38,8 @@ namespace eEmpresaPyME.entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public List<UsuarioXpo> ToSelectAllXpo(UnitOfWork session)
