@@ -12,13 +12,16 @@ namespace eEmpresaPyME.entities.dao.orm
         #region constructores
         public CotizacionManagementXpo(UnitOfWork session)
         {        
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
         #endregion
 
