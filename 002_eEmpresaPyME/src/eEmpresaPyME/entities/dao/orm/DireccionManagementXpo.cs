@@ -7,12 +7,13 @@ namespace eEmpresaPyME.entities.dao.orm
     public class DireccionManagementXpo
     {
         /// <summary>
-        /// The session is only a local copy, so a replacement session is not kept after
+        /// The session is only a local copy, so a replacement session is disposed at the end of
         /// construction.
         /// </summary>
         public DireccionManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
             {
@@ -20,6 +21,8 @@ namespace eEmpresaPyME.entities.dao.orm
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
     }
 }
