@@ -17,7 +17,8 @@ namespace entities.dao.empresarial.Bodega
 
         public UnidadDeMedidaManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
@@ -25,6 +26,8 @@ namespace entities.dao.empresarial.Bodega
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
