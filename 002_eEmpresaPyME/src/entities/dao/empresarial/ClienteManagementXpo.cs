@@ -26,7 +26,8 @@ namespace entities.dao.empresarial
             // A null or disconnected session is replaced by a fresh connection, but only the local
             // parameter changes; the caller's reference and the methods below keep using whatever
             // session they are passed.
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.Configuracion);
             // XPO can hold a connection object that has been closed, so it is reopened here before
             // any query runs through this session.
@@ -34,6 +35,8 @@ namespace entities.dao.empresarial
             {
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
 
         }
 
