@@ -23,17 +23,21 @@ namespace entities.dao.empresarial
     {
         /// <summary>
         /// When no session is given, or it is not connected, a new one is opened from the
-        /// configuration, but it only lives in the parameter and is not kept by the instance.
+        /// configuration, but it only lives in the parameter and is disposed before the constructor
+        /// returns.
         /// </summary>
         public EmpresaManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             // Opens the session's connection only when one exists and is not already open.
             if (session.Connection != null && session.Connection.State != ConnectionState.Open)
             {
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
         /// <summary>
         /// Returns every company not flagged IsDeleted; Reload forces a fresh read from the
