@@ -17,7 +17,8 @@ namespace entities.dao.empresarial
     {
         public SucursalManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.Configuracion);
             // Closes and reopens an existing connection on every construction, so open readers on
             // it are dropped.
@@ -26,6 +27,8 @@ namespace entities.dao.empresarial
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
         /// <summary>
         /// The filter runs in the database and again in memory; a missing or deleted branch, or any
