@@ -21,7 +21,8 @@ namespace entities.dao.empresarial.facturacion
     {
         public PedidoManagementXpo(UnitOfWork session)
         {
-            if (session == null || session.IsConnected == false)
+            bool nueva = session == null || session.IsConnected == false;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
@@ -29,6 +30,8 @@ namespace entities.dao.empresarial.facturacion
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public bool ToSaveXpo(PedidoXpo ped, List<ProductovendidoAux> listaAux, List<PagoAuxPagVen> listaPagoAuxVen,
