@@ -19,7 +19,8 @@ namespace entities.dao.essentials
             // A missing or disconnected session is swapped for a new one from the global
             // configuration. Only this local parameter is replaced, so the caller's session is
             // left as it was.
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             // The connection is closed and then opened again to reset it before use. Opening it
             // without closing it first could fail if it is already open.
@@ -28,6 +29,8 @@ namespace entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
                 }
+            if (nueva)
+                session.Dispose();
 
             }
 
