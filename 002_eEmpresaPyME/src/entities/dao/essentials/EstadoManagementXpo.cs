@@ -14,13 +14,16 @@ namespace entities.dao.essentials
         {
         public EstadoManagementXpo(UnitOfWork session)
             {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
                 {
                 session.Connection.Close();
                 session.Connection.Open();
                 }
+            if (nueva)
+                session.Dispose();
             }
 
         public Estado ToSelectXpo(String nombre,long idPais, UnitOfWork session)
