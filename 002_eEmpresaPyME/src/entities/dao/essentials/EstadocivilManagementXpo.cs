@@ -16,13 +16,16 @@ namespace entities.dao.essentials
 
         public EstadoCivilManagementXpo(UnitOfWork session)
             {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
             if (session.Connection != null)
                 {
                 session.Connection.Close();
                 session.Connection.Open();
                 }
+            if (nueva)
+                session.Dispose();
             }
         public EstadocivilXpo ToSelectXpo(String nombre, UnitOfWork session)
             {
