@@ -14,11 +14,13 @@ namespace entities.dao.essentials
     {
         /// <summary>
         /// The session passed in is only reconnected locally; a replacement from
-        /// Config.ConectarNuevo is not kept, so every method works on the session given to it.
+        /// Config.ConectarNuevo is disposed at the end, so every method works on the session given
+        /// to it.
         /// </summary>
         public LocalidadManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
@@ -28,6 +30,8 @@ namespace entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         /// <summary>
