@@ -13,11 +13,13 @@ namespace entities.dao.essentials
     public class PaisManagementXpo
     {
         /// <summary>
-        /// Any session opened here is discarded; the methods use the session passed to each call.
+        /// Any session opened here is disposed at the end; the methods use the session passed to
+        /// each call.
         /// </summary>
         public PaisManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
@@ -25,6 +27,8 @@ namespace entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public Pais ToSelectByNameXpo(string nombre, UnitOfWork session)
