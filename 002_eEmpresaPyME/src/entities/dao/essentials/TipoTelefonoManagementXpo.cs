@@ -14,7 +14,8 @@ namespace entities.dao.essentials
     {
         public TipoTelefonoManagementXpo(UnitOfWork session)
         {
-            if (session == null || !session.IsConnected)
+            bool nueva = session == null || !session.IsConnected;
+            if (nueva)
                 session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             if (session.Connection != null)
@@ -22,6 +23,8 @@ namespace entities.dao.essentials
                 session.Connection.Close();
                 session.Connection.Open();
             }
+            if (nueva)
+                session.Dispose();
         }
 
         public TipotelefonoXpo ToSelectXpo(string nombre, UnitOfWork session)
