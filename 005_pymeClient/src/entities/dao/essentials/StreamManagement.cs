@@ -587,6 +587,7 @@ namespace entities.dao.essentials
             // is wrapped in a ContabilidadProcess before it is reported.
             MySqlCommand command = null;
             MySqlConnection conn = null;
+            MySqlConnection readConn = null;
             MySqlTransaction localTransaction = null;
 
             try
@@ -612,11 +613,11 @@ namespace entities.dao.essentials
 
 
                 //cambio para evitar compartir memorya con quien necesita reportes
-                conn = new MySql.Data.MySqlClient.MySqlConnection(connectionString);
+                readConn = new MySql.Data.MySqlClient.MySqlConnection(connectionString);
                 // From here on the queries run on this new connection, not on the connection or
                 // transaction passed in or begun above.
-                command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), conn);
-                conn.Open();
+                command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), readConn);
+                readConn.Open();
                 MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(command);
                 dataTableStream = new System.Data.DataSet();
                 adapter.Fill(dataTableStream);
@@ -635,7 +636,7 @@ namespace entities.dao.essentials
                         script.Clear();
                         script = new System.Text.StringBuilder("SELECT SQL_CALC_FOUND_ROWS IdStream, IsEliminado, Length, LocateFileSystem, ContentBytes, Path, Nombre, ContentType FROM stream " + whereClausule);
                         script.Append(String.Format(" limit {0} , {1};", cantidadActualRegistros, pageSize));
-                        command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), conn);
+                        command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), readConn);
                         adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(command);
                         dataTableStream = new System.Data.DataSet();
                         adapter.Fill(dataTableStream);
@@ -773,6 +774,8 @@ namespace entities.dao.essentials
             {
                 if ((connection == null) && (conn != null))
                     conn.Close();
+                if (readConn != null)
+                    readConn.Close();
             }
 
         }
@@ -795,6 +798,7 @@ namespace entities.dao.essentials
             // pageSize rows.
             MySqlCommand command = null;
             MySqlConnection conn = null;
+            MySqlConnection readConn = null;
             MySqlTransaction localTransaction = null;
 
             try
@@ -817,9 +821,9 @@ namespace entities.dao.essentials
 
 
                 //cambio para evitar compartir memorya con quien necesita reportes
-                conn = new MySql.Data.MySqlClient.MySqlConnection(connectionString);
-                command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), conn);
-                conn.Open();
+                readConn = new MySql.Data.MySqlClient.MySqlConnection(connectionString);
+                command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), readConn);
+                readConn.Open();
                 MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(command);
                 dataTableStream = new System.Data.DataSet();
                 adapter.Fill(dataTableStream);
@@ -838,7 +842,7 @@ namespace entities.dao.essentials
                         // The offset is the number of rows already read. The one-row first page
                         // shifts the following pages to start at 1, 101, 201 and so on.
                         script.Append(String.Format(" limit {0} , {1};", cantidadActualRegistros, pageSize));
-                        command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), conn);
+                        command = new MySql.Data.MySqlClient.MySqlCommand(script.ToString(), readConn);
                         adapter = new MySql.Data.MySqlClient.MySqlDataAdapter(command);
                         dataTableStream = new System.Data.DataSet();
                         adapter.Fill(dataTableStream);
@@ -972,6 +976,8 @@ namespace entities.dao.essentials
             {
                 if ((connection == null) && (conn != null))
                     conn.Close();
+                if (readConn != null)
+                    readConn.Close();
             }
 
         }
