@@ -135,7 +135,7 @@ namespace entities.orm.empresarial.contabilidad
                 string descripcion = string.Empty;
                 // The lookup runs on every read and uses the code exactly as stored, with no
                 // trimming.
-                CatalogoManagement.DictionarySat.TryGetValue(CodigoAgrupadorSat, out descripcion); 
+                if (CodigoAgrupadorSat != null) CatalogoManagement.DictionarySat.TryGetValue(CodigoAgrupadorSat, out descripcion); 
                 return descripcion;
             } 
         }
@@ -147,7 +147,7 @@ namespace entities.orm.empresarial.contabilidad
                 string descripcion = string.Empty;
                 // True only when the code is a key in the table; the description found is
                 // discarded.
-                status =  CatalogoManagement.DictionarySat.TryGetValue(CodigoAgrupadorSat, out descripcion);
+                status =  CodigoAgrupadorSat != null && CatalogoManagement.DictionarySat.TryGetValue(CodigoAgrupadorSat, out descripcion);
                 return status;
             }
         }
