@@ -242,6 +242,7 @@ namespace entities.orm.empresarial.facturacion
             decimal decimalIeps = 0;
             decimal retIva = 0;
             decimal ish = 0;
+            iva = 0;
 
             //si se trata de una factura de percepciones nomina
             if (this.ReciboNomina != null)
@@ -285,9 +286,8 @@ namespace entities.orm.empresarial.facturacion
 
                 decimalDescuento_local += decimalDescuentoEspecifico_local;
                 importe += importeTotalProducto;
-                // The iva field is added to, not reset, so calling this method twice, or with IVA
-                // already set, accumulates VAT. Taxes are charged on the discounted amount: 200
-                // less 29 at 16 gives 27.36.
+                // The iva field is reset before the loop, so each call computes VAT afresh. Taxes
+                // are charged on the discounted amount: 200 less 29 at 16 gives 27.36.
                 iva += ((importeTotalProducto - decimalDescuento_local) * (item.TasaIVA / 100));
                 ish += ((importeTotalProducto - decimalDescuento_local) * (item.TasaISH / 100));
                 // Each item's IEPS is overwritten here, so earlier values on the item do not add
@@ -295,8 +295,8 @@ namespace entities.orm.empresarial.facturacion
                 item.IEPS = ((importeTotalProducto - decimalDescuento_local) * (item.TasaIEPS / 100));
                 decimalIeps += item.IEPS;
             }
-            // subtotal also starts from its stored value, so a second call adds the items again.
-            subtotal = subtotal + importe - (decimalDescuentoTotal + decimalDescuentoEspecifico);
+            // subtotal is computed afresh from the items on each call.
+            subtotal = importe - (decimalDescuentoTotal + decimalDescuentoEspecifico);
 
             // The three withholding flags are checked in turn and the later ones overwrite earlier
             // results; with no rate given, ISR withholding is 0 and VAT withholding is two thirds
