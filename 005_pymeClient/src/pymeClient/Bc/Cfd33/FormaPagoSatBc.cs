@@ -41,7 +41,7 @@ namespace pymeClient.Bc.Cfd33
                 {
                     var csvadd = new FormaPagoSat()
                     {
-                        FechaFinVigenciaCatalogo = new DateTime(2017, 1, 1),
+                        FechaInicioVigenciaCatalogo = new DateTime(2017, 1, 1),
                         Version = Version, Revision = Revision,
                         Clave = dataTable.Rows[i][0].ToString().PadLeft(2, '0'),
                         Descripcion = dataTable.Rows[i][1].ToString(),
