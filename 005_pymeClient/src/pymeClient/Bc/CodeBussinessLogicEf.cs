@@ -270,9 +270,8 @@ namespace pymeClient.Bc
                         }
                         
                     }
-                    // The first page (skip 0) is taken without OrderBy in the ascending branch,
-                    // while later pages are ordered, so the first page's rows are not guaranteed
-                    // to match the ordered sequence.
+                    // Every page, including the first (skip 0), is ordered by orderByExpression
+                    // before paging, so all pages follow the same ordered sequence.
                     if (predicate == null)
                     {
                         if (isOrderByDesc)
@@ -281,7 +280,7 @@ namespace pymeClient.Bc
                                                 : queryAux.OrderByDescending(orderByExpression).Skip(skip).Take(pageSize));
                         else
                             contactQuery = (skip == 0
-                                                ? queryAux.Take(pageSize)
+                                                ? queryAux.OrderBy(orderByExpression).Take(pageSize)
                                                 : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize));   
                     }else
                     {
@@ -292,7 +291,7 @@ namespace pymeClient.Bc
                                                 : queryAux.OrderByDescending(orderByExpression).Skip(skip).Take(pageSize));
                         else
                             contactQuery = (skip == 0
-                                                ? queryAux.Take(pageSize)
+                                                ? queryAux.OrderBy(orderByExpression).Take(pageSize)
                                                 : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize));   
                     }
 					listAux.AddRange(contactQuery);
@@ -349,10 +348,10 @@ namespace pymeClient.Bc
                     {
                         if (selectExpression != null)
                             contactQuery = (skip == 0
-                                                ? queryAux.Select(selectExpression).Take(pageSize)
+                                                ? queryAux.OrderBy(orderByExpression).Take(pageSize).Select(selectExpression)
                                                 : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize).Select(selectExpression));
                         else contactQuery = (skip == 0
-                                                ? queryAux.Take(pageSize)
+                                                ? queryAux.OrderBy(orderByExpression).Take(pageSize)
                                                 : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize));
                     }
                     else
@@ -360,10 +359,10 @@ namespace pymeClient.Bc
                         queryAux = queryAux.Where(whereExpression);
                         if (selectExpression != null)
                             contactQuery = (skip == 0
-                                                ? queryAux.Select(selectExpression).Take(pageSize)
+                                                ? queryAux.OrderBy(orderByExpression).Take(pageSize).Select(selectExpression)
                                                 : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize).Select(selectExpression));
                         else contactQuery = (skip == 0
-                                                ? queryAux.Take(pageSize)
+                                                ? queryAux.OrderBy(orderByExpression).Take(pageSize)
                                                 : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize));
                     }
                     // listAux is a lazy sequence here. Count() runs the query, and the callback
@@ -411,9 +410,8 @@ namespace pymeClient.Bc
         }
 
         /// <summary>
-        /// Grouping is applied to each page of rows. From the second page on, a group that spans a
-        /// page boundary appears split across callbacks. The first page instead takes up to
-        /// pageSize groups from all the rows.
+        /// Grouping is applied to each page of rows, so a group that spans a page boundary appears
+        /// split across callbacks.
         /// </summary>
         public void ToSelectAllGroupPerform<TOrder,TGroup>(BindEnumerableBreakEF<object> bindDataSourceProgress,Expression<Func<IGrouping<TGroup,T>, object>> selectExpression,
 									                         Expression<Func<T,TGroup>> groupExpression ,
@@ -441,13 +439,13 @@ namespace pymeClient.Bc
                     IQueryable<T> queryAux = Dao.DbSet.AsQueryable();
                     if (whereExpression == null)
                         contactQuery = (skip == 0
-                                            ? queryAux.GroupBy(groupExpression).Select(selectExpression).Take(pageSize)
+                                            ? queryAux.OrderBy(orderByExpression).Take(pageSize).GroupBy(groupExpression).Select(selectExpression)
                                             : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize).GroupBy(groupExpression).Select(selectExpression));
                     else
                     {
                         queryAux = queryAux.Where(whereExpression);
                         contactQuery = (skip == 0
-                                            ? queryAux.GroupBy(groupExpression).Select(selectExpression).Take(pageSize)
+                                            ? queryAux.OrderBy(orderByExpression).Take(pageSize).GroupBy(groupExpression).Select(selectExpression)
                                             : queryAux.OrderBy(orderByExpression).Skip(skip).Take(pageSize).GroupBy(groupExpression).Select(selectExpression));
                     }
                     listAux.AddRange(contactQuery);

@@ -343,7 +343,7 @@ namespace eEmpresaPyME.forms.bodega
                 // of the previous result. BindProgressClavesUnidadeSat appends each page of up to
                 // 200 rows as it arrives.
                 _listaClavesUnidadesSat = new List<ClaveUnidadSat>();
-                new ClaveUnidadSatBc().ToSelectAll((Expression<Func<ClaveUnidadSat, long>>)null, BindProgressClavesUnidadeSat,
+                new ClaveUnidadSatBc().ToSelectAll(c => c.IdClaveUnidadSat, BindProgressClavesUnidadeSat,
                     null, false, 200, false);
 
             }
