@@ -92,9 +92,8 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     // throws, the catch below appends the message, and the exception is rethrown.
                     long ident = _listEntidades[0].IdEntidad;
                     Expression<Func<Sector, bool>> presupuestoPredicatesector = PredicateBuilder.True<Sector>();
-                    // The sector is looked up by its numeric id, which is compared with the
-                    // entity's id rather than with a key.
-                    presupuestoPredicatesector = PredicateBuilder.And<Sector>(presupuestoPredicatesector, ent => ent.IdSector.Equals(ident));
+                    // The sector is looked up by its key, which is the entity's key.
+                    presupuestoPredicatesector = PredicateBuilder.And<Sector>(presupuestoPredicatesector, ent => ent.ClaveSector.Equals(claveentidad));
                     sbc.ToSelectAll(order => order.IdSector, BindingListacgSectores, presupuestoPredicatesector);
                     if (_listSectores.Count == 0)
                     {
@@ -123,11 +122,11 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     dbc.ToSelectAll(order => order.IdDependencia, BindingListacgDependencias, presupuestoPredicateDependencia);
                     if (_listDependencias.Count == 0)
                     {
-                        // The new dependencia hangs under the entity id found above and takes the
+                        // The new dependencia hangs under the sector found above and takes the
                         // organization's name.
                         Dependencia saveDependencia = new Dependencia
                         {
-                            SectorRefId = ident,
+                            SectorRefId = _listSectores[0].IdSector,
                             ClaveDependencia = clavedependencia,
                             TipoOrganismo = (TypeTipoOrganismo)Enum.Parse(typeof(TypeTipoOrganismo), _listTipoOrganismos[0].IdTipoOrganismo.ToString()),
                             NombreDependencia = Nombredependencia
@@ -379,7 +378,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                                 NombrePrograma = nombreProgram,
                             };
                             var resPrograma = probc.EntityContext.Set<Programa>().Add(saveProgramas);
-                            if (resPrograma.IdPrograma < 1)
+                            if (resPrograma.IdPrograma < 0)
                             {
                                 mensajeLog = mensajeLog + "no se pudo guardar programa con nombre de programa \n" ;
                     
@@ -425,8 +424,12 @@ namespace pymeClient.Bc.ContabilidadGubernamental
 
                                     };
                                     var resSubprograma = submmm.EntityContext.Set<SubPrograma>().Add(saveSubprograma);
+                                    if (resSubprograma.IdSubprograma >= 0)
+                                    {
+                                        _listSubprogramas.Add(resSubprograma);
+                                    }
                             
-                                    if (resSubprograma.IdSubprograma < 1)
+                                    if (resSubprograma.IdSubprograma < 0)
                                     {
                                         mensajeLog =mensajeLog+ "no se pudo guardar sub programa con nombre "+nombresubprograma+" \n";
                              
@@ -446,9 +449,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                                     Expression<Func<Proyecto, bool>> presupuestoPredicatProyecto = PredicateBuilder.True<Proyecto>();
                                     presupuestoPredicatProyecto = PredicateBuilder.And<Proyecto>(presupuestoPredicatProyecto, ent => ent.ClaveProyecto.Equals(claveProgramapresupuestal));
                                     // The proyecto is tied to the first subprograma in the list.
-                                    // The subprograma added just above is not put into the list,
-                                    // so when one was created the list may be empty here, and the
-                                    // indexer then throws.
+                                    // A subprograma added just above is put into the list first.
                                     long idsubpro = _listSubprogramas[0].IdSubprograma;
                                     presupuestoPredicatProyecto = PredicateBuilder.And<Proyecto>(presupuestoPredicatProyecto, ent => ent.SubProgramaRefId.Equals(idsubpro));                    
                                     objpro.ToSelectAll(order => order.IdProyecto, BindingListacgProyectos, presupuestoPredicatProyecto);
