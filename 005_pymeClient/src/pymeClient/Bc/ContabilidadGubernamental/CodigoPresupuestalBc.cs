@@ -82,7 +82,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                                                                                                 x.CodigoPresupuestalFinanzas.Substring(22, 8).Equals(listaleida.vCuenta) &&
                                                                                                 x.CodigoPresupuestalFinanzas.Substring(3, 9).Equals(listaleida.vOrganizacion) &&
                                                                                                 x.CodigoPresupuestalFinanzas.Substring(12, 3).Equals(listaleida.vFuncion.ToString()) &&
-                                                                                                x.CodigoPresupuestalFinanzas.Substring(15, 2).Equals(listaleida.vPrograma) &&
+                                                                                                x.CodigoPresupuestalFinanzas.Substring(15, 2).Equals(listaleida.vPrograma.Substring(0, 2)) &&
                                                                                                 x.CodigoPresupuestalFinanzas.Substring(19, 3).Equals(listaleida.vPrograma.Substring(3, 3)) &&
                                                                                                 x.CodigoPresupuestalFinanzas.Substring(18, 1).Equals(listaleida.vPrograma.Substring(6, 1)) &&
                                                                                                 x.CodigoPresupuestalFinanzas.Substring(30, 6).Equals(listaleida.vFuente) &&
