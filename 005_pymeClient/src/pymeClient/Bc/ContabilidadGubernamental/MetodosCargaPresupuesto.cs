@@ -104,16 +104,16 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                 try
                 {
                     mensajeLog = "";
-                    // The budget codes and the historical account table are emptied at the start
-                    // of every load, so each load replaces the previous one instead of adding to
-                    // it.
-                    LimpiarTablasDeInicio(presupuestoFiscalBc.EntityContext);
 
                     // The catalogs and codes are created only when the structure check leaves no
                     // messages. The save and commit still run when it fails, and the caller
                     // receives the collected messages.
                     if (VerificarEstructuraCargaPresupuesto(path, delegadoReport, presupuestoFiscalBc.EntityContext))
                     {
+                        // The budget codes and the historical account table are emptied once the
+                        // file passes the check, so each load replaces the previous one instead
+                        // of adding to it.
+                        LimpiarTablasDeInicio(presupuestoFiscalBc.EntityContext);
                         Verificarorganizacion(path, delegadoReport, presupuestoFiscalBc.EntityContext);
                         CreaInfraEstructura(path, delegadoReport, presupuestoFiscalBc.EntityContext);
                         Verificarfuentefinanciamientohijos(path, delegadoReport, presupuestoFiscal, presupuestoFiscalBc.EntityContext);
@@ -520,8 +520,10 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                         
                         #region Entidad Obtengo
 
-                        // Only the organization list is cleared per row.
+                        // The organization, entity and administrative lists are cleared per row.
                         _ListaOrganizaciones.Clear();
+                        _ListaEntidades.Clear();
+                        _ListaAdministrativas.Clear();
 
                         Expression<Func<Entidad, bool>> predicateCueCon = PredicateBuilder.True<Entidad>();
                         predicateCueCon = predicateCueCon.And((ent => ent.ClaveEntidad.Equals(lcEntidad)));
@@ -1767,6 +1769,10 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                            
 
                         CodeBussinessResponse respCodigoPresup = _codigoPresupuestalBc.ToSave(_codigoPresupuestal);
+                        if (!respCodigoPresup.IsDone)
+                        {
+                            mensajeLog += "no se pudo guardar codigo presupuestal en la linea del archivo:" + l + "\n";
+                        }
 
                     }
 
@@ -1871,8 +1877,8 @@ namespace pymeClient.Bc.ContabilidadGubernamental
         public void LimpiarTablasDeInicio(EntityContext context)
         {
             CentroTrabajoBc _centrosTrabajoBc = new CentroTrabajoBc(context);
-            _centrosTrabajoBc.EntityContext.Database.ExecuteSqlCommand("TRUNCATE TABLE cg_pre_codigospresupuestales");
-            _centrosTrabajoBc.EntityContext.Database.ExecuteSqlCommand("TRUNCATE TABLE cg_cuentascontablescthistorico");
+            _centrosTrabajoBc.EntityContext.Database.ExecuteSqlCommand("DELETE FROM cg_pre_codigospresupuestales");
+            _centrosTrabajoBc.EntityContext.Database.ExecuteSqlCommand("DELETE FROM cg_cuentascontablescthistorico");
 
 
         }
