@@ -111,6 +111,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                         PresupuestoTransferencias _presupuestoTransferencias = presupuestoTransferenciasBc.ToSelect(x => x.IdTransferencia == idBuscar, null, false);
 
                         long idTransf = presupuestoTransferenciasVar[cont2].IdTransferencia;
+                        presupuestoTransferencias.IdTransferencia = idTransf;
 
                         // On update the office number already issued is kept, and only the
                         // amounts, codes, date and month are replaced.
@@ -232,7 +233,9 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     presupuestoAmpliaciones.IdAmpliacion = presupuestoAmpliacionesVar.IdAmpliacion;
                     idAmpliacio = presupuestoAmpliacionesVar.IdAmpliacion;
                     presupuestoAmpliaciones.NumeroOficio = presupuestoAmpliacionesVar.NumeroOficio;
-                    presupuestoAmpliacionesBc.ToUpdate(presupuestoAmpliaciones);
+                    CodeBussinessResponse _Response = presupuestoAmpliacionesBc.ToUpdate(presupuestoAmpliaciones);
+                    if (!_Response.IsDone)
+                        return idAmpliacio;
                     _ListaCuentaContableCentrosTrabajosHistoricos.Clear();
                     int _Tipo = (int)presupuestoAmpliacionesVar.Tipo;
                     Expression<Func<CuentaContableCentrosTrabajosHistorico, bool>> predicate = PredicateBuilder.True<CuentaContableCentrosTrabajosHistorico>();
@@ -258,7 +261,8 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     presupuestoAmpliacionesBc.ToSave(presupuestoAmpliaciones);
                 }
 
-                oMetodosFunciones.fAYR(presupuestoAmpliaciones.IdAmpliacion, presupuestoAmpliaciones.CodigoPresupuestalRefId, presupuestoAmpliaciones.Ampliacion, Convert.ToInt32(presupuestoAmpliaciones.Tipo), presupuestoAmpliaciones.NumeroOficio, (int)presupuestoAmpliaciones.Tipo == 0 ? 1 : 2, 1, context, (int)presupuestoAmpliaciones.Mes, DateTime.UtcNow.Year, DateTime.UtcNow.Month);
+                if (presupuestoAmpliacionesVar == null)
+                    oMetodosFunciones.fAYR(presupuestoAmpliaciones.IdAmpliacion, presupuestoAmpliaciones.CodigoPresupuestalRefId, presupuestoAmpliaciones.Ampliacion, Convert.ToInt32(presupuestoAmpliaciones.Tipo), presupuestoAmpliaciones.NumeroOficio, (int)presupuestoAmpliaciones.Tipo == 0 ? 1 : 2, 1, context, (int)presupuestoAmpliaciones.Mes, DateTime.UtcNow.Year, DateTime.UtcNow.Month);
 
 
             }
@@ -479,7 +483,11 @@ namespace pymeClient.Bc.ContabilidadGubernamental
 
             }
             catch (Exception x)
-            { ExceptionUtilKernel.HandleKernelException(x); }
+            {
+                if (presupuestoTransferenciasVar == null)
+                    idTransferencia = 0;
+                ExceptionUtilKernel.HandleKernelException(x);
+            }
             return idTransferencia;
         }
 
@@ -548,8 +556,9 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                 // stored in OrdenCompraComprobanteRefId.
                 predicate = PredicateBuilder.And(predicate, x => x.TipoDocumento.Equals(100) && x.OrdenCompraComprobanteRefId.Equals(idordenpagoComprobante));
 
-                // The shared list is not cleared before this lookup, so rows left from an earlier
-                // call on the same instance are deleted as well.
+                // The shared list is cleared before this lookup, so only rows of this payment
+                // order are deleted.
+                _ListaCuentaContableCentrosTrabajosHistoricos.Clear();
                 oCuentaContableCentrosTrabajosHistoricoBc.ToSelectAll(x => x.IdCuentacontableCentroTrabajohistorico, BindingListacgCuentaContableCentrosTrabajosHistorico, predicate);
                 if (_ListaCuentaContableCentrosTrabajosHistoricos != null && _ListaCuentaContableCentrosTrabajosHistoricos.Count > 0)
                 {
