@@ -32,7 +32,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             // This is the number of places left in a 12-character key once the level digits are
             // taken. Level 3 leaves 9, and the level-8 group leaves 4.
             cuenta = 12 - ndigii;
-            rs = cuenta.ToString().Substring(0,11);
+            rs = new string('0', cuenta);
             resp = claveCuenta + ndigii + rs;
             if(nivel == 1)
                 return resp;
@@ -71,7 +71,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             noProceso = int.Parse(partida.Substring(0,1));
            
             
-            solicitudCuentacentrostrabajos = idcentrostrabajos;
+            solicitudCuentacentrostrabajos = idctpropiedad;
             // The second account id stays 0, so one side of each posting has no ledger account.
             // The sign of the amount decides which side takes the charge.
             if(tipoOdp == 17)
@@ -538,7 +538,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     cuentades = "52" + primero2digitos + "00000000";
                 else if (primero3digitos >= 462 && primero3digitos <= 463)
                     cuentades = "526100000000";
-                else if (primero3digitos >= 464 && primero3digitos >= 466)
+                else if (primero3digitos >= 464 && primero3digitos <= 466)
                     cuentades = "526200000000";
                 else if (primero3digitos >= 491 && primero3digitos <= 492)
                     cuentades = "527100000000";
@@ -671,10 +671,9 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             #region Clientes por Cobrar
             if (tipoOrdeDp == 6)
             {
-                // The second condition (7 to 8) is not contained in the first (1 to 14), so
-                // together they cover first digits 1 to 8. The later branches are only reached
-                // when the first digit is 0 or 9.
-                if ((noProceso >= 1 && noProceso <= 14) || (noProceso >= 7 && noProceso <= 8))
+                // The first condition covers first digits 1 to 4 and the second 7 to 8. The
+                // later branches handle items starting with 5 or 6.
+                if ((noProceso >= 1 && noProceso <= 4) || (noProceso >= 7 && noProceso <= 8))
                     cuentades = "113100000000";
                 else
                 if (primero2digitos >= 51 && primero2digitos <= 58)
@@ -688,9 +687,10 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             }
 
 
-            // Characters 8 to 10 of every result are forced to "000", and only the last character
-            // is kept. For example, "123516110015" becomes "123516110005".
-            cuentades = cuentades.Substring(0, 8) + "000" + cuentades.Substring(11, 1);
+            // Characters 8 to 10 of every result of at least 12 characters are forced to "000",
+            // and only the last character is kept. For example, "123516110015" becomes "123516110005".
+            if (cuentades.Length >= 12)
+                cuentades = cuentades.Substring(0, 8) + "000" + cuentades.Substring(11, 1);
 
             #endregion
 
@@ -780,7 +780,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     cuentaade = "112300000000";
             }
             if (tipoOrdeDp == 12)
-                if (cuentaade == "ER" + tipoOrdeDp + partida)
+                if (cuentaade == "ER" + tipoOrdeDp + partida || cuentaade == "E" + tipoOrdeDp + "-" + partida)
                     cuentaade = "112500000000";
             #region bancos
             // The else-if chain below binds to the inner if. Every bank branch therefore runs only
@@ -1118,6 +1118,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                 // The default bank value 5 is used directly as the account id.
                 if (cuentabancaria == 5)
                     cuentabancariaCuentaC = cuentabancaria;
+                idctasSxAllRijcentrocostos10_2 = cuentabancariaCuentaC;
 
                 if (idctasSxAllRijcentrocostos10_2 == 0)
                     return "La Cuenta Concatable de Cargo no Existe";
@@ -1194,7 +1195,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     cContable = "211500000000";
                 else
                 if (prime2 >= 43 && prime2 <= 44)
-                    cContable = "2115100000000";
+                    cContable = "211510000000";
                 else if (prime2 == 81)
                     cContable = "211400000000";
                 else if (prime2 == 83)
@@ -1203,7 +1204,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     cContable = "211400000000";
                 else if (partida == "79100001" || partida == "79200001")
                     cContable = "217200000000";
-                else if (partida == "79200001")
+                else if (partida == "79200002")
                     cContable = "217300000000";
                 else if (partida == "79900001")
                     cContable = "217900000000";
@@ -1395,7 +1396,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
