@@ -69,8 +69,8 @@ namespace pymeClient.Bc.ControlActivo
 
 
             var options = new ParallelOptions();
-            // Shared by all threads and reassigned inside the loop body, so the lambda's find and
-            // add can see another thread's object.
+            // Shared by all threads; the loop body runs under a lock, so each find and add sees
+            // the object built for its own row.
             CaItemActivo localLockObjectItem = new CaItemActivo();
             List<CaItemActivo> listaItems = new List<CaItemActivo>();
 
@@ -104,6 +104,7 @@ namespace pymeClient.Bc.ControlActivo
                     indice++;
                     delegadoReport("Generando item activo . . .");
 
+                    lock (listaItems)
                     if (fila != null && !String.IsNullOrEmpty(fila.Activo))
                     {
                         localLockObjectItem = new CaItemActivo();
@@ -111,7 +112,7 @@ namespace pymeClient.Bc.ControlActivo
 
                         // Names are cut to 200 characters; "Silla..." of 250 characters keeps the
                         // first 200 after trimming.
-                        if (fila.Activo.Length > 200)
+                        if (fila.Activo.Trim().Length > 200)
                         {
                             localLockObjectItem.Descripcion = !String.IsNullOrEmpty(fila.Activo) ? fila.Activo.Trim().Substring(0, 200) : "";
                             localLockObjectItem.Nombre = !String.IsNullOrEmpty(fila.Activo) ? fila.Activo.Trim().Substring(0, 200) : "";
@@ -181,13 +182,14 @@ namespace pymeClient.Bc.ControlActivo
                 if (_responseItem.IsDone)
                 {
                     List<CaDetalleItemActivo> listaDetalles = new List<CaDetalleItemActivo>();
-                    // Shared across threads like the item object above, so details added by one
-                    // thread may be overwritten by another.
+                    // Shared across threads like the item object above; the loop body runs under a
+                    // lock, so each detail stays with its own row.
                     CaDetalleItemActivo localLockDetalle = new CaDetalleItemActivo();
 
                     Parallel.ForEach(listaFilas, options, () => new List<CaDetalleItemActivo>(), (fila, state, localList) =>
                     {
                         delegadoReport("Generando detalle activo . . .");
+                        lock (listaDetalles)
                         if (fila != null && !String.IsNullOrEmpty(fila.Activo))
                         {
                             CaItemActivo searchCaItemActivo = new CaItemActivo();
@@ -200,9 +202,8 @@ namespace pymeClient.Bc.ControlActivo
                             if (searchCaItemActivo != null && searchCaItemActivo.IdItemActivo > 0)
                             {
                                 localLockDetalle = new CaDetalleItemActivo();
-                                // NUM_INV is trimmed before the empty check, so a null column
-                                // throws and aborts the whole import through the catch.
-                                localLockDetalle.Clave = !String.IsNullOrEmpty(fila.NUM_INV.Trim()) ? fila.NUM_INV.Trim() : string.Empty;
+                                // Null or empty NUM_INV yields an empty key instead of throwing.
+                                localLockDetalle.Clave = !String.IsNullOrEmpty(fila.NUM_INV) ? fila.NUM_INV.Trim() : string.Empty;
                                 localLockDetalle.Color = fila.Color;
                                 localLockDetalle.Estructura = EstructuraType.No_Identificado;
                                 localLockDetalle.IsEliminado = false;
@@ -282,7 +283,7 @@ namespace pymeClient.Bc.ControlActivo
                         localLockObjectItem = new CaItemActivo();
                         localLockObjectItem.CategoriaIdRefId = tipo.IdTipoAlmacen;
 
-                        if (fila.Activo.Length > 200)
+                        if (fila.Activo.Trim().Length > 200)
                         {
                             localLockObjectItem.Descripcion = !String.IsNullOrEmpty(fila.Activo) ? fila.Activo.Trim().Substring(0, 200) : "";
                             localLockObjectItem.Nombre = !String.IsNullOrEmpty(fila.Activo) ? fila.Activo.Trim().Substring(0, 200) : "";
@@ -333,7 +334,8 @@ namespace pymeClient.Bc.ControlActivo
                         {
                             localLockObjectItemBusqueda = new CaItemActivo();
                             fila.Activo = fila.Activo.Trim();
-                            localLockObjectItemBusqueda = _CaItemActivoBc.ToSelect(x => x.Nombre == fila.Activo);
+                            string nombreBusqueda = fila.Activo.Length > 200 ? fila.Activo.Substring(0, 200) : fila.Activo;
+                            localLockObjectItemBusqueda = _CaItemActivoBc.ToSelect(x => x.Nombre == nombreBusqueda);
                             if (localLockObjectItemBusqueda != null && localLockObjectItemBusqueda.IdItemActivo > 0)
                             {
                                 localLockDetalle = new CaDetalleItemActivo();
