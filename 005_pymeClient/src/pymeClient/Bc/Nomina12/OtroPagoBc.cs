@@ -77,7 +77,7 @@ namespace pymeClient.Bc.Nomina12
 			List<OtroPago> listaOtroPagoBase = EntityContext.Database.SqlQuery<OtroPago>(Recursos.script_migracion_otropagobase).ToList();
 			listaOtroPagoBase.ForEach(p => {
 				p.Concepto = p.Concepto.Length > 100 ? p.Concepto.Substring(0, 100) : p.Concepto;
-				p.ConceptoSat =  p.GetConceptoFromTipoOtroPago;
+				p.ConceptoSat =  p.GetConceptoFromTipoOtroPago.Length > 100 ? p.GetConceptoFromTipoOtroPago.Substring(0, 100) : p.GetConceptoFromTipoOtroPago;
 			});
 
 			// Saves in batches of 200 and returns the save response to the caller without
