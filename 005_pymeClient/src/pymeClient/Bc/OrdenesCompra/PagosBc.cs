@@ -447,10 +447,9 @@ namespace pymeClient.Bc.OrdenesCompra
                         // the comprobación and lotificación checks run only on the OC's first row.
                         if (ocAgregadas.Count > 0)
                         {
-                            // The cache is matched on the trimmed OC, while the lookup and later
-                            // grouping use fila.OC untrimmed; an OC with surrounding spaces can
-                            // therefore miss the cache and be looked up again.
-                            ocLocal = ocAgregadas.FirstOrDefault(x => x.Oc.Equals(fila.OC.Trim()));
+                            // The cache is matched on fila.OC as read, the same value used by the
+                            // lookup and the later grouping.
+                            ocLocal = ocAgregadas.FirstOrDefault(x => x.Oc.Equals(fila.OC));
                         }
                         if (ocLocal != null)
                         {
@@ -680,8 +679,9 @@ namespace pymeClient.Bc.OrdenesCompra
                                     // the row; otherwise payment i takes date i.
                                     if (dtFechasTransferencias.Count > 1)
                                     {
-                                        pago.FechaPago = dtFechasTransferencias[i];
-                                    }else
+                                        if (i < dtFechasTransferencias.Count)
+                                            pago.FechaPago = dtFechasTransferencias[i];
+                                    }else if (dtFechasTransferencias.Count == 1)
                                     {
                                         pago.FechaPago =  dtFechasTransferencias[0];
                                     }
@@ -838,6 +838,11 @@ namespace pymeClient.Bc.OrdenesCompra
             catch (Exception ex)
             {
                 ExceptionUtilKernel.HandleKernelException(ex);
+            }
+            finally
+            {
+                if (connection != null)
+                    connection.Close();
             }
             return listFilas;
         }
@@ -1410,6 +1415,11 @@ namespace pymeClient.Bc.OrdenesCompra
             catch (Exception ex)
             {
                 ExceptionUtilKernel.HandleKernelException(ex);
+            }
+            finally
+            {
+                if (connection != null)
+                    connection.Close();
             }
             return listFilas;
         }
