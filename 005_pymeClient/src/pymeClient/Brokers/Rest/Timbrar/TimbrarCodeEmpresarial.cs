@@ -104,10 +104,11 @@ namespace pymeClient.Brokers.Rest.Timbrar
             else
             {
                 // On a non-OK status the body is handed to InterpretaInternalServerError first; if
-                // that returns and there is no transport exception, the method falls through and
-                // returns 0.
+                // that returns and there is no transport exception, the method throws with the
+                // status code.
                 if (!string.IsNullOrEmpty(r.Content)) ExceptionSofiApi.InterpretaInternalServerError(r.Content);
                 if (r.ErrorException != null) throw new ExceptionSofiApi(string.Format("Sucedió un error con el proveedor de servicios: {0}", r.ErrorMessage), - 2, r.ErrorException);
+                throw new ExceptionSofiApi(string.Format("Sucedió un error con el proveedor de servicios: {0}", r.StatusCode), - 2, r.ErrorException);
             }
             return response;
         }
