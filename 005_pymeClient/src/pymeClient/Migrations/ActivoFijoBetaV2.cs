@@ -250,7 +250,7 @@ namespace pymeClient.Migrations {
                         DetalleItemActivoRef = c.Long(nullable: false),
                         ArchivoNombre = c.String(nullable: false),
                         ArchivoDescripcion = c.String(maxLength: 500),
-                        ArchivoBase64 = c.String(maxLength: 50),
+                        ArchivoBase64 = c.String(),
                     })
                 .PrimaryKey(t => t.IdCaFotoDetalleActivo)
                 .ForeignKey("ca_detallesitemsactivos", t => t.DetalleItemActivoRef, cascadeDelete: true)
@@ -298,7 +298,7 @@ namespace pymeClient.Migrations {
                         ActivoIdRef = c.Long(nullable: false),
                         ArchivoNombre = c.String(nullable: false),
                         ArchivoDescripcion = c.String(maxLength: 500),
-                        ArchivoBase64 = c.String(maxLength: 50),
+                        ArchivoBase64 = c.String(),
                     })
                 .PrimaryKey(t => t.IdCaOtroComprobanteActivoBase64)
                 .ForeignKey("ca_activos", t => t.ActivoIdRef, cascadeDelete: true)
