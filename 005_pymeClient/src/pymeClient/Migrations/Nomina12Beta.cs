@@ -39,7 +39,7 @@ namespace pymeClient.Migrations
                 c => new
                     {
                         IdNominaOtroPago = c.Long(nullable: false, identity: true),
-                        NominaReceptor_IdNominaReceptor = c.Int(nullable: false),
+                        NominaReceptor_IdNominaReceptor = c.Long(nullable: false),
                         TipoOtroPago = c.String(nullable: false, maxLength: 15, storeType: "nvarchar"),
                         Clave = c.String(nullable: false, maxLength: 100, storeType: "nvarchar"),
                         Importe = c.Decimal(nullable: false, precision: 18, scale: 2),
