@@ -24,13 +24,13 @@ namespace pymeClient.Migrations.Views
 
             // The view groups by IdActivo only; the non-aggregated columns come from the grouped
             // row, which needs a MySQL mode that allows that. Each exit row joined to an asset
-            // repeats the asset's Cantidad, so CantidadTotal is Cantidad times the number of exit
-            // rows, with a minimum of one. Example: Cantidad 5 with exit rows of 2 and 1 gives
-            // CantidadTotal 10, CantidadSalida 3 and CantidadDisponible 7. Nullable references are
+            // repeats the asset's Cantidad, so CantidadTotal and CantidadDisponible take Cantidad
+            // once per asset. Example: Cantidad 5 with exit rows of 2 and 1 gives
+            // CantidadTotal 5, CantidadSalida 3 and CantidadDisponible 2. Nullable references are
             // turned into 0 so that model code can read them as non-nullable numbers. The inner
             // joins drop assets that have no warehouse, item detail, item or unit of measure.
-            // ScriptDown names the view with different letter case than ScriptUp, so it only
-            // matches when table names are case-insensitive on the server.
+            // ScriptDown names the view with the same letter case as ScriptUp, so it matches
+            // whether table names are case-sensitive on the server or not.
             Scripts.Add(new ViewDefine()
             {
                 Nombre = "CaInventarioView",
@@ -42,7 +42,7 @@ SELECT
   IF(ISNULL(`ca_almacenes`.`CentroTrabajoRefId`),0,`ca_almacenes`.`CentroTrabajoRefId`) AS `CentroTrabajoRefId`,
   IF(ISNULL(`ca_almacenes`.`AreaRefId`),0,`ca_almacenes`.`AreaRefId`) AS `AreaRefId`,
   `ca_almacenes`.`IsEliminado`                                AS `Almacen_IsEliminado`,
-  SUM(`ca_activos`.`Cantidad`)                                AS `CantidadTotal`,
+  `ca_activos`.`Cantidad`                                     AS `CantidadTotal`,
   `ca_activos`.`IdActivo`                                     AS `IdActivo`,
   IF(ISNULL(`ca_activos`.`ActivoAgrupadorRefId`),0,`ca_activos`.`ActivoAgrupadorRefId`) AS `ActivoAgrupadorRefId`,
   `ca_activos`.`DetalleItemActivoRefId`                       AS `DetalleItemActivoRefId`,
@@ -88,7 +88,7 @@ SELECT
   `cg_pre_partidaspresupuestales`.`NombrePartidapresupuestal` AS `NombrePartidapresupuestal`,
   `cg_pre_partidaspresupuestales`.`Tipo`                      AS `partidaspresupuestales_Tipo`,
   SUM(IF(ISNULL(`ca_detallessalidas`.`Cantidad`),0,`ca_detallessalidas`.`Cantidad`)) AS `CantidadSalida`,
-  SUM((`ca_activos`.`Cantidad` - IF(ISNULL(`ca_detallessalidas`.`Cantidad`),0,`ca_detallessalidas`.`Cantidad`))) AS `CantidadDisponible`
+  (`ca_activos`.`Cantidad` - SUM(IF(ISNULL(`ca_detallessalidas`.`Cantidad`),0,`ca_detallessalidas`.`Cantidad`))) AS `CantidadDisponible`
 FROM ((((((`ca_activos`
         JOIN `ca_almacenes`
           ON ((`ca_almacenes`.`IdAlmacen` = `ca_activos`.`AlmacenRefId`)))
@@ -103,7 +103,7 @@ FROM ((((((`ca_activos`
    LEFT JOIN `ca_detallessalidas`
      ON ((`ca_activos`.`IdActivo` = `ca_detallessalidas`.`ActivoRefId`)))
 GROUP BY `ca_activos`.`IdActivo`)",
-                ScriptDown = @"DROP VIEW IF EXISTS `CaInventarioView`"
+                ScriptDown = @"DROP VIEW IF EXISTS `cainventarioview`"
             });
 
             #endregion
