@@ -36,13 +36,15 @@ public enum TypeMatrizConversionNominaElectronica {
 			textoCvs.HasFieldsEnclosedInQuotes = true;
 			textoCvs.SetDelimiters(",");
 			
-			// Counts loop passes; no fields are read on the first pass.
+			// Counts loop passes; the row read on the first pass is discarded.
 			int i = 0;
 
 			while (!textoCvs.EndOfData) {
 				i ++;
-				if (i == 1)
+				if (i == 1) {
+					textoCvs.ReadFields();
 					continue;
+				}
 				//Process row
 				string[] fields = textoCvs.ReadFields();                
 				
