@@ -150,10 +150,10 @@ namespace pymeClient.utils
                     {
                     }
 
-                    // An empty or whitespace-only reply ends the worker entirely rather than
-                    // skipping one cycle, so a scale that stays silent stops all later readings.
+                    // An empty or whitespace-only reply skips this cycle only, so reading
+                    // continues when the scale sends data again.
                     if (string.IsNullOrEmpty(lectura.Trim()))
-                        return;
+                        continue;
                     
                     // Split always returns at least one element, so the check below never reports
                     // zero by itself.
