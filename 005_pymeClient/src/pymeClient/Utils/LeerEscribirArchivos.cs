@@ -18,7 +18,7 @@ namespace pymeClient.utils
         public static byte[] ReadByteArrayFromFile(String fileName)
         {
             byte[] buff = null;
-            FileStream fs;
+            FileStream fs = null;
             try
             {
                 // Abrir un flujo (Stream)para lectura con el path indicado.
@@ -34,6 +34,10 @@ namespace pymeClient.utils
             catch (Exception)
             {
                 // Regresa null si se produce un error.
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
             }
             // Regresa un byte array.
             return buff;
@@ -105,7 +109,7 @@ namespace pymeClient.utils
             bool guardado = false; // Regresa true si el archivo se guarda.
             try
             {
-                FileStream fileStream = new FileStream(pathNombre, FileMode.OpenOrCreate,
+                FileStream fileStream = new FileStream(pathNombre, FileMode.Create,
                     FileAccess.Write); // Crear el archivo.
                 BinaryWriter binaryWriter = new BinaryWriter(fileStream); // Abrir el flujo para escribir usando el flujo binario.
                 foreach (var contenidoLinea in contenido)
@@ -313,6 +317,10 @@ namespace pymeClient.utils
             catch (Exception)
             {
                 Console.WriteLine("Error");
+            }
+            finally
+            {
+                if (fileStream != null) fileStream.Close();
             }
             return configuracion;
         }
