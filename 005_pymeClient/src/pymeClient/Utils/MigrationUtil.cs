@@ -133,12 +133,13 @@ namespace pymeClient.Utils
                 }
                 foreach (var insert in scripsInserts)
                 {
-                    // Every occurrence of "item" in the script is prefixed with the pyme database,
-                    // so the insert lands there and not in the connection's default database.
+                    // The first occurrence of "item" in the script, the target table, is prefixed with
+                    // the pyme database, so the insert lands there and not in the connection's default database.
+                    int posItem = insert.IndexOf("item", StringComparison.Ordinal);
                     cmd = new MySqlCommand(
-                        insert.Replace(
-                        "item",
-                        String.Format("{0}.item", nombreBdPyme)
+                        posItem < 0 ? insert : insert.Insert(
+                        posItem,
+                        String.Format("{0}.", nombreBdPyme)
                         ), conn);
                     // A failing insert is reported and skipped, and the loop carries on; the total
                     // shows only what succeeded.
