@@ -59,10 +59,12 @@ namespace pymeClient.entities.Context.EntityConfigurations.contabilidadgubername
              this.Property(p => p.Mar)
                  .IsRequired()
                  .HasPrecision(19, 6);
-             // After Abr the next configured month is Jun, so May gets no required or precision
+             // After Abr comes May, which gets the same precision but no required
              // setting here.
              this.Property(p => p.Abr)
                  .IsRequired()
+                 .HasPrecision(19, 6);
+             this.Property(p => p.May)
                  .HasPrecision(19, 6);
              this.Property(p => p.Jun)
                  .IsRequired()
