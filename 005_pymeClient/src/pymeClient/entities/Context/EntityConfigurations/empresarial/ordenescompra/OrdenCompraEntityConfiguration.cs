@@ -27,7 +27,7 @@ namespace pymeClient.entities.Context.EntityConfigurations.empresarial.ordenesco
 				.HasColumnAnnotation(
 					IndexAnnotation.AnnotationName,
 					new IndexAnnotation(
-						new IndexAttribute("OC_unique")));
+						new IndexAttribute("OC_unique") { IsUnique = true }));
 
 			this.Property(p => p.NumeroTramite)
 				.IsOptional()
