@@ -38,8 +38,8 @@ namespace pymeClient.entities.Context.EntityConfigurations.empresarial.ordenesco
             Property(p => p.NombreUsuarioActualizo).IsOptional().HasMaxLength(255);
             Property(p => p.IsEliminado).IsOptional().HasColumnType("bit").HasColumnAnnotation("Index", new IndexAnnotation(new IndexAttribute("IsEliminado")));
             Property(p => p.CodigoPresupuestal).IsOptional().HasMaxLength(255).HasColumnAnnotation("Index", new IndexAnnotation(new IndexAttribute("CodigoPresupuestal")));
-            Property(p => p.RfcBeneficiario).IsOptional().HasMaxLength(255);
-            Property(p => p.RazonSocialBeneficiario).IsOptional().IsMaxLength().HasColumnAnnotation("Index", new IndexAnnotation(new IndexAttribute("cg_p_RfcBeneficiario")));
+            Property(p => p.RfcBeneficiario).IsOptional().HasMaxLength(255).HasColumnAnnotation("Index", new IndexAnnotation(new IndexAttribute("cg_p_RfcBeneficiario")));
+            Property(p => p.RazonSocialBeneficiario).IsOptional().IsMaxLength();
             Property(p => p.IsCancelada).IsOptional().HasColumnType("bit").HasColumnAnnotation("Index", new IndexAnnotation(new IndexAttribute("cg_p_IsCancelada")));
             // IsVigente is computed in memory and is never stored.
             Ignore(i => i.IsVigente);
