@@ -42,9 +42,9 @@ namespace pymeClient.entities.Context.EntityConfigurations.empresarial.ordenesco
                          new IndexAnnotation(new IndexAttribute("TypeMovimientoPresupuestal"))
                                        );
 
-            Property(p => p.TypeMovimientoPresupuestalDescripcion).IsOptional().IsMaxLength().HasColumnAnnotation(
+            Property(p => p.TypeMovimientoPresupuestalDescripcion).IsOptional().HasMaxLength(255).HasColumnAnnotation(
                         IndexAnnotation.AnnotationName,
-                        new IndexAnnotation(new IndexAttribute("IdMovimientoPresupuestalRespuesta"))
+                        new IndexAnnotation(new IndexAttribute("TypeMovimientoPresupuestalDescripcion"))
                                       );
 
             // A precision of 19 and scale of 6 leaves 13 integer digits. For example,
@@ -57,7 +57,7 @@ namespace pymeClient.entities.Context.EntityConfigurations.empresarial.ordenesco
 
             Property(p => p.FechaUsuarioReporto).IsOptional();
 
-            Property(p => p.IdMovimientoPresupuestalRespuesta).IsOptional();
+            Property(p => p.IdMovimientoPresupuestalRespuesta).IsRequired();
 
             Property(p => p.DescripcionMovimientoPresupuestalRespuesta).IsOptional().IsMaxLength();
 
