@@ -44,9 +44,9 @@ namespace pymeClient.entities.Context
 
         public bool ToDelete(long key)
         {
-            // Find returns null when no row has this key, and that null is passed straight on to
-            // Delete.
+            // Find returns null when no row has this key, and then nothing is deleted.
             TEntity entityToDelete = DbSet.Find(key);
+            if (entityToDelete == null) return false;
             return Delete(entityToDelete);
         }
 
@@ -104,6 +104,8 @@ namespace pymeClient.entities.Context
         public bool ToUpdate(TEntity entity)
         {
             bool state=false;
+            if (Context.Entry(entity).State == System.Data.Entity.EntityState.Detached)
+                Context.Entry(entity).State = System.Data.Entity.EntityState.Modified;
             var count= Context.SaveChanges();
             state=count >= 0;
             return state;
@@ -162,9 +164,8 @@ namespace pymeClient.entities.Context
                 query = filter != null ? DbSet.Include(includeExpression).Where(filter) : DbSet;
             else
                 query = filter != null ? DbSet.Where(filter) : DbSet;
-            // With index 0 the first size rows come back unordered; otherwise rows are ordered by
-            // orderByExpression before skipping.
-            query = take == 0 ? query.Take(size) : query.OrderBy(orderByExpression).Skip(take).Take(size);
+            // Rows are always ordered by orderByExpression; with index 0 nothing is skipped.
+            query = take == 0 ? query.OrderBy(orderByExpression).Take(size) : query.OrderBy(orderByExpression).Skip(take).Take(size);
             return query;
         }
 
