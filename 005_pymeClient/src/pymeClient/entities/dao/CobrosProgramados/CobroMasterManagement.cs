@@ -750,10 +750,9 @@ namespace pymeClient.entities.dao.CobrosProgramados
                         cobro.FechaCobro = fechaCobro;
                         cobro.IdCobro = idCobroAux;
                         cobro.IdCobroMaster = idCobroMasterAux;
-                        // totalImporte is the sum of price × quantity over all items of all
-                        // charges of the plan. For example, two items of 50 × 2 and 30 × 1 give
-                        // 130.
-                        cobro.Importe = totalImporte;
+                        // A charge's Importe is the sum of price × quantity over its own items.
+                        // For example, two items of 50 × 2 and 30 × 1 give 130.
+                        cobro.Importe = listaItems.Where(x => x.IdCobro == idCobroAux).Sum(x => x.Total);
                         cobro.Items = new List<CobroAlmacen>();
                         //Buscamos los items del cobro actual
                         foreach (CobroAlmacen ca in listaItems)
@@ -1106,6 +1105,10 @@ namespace pymeClient.entities.dao.CobrosProgramados
                             if (cm.IdCobroMaster > 0)
                             {
                                 objCobro.Importe = importeAux;
+                                if (cm.Cobros == null)
+                                {
+                                    cm.Cobros = new List<ObjCobro>();
+                                }
                                 cm.Cobros.Add(objCobro);
                                 cm.Deuda = deudaAux;
                                 importeAux = 0;
@@ -1231,6 +1234,10 @@ namespace pymeClient.entities.dao.CobrosProgramados
                     // This block runs only when at least one row was read.
                     objCobro.Importe = importeAux;
                     objCobro.IdCliente = idCliente;
+                    if (cm.Cobros == null)
+                    {
+                        cm.Cobros = new List<ObjCobro>();
+                    }
                     cm.Cobros.Add(objCobro);
                     cm.Deuda = deudaAux;
                     listaCobroMsater.Add(cm);
@@ -2173,7 +2180,7 @@ namespace pymeClient.entities.dao.CobrosProgramados
                         if (Datos.Tables[1].Rows[row]["IsPagado"] != null && Datos.Tables[1].Rows[row]["IsPagado"].ToString().Equals("1"))
                             isPagado = true;
                         if (Datos.Tables[1].Rows[row]["IsCancelado"] != null && Datos.Tables[1].Rows[row]["IsCancelado"].ToString().Equals("1"))
-                            isPagado = true;
+                            isCancelado = true;
 
                         if (Datos.Tables[1].Rows[row]["IdCliente"] != null)
                             long.TryParse(Datos.Tables[1].Rows[row]["IdCliente"].ToString(), out idClienteAux);
