@@ -122,13 +122,16 @@ namespace pymeClient.entities.dao.Comisiones
             }
             catch (Exception ex)
             {
-                // With a caller transaction the exception is swallowed here; the caller decides
+                // With a caller transaction the exception is passed on; the caller decides
                 // what to roll back.
+                if (transaction != null)
+                    throw;
+                updateResponse = false;
                 if (transaction == null && trans != null)
                 {
                     trans.Rollback();
-                    ExceptionUtilKernel.HandleKernelException(ex);
                 }
+                ExceptionUtilKernel.HandleKernelException(ex);
             }
             finally
             {
