@@ -45,6 +45,7 @@ namespace pymeClient.entities.dao.OrdenesCompra
             bool isOk = false;
             MySqlConnection connection = null;
             MySqlTransaction transaction = null;
+            List<OrdenCompra> nuevas = new List<OrdenCompra>();
             try
             {
                 connection = new MySqlConnection(connectionString);
@@ -57,7 +58,10 @@ namespace pymeClient.entities.dao.OrdenesCompra
                     // id is written back so a retry of the same list updates instead of inserting
                     // twice.
                     if (ordenCompra.IdOrdenCompra <= 0)
+                    {
+                        nuevas.Add(ordenCompra);
                         ordenCompra.IdOrdenCompra = ToSave(connectionString, ordenCompra, connection, transaction);
+                    }
                     else
                         ToUpdate(connectionString, ordenCompra, connection, transaction);
 
@@ -76,6 +80,8 @@ namespace pymeClient.entities.dao.OrdenesCompra
             catch 
             {
 
+                foreach (OrdenCompra nueva in nuevas)
+                    nueva.IdOrdenCompra = 0;
                 if (transaction != null)
                     transaction.Rollback();
                 throw;
