@@ -283,10 +283,10 @@ namespace pymeClient.entities.dao.OrdenesCompra
                     
                     if (pagado != null)
                     {
-                        if (entityClass.IsEliminada)
+                        if (entityClass.IsEliminada && pagado.Value > 0)
                             throw new CodeException("", string.Format("No es posible eliminar la orden de pago:{0} ya que tiene pagos registrados por un total de:{1} y el importe de la Op:{2} debe eliminarlos previamente."
                                 , entityClass.NumeroOrdenPago, pagado.ToString(), entityClass.Importe));
-                        if (entityClass.IsCancelada)
+                        if (entityClass.IsCancelada && pagado.Value > 0)
                             throw new CodeException("", string.Format("No es posible cancelar la orden de pago:{0} ya que tiene pagos registrados por un total de:{1} y el importe de la Op:{2} debe eliminarlos previamente."
                                 , entityClass.NumeroOrdenPago, pagado.ToString(), entityClass.Importe));
                         //Si esta recibiendo un update por otras cuestiones (archivo pdf, iuds, archivo xml, Guid, etc)
