@@ -56,7 +56,8 @@ namespace pymeClient.entities.dao.OrdenesCompra
                         // The balance stays null until the first matching line, so a null result
                         // means no line matched.
                         if (!saldoPorRfcUnico.HasValue) saldoPorRfcUnico = 0;
-                        saldoPorRfcUnico += Decimal.Parse(parsedRow.PorPagar.ToString());
+                        if (((IDictionary<string, object>)parsedRow).ContainsKey("PorPagar"))
+                            saldoPorRfcUnico += Decimal.Parse(parsedRow.PorPagar.ToString());
                     }
                     rfcs.Add(parsedRow.RfcBeneficiario);
                 }
