@@ -51,7 +51,7 @@ namespace pymeClient.entities.dao.empresarial.Bodega
             executer.Append("INSERT INTO compratieneimpuesto(IdCompra, IdImpuesto, ImporteImpuesto, IsCancelada)");
             // ImporteImpuesto is a decimal and goes in as its text form; IsCancelada becomes the
             // keyword True or False.
-            executer.Append(" VALUES(" + ctp.IdCompra + ", " + ctp.IdImpuesto + ", " + ctp.ImporteImpuesto + ", " + ctp.IsCancelada.ToString() + ");");
+            executer.Append(" VALUES(" + ctp.IdCompra + ", " + ctp.IdImpuesto + ", " + ctp.ImporteImpuesto.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + ctp.IsCancelada.ToString() + ");");
             MySqlTransaction trans = null;
             try
             {
@@ -140,7 +140,7 @@ namespace pymeClient.entities.dao.empresarial.Bodega
             // Rows are matched by the pair IdCompra/IdImpuesto, not by IdCompraTieneImpuesto. If a
             // purchase has the same tax twice, every such row gets the new values; if there is no
             // match, nothing changes and the method still returns true.
-            executer.Append("UPDATE compratieneimpuesto SET IsCancelada = " + ctp.IsCancelada.ToString() + ", ImporteImpuesto =  " + ctp.ImporteImpuesto + " where IdCompra = " + ctp.IdCompra + " AND IdImpuesto = " + ctp.IdImpuesto + ";");
+            executer.Append("UPDATE compratieneimpuesto SET IsCancelada = " + ctp.IsCancelada.ToString() + ", ImporteImpuesto =  " + ctp.ImporteImpuesto.ToString(System.Globalization.CultureInfo.InvariantCulture) + " where IdCompra = " + ctp.IdCompra + " AND IdImpuesto = " + ctp.IdImpuesto + ";");
             
             MySqlTransaction trans = null;
             try
@@ -224,9 +224,9 @@ namespace pymeClient.entities.dao.empresarial.Bodega
                             decimal.TryParse(registros.Tables[0].Rows[count][3].ToString(), out importeimp);
                             if (registros.Tables[0].Rows[count][4] != null && !registros.Tables[0].Rows[count][4].ToString().Equals(String.Empty))
                             {
-                                // Only "1" marks the line as cancelled; NULL, empty or any other
-                                // value leaves it false.
-                                if (registros.Tables[0].Rows[count][4].ToString().Equals("1"))
+                                // Only "1" or a Boolean true marks the line as cancelled; NULL,
+                                // empty or any other value leaves it false.
+                                if (registros.Tables[0].Rows[count][4].ToString().Equals("1") || registros.Tables[0].Rows[count][4].ToString().Equals(Boolean.TrueString))
                                 {
                                     iscancel = true;
                                 }
