@@ -6,6 +6,7 @@ using MySql.Data.MySqlClient;
 using pymeClientPerformance.utilsStandalone;
 using System.Data;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace pymeClient.entities.dao.empresarial.Bodega
 {
@@ -792,9 +793,9 @@ namespace pymeClient.entities.dao.empresarial.Bodega
                 if (element.FechaRegistro != null) _FechaRegistro = "STR_TO_DATE('" + element.FechaRegistro.Year + "-" + element.FechaRegistro.Month + "-" + element.FechaRegistro.Day + " " + element.FechaRegistro.Hour + ":" + element.FechaRegistro.Minute + ":" + element.FechaRegistro.Second + "', '%Y-%m-%d %H:%i:%s')";
                 if (element.IdTerminal != null) _IdTerminal = element.IdTerminal.ToString();
                 if (element.IdUsuarioRegistro != null) _IdUsuarioRegistro = element.IdUsuarioRegistro.ToString();
-                // Importe is written with ToString() under the current culture. The text must
-                // contain a point as the decimal separator to be read by MySQL as one number.
-                if (element.Importe != null) _Importe = element.Importe.ToString();
+                // Importe is written under the invariant culture, so the text always uses a point
+                // as the decimal separator and is read by MySQL as one number.
+                if (element.Importe != null) _Importe = Convert.ToString(element.Importe, CultureInfo.InvariantCulture);
                 if (element.NombreUsuarioRegistro != null) _NombreUsuarioRegistro = "@NombreUsuarioRegistro";
                 if (element.Tipo != null) _Tipo = element.Tipo.ToString();
                 // Both statements go in one command so that SELECT LAST_INSERT_ID() runs on the
@@ -860,7 +861,7 @@ namespace pymeClient.entities.dao.empresarial.Bodega
                 if (element.FechaRegistro != null) _FechaRegistro = "STR_TO_DATE('" + element.FechaRegistro.Year + "-" + element.FechaRegistro.Month + "-" + element.FechaRegistro.Day + " " + element.FechaRegistro.Hour + ":" + element.FechaRegistro.Minute + ":" + element.FechaRegistro.Second + "', '%Y-%m-%d %H:%i:%s')";
                 if (element.IdTerminal != null) _IdTerminal = element.IdTerminal.ToString();
                 if (element.IdUsuarioRegistro != null) _IdUsuarioRegistro = element.IdUsuarioRegistro.ToString();
-                if (element.Importe != null) _Importe = element.Importe.ToString();
+                if (element.Importe != null) _Importe = Convert.ToString(element.Importe, CultureInfo.InvariantCulture);
                 if (element.NombreUsuarioRegistro != null) _NombreUsuarioRegistro = "@NombreUsuarioRegistro";
                 if (element.Tipo != null) _Tipo = element.Tipo.ToString();
                 // The WHERE clause uses the element's own id. An element read through
