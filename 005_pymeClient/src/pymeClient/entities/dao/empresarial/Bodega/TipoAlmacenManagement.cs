@@ -196,6 +196,13 @@ namespace pymeClient.entities.dao.empresarial.Bodega
                 isEliminado = false;
                 ExceptionUtilKernel.HandleKernelException(ex, true, true);
             }
+            finally
+            {
+                if (_MySqlConnection != null)
+                {
+                    _MySqlConnection.Close();
+                }
+            }
             return isEliminado;
         }
 
