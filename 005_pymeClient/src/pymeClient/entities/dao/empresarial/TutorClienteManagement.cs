@@ -242,6 +242,9 @@ namespace pymeClient.entities.dao.empresarial {
                 // Errors are reported through the handler and not rethrown, so a failed query
                 // looks like an empty or partial list.
                 ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
+            } finally {
+                if (conn != null)
+                    conn.Close();
             }
 
             return list;
@@ -336,6 +339,9 @@ namespace pymeClient.entities.dao.empresarial {
             } catch (Exception ex) {
                 // As in GetAllAlumnos, errors are reported and the list built so far is returned.
                 ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
+            } finally {
+                if (conn != null)
+                    conn.Close();
             }
 
             return list;
