@@ -271,10 +271,12 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (transaction == null && transactionContainer != null)
                 {
                     transactionContainer.Rollback();
-                    // The failure is handed to the kernel handler after the local rollback, and
-                    // the method returns false.
-                    ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
                 }
+                // A failure under a caller transaction is rethrown so the caller can roll back.
+                // Otherwise it is handed to the kernel handler, and the method returns false.
+                if (transaction != null)
+                    throw;
+                ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
             }
             finally
             {
@@ -526,7 +528,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
             try
             {
                 sqlConnectionQR = new MySqlConnection(connectionString);
-                sqlCommandQR = new MySqlCommand("Select Distinct IdMovimiento, Clave, FechaAsiento, Importe, TipoMovimiento, Cuenta, m.Descripcion, m.IsCerrado, Poliza From asiento as p Inner Join movimiento as m on p.IdAsiento = m.Poliza where Poliza = " + idPoliza, sqlConnectionQR);
+                sqlCommandQR = new MySqlCommand("Select Distinct IdMovimiento, Clave, FechaAsiento, Importe, TipoMovimiento, Cuenta, m.Descripcion, m.IsCerrado, Poliza From asiento as p Inner Join movimiento as m on p.IdAsiento = m.Poliza where m.IsEliminado = false and Poliza = " + idPoliza, sqlConnectionQR);
                 sqlConnectionQR.Open();
                 MySqlDataAdapter dataAdapterQR = new MySqlDataAdapter(sqlCommandQR);
                 DataSet dataSetQR = new DataSet();
@@ -1735,8 +1737,8 @@ transactionContainer);
                                 }
 
                                 saldoActual = isNaturaleza ?
-                                    saldoInicial + objAuxiliarContableQR.Cargo - objAuxiliarContableQR.Abono :
-                                    saldoActual - objAuxiliarContableQR.Abono + objAuxiliarContableQR.Cargo;
+                                    saldoActual + objAuxiliarContableQR.Cargo - objAuxiliarContableQR.Abono :
+                                    saldoActual + objAuxiliarContableQR.Abono - objAuxiliarContableQR.Cargo;
                                 objAuxiliarContableQR.SaldoActual = saldoActual;
                                 objAuxiliarContableListaQR.Add(objAuxiliarContableQR);
 
@@ -1993,7 +1995,7 @@ transactionContainer);
                 // The user variables number the journal entries as rows stream by. @row_number
                 // goes up by one whenever NumeroPolizaCadena differs from the previous row's
                 // value. Rows of the same entry are adjacent only because of the inner ORDER BY.
-                string camamdasl = "SELECT SQL_CALC_FOUND_ROWS t.* FROM (SELECT a.IdAsiento, CONVERT(@row_number := CASE WHEN @custom_no != a.NumeroPolizaCadena  THEN @row_number + 1  ELSE @row_number END,UNSIGNED INTEGER) AS Nasiento, @custom_no := a.NumeroPolizaCadena AS NumberA,  a.FechaAsiento, a.Clave, a.NumeroPolizaCadena, a.Tipo, a.IdFactura, m.Cuenta, m.Importe, m.Descripcion, m.TipoMovimiento, m.IdMovimiento, c.Nombre, c.Codigo, IFNULL(c.SuperCuenta, 0) as SuperCuenta, c.IsNaturaleza, c.IsActivoPasivoCapital FROM asiento a INNER JOIN movimiento m ON a.IdAsiento = m.Poliza AND m.IsEliminado = false INNER JOIN cuenta c ON m.Cuenta = c.IdCuenta, (SELECT @customer_no := 0, @row_number := 0) r  WHERE  a.IsPartidaPresupuestaria=false and " + (tipoP != 0 ? " a.Tipo = " + tipoP + " AND " : string.Empty) +
+                string camamdasl = "SELECT SQL_CALC_FOUND_ROWS t.* FROM (SELECT a.IdAsiento, CONVERT(@row_number := CASE WHEN @custom_no != a.NumeroPolizaCadena  THEN @row_number + 1  ELSE @row_number END,UNSIGNED INTEGER) AS Nasiento, @custom_no := a.NumeroPolizaCadena AS NumberA,  a.FechaAsiento, a.Clave, a.NumeroPolizaCadena, a.Tipo, a.IdFactura, m.Cuenta, m.Importe, m.Descripcion, m.TipoMovimiento, m.IdMovimiento, c.Nombre, c.Codigo, IFNULL(c.SuperCuenta, 0) as SuperCuenta, c.IsNaturaleza, c.IsActivoPasivoCapital FROM asiento a INNER JOIN movimiento m ON a.IdAsiento = m.Poliza AND m.IsEliminado = false INNER JOIN cuenta c ON m.Cuenta = c.IdCuenta, (SELECT @custom_no := '', @row_number := 0) r  WHERE  a.IsPartidaPresupuestaria=false and " + (tipoP != 0 ? " a.Tipo = " + tipoP + " AND " : string.Empty) +
                 "  a.IsEliminado = false AND a.FechaAsiento BETWEEN '" + fechaInicio.Year + "/" + fechaInicio.Month + "/" + fechaInicio.Day + " 00:00:00' AND '" + fechaFin.Year + "/" + fechaFin.Month + "/" + fechaFin.Day + " 23:59:59' ORDER BY a.FechaAsiento, a.IdAsiento) t";
 
                 // Allow User Variables=True lets the connector send undeclared @names to the
@@ -2497,7 +2499,7 @@ transactionContainer);
                 sqlConnectionQR = new MySqlConnection(connectionString);
                 // The inner join on cuenta drops entries without lines, even though movimiento is
                 // left-joined.
-                sqlCommandQR = new MySqlCommand("Select Distinct IdAsiento, Clave, FechaAsiento, Total, Tipo, p.Descripcion,m.Cuenta, m.Importe,m.TipoMovimiento, cta.Nombre, cta.Codigo From asiento as p Left Outer Join movimiento as m on p.IdAsiento = m.Poliza Inner Join cuenta as cta on m.Cuenta = cta.IdCuenta Where p.IsEliminado = false and p.FechaAsiento >= '" + date + "' and p.FechaAsiento < '" + beginDate + "' ORDER BY m.Cuenta", sqlConnectionQR);
+                sqlCommandQR = new MySqlCommand("Select Distinct IdAsiento, Clave, FechaAsiento, Total, Tipo, p.Descripcion,m.Cuenta, m.Importe,m.TipoMovimiento, cta.Nombre, cta.Codigo From asiento as p Left Outer Join movimiento as m on p.IdAsiento = m.Poliza Inner Join cuenta as cta on m.Cuenta = cta.IdCuenta Where p.IsEliminado = false and m.IsEliminado = false and p.FechaAsiento >= '" + date + "' and p.FechaAsiento < '" + beginDate + "' ORDER BY m.Cuenta", sqlConnectionQR);
                 sqlConnectionQR.Open();
                 MySqlDataAdapter dataAdapterQR = new MySqlDataAdapter(sqlCommandQR);
                 DataSet dataSetQR = new DataSet();
@@ -2821,7 +2823,7 @@ transactionContainer);
                 " Select Distinct SQL_CALC_FOUND_ROWS IdAsiento, Clave, p.FechaAsiento, Total, p.Tipo, p.FechaRegistro, p.Empleado, p.Descripcion, p.IsCerrado, p.IsPartidaPresupuestaria, p.NumeroPoliza, p.NumeroPolizaCadena From asiento as p " +
                 " inner Join movimiento as m on  m.IsEliminado=false and p.IdAsiento = m.Poliza " +
                 " inner Join Cuenta as c on m.cuenta = c.IdCuenta and (c.TipoRubro=4  or c.TipoRubro=5 or c.TipoRubro=6)" +
-                " Where p.IsEliminado = false and p.FechaAsiento between " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoInicial) + " and  " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoFinal);
+                " Where p.IsEliminado = false and p.FechaAsiento >= " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoInicial) + " and p.FechaAsiento < " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoFinal);
 
             ToSelectAllByPeriodo(connectionString, periodoInicial, periodoFinal, bindDataSourceProgress, pageSize, queryReplace);
         }
@@ -2838,8 +2840,8 @@ transactionContainer);
 
         /// <summary>
         /// Generic paged reader for entries. queryReplace, when given, replaces the whole SELECT
-        /// and must keep SQL_CALC_FOUND_ROWS and a FechaAsiento column, because ORDER BY
-        /// FechaAsiento and LIMIT are appended to it. The period bounds apply only to the default
+        /// and must keep SQL_CALC_FOUND_ROWS and FechaAsiento and IdAsiento columns, because ORDER BY
+        /// FechaAsiento, IdAsiento and LIMIT are appended to it. The period bounds apply only to the default
         /// query, and BETWEEN includes both ends.
         /// </summary>
         public void ToSelectAllByPeriodo(string connectionString, DateTime periodoInicial, DateTime periodoFinal, brateVex.utils.CustomizeTool.BindEnumerable<Asiento> bindDataSourceProgress, long pageSize = 200, string queryReplace = "")
@@ -2857,7 +2859,7 @@ transactionContainer);
                     string queryPart1 = string.IsNullOrEmpty(queryReplace) ?
                          "Select Distinct SQL_CALC_FOUND_ROWS IdAsiento, Clave, FechaAsiento, Total, Tipo, FechaRegistro, Empleado, p.Descripcion, p.IsCerrado, IsPartidaPresupuestaria, p.NumeroPoliza From asiento as p Where p.IsEliminado = false and p.FechaAsiento between " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoInicial) + " and  " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoFinal) : queryReplace;
                     cmdText.Append(queryPart1);
-                    cmdText.Append(" order by FechaAsiento");
+                    cmdText.Append(" order by FechaAsiento, IdAsiento");
                     cmdText.Append(" limit 1; ");
                     cmdText.Append("SELECT IFNUll(FOUND_ROWS(),0)  as Total;");
                     iph = cmdText.ToString();
@@ -2887,7 +2889,7 @@ transactionContainer);
                         string queryPart1 = string.IsNullOrEmpty(queryReplace) ?
                          "Select Distinct SQL_CALC_FOUND_ROWS IdAsiento, Clave, FechaAsiento, Total, Tipo, FechaRegistro, Empleado, p.Descripcion, p.IsCerrado, IsPartidaPresupuestaria, p.NumeroPoliza From asiento as p Where p.IsEliminado = false and p.FechaAsiento between " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoInicial) + " and  " + brateVex.utils.ConnectionUtil.GetDateInMysqlToString(periodoFinal) : queryReplace;
                         cmdText.Append(queryPart1);
-                        cmdText.Append(" order by FechaAsiento");
+                        cmdText.Append(" order by FechaAsiento, IdAsiento");
                         cmdText.Append(string.Format(" limit {0} , {1};", pivot, pageSize));
                         sqlCommandQR = new MySqlCommand(
                         cmdText.ToString(),
