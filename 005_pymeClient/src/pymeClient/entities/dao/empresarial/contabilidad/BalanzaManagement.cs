@@ -398,7 +398,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (movimiento.Cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                     balanza.SaldoFinal = balanza.SaldoInicial + balanza.SumatoriaCargos - balanza.SumatoriaAbonos;
                 else
-                    balanza.SaldoFinal = balanza.SaldoInicial - balanza.SumatoriaAbonos + balanza.SumatoriaCargos;
+                    balanza.SaldoFinal = balanza.SaldoInicial + balanza.SumatoriaAbonos - balanza.SumatoriaCargos;
 
                 id = ToSaveSQL(connectionString, balanza, connection, transaction);
                 balanza.IdBalanza = id;
@@ -407,6 +407,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (id > 0)
                 {
                     int idMax = GetMaxMesByEjercicio(connectionString, yearEjercicio, connection, transaction);
+                    decimal saldoAnterior = balanza.SaldoFinal;
                     // Carry-forward runs only when the posted month is earlier than the latest
                     // month already in the year. Posting into the newest month touches nothing
                     // else.
@@ -421,17 +422,16 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                             if (balanzaAux != null)
                             {
                                 balanzaAux = ToSelect(connectionString, balanzaAux.IdBalanza, connection, transaction);
-                                // Every later month takes its opening balance from the posted
-                                // month's closing balance, not from the month just before it. For
-                                // example, if month 3 closes at 500, months 4 and 5 both open at
-                                // 500 and then add their own sums.
-                                balanzaAux.SaldoInicial = balanza.SaldoFinal;
+                                // Every later month takes its opening balance from the closing
+                                // balance of the month just before it.
+                                balanzaAux.SaldoInicial = saldoAnterior;
                                 balanzaAux.LastUpdate = DateTime.Now;
 
                                 if (movimiento.Cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                                     balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaCargos - balanzaAux.SumatoriaAbonos;
                                 else
-                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial - balanzaAux.SumatoriaAbonos + balanzaAux.SumatoriaCargos;
+                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaAbonos - balanzaAux.SumatoriaCargos;
+                                saldoAnterior = balanzaAux.SaldoFinal;
 
                                 ToUpdateSQL(connectionString, balanzaAux, connection, transaction);
                             }
@@ -450,12 +450,12 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                                 balanzaAux.YearEjercicio = yearEjercicio;
                                 balanzaAux.SumatoriaAbonos = 0;
                                 balanzaAux.SumatoriaCargos = 0;
-                                balanzaAux.SaldoInicial = balanza.SaldoFinal;
+                                balanzaAux.SaldoInicial = saldoAnterior;
 
                                 if (movimiento.Cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                                     balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaCargos - balanzaAux.SumatoriaAbonos;
                                 else
-                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial - balanzaAux.SumatoriaAbonos + balanzaAux.SumatoriaCargos;
+                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaAbonos - balanzaAux.SumatoriaCargos;
 
                                 id = ToSaveSQL(connectionString, balanzaAux, connection, transaction);
                                 balanzaAux.IdBalanza = id;
@@ -490,7 +490,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (movimiento.Cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                     balanza.SaldoFinal = balanza.SaldoInicial + balanza.SumatoriaCargos - balanza.SumatoriaAbonos;
                 else
-                    balanza.SaldoFinal = balanza.SaldoInicial - balanza.SumatoriaAbonos + balanza.SumatoriaCargos;
+                    balanza.SaldoFinal = balanza.SaldoInicial + balanza.SumatoriaAbonos - balanza.SumatoriaCargos;
 
 
                 result = ToUpdateSQL(connectionString, balanza, connection, transaction);
@@ -500,6 +500,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     // This call passes no connection or transaction, so it reads through a
                     // separate connection of its own.
                     int idMax = GetMaxMesByEjercicio(connectionString, yearEjercicio);
+                    decimal saldoAnterior = balanza.SaldoFinal;
                     if (mesEjercicio < idMax)
                     {
                         // En caso de insertar una poliza de mes pasado necesitamos llenar las balanzas de los meses posteriores
@@ -511,13 +512,14 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                             if (balanzaAux != null)
                             {
                                 balanzaAux = ToSelect(connectionString, balanzaAux.IdBalanza, connection, transaction);
-                                balanzaAux.SaldoInicial = balanza.SaldoFinal;
+                                balanzaAux.SaldoInicial = saldoAnterior;
                                 balanzaAux.LastUpdate = DateTime.Now;
 
                                 if (movimiento.Cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                                     balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaCargos - balanzaAux.SumatoriaAbonos;
                                 else
-                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial - balanzaAux.SumatoriaAbonos + balanzaAux.SumatoriaCargos;
+                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaAbonos - balanzaAux.SumatoriaCargos;
+                                saldoAnterior = balanzaAux.SaldoFinal;
 
                                 ToUpdateSQL(connectionString, balanzaAux, connection, transaction);
                             }
@@ -534,12 +536,12 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                                 balanzaAux.YearEjercicio = yearEjercicio;
                                 balanzaAux.SumatoriaAbonos = 0;
                                 balanzaAux.SumatoriaCargos = 0;
-                                balanzaAux.SaldoInicial = balanza.SaldoFinal;
+                                balanzaAux.SaldoInicial = saldoAnterior;
 
                                 if (movimiento.Cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                                     balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaCargos - balanzaAux.SumatoriaAbonos;
                                 else
-                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial - balanzaAux.SumatoriaAbonos + balanzaAux.SumatoriaCargos;
+                                    balanzaAux.SaldoFinal = balanzaAux.SaldoInicial + balanzaAux.SumatoriaAbonos - balanzaAux.SumatoriaCargos;
                                 id = ToSaveSQL(connectionString, balanzaAux, connection, transaction);
                                 balanzaAux.IdBalanza = id;
                             }
@@ -902,7 +904,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (cuenta.IsNaturaleza)
                     balanzaOld.SaldoFinal = cuenta.SaldoInicial + cuenta.Cargos - cuenta.Abonos;
                 else
-                    balanzaOld.SaldoFinal = cuenta.SaldoInicial - cuenta.Abonos + cuenta.Cargos;
+                    balanzaOld.SaldoFinal = cuenta.SaldoInicial + cuenta.Abonos - cuenta.Cargos;
                 
                 balanzaOld.IsConsistente = true;
                 balanzaOld.IsEliminada = false;
@@ -1022,8 +1024,8 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
             MySqlConnection _connection = null;
             // The month must be 1 to 12, or the DateTime constructor throws before any query runs.
             DateTime dateStart = new DateTime(yearEjercicio, mesEjercicio, 1); //tiene que llevar un uno por que es mensual la consulta
-            // BETWEEN includes both bounds, so the window runs from the first of the month through
-            // the first of the next month.
+            // The window runs from the first of the month up to, but not including, the first of
+            // the next month.
             DateTime dateEnd = dateStart.AddMonths(1);
             try
             {
@@ -1058,22 +1060,22 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 selectMovs.Append("LEFT OUTER JOIN (");
                 selectMovs.Append("SELECT poliza.IdAsiento,   poliza.FechaAsiento, mov.Cuenta,  IFNULL(mov.Importe,0) AS cargos,0 AS abonos    FROM Asiento poliza ");
                 // Movement type 1 feeds the charges column and type 2 the credits column. The two
-                // halves are merged by UNION and then summed per account.
+                // halves are merged by UNION ALL and then summed per account.
                 selectMovs.Append("INNER JOIN movimiento mov  ON poliza.idAsiento = mov.Poliza AND mov.TipoMovimiento=1");
                 selectMovs.Append(" AND poliza.FechaAsiento");
-                selectMovs.Append(" BETWEEN ");
+                selectMovs.Append(" >= ");
                 selectMovs.Append(ConnectionUtil.GetDateInMysqlToString(dateStart));
-                selectMovs.Append(" AND ");
+                selectMovs.Append(" AND poliza.FechaAsiento < ");
                 selectMovs.Append(ConnectionUtil.GetDateInMysqlToString(dateEnd));
-                selectMovs.Append(" UNION ");
+                selectMovs.Append(" UNION ALL ");
                 selectMovs.Append("SELECT poliza.IdAsiento, poliza.FechaAsiento, mov.Cuenta, 0 AS cargos,IFNULL(mov.Importe,0) AS abonos");
                 selectMovs.Append(" FROM Asiento poliza ");
                 selectMovs.Append("INNER JOIN movimiento mov");
                 selectMovs.Append(" ON poliza.idAsiento = mov.Poliza AND mov.TipoMovimiento=2");
                 selectMovs.Append(" AND poliza.FechaAsiento");
-                selectMovs.Append(" BETWEEN ");
+                selectMovs.Append(" >= ");
                 selectMovs.Append(ConnectionUtil.GetDateInMysqlToString(dateStart));
-                selectMovs.Append(" AND ");
+                selectMovs.Append(" AND poliza.FechaAsiento < ");
                 selectMovs.Append(ConnectionUtil.GetDateInMysqlToString(dateEnd));
                 // The outer join keeps accounts with no movements. Their SUM is null and becomes 0
                 // through IFNULL.
@@ -1155,8 +1157,8 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     {
                         ToSelectAllObjBalanzaFinal(connectionString, lista, temp, ref saldoI, ref sumCargo, ref sumAbono, ref saldoF, listaFinal);
                         // The first child to finish adds into the parent and resets the
-                        // accumulators. After that the parent is already listed, and later
-                        // children add in only when the parent is a root.
+                        // accumulators. After that the parent is already listed, and each later
+                        // child adds in and resets them the same way.
                         if (!listaFinal.Contains(balanza))
                         {
                             //asignamos los saldos acumulados de los hijos a la cuenta padre 
@@ -1172,17 +1174,23 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                         }
                         else
                         {
-                            if (balanza.IdCuentaPadre == 0)
                             {
                                 //asignamos los saldos acumulados de los hijos a la cuenta padre 
                                 balanza.SaldoFinal += saldoF;
                                 balanza.SaldoInicial += saldoI;
                                 balanza.Abonos += sumAbono;
                                 balanza.Cargos += sumCargo;                            
+                                sumCargo = 0;
+                                sumAbono = 0;
+                                saldoI = 0;
+                                saldoF = 0;
                                 // The root is removed and appended again so it moves to the end of
                                 // listaFinal after each later child.
-                                listaFinal.Remove(balanza);
-                                listaFinal.Add(balanza);
+                                if (balanza.IdCuentaPadre == 0)
+                                {
+                                    listaFinal.Remove(balanza);
+                                    listaFinal.Add(balanza);
+                                }
                             }
                         }
 
