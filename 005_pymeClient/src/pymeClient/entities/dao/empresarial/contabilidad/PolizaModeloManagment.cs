@@ -193,6 +193,9 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
             }
             catch (Exception ex)
             {
+                // A failed movement insert lands here after the template row was inserted, so the
+                // id is cleared: 0 tells the caller that nothing was saved.
+                iD = 0;
                 if (transaction == null && trans != null) trans.Rollback();
                 ExceptionUtilKernel.HandleKernelException(ex, false, true, false);
             }
@@ -245,6 +248,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
             }
             catch (Exception ex)
             {
+                if (transaction != null) throw;
                 if (transaction == null && trans != null) trans.Rollback();
                 ExceptionUtilKernel.HandleKernelException(ex, false, true, false);
             }
@@ -322,6 +326,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
             }
             catch (Exception ex)
             {
+                if (transaction != null) throw;
                 if (transaction == null && trans != null) trans.Rollback();
                 ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
             }
