@@ -727,12 +727,13 @@ cmd.Parameters.AddWithValue("@CFDType", cfd.CfdiType);
 
  /// <summary>
  /// Returns the existing record's id when the UUID is already stamped, and otherwise saves a new
- /// one. The lookup uses cfd.IdCfdi as it stands on the object.
+ /// one. The lookup finds the existing record by cfd.Uuid; a UUID stamped only on an electronic
+ /// invoice (facturaelectronica), with no cfds record, gives 0.
  /// </summary>
  public long ToSelectCreate(string connectionString, pymeClient.entities.orm.empresarial.facturacion.CFD cfd) {
  long r = 0;
  if ( this.ExisteTimbre ( connectionString, cfd.Uuid ) )
- r = ToSelectById(connectionString,cfd.IdCfdi).IdCfdi;
+ r = ( ToSelectByUuid(connectionString,cfd.Uuid) ?? new pymeClient.entities.orm.empresarial.facturacion.CFD () ).IdCfdi;
  else
  r = ToSave(connectionString, cfd);
  return r;
@@ -1404,7 +1405,7 @@ cmd.Parameters.AddWithValue("@CFDType", cfd.CfdiType);
  var total = 0;
  try {
  var scriptSelect = new StringBuilder ();
- long rowIndex = pageSize * currentPage - 10 + 1;
+ long rowIndex = (long) pageSize * currentPage;
  // The month and year are integers, so inlining them in the script text is format-safe.
  var scriptBase = string.Format ( "SELECT SQL_CALC_FOUND_ROWS  c.* FROM `cfds` c where c.`IsEliminada`=FALSE AND  IFNULL(ReceptorRfc,'')=@RfcReceptor and ((Month(FechaInicialPago)={0} and Year(FechaInicialPago)={1}) or (Month(FechaFinalPago)={0} and Year(FechafinalPago)={1})) ", fechaPago.Month, fechaPago.Year );
  scriptSelect.Append ( scriptBase );
