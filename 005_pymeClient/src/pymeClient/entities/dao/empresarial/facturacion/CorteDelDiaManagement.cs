@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using entities.orm.empresarial.facturacion;
 using System.Data;
 using MySql.Data.MySqlClient;
@@ -404,6 +405,11 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                 // Any failure is reported to the kernel handler, and the caller gets false.
                 ExceptionUtilKernel.HandleKernelException(exe, true, true, false);
                 blResult = false;
+            }
+            finally
+            {
+                if (cnn != null)
+                    cnn.Close();
             }
             return blResult;
         }
@@ -862,29 +868,29 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                 }
                 if (element.ImporteAbonos != null)
                 {
-                    // Amounts are written with decimal.ToString, which follows the current
-                    // culture's decimal separator, because the text goes into the SQL as a number.
-                    strImporteAbonos = element.ImporteAbonos.ToString();
+                    // Amounts are written with the invariant culture, so the decimal separator
+                    // is always a point, because the text goes into the SQL as a number.
+                    strImporteAbonos = Convert.ToString(element.ImporteAbonos, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteCanceladas != null)
                 {
-                    strImporteCanceladas = element.ImporteCanceladas.ToString();
+                    strImporteCanceladas = Convert.ToString(element.ImporteCanceladas, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteContabilizado != null)
                 {
-                    strImporteContabilizado = element.ImporteContabilizado.ToString();
+                    strImporteContabilizado = Convert.ToString(element.ImporteContabilizado, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteRetiros != null)
                 {
-                    strImporteRetiros = element.ImporteRetiros.ToString();
+                    strImporteRetiros = Convert.ToString(element.ImporteRetiros, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteTotal != null)
                 {
-                    strImporteTotal = element.ImporteTotal.ToString();
+                    strImporteTotal = Convert.ToString(element.ImporteTotal, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteVentas != null)
                 {
-                    strImporteVentas = element.ImporteVentas.ToString();
+                    strImporteVentas = Convert.ToString(element.ImporteVentas, CultureInfo.InvariantCulture);
                 }
                 if (element.IsCerrado != null)
                 {
@@ -894,7 +900,7 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                 }
                 if (element.SaldoInicial != null)
                 {
-                    strSaldoInicial = element.SaldoInicial.ToString();
+                    strSaldoInicial = Convert.ToString(element.SaldoInicial, CultureInfo.InvariantCulture);
                 }
                 if (element.Tipo != null)
                 {
@@ -1026,27 +1032,27 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                 }
                 if (element.ImporteAbonos != null)
                 {
-                    strImporteAbonos = element.ImporteAbonos.ToString();
+                    strImporteAbonos = Convert.ToString(element.ImporteAbonos, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteCanceladas != null)
                 {
-                    strImporteCanceladas = element.ImporteCanceladas.ToString();
+                    strImporteCanceladas = Convert.ToString(element.ImporteCanceladas, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteContabilizado != null)
                 {
-                    strImporteContabilizado = element.ImporteContabilizado.ToString();
+                    strImporteContabilizado = Convert.ToString(element.ImporteContabilizado, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteRetiros != null)
                 {
-                    strImporteRetiros = element.ImporteRetiros.ToString();
+                    strImporteRetiros = Convert.ToString(element.ImporteRetiros, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteTotal != null)
                 {
-                    strImporteTotal = element.ImporteTotal.ToString();
+                    strImporteTotal = Convert.ToString(element.ImporteTotal, CultureInfo.InvariantCulture);
                 }
                 if (element.ImporteVentas != null)
                 {
-                    strImporteVentas = element.ImporteVentas.ToString();
+                    strImporteVentas = Convert.ToString(element.ImporteVentas, CultureInfo.InvariantCulture);
                 }
                 if (element.IsCerrado != null)
                 {
@@ -1054,7 +1060,7 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                 }
                 if (element.SaldoInicial != null)
                 {
-                    strSaldoInicial = element.SaldoInicial.ToString();
+                    strSaldoInicial = Convert.ToString(element.SaldoInicial, CultureInfo.InvariantCulture);
                 }
                 if (element.Tipo != null)
                 {
