@@ -42,11 +42,11 @@ namespace pymeClient.entities.dao.essentials
             parameters.Add(new MySqlParameter("@FechaNacimiento", persona.FechaNacimiento));
             parameters.Add(new MySqlParameter("@CURP", persona.CURP));
             parameters.Add(new MySqlParameter("@CorreoElectronico", persona.CorreoElectronico));
-            parameters.Add(new MySqlParameter("@EstadoCivil", persona.EstadoCivil));
-            // Foto, EstadoCivil and Direccion are passed here as entity objects, while ToUpdate
-            // passes their numeric ids.
-            parameters.Add(new MySqlParameter("@Foto", persona.Foto));
-            parameters.Add(new MySqlParameter("@Direccion", persona.Direccion));
+            parameters.Add(new MySqlParameter("@EstadoCivil", persona.EstadoCivil == null ? (long?)null : persona.EstadoCivil.IdEstadoCivil));
+            // Foto, EstadoCivil and Direccion are passed here as their numeric ids, as in
+            // ToUpdate.
+            parameters.Add(new MySqlParameter("@Foto", persona.Foto == null ? (long?)null : persona.Foto.IdStream));
+            parameters.Add(new MySqlParameter("@Direccion", persona.Direccion == null ? (long?)null : persona.Direccion.IdDireccion));
             parameters.Add(new MySqlParameter("@IsEliminado", persona.IsEliminado));
 
             // The id is assigned before returning, so the caller's Persona object carries the new
