@@ -315,7 +315,7 @@ namespace pymeClient.entities.orm.empresarial.OrdenesCompra
 
         /// <summary>
         /// Sums TotalBuenoPor over accepted, non-deleted vouchers, taking invoices whose
-        /// cancellation flag is false plus vouchers with no invoice. Returns -1 for a null list and
+        /// cancellation flag is not true plus vouchers with no invoice. Returns -1 for a null list and
         /// 0 for an empty one.
         /// </summary>
         public static decimal GetSumatoriaTotalBuenoPor(List<OrdenCompraComprobante> comprobantes)
@@ -323,10 +323,9 @@ namespace pymeClient.entities.orm.empresarial.OrdenesCompra
             decimal sumatoria = -1;
             if(comprobantes != null)
             {
-                // IsCancelada.Value throws InvalidOperationException when an invoice has no
-                // cancellation flag set, because Value is read on a Nullable without a value;
-                // there is no catch here.
-                List<OrdenCompraComprobante> aux = comprobantes.Where(e => e.Cfd != null && !e.Cfd.IsCancelada.Value && !e.IsEliminado && e.Estatus == EstatusComprobante.Aceptado).ToList();
+                // An invoice with no cancellation flag set counts as valid, as in
+                // IsCanceladaString; there is no catch here.
+                List<OrdenCompraComprobante> aux = comprobantes.Where(e => e.Cfd != null && e.Cfd.IsCancelada != true && !e.IsEliminado && e.Estatus == EstatusComprobante.Aceptado).ToList();
                 decimal cfdi = aux.Sum(e => e.TotalBuenoPor);
                 // Vouchers without an invoice skip the cancellation test and need only acceptance
                 // and not being deleted. Example: an accepted invoice for 70 plus an accepted
