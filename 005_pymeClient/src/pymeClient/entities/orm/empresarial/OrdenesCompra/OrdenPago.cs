@@ -152,11 +152,11 @@ namespace pymeClient.entities.orm.empresarial.OrdenesCompra
                             foreach(ComprobantePartida cp in c.Partidas)
                             {
                                 ComprobantePartida cpe = new ComprobantePartida();
-                                cpe = cps.Find(x => x.PartidaContabilidadGubernamental.Codigo == cp.PartidaContabilidadGubernamental.Codigo);
+                                cpe = cps.Find(x => !x.IsEliminado && x.PartidaContabilidadGubernamental.Codigo == cp.PartidaContabilidadGubernamental.Codigo);
 
                                 // If the clone already in the list is marked IsEliminado, a second
                                 // entry with the same code is added instead of merging. After
-                                // that, Find keeps returning the first entry.
+                                // that, later partidas with that code merge into the new entry.
                                 if (cpe != null && !cpe.IsEliminado)
                                 {
                                     cpe.Importe += cp.Importe;
