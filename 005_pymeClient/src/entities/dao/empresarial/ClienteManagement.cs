@@ -125,9 +125,9 @@ namespace entities.dao.empresarial
                 command.Parameters.AddWithValue("@FechaNacimiento", cliente.FechaNacimiento);
                 command.Parameters.AddWithValue("@CURP", cliente.CURP);
                 command.Parameters.AddWithValue("@CorreoElectronico", cliente.CorreoElectronico);
-                command.Parameters.AddWithValue("@EstadoCivil", cliente.EstadoCivil);
-                command.Parameters.AddWithValue("@Foto", cliente.Foto);
-                command.Parameters.AddWithValue("@Direccion", cliente.Direccion);
+                command.Parameters.AddWithValue("@EstadoCivil", cliente.EstadoCivil == null ? (long?)null : cliente.EstadoCivil.IdEstadoCivil);
+                command.Parameters.AddWithValue("@Foto", cliente.Foto == null ? (long?)null : cliente.Foto.IdStream);
+                command.Parameters.AddWithValue("@Direccion", cliente.Direccion == null ? (long?)null : cliente.Direccion.IdDireccion);
                 command.Parameters.AddWithValue("@IsEliminado", cliente.IsEliminado);
                 command.Parameters.AddWithValue("@RFC", cliente.RFC);
                 command.Parameters.AddWithValue("@Cuenta", cliente.Cuenta);
