@@ -833,9 +833,10 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             #endregion
 
 
-            // This applies the same normalisation as the charge key. Characters 8 to 10 become
-            // "000" and the last character is kept.
-            cuentaade = cuentaade.Substring(0, 8) + "000" + cuentaade.Substring(11, 1);
+            // This applies the same normalisation as the charge key to every result of at least
+            // 12 characters. Characters 8 to 10 become "000" and the last character is kept.
+            if (cuentaade.Length >= 12)
+                cuentaade = cuentaade.Substring(0, 8) + "000" + cuentaade.Substring(11, 1);
             return cuentaade;
         }
         /// <summary>
@@ -1133,7 +1134,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     if (prime3 == 1)
                         cContable = "211" + prime3 + "00000000";
                     else
-                        cContable = "211200" + "00000000";
+                        cContable = "2112" + "00000000";
                 }
                 else if (tipool == 10 || tipool >= 3 && tipool <= 6 || tipool == 8) //Diferidos
                 {
@@ -1326,7 +1327,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
