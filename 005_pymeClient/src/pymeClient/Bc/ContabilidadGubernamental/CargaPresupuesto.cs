@@ -463,7 +463,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
 
                                         };                       
                                         var resProyecto = objpro.EntityContext.Set<Proyecto>().Add(saveProyecto);
-                                        if (resProyecto.IdProyecto < 1)
+                                        if (resProyecto.IdProyecto < 0)
                                         {
                                             mensajeLog = mensajeLog+"no se pudo guardar proyecto con id de programa :" + _listProgramas[0].IdPrograma + ",id de sub programa:" + _listSubprogramas[0].IdSubprograma + ",nombre de proyecto:" + NomnbreProgramaPre + ",clave de proyecto:" + claveProgramapresupuestal + "\n";
                                         }
