@@ -121,6 +121,27 @@ namespace Enterprise.Tests.EntityFramework
         }
 
         /// <summary>
+        /// Folios of two series read in pages by their number: the first page is ordered like the others, so every
+        /// folio comes once, in order.
+        /// </summary>
+        [Fact]
+        public void FoliosLeidosEnPaginasPorNumeroLleganUnaVezEnOrden()
+        {
+            using (var db = new EfDatabase("folios_paginas"))
+            using (var bc = new FolioBc(new EntityContext(db.ConnectionString)))
+            {
+                Assert.True(bc.ToSave(new List<Folio>
+                {
+                    new Folio { Serie = "A", Numero = 3, IsLibre = true }, new Folio { Serie = "B", Numero = 1, IsLibre = true },
+                    new Folio { Serie = "B", Numero = 2, IsLibre = true }
+                }).IsDone);
+
+                var paginas = Paginas<Folio>(bind => bc.ToSelectAll(f => f.Numero, bind, pageSize: 2));
+                Assert.Equal(new long[] { 1, 2, 3 }, paginas.SelectMany(p => p).Select(f => f.Numero).ToArray());
+            }
+        }
+
+        /// <summary>
         /// Two contexts take the same free folio: the first save stamps a new RowVersion, so the second one's
         /// update matches no row and ToUpdate answers IsDone false with the concurrency exception.
         /// </summary>
