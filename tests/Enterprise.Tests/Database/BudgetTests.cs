@@ -58,6 +58,15 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>A payment order's charge account for the items 491 and 464: 5271 and 5262, each its own.</summary>
+        [Fact]
+        public void APaymentOrderChargesItems491And464ToTheirOwnAccounts()
+        {
+            var metodos = new pymeClient.Bc.ContabilidadGubernamental.MetodosFunciones();
+            Assert.Equal("527100000000", metodos.ObtenCargoxCreaCargosC(1, "49100001", 1000m));
+            Assert.Equal("526200000000", metodos.ObtenCargoxCreaCargosC(1, "46400001", 1000m));
+        }
+
         [Fact]
         public void AGeneralBudgetNotYetAuthorizedIsReadWithItsFlagsOff()
         {
