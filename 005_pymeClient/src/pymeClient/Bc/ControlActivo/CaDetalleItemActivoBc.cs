@@ -196,9 +196,10 @@ namespace pymeClient.Bc.ControlActivo
                             // Trims the row in place so the lookup matches the trimmed name stored
                             // for the item.
                             fila.Activo = fila.Activo.Trim();
-                            // Long names were stored cut to 200 characters, so an untrimmed name
-                            // over 200 finds no item and its row gets no detail.
-                            searchCaItemActivo = _CaItemActivoBc.ToSelect(x => x.Nombre == fila.Activo);
+                            // Long names were stored cut to 200 characters, so the lookup uses the
+                            // name cut the same way.
+                            string nombreBusqueda = fila.Activo.Length > 200 ? fila.Activo.Substring(0, 200) : fila.Activo;
+                            searchCaItemActivo = _CaItemActivoBc.ToSelect(x => x.Nombre == nombreBusqueda);
                             if (searchCaItemActivo != null && searchCaItemActivo.IdItemActivo > 0)
                             {
                                 localLockDetalle = new CaDetalleItemActivo();
