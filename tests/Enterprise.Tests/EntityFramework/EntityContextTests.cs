@@ -68,6 +68,28 @@ namespace Enterprise.Tests.EntityFramework
         }
 
         /// <summary>
+        /// An item saved through one context and changed after it is gone: updating it through a new ItemV2Bc
+        /// stores the new price, not only reports success.
+        /// </summary>
+        [Fact]
+        public void ArticuloDeOtroContextoSeActualizaConSuNuevoPrecio()
+        {
+            using (var db = new EfDatabase("articulo_suelto"))
+            {
+                var articulo = new ItemV2 { Tipo = ItemType.Producto, Nombre = "Refresco", Descripcion = "Refresco de cola", CodigoInterno = "R1", ValorUnitario = 10.5m };
+                using (var bc = new ItemV2Bc(new EntityContext(db.ConnectionString)))
+                    Assert.True(bc.ToSave(articulo).IsDone);
+
+                articulo.ValorUnitario = 12.75m;
+                using (var bc = new ItemV2Bc(new EntityContext(db.ConnectionString)))
+                    Assert.True(bc.ToUpdate(articulo).IsDone);
+
+                using (var otro = new EntityContext(db.ConnectionString))
+                    Assert.Equal(12.75m, otro.Set<ItemV2>().Single(a => a.CodigoInterno == "R1").ValorUnitario);
+            }
+        }
+
+        /// <summary>
         /// In a company database whose users, branches and units the program's own SQL made first, a fixed asset
         /// with its item, detail, warehouse and registering user (the company's admin) saved through CaActivoBc,
         /// found by a filter through ToSelectAll, updated and deleted.
