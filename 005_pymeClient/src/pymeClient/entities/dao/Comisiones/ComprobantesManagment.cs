@@ -298,7 +298,9 @@ namespace pymeClient.entities.dao.Comisiones
             catch (Exception ex)
             {
                 // Rollback and error reporting happen only for a transaction this method owns;
-                // with a caller transaction the exception is swallowed here and not passed on.
+                // with a caller transaction the exception is passed on to the caller.
+                if (transaction != null)
+                    throw;
                 if (transaction == null && trans != null)
                 {
                     trans.Rollback();
