@@ -47,5 +47,26 @@ namespace Enterprise.Tests.Database
                 Assert.Empty(dao.GetAllCobrosByCobroMaster(db.ConnectionString, leido.IdCobroMaster + 1));
             }
         }
+
+        /// <summary>A plan of two charges of 1500 loaded for editing: each charge is 1500 and the plan 3000.</summary>
+        [Fact]
+        public void APlanLoadedForEditingKeepsEachChargesOwnAmount()
+        {
+            using (var db = TestDatabase.Empresa("scheduled_charges_edit"))
+            {
+                var inicio = new DateTime(2018, 8, 1);
+                var dao = new CobroMasterManagement();
+                Assert.True(dao.ToSaveSQL(db.ConnectionString, new CobroMaster
+                {
+                    Nombre = "COLEGIATURA 2018", FechaInicio = inicio, FechaFin = new DateTime(2018, 9, 30), Periodicidad = (long)Periodicidades.Cada_mes,
+                    FechaRegistro = inicio, LasUpdate = inicio, UsuarioRegistro = 1, UsuarioUpdate = 1, ImporteTotal = 3000m,
+                    Cobros = new List<Cobro> { Cobro(inicio), Cobro(inicio.AddMonths(1)) }
+                }));
+
+                CobroMaster plan = dao.GetDatosCobroMasterForUpdateById(db.ConnectionString, Assert.Single(dao.GetAllCobrosProgramados(db.ConnectionString)).IdCobroMaster);
+                Assert.Equal(new[] { 1500m, 1500m }, plan.Cobros.ConvertAll(c => c.Importe).ToArray());
+                Assert.Equal(3000m, plan.ImporteTotal);
+            }
+        }
     }
 }
