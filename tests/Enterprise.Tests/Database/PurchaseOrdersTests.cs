@@ -44,5 +44,24 @@ namespace Enterprise.Tests.Database
                 Assert.Equal(0L, dao.ToSelectById(db.ConnectionString, orden.IdOrdenCompra + 100).IdOrdenCompra);
             }
         }
+
+        /// <summary>A list refused for its second order is stored whole when it is sent again with that order put right.</summary>
+        [Fact]
+        public void AListSentAgainAfterARefusalStoresEveryOrder()
+        {
+            using (var db = TestDatabase.Empresa("purchase_orders_retry"))
+            {
+                var lote = new DateTime(2018, 4, 10);
+                var segunda = new OrdenCompra { Oc = "OC-2018-003", Total = 700m, IdUsuarioRegistro = 1, FechaLote = lote, FechaProcesado = lote.AddDays(1) };
+                var ordenes = new List<OrdenCompra> { new OrdenCompra { Oc = "OC-2018-002", Total = 500m, IdUsuarioRegistro = 1 }, segunda };
+                var dao = new OrdenCompraManagment();
+                Assert.Throws<Exception>(() => dao.Persists(db.ConnectionString, ordenes, porcentaje => { }));
+
+                segunda.FechaProcesado = lote;
+                Assert.True(dao.Persists(db.ConnectionString, ordenes, porcentaje => { }));
+                Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM cg_ordenescompra")));
+            }
+        }
+
     }
 }
