@@ -63,5 +63,22 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>A payment order with no payments is cancelled.</summary>
+        [Fact]
+        public void APaymentOrderWithoutPaymentsIsCancelled()
+        {
+            using (var db = TestDatabase.Empresa("payment_orders"))
+            {
+                var orden = new OrdenPago
+                {
+                    NumeroOrdenPago = "OP-2018-001", Importe = 1160m, Anio = 2018, FechaRegistro = new DateTime(2018, 4, 3),
+                    UnidadAdministrativa = new UnidadAdministrativa { IdUnidadAdministrativa = 1 }
+                };
+                var dao = new OrdenPagoManagment();
+                Assert.True(dao.ToSave(db.ConnectionString, orden) > 0);
+                Assert.True(dao.ToCancel(db.ConnectionString, orden));
+                Assert.True(dao.ToSelectById(db.ConnectionString, orden.IdOrdenPago).IsCancelada);
+            }
+        }
     }
 }
