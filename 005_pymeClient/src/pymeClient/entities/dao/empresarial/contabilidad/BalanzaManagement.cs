@@ -248,7 +248,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                     balanzaOld.SaldoFinal = balanzaOld.SaldoInicial + balanzaOld.SumatoriaCargos - balanzaOld.SumatoriaAbonos;
                 else
-                    balanzaOld.SaldoFinal = balanzaOld.SaldoInicial - balanzaOld.SumatoriaAbonos + balanzaOld.SumatoriaCargos;
+                    balanzaOld.SaldoFinal = balanzaOld.SaldoInicial + balanzaOld.SumatoriaAbonos - balanzaOld.SumatoriaCargos;
 
                 balanzaOld.IsConsistente = true;
                 balanzaOld.IsEliminada = false;
@@ -271,7 +271,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (cuenta.IsNaturaleza == TypeNaturaleza.Deudora)
                     balanzaOld.SaldoFinal = balanzaOld.SaldoInicial + balanzaOld.SumatoriaCargos - balanzaOld.SumatoriaAbonos;
                 else
-                    balanzaOld.SaldoFinal = balanzaOld.SaldoInicial - balanzaOld.SumatoriaAbonos + balanzaOld.SumatoriaCargos;
+                    balanzaOld.SaldoFinal = balanzaOld.SaldoInicial + balanzaOld.SumatoriaAbonos - balanzaOld.SumatoriaCargos;
 
                 sumatoriaSaldoInicial += balanzaOld.SaldoInicial;
                 sumatoriaSaldoFinal += balanzaOld.SaldoFinal;
@@ -1061,7 +1061,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 selectMovs.Append("SELECT poliza.IdAsiento,   poliza.FechaAsiento, mov.Cuenta,  IFNULL(mov.Importe,0) AS cargos,0 AS abonos    FROM Asiento poliza ");
                 // Movement type 1 feeds the charges column and type 2 the credits column. The two
                 // halves are merged by UNION ALL and then summed per account.
-                selectMovs.Append("INNER JOIN movimiento mov  ON poliza.idAsiento = mov.Poliza AND mov.TipoMovimiento=1");
+                selectMovs.Append("INNER JOIN movimiento mov  ON poliza.idAsiento = mov.Poliza AND mov.TipoMovimiento=1 AND mov.IsEliminado = false");
                 selectMovs.Append(" AND poliza.FechaAsiento");
                 selectMovs.Append(" >= ");
                 selectMovs.Append(ConnectionUtil.GetDateInMysqlToString(dateStart));
@@ -1071,7 +1071,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 selectMovs.Append("SELECT poliza.IdAsiento, poliza.FechaAsiento, mov.Cuenta, 0 AS cargos,IFNULL(mov.Importe,0) AS abonos");
                 selectMovs.Append(" FROM Asiento poliza ");
                 selectMovs.Append("INNER JOIN movimiento mov");
-                selectMovs.Append(" ON poliza.idAsiento = mov.Poliza AND mov.TipoMovimiento=2");
+                selectMovs.Append(" ON poliza.idAsiento = mov.Poliza AND mov.TipoMovimiento=2 AND mov.IsEliminado = false");
                 selectMovs.Append(" AND poliza.FechaAsiento");
                 selectMovs.Append(" >= ");
                 selectMovs.Append(ConnectionUtil.GetDateInMysqlToString(dateStart));
