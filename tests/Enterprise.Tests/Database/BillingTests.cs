@@ -41,6 +41,19 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>A CFDI read again from its XML, a new record whose UUID is already stored, gets the stored record's id.</summary>
+        [Fact]
+        public void ACfdiAlreadyStoredIsFoundByItsUuid()
+        {
+            using (var db = TestDatabase.Empresa("billing_select_create"))
+            {
+                var dao = new CfdManagment();
+                long id = dao.ToSave(db.ConnectionString, Cfdi("6C3D2E1F-0000-4A00-8000-000000000021"));
+                Assert.True(id > 0);
+                Assert.Equal(id, dao.ToSelectCreate(db.ConnectionString, Cfdi("6C3D2E1F-0000-4A00-8000-000000000021")));
+            }
+        }
+
         [Fact]
         public void PayrollDataIsStoredOnTheReceipt()
         {
