@@ -1,4 +1,4 @@
-// Field declarations moved out of xrFacturaGralCfdi33V2.4.Designer.cs: every one repeats a field of xrFacturaGralCfdi33V2.cs
+// Field declarations moved out of xrFacturaGralCfdi33V2.EspecieValesConstruccion.Designer.cs: every one repeats a field of xrFacturaGralCfdi33V2.cs
 // (five of them typed DetailBand where the layout creates DetailReportBand), so this file stays out of the build.
 namespace ZenmeRex.Reports.XtraReports.Cfdi
 {
