@@ -422,7 +422,7 @@ namespace Torrivia.ActualizadorLibrerias
         /// </summary>
         private string GetUrlsUpdate()
         {
-            var xmlLibrerias = "";
+            var urlsLibrerias = "";
             try
             {
                 var bind = new BasicHttpBinding
@@ -456,14 +456,14 @@ namespace Torrivia.ActualizadorLibrerias
                 var endPoint = new EndpointAddress(UrlServiciosActualizacion);
                 var svc = new DefaultSoapClient(bind, endPoint);
 
-                xmlLibrerias = svc.GetUrlsUpdate(_versionDistribucion);
+                urlsLibrerias = svc.GetUrlsUpdate(_versionDistribucion);
             }
             catch (Exception)
             {
                 //No se manda loggear porq,ue siempre mandaria errores en raiz y asi
             }
 
-            return xmlLibrerias;
+            return urlsLibrerias;
         }
 
         /// <summary>
@@ -667,7 +667,7 @@ namespace Torrivia.ActualizadorLibrerias
                 // Starts true and turns false as soon as one queued file is missing or has a
                 // different checksum. While it is false, nothing at all is copied to the root, so
                 // one bad file holds back every other file.
-                var librerias_invalidas = true;
+                var libreriasValidas = true;
                 if (_listaUriDescargarFiltrada != null && _listaUriDescargarFiltrada.Any())
                 {
                     foreach (ArchivoDescargar archivoDescargar in _listaUriDescargarFiltrada)
@@ -676,7 +676,7 @@ namespace Torrivia.ActualizadorLibrerias
                         {
                             _bitacora.EscribeBitacora(TipoMensaje.Info, "Libreria [" + archivoDescargar.NombreLibreria + "] no existe, se marca para restauración forzada.");
                             MensajeResultado += "Archivo de libreria [" + archivoDescargar.NombreLibreria + "] no encontrado (Requerido)." + Environment.NewLine;
-                            librerias_invalidas = false;
+                            libreriasValidas = false;
                         }
                         else
                         {
@@ -684,7 +684,7 @@ namespace Torrivia.ActualizadorLibrerias
                             string md5File = GetMd5HashFromFile(PathActualizacion + archivoDescargar.NombreLibreria);
                             if (!md5File.Equals(archivoDescargar.Md5Checksum))
                             {
-                                librerias_invalidas = false;
+                                libreriasValidas = false;
                                 _bitacora.EscribeBitacora(TipoMensaje.Info, "Libreria [" + archivoDescargar.NombreLibreria + "] no coincide md5[" + md5File +"] del archivo escargado no coincide con el md5[" + archivoDescargar.Md5Checksum + "] proporcionado, se marca para restauración forzada.");
                                 MensajeResultado += "Archivo de libreria [" + archivoDescargar.NombreLibreria + "] es una version anterior (Actualización)." + Environment.NewLine;
                             }
@@ -693,13 +693,13 @@ namespace Torrivia.ActualizadorLibrerias
                 }
 
                 //Copiar archivos a directorio root
-                if (librerias_invalidas)
+                if (libreriasValidas)
                 {
                     // Copies every file in the staging folder, not only the ones downloaded in
                     // this run. This includes files taken from a sibling installation and files
                     // left from earlier runs.
-                    string[] directorios = Directory.GetFiles(PathActualizacion);
-                    foreach (var archivo in directorios)
+                    string[] archivosActualizacion = Directory.GetFiles(PathActualizacion);
+                    foreach (var archivo in archivosActualizacion)
                     {
                         int intentos = 0;
                         // If the root copy exists and has the same checksum, the loop ends. If the
