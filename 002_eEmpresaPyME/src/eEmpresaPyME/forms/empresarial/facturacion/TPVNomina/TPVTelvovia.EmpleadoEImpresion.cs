@@ -20,7 +20,7 @@ using eEmpresaPyME.utils;
 using eEmpresaPyME.utils.mysqldb;
 using NominaKernel;
 using pymeClient.DortaVan;
-using pymeUtils = DevExpress.XtraEditors.XtraMessageBox;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
 {
@@ -537,33 +537,33 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.TPVNomina
 
             if (empleadoSeleccionado == null)
             {
-                pymeUtils.Show("¡DEBE SELECCIONAR UN EMPLEADO!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("¡DEBE SELECCIONAR UN EMPLEADO!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             if (_emp == null)
             {
-                pymeUtils.Show("¡LOS DATOS DE LA EMPRESA NO HAN SIDO CARGADOS!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("¡LOS DATOS DE LA EMPRESA NO HAN SIDO CARGADOS!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             if (_sucSel == null)
             {
-                pymeUtils.Show("¡SU PERFIL DE USUARIO NO ESTA ASIGNADO A NINGUNA SUCURSAL!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("¡SU PERFIL DE USUARIO NO ESTA ASIGNADO A NINGUNA SUCURSAL!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             if ((cestaProductos == null) || !(cestaProductos.Count > 0))
             {
 
-                pymeUtils.Show("¡DEBE AGREGAR COMO MINIMO UN SERCIVIO A ESTA NOMINA!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("¡DEBE AGREGAR COMO MINIMO UN SERCIVIO A ESTA NOMINA!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             if ((_listaPerDecAplicada == null) || !(_listaPerDecAplicada.Count > 0))
             {
 
-                pymeUtils.Show("¡DEBE TENER COMO MÍNIMO UNA PERCEPCIÓN O DEDUCCIÓN AGREGADA A ESTE EMPLEADO!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("¡DEBE TENER COMO MÍNIMO UNA PERCEPCIÓN O DEDUCCIÓN AGREGADA A ESTE EMPLEADO!", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
