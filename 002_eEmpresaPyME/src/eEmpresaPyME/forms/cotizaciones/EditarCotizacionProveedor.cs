@@ -143,11 +143,11 @@ namespace eEmpresaPyME.forms.cotizaciones
                 {
                     string fileName = fileNames[i];
                     FileInfo fileInfo = new FileInfo(fileName);
-                    byte[] array = File.ReadAllBytes(fileInfo.FullName);
-                    if (array != null)
+                    byte[] contenido = File.ReadAllBytes(fileInfo.FullName);
+                    if (contenido != null)
                     {
                         ArchivosXpo archivosXpo = new ArchivosXpo(this._Sesion);
-                        archivosXpo.ContentBytes = array;
+                        archivosXpo.ContentBytes = contenido;
                         archivosXpo.ContentType = fileInfo.GetType().ToString();
                         archivosXpo.IsEliminado = false;
                         archivosXpo.Length = fileInfo.Length;
@@ -205,14 +205,14 @@ namespace eEmpresaPyME.forms.cotizaciones
                 case 1:
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                     folderBrowserDialog.Description = "Selecciona una ubicación";
-                    bool flag = folderBrowserDialog.ShowDialog() != DialogResult.OK;
-                    if (!flag)
+                    bool sinCarpeta = folderBrowserDialog.ShowDialog() != DialogResult.OK;
+                    if (!sinCarpeta)
                     {
                         // The export name is the stored Nombre inside the chosen folder, for
                         // example C:\Docs plus "oferta.pdf" gives C:\Docs\oferta.pdf.
-                        string text = folderBrowserDialog.SelectedPath + "\\" + archivosXpo.Nombre;
-                        FileUtil.WriteFile(text, archivosXpo.ContentBytes);
-                        XtraMessageBox.Show("Archivo exportado correctamente en " + text, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        string rutaArchivo = folderBrowserDialog.SelectedPath + "\\" + archivosXpo.Nombre;
+                        FileUtil.WriteFile(rutaArchivo, archivosXpo.ContentBytes);
+                        XtraMessageBox.Show("Archivo exportado correctamente en " + rutaArchivo, "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     break;
             }
@@ -226,19 +226,19 @@ namespace eEmpresaPyME.forms.cotizaciones
             // then.
             if (concentradoComprobantes.ListaComprobantesSeleccionados != null)
             {
-                foreach (global::DRATELIN.Process.PolizaProcess current in concentradoComprobantes.ListaComprobantesSeleccionados)
+                foreach (global::DRATELIN.Process.PolizaProcess comprobante in concentradoComprobantes.ListaComprobantesSeleccionados)
                 {
                     ArchivosXpo archivosXpo = new ArchivosXpo(this._Sesion);
-                    archivosXpo.ContentBytes = current.CfdiBytes;
+                    archivosXpo.ContentBytes = comprobante.CfdiBytes;
                     archivosXpo.ContentType = "xml";
                     archivosXpo.IsEliminado = false;
                     // Length comes from the invoice bytes themselves, because these invoices come
                     // from saved comprobantes and not from a file on disk.
-                    archivosXpo.Length = (long)current.CfdiBytes.Length;
+                    archivosXpo.Length = (long)comprobante.CfdiBytes.Length;
                     archivosXpo.LocateFileSystem = true;
                     // The name identifies the invoice by folio, UUID, issuer RFC and receiver RFC.
                     // For example, folio A15 gives "A15_<uuid>_De_<emisor>_Para_<receptor>.xml".
-                    string nombre = current.FolioString + "_" + current.UUID + "_De_" + current.EmisorRfc + "_Para_" + current.ReceptorRfc + ".xml";
+                    string nombre = comprobante.FolioString + "_" + comprobante.UUID + "_De_" + comprobante.EmisorRfc + "_Para_" + comprobante.ReceptorRfc + ".xml";
                     archivosXpo.Nombre = nombre;
                     // The invoice has no source path on disk, so Path is left empty.
                     archivosXpo.Path = "";
@@ -292,8 +292,8 @@ namespace eEmpresaPyME.forms.cotizaciones
                 case 1:
                     // The company image is passed along with the invoice bytes so the preview
                     // report can show it.
-                    byte[] array = QueryMysql.GetImgenEmpresaBytes();
-                      global::DRATELIN.Process.CFDIProcess proceso = new DRATELIN.Process.CFDIProcess(ar.ContentBytes, array, "", false, "", 0m, 0m, true, false, null);
+                    byte[] imagenEmpresa = QueryMysql.GetImgenEmpresaBytes();
+                      global::DRATELIN.Process.CFDIProcess proceso = new DRATELIN.Process.CFDIProcess(ar.ContentBytes, imagenEmpresa, "", false, "", 0m, 0m, true, false, null);
                     XrFacturaGralCfdi report = new XrFacturaGralCfdi(proceso);
                     report.ShowPreviewDialog();
                     break;
