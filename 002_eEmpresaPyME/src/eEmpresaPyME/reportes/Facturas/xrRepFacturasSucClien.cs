@@ -152,50 +152,50 @@ namespace eEmpresaPyME.reportes.Facturas
                     this.lbTituloE.Text = str;
                 }
                 this.lbTituloRep.Text = this._titulo;
-                decimal num = 0.0M;
-                decimal num2 = 0.0M;
-                decimal num3 = 0.0M;
-                DataSet1.RepFacturasRow row = this.dsFactura.RepFacturas.NewRepFacturasRow();
-                row.IdRepFacturas = 1L;
+                decimal ingresoSinCancelar = 0.0M;
+                decimal ingresoCancelado = 0.0M;
+                decimal ingresoTotal = 0.0M;
+                DataSet1.RepFacturasRow filaReporte = this.dsFactura.RepFacturas.NewRepFacturasRow();
+                filaReporte.IdRepFacturas = 1L;
                 // ListaFactura must be assigned before the report renders. If it is null, the
                 // exception is caught below and no rows are produced.
                 foreach (FacturaimpresaXpo factura in this.ListaFactura)
                 {
-                    DataSet1.FacturasRow row2 = this.dsFactura.Facturas.NewFacturasRow();
-                    row2.Idfacturas = factura.IdComprobante;
+                    DataSet1.FacturasRow filaFactura = this.dsFactura.Facturas.NewFacturasRow();
+                    filaFactura.Idfacturas = factura.IdComprobante;
                     // Links each invoice row to the single header row whose id is set to 1 above.
-                    row2.RepFacturas = 1L;
-                    row2.Cliente = factura.Cliente.ToString();
-                    row2.Total = factura.Total;
-                    row2.IsCancelado = factura.IsCancelado ? "Sí" : "No";
-                    row2.Sucursal = factura.Sucursal.ToString();
-                    row2.Usuario = factura.Usuario.ToString();
+                    filaFactura.RepFacturas = 1L;
+                    filaFactura.Cliente = factura.Cliente.ToString();
+                    filaFactura.Total = factura.Total;
+                    filaFactura.IsCancelado = factura.IsCancelado ? "Sí" : "No";
+                    filaFactura.Sucursal = factura.Sucursal.ToString();
+                    filaFactura.Usuario = factura.Usuario.ToString();
                     if (factura.IsCancelado)
                     {
                         // For a cancelled invoice, Fecha holds issue and cancellation dates on
                         // separate lines, so the cell bound to it is multiline.
-                        row2.Fecha = factura.FechaExpedicion.ToString("d' de 'MMMM' de 'yyyy hh:mm tt") + "\n Cancelado:\n" + factura.FechaCancelacion.ToString("d' de 'MMMM' de 'yyyy hh:mm tt");
+                        filaFactura.Fecha = factura.FechaExpedicion.ToString("d' de 'MMMM' de 'yyyy hh:mm tt") + "\n Cancelado:\n" + factura.FechaCancelacion.ToString("d' de 'MMMM' de 'yyyy hh:mm tt");
                         // Both branches overwrite the Usuario set above. Cancelled rows show who
                         // issued the invoice and who cancelled it.
-                        row2.Usuario = "Realizó:\n" + factura.Usuario.NombreCompleto + "\nCancelo:\n" + factura.UsuCancelo.NombreCompleto;
-                        num2 += factura.Total;
+                        filaFactura.Usuario = "Realizó:\n" + factura.Usuario.NombreCompleto + "\nCancelo:\n" + factura.UsuCancelo.NombreCompleto;
+                        ingresoCancelado += factura.Total;
                     }
                     else
                     {
-                        row2.Fecha = factura.FechaExpedicion.ToString("d' de 'MMMM' de 'yyyy hh:mm tt");
-                        row2.Usuario = factura.Usuario.NombreCompleto;
-                        num += factura.Total;
+                        filaFactura.Fecha = factura.FechaExpedicion.ToString("d' de 'MMMM' de 'yyyy hh:mm tt");
+                        filaFactura.Usuario = factura.Usuario.NombreCompleto;
+                        ingresoSinCancelar += factura.Total;
                     }
                     // The grand total adds every invoice, so it always equals the cancelled sum
                     // plus the non-cancelled sum. For example, 100.00 not cancelled and 40.00
                     // cancelled give 140.00.
-                    num3 += factura.Total;
-                    this.dsFactura.Facturas.AddFacturasRow(row2);
+                    ingresoTotal += factura.Total;
+                    this.dsFactura.Facturas.AddFacturasRow(filaFactura);
                 }
                 // "c2" formats with the current culture's currency symbol and two decimals.
-                this.lbIngCan.Text = num2.ToString("c2");
-                this.lbIngSinCan.Text = num.ToString("c2");
-                this.lbIngRea.Text = num3.ToString("c2");
+                this.lbIngCan.Text = ingresoCancelado.ToString("c2");
+                this.lbIngSinCan.Text = ingresoSinCancelar.ToString("c2");
+                this.lbIngRea.Text = ingresoTotal.ToString("c2");
                 this.lbLeyenda.Text = string.Empty;
             }
             catch (Exception exception)
