@@ -286,7 +286,7 @@ namespace eEmpresaPyME.forms.offline
                         Sucursal = suc.Nombre,
                         IdSucursal = suc.IdSucursal,
                         Fecha = ventaLite.FechaExpedicion,
-                        PagoA = 1,
+                        PagoA = (int)TipoPagoA.VENTA,
                         Referencia = "Efectivo",
                         IsCancelado = false,
                         TTipoPago = ventaLite.IsCredito ? 2 : 1,

@@ -385,7 +385,7 @@ namespace entities.dao.empresarial.facturacion
                     if (!x.IsNvo) continue;
                     var p = new PagoXpo(session);
                     p.AsignaAux(x);
-                    p.PagoA = 6;
+                    p.PagoA = (int)TipoPagoA.ABONO;
                     p.Abono = abono;
                     ped.Pagos.Add(p);
                 }

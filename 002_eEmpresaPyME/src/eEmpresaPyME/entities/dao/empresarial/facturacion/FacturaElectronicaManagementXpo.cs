@@ -992,7 +992,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 {
                     List<PagoXpo> pagos = f.Pagos.Cast<PagoXpo>().ToList();
                     listaPagosFact.AddRange(pagos.Where(p => p.Fecha >= fInicia && p.Fecha <= fFin && !p.IsCancelado &&
-                        p.PagoA == 4 && (idsuc <= 0 || p.IdSucursal == idsuc) && (idusuario <= 0 || p.IdUsuario == idusuario)));
+                        p.PagoA == (int)TipoPagoA.CFD && (idsuc <= 0 || p.IdSucursal == idsuc) && (idusuario <= 0 || p.IdUsuario == idusuario)));
                 }
             }
 

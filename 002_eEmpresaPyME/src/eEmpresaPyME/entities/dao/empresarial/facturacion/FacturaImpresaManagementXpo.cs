@@ -636,7 +636,7 @@ session.ExecuteQuery(consulta.ToString());
                 if (fi.Pagos != null)
                 {
                     var listaPago = fi.Pagos.Cast<PagoXpo>().ToList();
-                    listPa.AddRange(listaPago.Where(p => p.Fecha>= fInicia && p.Fecha <= fFin && p.IsCancelado == false && p.PagoA == 3 && (idsuc <= 0 || p.IdSucursal== idsuc) && (idusuario <= 0 || p.IdUsuario ==idusuario)));
+                    listPa.AddRange(listaPago.Where(p => p.Fecha>= fInicia && p.Fecha <= fFin && p.IsCancelado == false && p.PagoA == (int)TipoPagoA.CBB && (idsuc <= 0 || p.IdSucursal== idsuc) && (idusuario <= 0 || p.IdUsuario ==idusuario)));
                 }
             }
             var listaPagos = listPa.OrderByDescending(fac1 => fac1.Fecha).ToList();

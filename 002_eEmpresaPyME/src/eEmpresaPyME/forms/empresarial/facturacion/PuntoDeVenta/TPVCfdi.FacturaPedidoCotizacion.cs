@@ -330,7 +330,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                 _vCobrar.Total = _total;
                 _vCobrar.IsCredito = false;
                 _vCobrar.IsPedido = true;
-                _vCobrar.PagoA = 2;
+                _vCobrar.PagoA = (int)TipoPagoA.PEDIDO;
                 _vCobrar.ShowDialog();
 
                 // The order is built only when the user confirms collection. Otherwise focus just
