@@ -104,8 +104,7 @@ namespace eEmpresaPyME.entities.daoLite
             IEnumerable<RemisionLiteXpo> l1 = c1.Where(rem => !rem.IsEliminado);
             // Deleted notes are dropped in memory, and the rest are returned sorted by
             // IdComprobante.
-            List<RemisionLiteXpo> l = l1.OrderBy(x => x.IdComprobante).ToList();
-            return l;
+            return l1.OrderBy(x => x.IdComprobante).ToList();
         }
     }
 }

@@ -108,8 +108,7 @@ namespace entities.dao.empresarial
         {
             XPCollection<SucursalXpo> entities = new XPCollection<SucursalXpo>(session);
             entities.Reload();
-            var consulta = entities.Where(suc => !suc.IsEliminado).FirstOrDefault();
-            return consulta;
+            return entities.Where(suc => !suc.IsEliminado).FirstOrDefault();
         }
         /// <summary>
         /// Opens its own MySQL connection, outside the XPO session. An empty table is returned when

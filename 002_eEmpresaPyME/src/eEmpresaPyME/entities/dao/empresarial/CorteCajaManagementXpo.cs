@@ -92,8 +92,7 @@ namespace eEmpresaPyME.entities.dao.empresarial
         }
 
         public CorteCajaXpo ToSelectXpo(UnitOfWork sesion, long idcc) {
-            CorteCajaXpo cc = sesion.GetObjectByKey<CorteCajaXpo>(idcc);
-            return cc;
+            return sesion.GetObjectByKey<CorteCajaXpo>(idcc);
         }
 
         /// <summary>

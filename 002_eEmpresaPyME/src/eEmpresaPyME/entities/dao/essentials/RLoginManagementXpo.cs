@@ -32,8 +32,7 @@ namespace eEmpresaPyME.entities.dao.essentials
             XPCollection<RLoginXpo> collection = new XPCollection<RLoginXpo>(sesion, new XPQuery<RLoginXpo>(sesion).TransformExpression(rl => rl.IdUsuario == idUsu && rl.IsEntrada));
             collection.Reload();
             // Sorting happens in memory after loading every login for the user in every branch.
-            RLoginXpo logi = collection.OrderByDescending(x => x.Fecha).FirstOrDefault();
-            return logi;
+            return collection.OrderByDescending(x => x.Fecha).FirstOrDefault();
         }
 
         public RLoginXpo GetFirstLoginAfterCorte(UnitOfWork sesion, DateTime fecha, long idUsu, long idSuc)
@@ -42,8 +41,7 @@ namespace eEmpresaPyME.entities.dao.essentials
             // after it.
             XPCollection<RLoginXpo> collection = new XPCollection<RLoginXpo>(sesion, new XPQuery<RLoginXpo>(sesion).TransformExpression(rl => rl.IdUsuario == idUsu && rl.IsEntrada && rl.IdSucursal == idSuc && rl.Fecha >= fecha));
             collection.Reload();
-            RLoginXpo logi = collection.OrderBy(x => x.Fecha).FirstOrDefault();
-            return logi;
+            return collection.OrderBy(x => x.Fecha).FirstOrDefault();
         }
 
         /// <summary>
@@ -57,8 +55,7 @@ namespace eEmpresaPyME.entities.dao.essentials
         {
             XPCollection<RLoginXpo> collection = new XPCollection<RLoginXpo>(sesion, new XPQuery<RLoginXpo>(sesion).TransformExpression(rl => rl.IdUsuario == idUsuario && rl.IsEntrada && rl.IdSucursal == idSucursal));
             collection.Reload();
-            RLoginXpo logi = collection.OrderBy(x => x.Fecha).FirstOrDefault();
-            return logi;
+            return collection.OrderBy(x => x.Fecha).FirstOrDefault();
         }
 
         public bool EsPrimeraInicio(UnitOfWork sesion)

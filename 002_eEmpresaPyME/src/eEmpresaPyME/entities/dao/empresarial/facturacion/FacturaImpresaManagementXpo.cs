@@ -582,8 +582,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
            
                 DevExpress.Xpo.DB.SelectedData rows =
 session.ExecuteQuery(consulta.ToString());
-                var resul = rows.ResultSet;
-                return resul;
+                return rows.ResultSet;
             }
             catch (Exception ex)
             {
@@ -639,8 +638,7 @@ session.ExecuteQuery(consulta.ToString());
                     listPa.AddRange(listaPago.Where(p => p.Fecha>= fInicia && p.Fecha <= fFin && p.IsCancelado == false && p.PagoA == (int)TipoPagoA.CBB && (idsuc <= 0 || p.IdSucursal== idsuc) && (idusuario <= 0 || p.IdUsuario ==idusuario)));
                 }
             }
-            var listaPagos = listPa.OrderByDescending(fac1 => fac1.Fecha).ToList();
-            return listaPagos;
+            return listPa.OrderByDescending(fac1 => fac1.Fecha).ToList();
         }
         /// <summary>
         /// Sums Utilidad of paid, non-cancelled invoices of the branch over whole days. Only
