@@ -94,62 +94,62 @@ namespace eEmpresaPyME.reportes.Facturas
             {
                 // "hh" with "tt" prints a 12-hour clock with an AM/PM marker.
                 this.lbFecha.Text = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
-                EmpresaXpo xpo = EmpresaSingleton.GetInstance(this._session);
-                if (xpo != null)
+                EmpresaXpo empresa = EmpresaSingleton.GetInstance(this._session);
+                if (empresa != null)
                 {
-                    if (xpo.Imagen != null)
+                    if (empresa.Imagen != null)
                     {
-                        this.xrpbLogo.Image = ImageUtil.ByteArrayToImage(xpo.Imagen.ContentBytes);
+                        this.xrpbLogo.Image = ImageUtil.ByteArrayToImage(empresa.Imagen.ContentBytes);
                     }
-                    string str = string.Empty;
-                    this.lbTituloE1.Text = xpo.RazonSocial;
-                    if (xpo.Direccion != null)
+                    string datosEmpresa = string.Empty;
+                    this.lbTituloE1.Text = empresa.RazonSocial;
+                    if (empresa.Direccion != null)
                     {
-                        str = (str + xpo.Direccion.Calle + "\n");
+                        datosEmpresa = (datosEmpresa + empresa.Direccion.Calle + "\n");
                         // Interior and exterior numbers and the colonia are skipped when blank
                         // after trimming. The postal code is only checked for null or empty, not
                         // whitespace.
-                        if ((xpo.Direccion.NumeroInterior != null) && !xpo.Direccion.NumeroInterior.Trim().Equals(""))
+                        if ((empresa.Direccion.NumeroInterior != null) && !empresa.Direccion.NumeroInterior.Trim().Equals(""))
                         {
-                            str = str + "No. Interior " + xpo.Direccion.NumeroInterior + "\n";
+                            datosEmpresa = datosEmpresa + "No. Interior " + empresa.Direccion.NumeroInterior + "\n";
                         }
-                        if ((xpo.Direccion.NumeroExterior != null) && !xpo.Direccion.NumeroExterior.Trim().Equals(""))
+                        if ((empresa.Direccion.NumeroExterior != null) && !empresa.Direccion.NumeroExterior.Trim().Equals(""))
                         {
-                            str = str + "No. Exterior " + xpo.Direccion.NumeroExterior + "\n";
+                            datosEmpresa = datosEmpresa + "No. Exterior " + empresa.Direccion.NumeroExterior + "\n";
                         }
-                        if ((xpo.Direccion.Colonia != null) && !xpo.Direccion.Colonia.Trim().Equals(""))
+                        if ((empresa.Direccion.Colonia != null) && !empresa.Direccion.Colonia.Trim().Equals(""))
                         {
-                            str = str + xpo.Direccion.Colonia + "\n";
+                            datosEmpresa = datosEmpresa + empresa.Direccion.Colonia + "\n";
                         }
-                        if (xpo.Direccion.Localidad != null)
+                        if (empresa.Direccion.Localidad != null)
                         {
-                            str = str + xpo.Direccion.Localidad.Nombre + ",";
+                            datosEmpresa = datosEmpresa + empresa.Direccion.Localidad.Nombre + ",";
                         }
-                        if (xpo.Direccion.Ciudad != null)
+                        if (empresa.Direccion.Ciudad != null)
                         {
-                            str = str + " " + xpo.Direccion.Ciudad.Nombre + ",";
+                            datosEmpresa = datosEmpresa + " " + empresa.Direccion.Ciudad.Nombre + ",";
                         }
-                        if (xpo.Direccion.Estado != null)
+                        if (empresa.Direccion.Estado != null)
                         {
-                            str = str + " " + xpo.Direccion.Estado.Nombre + ",";
+                            datosEmpresa = datosEmpresa + " " + empresa.Direccion.Estado.Nombre + ",";
                         }
-                        if (xpo.Direccion.Pais != null)
+                        if (empresa.Direccion.Pais != null)
                         {
-                            str = str + " " + xpo.Direccion.Pais.Nombre;
+                            datosEmpresa = datosEmpresa + " " + empresa.Direccion.Pais.Nombre;
                         }
-                        if ((xpo.Direccion.CodigoPostal != null) && !xpo.Direccion.CodigoPostal.Equals(string.Empty))
+                        if ((empresa.Direccion.CodigoPostal != null) && !empresa.Direccion.CodigoPostal.Equals(string.Empty))
                         {
-                            str = str + "\nC.P. " + xpo.Direccion.CodigoPostal;
+                            datosEmpresa = datosEmpresa + "\nC.P. " + empresa.Direccion.CodigoPostal;
                         }
                     }
                     // The RFC line is appended even when the company has no address, so the block
                     // then starts with a newline.
-                    str = (str + "\n" + xpo.RFC);
-                    if ((xpo.STelefonos != null) && !xpo.STelefonos.Trim().Equals(string.Empty))
+                    datosEmpresa = (datosEmpresa + "\n" + empresa.RFC);
+                    if ((empresa.STelefonos != null) && !empresa.STelefonos.Trim().Equals(string.Empty))
                     {
-                        str = str + "\n \n Teléfono(s):" + xpo.STelefonos;
+                        datosEmpresa = datosEmpresa + "\n \n Teléfono(s):" + empresa.STelefonos;
                     }
-                    this.lbTituloE.Text = str;
+                    this.lbTituloE.Text = datosEmpresa;
                 }
                 this.lbTituloRep.Text = this._titulo;
                 decimal ingresoSinCancelar = 0.0M;
