@@ -72,226 +72,226 @@ namespace entities.dao.empresarial.facturacion
 						// A DataRow cell holds DBNull rather than null for SQL NULL, so these null
 						// checks always pass. DBNull.ToString() gives "", TryParse then fails and
 						// the value stays at its default of 0.
-						long tmp1 = 0;
+						long idComprobante = 0;
 						if (ds.Tables[0].Rows[i]["Comprobante"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["Comprobante"].ToString(), out tmp1);
+							long.TryParse(ds.Tables[0].Rows[i]["Comprobante"].ToString(), out idComprobante);
 
-						decimal tmp2 = default(decimal);
+						decimal subtotal = default(decimal);
 						if (ds.Tables[0].Rows[i]["Subtotal"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["Subtotal"].ToString(), out tmp2);
+							decimal.TryParse(ds.Tables[0].Rows[i]["Subtotal"].ToString(), out subtotal);
 
-						decimal tmp3 = default(decimal);
+						decimal descuento = default(decimal);
 						if (ds.Tables[0].Rows[i]["Descuento"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["Descuento"].ToString(), out tmp3);
+							decimal.TryParse(ds.Tables[0].Rows[i]["Descuento"].ToString(), out descuento);
 
-						decimal tmp4 = default(decimal);
+						decimal iva = default(decimal);
 						if (ds.Tables[0].Rows[i]["IVA"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["IVA"].ToString(), out tmp4);
+							decimal.TryParse(ds.Tables[0].Rows[i]["IVA"].ToString(), out iva);
 
-						decimal tmp5 = default(decimal);
+						decimal ieps = default(decimal);
 						if (ds.Tables[0].Rows[i]["IEPS"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["IEPS"].ToString(), out tmp5);
+							decimal.TryParse(ds.Tables[0].Rows[i]["IEPS"].ToString(), out ieps);
 
-						decimal tmp6 = default(decimal);
+						decimal retIva = default(decimal);
 						if (ds.Tables[0].Rows[i]["RetIVA"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["RetIVA"].ToString(), out tmp6);
+							decimal.TryParse(ds.Tables[0].Rows[i]["RetIVA"].ToString(), out retIva);
 
-						decimal tmp7 = default(decimal);
+						decimal retIsr = default(decimal);
 						if (ds.Tables[0].Rows[i]["RetISR"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["RetISR"].ToString(), out tmp7);
+							decimal.TryParse(ds.Tables[0].Rows[i]["RetISR"].ToString(), out retIsr);
 
-						decimal tmp8 = default(decimal);
+						decimal impuestoHospedaje = default(decimal);
 						if (ds.Tables[0].Rows[i]["ImpuestoHospedaje"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["ImpuestoHospedaje"].ToString(), out tmp8);
+							decimal.TryParse(ds.Tables[0].Rows[i]["ImpuestoHospedaje"].ToString(), out impuestoHospedaje);
 
-						string tmp9 = "";
+						string formaDePago = "";
 						if (ds.Tables[0].Rows[i]["FormadePago"] != null)
-							tmp9 = ds.Tables[0].Rows[i]["FormadePago"].ToString();
+							formaDePago = ds.Tables[0].Rows[i]["FormadePago"].ToString();
 
-						string tmp10 = "";
+						string selloDigital = "";
 						if (ds.Tables[0].Rows[i]["SelloDigital"] != null)
-							tmp10 = ds.Tables[0].Rows[i]["SelloDigital"].ToString();
+							selloDigital = ds.Tables[0].Rows[i]["SelloDigital"].ToString();
 
-						string tmp11 = "";
+						string leyendaFactura = "";
 						if (ds.Tables[0].Rows[i]["LeyendaFactura"] != null)
-							tmp11 = ds.Tables[0].Rows[i]["LeyendaFactura"].ToString();
+							leyendaFactura = ds.Tables[0].Rows[i]["LeyendaFactura"].ToString();
 
-						string tmp12 = "";
+						string cadenaOriginal = "";
 						if (ds.Tables[0].Rows[i]["CadenaOriginal"] != null)
-							tmp12 = ds.Tables[0].Rows[i]["CadenaOriginal"].ToString();
+							cadenaOriginal = ds.Tables[0].Rows[i]["CadenaOriginal"].ToString();
 
 						// Flags are true only when the column text is exactly "1". Any other
 						// value, including NULL, maps to false.
-						bool tmp13 = false;
+						bool isEliminada = false;
 						if (ds.Tables[0].Rows[i]["IsEliminada"] != null && ds.Tables[0].Rows[i]["IsEliminada"].ToString().Equals("1"))
-							tmp13 = true;
+							isEliminada = true;
 
-						bool tmp14 = false;
+						bool isCancelada = false;
 						if (ds.Tables[0].Rows[i]["IsCancelada"] != null && ds.Tables[0].Rows[i]["IsCancelada"].ToString().Equals("1"))
-							tmp14 = true;
+							isCancelada = true;
 
-						bool tmp15 = false;
+						bool esExenta = false;
 						if (ds.Tables[0].Rows[i]["EsExenta"] != null && ds.Tables[0].Rows[i]["EsExenta"].ToString().Equals("1"))
-							tmp15 = true;
+							esExenta = true;
 
-						DateTime tmp16 = default(DateTime);
+						DateTime fechaExpedicion = default(DateTime);
 						if (ds.Tables[0].Rows[i]["FechaExpedicion"] != null)
-							tmp16 = (DateTime)ds.Tables[0].Rows[i]["FechaExpedicion"];
+							fechaExpedicion = (DateTime)ds.Tables[0].Rows[i]["FechaExpedicion"];
 
-						DateTime tmp17 = default(DateTime);
+						DateTime fechaCancelacion = default(DateTime);
 						if (ds.Tables[0].Rows[i]["FechaCancelacion"] != null && ds.Tables[0].Rows[i]["FechaCancelacion"] != DBNull.Value)
-							tmp17 = (DateTime)ds.Tables[0].Rows[i]["FechaCancelacion"];
+							fechaCancelacion = (DateTime)ds.Tables[0].Rows[i]["FechaCancelacion"];
 
-						decimal tmp18 = default(decimal);
+						decimal total = default(decimal);
 						if (ds.Tables[0].Rows[i]["Total"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["Total"].ToString(), out tmp18);
+							decimal.TryParse(ds.Tables[0].Rows[i]["Total"].ToString(), out total);
 
-						decimal tmp19 = default(decimal);
+						decimal descGral = default(decimal);
 						if (ds.Tables[0].Rows[i]["DescGral"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["DescGral"].ToString(), out tmp19);
+							decimal.TryParse(ds.Tables[0].Rows[i]["DescGral"].ToString(), out descGral);
 
-						decimal tmp20 = default(decimal);
+						decimal tasaIva = default(decimal);
 						if (ds.Tables[0].Rows[i]["TasaIVA"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["TasaIVA"].ToString(), out tmp20);
+							decimal.TryParse(ds.Tables[0].Rows[i]["TasaIVA"].ToString(), out tasaIva);
 
-						int tmp21 = 0;
+						int tipo = 0;
 						if (ds.Tables[0].Rows[i]["Tipo"] != null)
-							int.TryParse(ds.Tables[0].Rows[i]["Tipo"].ToString(), out tmp21);
+							int.TryParse(ds.Tables[0].Rows[i]["Tipo"].ToString(), out tipo);
 
-						long tmp22 = 0;
+						long idCliente = 0;
 						if (ds.Tables[0].Rows[i]["Cliente"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["Cliente"].ToString(), out tmp22);
+							long.TryParse(ds.Tables[0].Rows[i]["Cliente"].ToString(), out idCliente);
 
-						long tmp23 = 0;
+						long idFolioCfds = 0;
 						if (ds.Tables[0].Rows[i]["Folio"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["Folio"].ToString(), out tmp23);
+							long.TryParse(ds.Tables[0].Rows[i]["Folio"].ToString(), out idFolioCfds);
 
-						long tmp24 = 0;
+						long idSucursal = 0;
 						if (ds.Tables[0].Rows[i]["Sucursal"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["Sucursal"].ToString(), out tmp24);
+							long.TryParse(ds.Tables[0].Rows[i]["Sucursal"].ToString(), out idSucursal);
 
-						long tmp25 = 0;
+						long idXml = 0;
 						if (ds.Tables[0].Rows[i]["XML"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["XML"].ToString(), out tmp25);
+							long.TryParse(ds.Tables[0].Rows[i]["XML"].ToString(), out idXml);
 
-						long tmp26 = 0;
+						long idTipoPago = 0;
 						if (ds.Tables[0].Rows[i]["IdTipoPago"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["IdTipoPago"].ToString(), out tmp26);
+							long.TryParse(ds.Tables[0].Rows[i]["IdTipoPago"].ToString(), out idTipoPago);
 
-						string tmp27 = "";
+						string personalizacionHeader = "";
 						if (ds.Tables[0].Rows[i]["PersonalizacionHeader"] != null)
-							tmp27 = ds.Tables[0].Rows[i]["PersonalizacionHeader"].ToString();
+							personalizacionHeader = ds.Tables[0].Rows[i]["PersonalizacionHeader"].ToString();
 
-						string tmp28 = "";
+						string personalizacionFooter = "";
 						if (ds.Tables[0].Rows[i]["PersonalizacionFooter"] != null)
-							tmp28 = ds.Tables[0].Rows[i]["PersonalizacionFooter"].ToString();
+							personalizacionFooter = ds.Tables[0].Rows[i]["PersonalizacionFooter"].ToString();
 
-						decimal tmp29 = default(decimal);
+						decimal dosMillar = default(decimal);
 						if (ds.Tables[0].Rows[i]["DosMillar"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["DosMillar"].ToString(), out tmp29);
+							decimal.TryParse(ds.Tables[0].Rows[i]["DosMillar"].ToString(), out dosMillar);
 
-						decimal tmp30 = default(decimal);
+						decimal cincoMillar = default(decimal);
 						if (ds.Tables[0].Rows[i]["CincoMillar"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["CincoMillar"].ToString(), out tmp30);
+							decimal.TryParse(ds.Tables[0].Rows[i]["CincoMillar"].ToString(), out cincoMillar);
 
-						decimal tmp31 = default(decimal);
+						decimal porcentajeAmortizacion = default(decimal);
 						if (ds.Tables[0].Rows[i]["PorcentajeAmortizacion"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["PorcentajeAmortizacion"].ToString(), out tmp31);
+							decimal.TryParse(ds.Tables[0].Rows[i]["PorcentajeAmortizacion"].ToString(), out porcentajeAmortizacion);
 
-						decimal tmp32 = default(decimal);
+						decimal cantidadAmortizacion = default(decimal);
 						if (ds.Tables[0].Rows[i]["CantidadAmortizacion"] != null)
-							decimal.TryParse(ds.Tables[0].Rows[i]["CantidadAmortizacion"].ToString(), out tmp32);
+							decimal.TryParse(ds.Tables[0].Rows[i]["CantidadAmortizacion"].ToString(), out cantidadAmortizacion);
 
-                        string tmp33 = string.Empty;
+                        string leyendasDonativos = string.Empty;
 						if (ds.Tables[0].Rows[i]["LeyendasDonativos"] != null)
-                            tmp33 = ds.Tables[0].Rows[i]["LeyendasDonativos"].ToString();
+                            leyendasDonativos = ds.Tables[0].Rows[i]["LeyendasDonativos"].ToString();
 
-						string tmp34 = string.Empty;
+						string noOficioAutorizacionDonativo = string.Empty;
 						if (ds.Tables[0].Rows[i]["NoOficioAutorizacionDonativo"] != null)
-                            tmp34 = ds.Tables[0].Rows[i]["NoOficioAutorizacionDonativo"].ToString();
+                            noOficioAutorizacionDonativo = ds.Tables[0].Rows[i]["NoOficioAutorizacionDonativo"].ToString();
 
                         // Parsed from text, so a NULL or unparsable date leaves DateTime.MinValue.
-                        DateTime tmp35 = default(DateTime);
+                        DateTime fechaOficioAutorizacionDonativo = default(DateTime);
 						if (ds.Tables[0].Rows[i]["FechaOficioAutorizacionDonativo"] != null)
-							DateTime.TryParse(ds.Tables[0].Rows[i]["FechaOficioAutorizacionDonativo"].ToString(), out tmp35);
+							DateTime.TryParse(ds.Tables[0].Rows[i]["FechaOficioAutorizacionDonativo"].ToString(), out fechaOficioAutorizacionDonativo);
 
-						long tmp36 = 0;
+						long idCedulaRfc = 0;
 						if (ds.Tables[0].Rows[i]["CedulaRFC"] != null)
-							long.TryParse(ds.Tables[0].Rows[i]["CedulaRFC"].ToString(), out tmp36);
+							long.TryParse(ds.Tables[0].Rows[i]["CedulaRFC"].ToString(), out idCedulaRfc);
 
-						string tmp37 = string.Empty;
+						string lugarExpedicion = string.Empty;
 						if (ds.Tables[0].Rows[i]["LugarExpedicion"] != null)
-							tmp37 = ds.Tables[0].Rows[i]["LugarExpedicion"].ToString();
+							lugarExpedicion = ds.Tables[0].Rows[i]["LugarExpedicion"].ToString();
 
-						string tmp38 = string.Empty;
+						string metodoPago = string.Empty;
 						if (ds.Tables[0].Rows[i]["MetodoPago"] != null)
-							tmp38 = ds.Tables[0].Rows[i]["MetodoPago"].ToString();
+							metodoPago = ds.Tables[0].Rows[i]["MetodoPago"].ToString();
 
-						string tmp39 = string.Empty;
+						string login = string.Empty;
 						if (ds.Tables[0].Rows[i]["Login"] != null)
-							tmp39 = ds.Tables[0].Rows[i]["Login"].ToString();
+							login = ds.Tables[0].Rows[i]["Login"].ToString();
 
-						string tmp40 = string.Empty;
+						string regimenComposite = string.Empty;
 						if (ds.Tables[0].Rows[i]["RegimenComposite"] != null)
-							tmp40 = ds.Tables[0].Rows[i]["RegimenComposite"].ToString();
+							regimenComposite = ds.Tables[0].Rows[i]["RegimenComposite"].ToString();
 
                         entity = new FacturaElectronica();
-                        entity.IdComprobante = tmp1;
-                        entity.Subtotal = tmp2;
-                        entity.Descuento = tmp3;
-                        entity.IVA = tmp4;
-                        entity.IEPS = tmp5;
-                        entity.RetIVA = tmp6;
-                        entity.RetISR = tmp7;
-                        entity.ImpuestoHospedaje = tmp8;
-                        entity.FormadePago = tmp9;
-                        entity.SelloDigital = tmp10;
-                        entity.LeyendaFactura = tmp11;
-                        entity.CadenaOriginal = tmp12;
-                        entity.IsEliminada = tmp13;
-                        entity.IsCancelada = tmp14;
-                        entity.EsExenta = tmp15;
-                        entity.FechaExpedicion = tmp16;
-                        entity.FechaCancelacion = tmp17;
-                        entity.Total = tmp18;
-                        entity.DescGral = tmp19;
-                        entity.TasaIVA = tmp20;
-                        entity.Total = tmp18;
-                        entity.Tipo = tmp21;
+                        entity.IdComprobante = idComprobante;
+                        entity.Subtotal = subtotal;
+                        entity.Descuento = descuento;
+                        entity.IVA = iva;
+                        entity.IEPS = ieps;
+                        entity.RetIVA = retIva;
+                        entity.RetISR = retIsr;
+                        entity.ImpuestoHospedaje = impuestoHospedaje;
+                        entity.FormadePago = formaDePago;
+                        entity.SelloDigital = selloDigital;
+                        entity.LeyendaFactura = leyendaFactura;
+                        entity.CadenaOriginal = cadenaOriginal;
+                        entity.IsEliminada = isEliminada;
+                        entity.IsCancelada = isCancelada;
+                        entity.EsExenta = esExenta;
+                        entity.FechaExpedicion = fechaExpedicion;
+                        entity.FechaCancelacion = fechaCancelacion;
+                        entity.Total = total;
+                        entity.DescGral = descGral;
+                        entity.TasaIVA = tasaIva;
+                        entity.Total = total;
+                        entity.Tipo = tipo;
 
 						// Each related entity is loaded with its own call and connection per row,
 						// so N rows cost several extra queries each.
-						Cliente entityCliente = new ClienteManagement().ToSelectDesconectadoByIdCliente(connectionString,tmp22);
+						Cliente entityCliente = new ClienteManagement().ToSelectDesconectadoByIdCliente(connectionString,idCliente);
 						entity.Cliente = entityCliente ;
 
-						Folio entityFolio = new FolioManagement().ToSelectDesconectadoByIdFolio(connectionString,tmp23);
+						Folio entityFolio = new FolioManagement().ToSelectDesconectadoByIdFolio(connectionString,idFolioCfds);
 						entity.Folio = entityFolio ;
 
-						Sucursal entitySucursal = new SucursalManagement().ToSelectDesconectadoByIdSucursal(connectionString,tmp24,null,null);
+						Sucursal entitySucursal = new SucursalManagement().ToSelectDesconectadoByIdSucursal(connectionString,idSucursal,null,null);
 						entity.Sucursal = entitySucursal ;
 
 						// The XML column holds the id of a stored stream, not the document text.
 						// It is parsed as a long and resolved here.
-						entities.orm.essentials.Stream entityXML = new entities.dao.essentials.StreamManagement().ToSelectDesconectadoByIdStream(connectionString,tmp25,null,null);
+						entities.orm.essentials.Stream entityXML = new entities.dao.essentials.StreamManagement().ToSelectDesconectadoByIdStream(connectionString,idXml,null,null);
 						entity.XML = entityXML ;
-                        entity.IdTipoPago = tmp26;
-                        entity.PersonalizacionHeader = tmp27;
-                        entity.PersonalizacionFooter = tmp28;
-                        entity.DosMillar = tmp29;
-                        entity.CincoMillar = tmp30;
-                        entity.PorcentajeAmortizacion = tmp31;
-                        entity.CantidadAmortizacion = tmp32;
-                        entity.LeyendasDonativos = tmp33;
-                        entity.NoOficioAutorizacionDonativo = tmp34;
-                        entity.FechaOficioAutorizacionDonativo = tmp35;
+                        entity.IdTipoPago = idTipoPago;
+                        entity.PersonalizacionHeader = personalizacionHeader;
+                        entity.PersonalizacionFooter = personalizacionFooter;
+                        entity.DosMillar = dosMillar;
+                        entity.CincoMillar = cincoMillar;
+                        entity.PorcentajeAmortizacion = porcentajeAmortizacion;
+                        entity.CantidadAmortizacion = cantidadAmortizacion;
+                        entity.LeyendasDonativos = leyendasDonativos;
+                        entity.NoOficioAutorizacionDonativo = noOficioAutorizacionDonativo;
+                        entity.FechaOficioAutorizacionDonativo = fechaOficioAutorizacionDonativo;
 
 						// CedulaRFC is also a stream id. It is 0 for every row of this query.
-						entity.CedulaRFC=new StreamManagement().ToSelectDesconectadoByIdStream(connectionString, tmp36, null, null);
+						entity.CedulaRFC=new StreamManagement().ToSelectDesconectadoByIdStream(connectionString, idCedulaRfc, null, null);
 
-                        entity.LugarDeExpedicion = tmp37;
-                        entity.MetodoDePago = tmp38;
-                        entity.Login = tmp39;
-                        entity.RegimenComposite = tmp40;
+                        entity.LugarDeExpedicion = lugarExpedicion;
+                        entity.MetodoDePago = metodoPago;
+                        entity.Login = login;
+                        entity.RegimenComposite = regimenComposite;
 
 						list.Add(entity);
 
@@ -468,57 +468,57 @@ namespace entities.dao.empresarial.facturacion
                 da.Fill(ds);
                 if (ds.Tables != null && ds.Tables.Count > 0 && ds.Tables[0].Rows != null && ds.Tables[0].Rows.Count > 0)
                 {
-                    long tmp1 = 0;
+                    long idComprobante = 0;
                     if (ds.Tables[0].Rows[0]["IdComprobante"] != null)
-                        long.TryParse(ds.Tables[0].Rows[0]["IdComprobante"].ToString(), out tmp1);
+                        long.TryParse(ds.Tables[0].Rows[0]["IdComprobante"].ToString(), out idComprobante);
 
-                    DateTime tmp2 = default(DateTime);
+                    DateTime fechaCancelacion = default(DateTime);
                     if (ds.Tables[0].Rows[0]["FechaCancelacion"] != null && ds.Tables[0].Rows[0]["FechaCancelacion"] != DBNull.Value)
-                        tmp2 = (DateTime)ds.Tables[0].Rows[0]["FechaCancelacion"];
+                        fechaCancelacion = (DateTime)ds.Tables[0].Rows[0]["FechaCancelacion"];
 
-                    DateTime tmp3 = default(DateTime);
+                    DateTime fechaExpedicion = default(DateTime);
                     if (ds.Tables[0].Rows[0]["FechaExpedicion"] != null)
-                        tmp3 = (DateTime)ds.Tables[0].Rows[0]["FechaExpedicion"];
+                        fechaExpedicion = (DateTime)ds.Tables[0].Rows[0]["FechaExpedicion"];
 
-                    long tmp4 = 0;
+                    long nFolio = 0;
                     if (ds.Tables[0].Rows[0]["NFolio"] != null)
-                        long.TryParse(ds.Tables[0].Rows[0]["NFolio"].ToString(), out tmp4);
+                        long.TryParse(ds.Tables[0].Rows[0]["NFolio"].ToString(), out nFolio);
 
-                    string tmp5 = "";
+                    string serie = "";
                     if (ds.Tables[0].Rows[0]["Serie"] != null)
-                        tmp5 = ds.Tables[0].Rows[0]["Serie"].ToString();
+                        serie = ds.Tables[0].Rows[0]["Serie"].ToString();
 
-                    string tmp6 = "";
+                    string nombreSucursal = "";
                     if (ds.Tables[0].Rows[0]["NombreS"] != null)
-                        tmp6 = ds.Tables[0].Rows[0]["NombreS"].ToString();
+                        nombreSucursal = ds.Tables[0].Rows[0]["NombreS"].ToString();
 
-                    string tmp7 = "";
+                    string nombreCliente = "";
                     if (ds.Tables[0].Rows[0]["NombreP"] != null)
-                        tmp7 = ds.Tables[0].Rows[0]["NombreP"].ToString();
+                        nombreCliente = ds.Tables[0].Rows[0]["NombreP"].ToString();
 
-                    decimal tmp8 = default(decimal);
+                    decimal total = default(decimal);
                     if (ds.Tables[0].Rows[0]["Total"] != null)
-                        decimal.TryParse(ds.Tables[0].Rows[0]["Total"].ToString(), out tmp8);
+                        decimal.TryParse(ds.Tables[0].Rows[0]["Total"].ToString(), out total);
 
-                    bool tmp9 = false;
+                    bool isCancelada = false;
                     if (ds.Tables[0].Rows[0]["IsCancelada"] != null && ds.Tables[0].Rows[0]["IsCancelada"].ToString().Equals("1"))
-                        tmp9 = true;
+                        isCancelada = true;
 
                     result = new FacturaElectronica();
-                    result.IdComprobante = tmp1;
-                    result.FechaCancelacion = tmp2;
-                    result.FechaExpedicion = tmp3;
+                    result.IdComprobante = idComprobante;
+                    result.FechaCancelacion = fechaCancelacion;
+                    result.FechaExpedicion = fechaExpedicion;
                     // Folio, Sucursal and Cliente are new objects carrying only the display fields
                     // read here, not entities loaded from their tables.
                     result.Folio = new Folio();
-                    result.Folio.NFolio = tmp4;
-                    result.Folio.Serie = tmp5;
+                    result.Folio.NFolio = nFolio;
+                    result.Folio.Serie = serie;
                     result.Sucursal = new Sucursal();
-                    result.Sucursal.Nombre = tmp6;
+                    result.Sucursal.Nombre = nombreSucursal;
                     result.Cliente = new Cliente();
-                    result.Cliente.Nombre = tmp7;
-                    result.Total = tmp8;
-                    result.IsCancelada = tmp9;
+                    result.Cliente.Nombre = nombreCliente;
+                    result.Total = total;
+                    result.IsCancelada = isCancelada;
                 }
             }
             catch (Exception ex)
@@ -582,81 +582,81 @@ namespace entities.dao.empresarial.facturacion
                     // with no remision has Utilizada NULL and is kept.
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        DateTime tmp1 = default(DateTime);
+                        DateTime fechaExpedicion = default(DateTime);
                         if (ds.Tables[0].Rows[i]["FechaExpedicion"] != null)
-                            DateTime.TryParse(ds.Tables[0].Rows[i]["FechaExpedicion"].ToString(), out tmp1);
+                            DateTime.TryParse(ds.Tables[0].Rows[i]["FechaExpedicion"].ToString(), out fechaExpedicion);
 
-                        long tmp2 = 0;
+                        long idComprobante = 0;
                         if (ds.Tables[0].Rows[i]["IdComprobante"] != null)
-                            long.TryParse(ds.Tables[0].Rows[i]["IdComprobante"].ToString(), out tmp2);
+                            long.TryParse(ds.Tables[0].Rows[i]["IdComprobante"].ToString(), out idComprobante);
 
-                        DateTime tmp3 = default(DateTime);
+                        DateTime fechaEntrega = default(DateTime);
                         if (ds.Tables[0].Rows[i]["FechaEntrega"] != null)
-                            DateTime.TryParse(ds.Tables[0].Rows[i]["FechaEntrega"].ToString(), out tmp3);
+                            DateTime.TryParse(ds.Tables[0].Rows[i]["FechaEntrega"].ToString(), out fechaEntrega);
 
-                        long tmp4 = 0;
+                        long numFolio = 0;
                         if (ds.Tables[0].Rows[i]["NumFolio"] != null)
-                            long.TryParse(ds.Tables[0].Rows[i]["NumFolio"].ToString(), out tmp4);
+                            long.TryParse(ds.Tables[0].Rows[i]["NumFolio"].ToString(), out numFolio);
 
-                        long tmp5 = 0;
+                        long idFolio = 0;
                         if (ds.Tables[0].Rows[i]["IdFolio"] != null)
-                            long.TryParse(ds.Tables[0].Rows[i]["IdFolio"].ToString(), out tmp5);
+                            long.TryParse(ds.Tables[0].Rows[i]["IdFolio"].ToString(), out idFolio);
 
-                        bool tmp6 = false;
+                        bool isEntregado = false;
                         if (ds.Tables[0].Rows[i]["Entregado"] != null && ds.Tables[0].Rows[i]["Entregado"].ToString().Equals("1"))
-                            tmp6 = true;
+                            isEntregado = true;
 
-                        bool tmp7 = false;
+                        bool isPagado = false;
                         if (ds.Tables[0].Rows[i]["Pagado"] != null && ds.Tables[0].Rows[i]["Pagado"].ToString().Equals("1"))
-                            tmp7 = true;
+                            isPagado = true;
 
-                        bool tmp8 = false;
+                        bool isUtilizada = false;
                         if (ds.Tables[0].Rows[i]["Utilizada"] != null && ds.Tables[0].Rows[i]["Utilizada"].ToString().Equals("1"))
-                            tmp8 = true;
+                            isUtilizada = true;
 
-                        decimal tmp9 = default(decimal);
+                        decimal total = default(decimal);
                         if (ds.Tables[0].Rows[i]["Total"] != null)
-                            decimal.TryParse(ds.Tables[0].Rows[i]["Total"].ToString(), out tmp9);
+                            decimal.TryParse(ds.Tables[0].Rows[i]["Total"].ToString(), out total);
 
-                        string tmp10 = "";
+                        string rfc = "";
                         if (ds.Tables[0].Rows[i]["RFC"] != null)
-                            tmp10 = ds.Tables[0].Rows[i]["RFC"].ToString();
+                            rfc = ds.Tables[0].Rows[i]["RFC"].ToString();
 
-                        string tmp11 = "";
+                        string nombreCompleto = "";
                         if (ds.Tables[0].Rows[i]["NombreCompleto"] != null)
-                            tmp11 = ds.Tables[0].Rows[i]["NombreCompleto"].ToString();
+                            nombreCompleto = ds.Tables[0].Rows[i]["NombreCompleto"].ToString();
 
                         entity = new FacturaElectronica();
-                        entity.IdComprobante = tmp2;
-                        entity.FechaExpedicion = tmp1;
+                        entity.IdComprobante = idComprobante;
+                        entity.FechaExpedicion = fechaExpedicion;
 
                         entity.Folio = new Folio();
 
                         // A voucher with no invoice has no folio number. Its IdComprobante is then
                         // shown as the folio number and IdFolio stays 0. For example, voucher 812
                         // without an invoice shows folio 812.
-                        if (tmp4 > 0)
+                        if (numFolio > 0)
                         {
-                            entity.Folio.NFolio = tmp4;
-                            entity.Folio.IdFolio = tmp5;
+                            entity.Folio.NFolio = numFolio;
+                            entity.Folio.IdFolio = idFolio;
                         }
                         else
                         {
-                            entity.Folio.NFolio=tmp2; // NFolio de comprobante.
+                            entity.Folio.NFolio=idComprobante; // NFolio de comprobante.
                         }
 
-                        entity.FechaEntrega = tmp3;
-                        entity.IsEntregado = tmp6;
-                        entity.IsPagado = tmp7;
-                        entity.Total = tmp9;
+                        entity.FechaEntrega = fechaEntrega;
+                        entity.IsEntregado = isEntregado;
+                        entity.IsPagado = isPagado;
+                        entity.Total = total;
 
                         entity.Cliente = new Cliente();
-                        entity.Cliente.RFC = tmp10;
-                        entity.Cliente.NombreCompleto = tmp11;
+                        entity.Cliente.RFC = rfc;
+                        entity.Cliente.NombreCompleto = nombreCompleto;
 
                         // Vouchers covered by a used remision are dropped here rather than in the
                         // SQL, so they are still read and mapped before being discarded.
-                        if(tmp8 == false)
+                        if(isUtilizada == false)
                             result.Add(entity);
                     }
                 }

@@ -95,17 +95,17 @@ namespace entities.dao.empresarial.facturacion
                         String cadOrg = "";
                         if (dataSet.Tables[0].Rows[0]["CadenaOriginal"] != null)
                             cadOrg = dataSet.Tables[0].Rows[0]["CadenaOriginal"].ToString();
-                        bool tmp = false;
+                        bool isEliminada = false;
                         // Only the exact text "1" counts as true. Any other value, including
                         // "true" or a missing value, leaves the flag false.
                         if (dataSet.Tables[0].Rows[0]["IsEliminada"] != null && dataSet.Tables[0].Rows[0]["IsEliminada"].ToString().Equals("1"))
-                            tmp = true;
-                        bool tmp2 = false;
+                            isEliminada = true;
+                        bool isCancelada = false;
                         if (dataSet.Tables[0].Rows[0]["IsCancelada"] != null && dataSet.Tables[0].Rows[0]["IsCancelada"].ToString().Equals("1"))
-                            tmp2 = true;
-                        bool tmp3 = false;
+                            isCancelada = true;
+                        bool esExenta = false;
                         if (dataSet.Tables[0].Rows[0]["EsExenta"] != null && dataSet.Tables[0].Rows[0]["EsExenta"].ToString().Equals("1"))
-                            tmp3 = true;
+                            esExenta = true;
                         DateTime fExped = default(DateTime);
                         // The value is cast directly instead of parsed, so the column must come
                         // back as a DateTime. A value of another type throws and falls through to
@@ -211,9 +211,9 @@ namespace entities.dao.empresarial.facturacion
                         fe.SelloDigital = sello;
                         fe.LeyendaFactura = leyenda;
                         fe.CadenaOriginal = cadOrg;
-                        fe.IsEliminada = tmp;
-                        fe.IsCancelada = tmp2;
-                        fe.EsExenta = tmp3;
+                        fe.IsEliminada = isEliminada;
+                        fe.IsCancelada = isCancelada;
+                        fe.EsExenta = esExenta;
                         fe.FechaExpedicion = fExped;
                         fe.FechaCancelacion = fCancelac;
                         // Total is assigned twice with the same value, so the second assignment
@@ -358,17 +358,17 @@ namespace entities.dao.empresarial.facturacion
                         String cadOrg = "";
                         if (dataSet.Tables[0].Rows[i]["CadenaOriginal"] != null)
                             cadOrg = dataSet.Tables[0].Rows[i]["CadenaOriginal"].ToString();
-                        bool tmp = false;
+                        bool isEliminada = false;
                         // The same rule applies per row: a flag is set only when the stored text
                         // is exactly "1".
                         if (dataSet.Tables[0].Rows[i]["IsEliminada"] != null && dataSet.Tables[0].Rows[i]["IsEliminada"].ToString().Equals("1"))
-                            tmp = true;
-                        bool tmp2 = false;
+                            isEliminada = true;
+                        bool isCancelada = false;
                         if (dataSet.Tables[0].Rows[i]["IsCancelada"] != null && dataSet.Tables[0].Rows[i]["IsCancelada"].ToString().Equals("1"))
-                            tmp2 = true;
-                        bool tmp3 = false;
+                            isCancelada = true;
+                        bool esExenta = false;
                         if (dataSet.Tables[0].Rows[i]["EsExenta"] != null && dataSet.Tables[0].Rows[i]["EsExenta"].ToString().Equals("1"))
-                            tmp3 = true;
+                            esExenta = true;
                         DateTime fExped = default(DateTime);
                         // Like the single-invoice path, this is a direct cast that needs the
                         // column to already be a DateTime.
@@ -462,9 +462,9 @@ namespace entities.dao.empresarial.facturacion
                         fe.SelloDigital = sello;
                         fe.LeyendaFactura = leyenda;
                         fe.CadenaOriginal = cadOrg;
-                        fe.IsEliminada = tmp;
-                        fe.IsCancelada = tmp2;
-                        fe.EsExenta = tmp3;
+                        fe.IsEliminada = isEliminada;
+                        fe.IsCancelada = isCancelada;
+                        fe.EsExenta = esExenta;
                         fe.FechaExpedicion = fExped;
                         fe.FechaCancelacion = fCancelac;
                         // As in the single-invoice path, Total is set twice with the same value.
