@@ -529,7 +529,7 @@ namespace pymeClient.entities.dao.essentials
         /// </summary>
         public bool UpdateSyncTerminal(string connectionString, long idTerminal, TypeTerminal typeTerminal, string serverSync, string databaseSync, string userSync, string passwordSync, int portSync)
         {
-            bool flag = false;
+            bool isUpdated = false;
             MySqlCommand command = null;
             MySqlConnection conn = null;
             MySqlTransaction trans = null;
@@ -559,7 +559,7 @@ namespace pymeClient.entities.dao.essentials
 
                 // ExecuteNonQuery returns the number of affected rows. Zero means no terminal had
                 // this id.
-                flag = (command.ExecuteNonQuery() != 0);
+                isUpdated = (command.ExecuteNonQuery() != 0);
 
                 trans.Commit();
             }
@@ -576,7 +576,7 @@ namespace pymeClient.entities.dao.essentials
                 if (conn != null)
                     conn.Close();
             }
-            return flag;
+            return isUpdated;
 
         }
     }

@@ -777,7 +777,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
         /// </summary>
         public bool ToDeleteSQL(string connectionString, long idPoliza, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {
-            bool flag = false;
+            bool isDeleted = false;
 
             MySqlCommand sqlCommandQR = null;
             MySqlConnection sqlConnectionQR = null;
@@ -805,7 +805,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
 
                 // Returns true only after the batch ran. On failure it returns false after
                 // rollback, when the transaction was local.
-                flag = true;
+                isDeleted = true;
             }
             catch (Exception ex)
             {
@@ -819,7 +819,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     sqlConnectionQR.Close();
             }
 
-            return flag;
+            return isDeleted;
         }
 
         /// <summary>
@@ -1053,7 +1053,7 @@ transactionContainer);
 
         private bool ToUpdateSQL(string connectionString, Asiento element)
         {
-            bool flag = false;
+            bool isUpdated = false;
 
             string idPersona = "null";
             string clave = "null";
@@ -1159,9 +1159,9 @@ transactionContainer);
                 sqlCommandQR.Parameters.AddWithValue("@Clave", element.Clave);
                 sqlCommandQR.Parameters.AddWithValue("@Descripcion", element.Descripcion);
                 sqlCommandQR.Parameters.AddWithValue("@NumeroPolizaCadena", element.NumeroPolizaCadena);
-                // flag reflects the rows affected by the whole batch, which includes the line
+                // isUpdated reflects the rows affected by the whole batch, which includes the line
                 // soft-deletes.
-                flag = sqlCommandQR.ExecuteNonQuery() > 0;
+                isUpdated = sqlCommandQR.ExecuteNonQuery() > 0;
 
                 pymeClient.entities.dao.empresarial.contabilidad.MovimientoManagement movimientoManagement = new pymeClient.entities.dao.empresarial.contabilidad.MovimientoManagement();
 
@@ -1187,7 +1187,7 @@ transactionContainer);
                     connectionTransaction.Close();
             }
 
-            return flag;
+            return isUpdated;
         }
 
         /// <summary>
@@ -1197,7 +1197,7 @@ transactionContainer);
         /// </summary>
         private bool IsValidForToSave(string connectionString, Asiento element, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {
-            bool flag = true;
+            bool isValid = true;
 
             if (string.IsNullOrEmpty(element.NumeroPolizaCadena))
                 throw new Com.TorriVia.Utils.CodeException("BK_07_CONT_004", string.Format(Resources.BK_07_CONT_004, "Numero de Póliza"));
@@ -1214,7 +1214,7 @@ transactionContainer);
                 if (cuentaManagement.CuentaTieneHijasSQL(connectionString, item.Cuenta.Codigo, connection, transaction) )
                     throw new Com.TorriVia.Utils.CodeException("BK_07_CONT_003", string.Format(Resources.BK_07_CONT_005, item.Cuenta.ToString()));
             }
-            return flag;
+            return isValid;
         }
 
         /// <summary>

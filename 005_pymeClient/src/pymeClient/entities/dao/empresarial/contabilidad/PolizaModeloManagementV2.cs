@@ -185,7 +185,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
             MySqlConnection mySqlConnection = null;
             MySqlTransaction mySqlTransaction = null;
             MySqlCommand mySqlCommand = null;
-            bool flag = false;
+            bool isUpdated = false;
             try
             {
                
@@ -220,10 +220,10 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     // The command is bound to the connection, not to the transaction, so a caller
                     // passing a transaction must pass the connection that owns it.
                     mySqlTransaction = transaction ?? mySqlConnection.BeginTransaction();
-                    flag = mySqlCommand.ExecuteNonQuery() > 0;
+                    isUpdated = mySqlCommand.ExecuteNonQuery() > 0;
                     if (transaction == null && mySqlTransaction != null)
                         mySqlTransaction.Commit();
-                    flag = true;
+                    isUpdated = true;
                 
             }
             catch (Exception ex)
@@ -244,7 +244,7 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                 if (connection == null && mySqlConnection != null)
                     mySqlConnection.Close();
             }
-            return flag;
+            return isUpdated;
         }
 
         /// <summary>
