@@ -21,9 +21,9 @@ namespace PresupuestoGobierno
                 Organismos = new Organismo()
             };
 
-            long num;
+            long idCentroTrabajo;
             // An id that is null or does not parse leaves the id at 0.
-            if (long.TryParse(row["IdCentrosTrabajos"].ToString(), out num)) result.CentrosTrabajos.IdCentroTrabajo = num;
+            if (long.TryParse(row["IdCentrosTrabajos"].ToString(), out idCentroTrabajo)) result.CentrosTrabajos.IdCentroTrabajo = idCentroTrabajo;
             result.CentrosTrabajos.ClaveCentroTrabajo = row["claveCentroTrabajo"].ToString();
 
             return result;

@@ -756,24 +756,24 @@ namespace DRATELIN.Utils
                     new List<LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales>();
                 if (importeDosMillar > 0)
                 {
-                    LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales obj2 =
+                    LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales retencionDosMillar =
                         new LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales();
-                    obj2.ImpLocRetenido = "2Millar";
+                    retencionDosMillar.ImpLocRetenido = "2Millar";
                     // The retention rates are fixed at 0.20 and 0.50. The porcentajeDosMillar and
                     // porcentajeCincoMillar arguments are not written here.
-                    obj2.TasadeRetencion = 0.20M;
-                    obj2.Importe = decimal.Parse(importeDosMillar.ToString("#,0.00"));
-                    cteRetenciones.Add(obj2);
+                    retencionDosMillar.TasadeRetencion = 0.20M;
+                    retencionDosMillar.Importe = decimal.Parse(importeDosMillar.ToString("#,0.00"));
+                    cteRetenciones.Add(retencionDosMillar);
                 }
 
                 if (importeCincoMillar > 0)
                 {
-                    LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales obj3 =
+                    LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales retencionCincoMillar =
                         new LandaNia.Complementos.ImpuestosLocales.v10.ImpuestosLocalesRetencionesLocales();
-                    obj3.ImpLocRetenido = "5Millar";
-                    obj3.TasadeRetencion = 0.50M;
-                    obj3.Importe = decimal.Parse(importeCincoMillar.ToString("#,0.00"));
-                    cteRetenciones.Add(obj3);
+                    retencionCincoMillar.ImpLocRetenido = "5Millar";
+                    retencionCincoMillar.TasadeRetencion = 0.50M;
+                    retencionCincoMillar.Importe = decimal.Parse(importeCincoMillar.ToString("#,0.00"));
+                    cteRetenciones.Add(retencionCincoMillar);
                 }
 
                 // RetencionesLocales stays null when both retention amounts are zero. An empty

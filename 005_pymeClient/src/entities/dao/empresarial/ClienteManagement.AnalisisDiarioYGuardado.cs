@@ -21,7 +21,7 @@ namespace entities.dao.empresarial
     {
       List<ObjAnalisisCliente> to = new List<ObjAnalisisCliente>();
       ObjAnalisisCliente obj = new ObjAnalisisCliente();
-      ObjAnalisisCliente obj2 = new ObjAnalisisCliente();
+      ObjAnalisisCliente objFacturado = new ObjAnalisisCliente();
 
       MySqlCommand MyCommand = null;
       MySqlConnection MyConnection = null;
@@ -138,17 +138,17 @@ namespace entities.dao.empresarial
             {
               if (to.Count > 0)
               {
-                obj2 = new ObjAnalisisCliente();
-                obj2 = to.Find(x => x.IdCliente == idCliente);
+                objFacturado = new ObjAnalisisCliente();
+                objFacturado = to.Find(x => x.IdCliente == idCliente);
 
-                if (obj2 != null && obj2.IdCliente > 0)
+                if (objFacturado != null && objFacturado.IdCliente > 0)
                 {
                   Decimal.TryParse(MyDataSet.Tables[1].Rows[i]["TotalRemisionesValidas"].ToString(), out numRemisiones);
                   Decimal.TryParse(MyDataSet.Tables[1].Rows[i]["TotalRemisionado"].ToString(), out totalRemisionado);
 
-                  obj2.NumRemisiones = numRemisiones;
-                  obj2.TotalRemisionado = totalRemisionado;
-                  obj2.TotalGeneral = obj2.TotalFacturado + obj2.TotalRemisionado;
+                  objFacturado.NumRemisiones = numRemisiones;
+                  objFacturado.TotalRemisionado = totalRemisionado;
+                  objFacturado.TotalGeneral = objFacturado.TotalFacturado + objFacturado.TotalRemisionado;
                 }
                 else
                 {

@@ -1252,7 +1252,7 @@ namespace entities.dao.empresarial.facturacion
                     entities.orm.empresarial.bodega.UnidadDeMedida unidadMed = new entities.orm.empresarial.bodega.UnidadDeMedida();
                     entities.dao.empresarial.Bodega.UnidadDeMedidaManagement unidadMedMana = new entities.dao.empresarial.Bodega.UnidadDeMedidaManagement();
 
-                    List<entities.orm.empresarial.bodega.AlmacenTieneImpuesto> list2 = new List<entities.orm.empresarial.bodega.AlmacenTieneImpuesto>();
+                    List<entities.orm.empresarial.bodega.AlmacenTieneImpuesto> almacenTieneImpuestos = new List<entities.orm.empresarial.bodega.AlmacenTieneImpuesto>();
                     pymeClient.entities.dao.empresarial.Bodega.AlmacenTieneImpuestoManagement anMana = new pymeClient.entities.dao.empresarial.Bodega.AlmacenTieneImpuestoManagement();
 
                     for (int y = 0; y < dataSet.Tables[0].Rows.Count; y++)

@@ -49,7 +49,7 @@ namespace pymeClient.entities.dao.empresarial.facturacion
         {
             // The result list is created before the query runs, so the caller gets an empty list,
             // never null, both when no row matches and when the query fails.
-            List<CorteDelDia> array = new List<CorteDelDia>();
+            List<CorteDelDia> cortes = new List<CorteDelDia>();
             CorteDelDia reg = new CorteDelDia();
             MySqlCommand cmd = null;
             MySqlConnection cnn = null;
@@ -221,7 +221,7 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                         reg.Descripcion = desc;
                         reg.Tipo = tipo;
 
-                        array.Add(reg);
+                        cortes.Add(reg);
                     }
                 }
             }
@@ -238,7 +238,7 @@ namespace pymeClient.entities.dao.empresarial.facturacion
                 if (cnn != null)
                     cnn.Close();
             }
-            return array;
+            return cortes;
         }
 
         /// <summary>
