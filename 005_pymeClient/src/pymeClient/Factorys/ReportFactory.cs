@@ -157,18 +157,18 @@ namespace pymeClient.Factorys
         ticket.AddItem("", "", " ");
         ticket.AddItem("", productosVendido.Codigo, "");
         ticket.AddItem("", productosVendido.Descripcion, "");
-        string strPUnitario = string.Format("{0:0.00}", (object) productosVendido.PrecioUnitario);
-        string strImporte = string.Format("{0:0.00}", (object) importe);
-        ticket.AddItem(string.Format("{0:0.00}", (object) totalProductos), "     " + strPUnitario, strImporte);
+        string strPUnitario = string.Format("{0:0.00}", productosVendido.PrecioUnitario);
+        string strImporte = string.Format("{0:0.00}", importe);
+        ticket.AddItem(string.Format("{0:0.00}", totalProductos), "     " + strPUnitario, strImporte);
         totalIeps += productosVendido.IEPS;
       }
-      string subTotal = string.Format("{0:0.00}", (object) comprobante.Subtotal);
-      string strTotal = string.Format("{0:0.00}", (object) comprobante.Total);
-      string strDescuento = string.Format("{0:0.00}", (object) comprobante.Descuento);
-      string strIVA = string.Format("{0:0.00}", (object) comprobante.IVA);
-      string strRetIVA = string.Format("{0:0.00}", (object) comprobante.RetIVA);
-      string strRetISR = string.Format("{0:0.00}", (object) comprobante.RetISR);
-      string strISH = string.Format("{0:0.00}", (object) comprobante.ISH);
+      string subTotal = string.Format("{0:0.00}", comprobante.Subtotal);
+      string strTotal = string.Format("{0:0.00}", comprobante.Total);
+      string strDescuento = string.Format("{0:0.00}", comprobante.Descuento);
+      string strIVA = string.Format("{0:0.00}", comprobante.IVA);
+      string strRetIVA = string.Format("{0:0.00}", comprobante.RetIVA);
+      string strRetISR = string.Format("{0:0.00}", comprobante.RetISR);
+      string strISH = string.Format("{0:0.00}", comprobante.ISH);
       ticket.AddTotal("Subtotal", subTotal);
       ticket.AddTotal("Descuento", strDescuento);
       ticket.AddTotal("IVA", strIVA);
@@ -182,7 +182,7 @@ namespace pymeClient.Factorys
         ticket.AddTotal("ISH (Hospedaje)", strISH);
       if (totalIeps > 0M)
       {
-        string strIEPS = string.Format("{0:0.00}", (object) totalIeps);
+        string strIEPS = string.Format("{0:0.00}", totalIeps);
         ticket.AddTotal("IEPS", strIEPS);
       }
       ticket.AddTotal("Total", strTotal);

@@ -552,10 +552,10 @@ namespace pymeClient.entities.dao.essentials
                 command = new MySqlCommand(query.ToString(), conn, trans);
                 // A null argument is stored as an empty string, not as SQL NULL. The read methods
                 // turn both into an empty string anyway.
-                command.Parameters.AddWithValue("@serverSync", (object)serverSync ?? string.Empty);
-                command.Parameters.AddWithValue("@databaseSync", (object)databaseSync ?? string.Empty);
-                command.Parameters.AddWithValue("@userSync", (object)userSync ?? string.Empty);
-                command.Parameters.AddWithValue("@passwordSync", (object)passwordSync ?? string.Empty);
+                command.Parameters.AddWithValue("@serverSync", serverSync ?? string.Empty);
+                command.Parameters.AddWithValue("@databaseSync", databaseSync ?? string.Empty);
+                command.Parameters.AddWithValue("@userSync", userSync ?? string.Empty);
+                command.Parameters.AddWithValue("@passwordSync", passwordSync ?? string.Empty);
 
                 // ExecuteNonQuery returns the number of affected rows. Zero means no terminal had
                 // this id.

@@ -194,24 +194,24 @@ namespace pymeClient.entities.dao.empresarial.contabilidad
                     // only applied to connections created here.
                     mySqlConnection = connection ?? new MySqlConnection(connectionString + "; Allow User Variables=True;");
                     mySqlCommand = new MySqlCommand(Recursos.script_update_PolizaModeloV2, mySqlConnection);
-                    mySqlCommand.Parameters.AddWithValue("@IdPolizaModelo", (object)polizaModelo.IdPolizaModelo);
-                    mySqlCommand.Parameters.AddWithValue("@TipoPoliza", (object)polizaModelo.TipoPoliza);
-                    mySqlCommand.Parameters.AddWithValue("@RFC", (object)polizaModelo.Rfc);
-                    mySqlCommand.Parameters.AddWithValue("@Descripcion", (object)polizaModelo.Descripcion);
-                    mySqlCommand.Parameters.AddWithValue("@TipoMovimiento", (object)polizaModelo.TipoMovimiento);
-                    mySqlCommand.Parameters.AddWithValue("@Cuenta", (object)polizaModelo.Cuenta);
-                    mySqlCommand.Parameters.AddWithValue("@IsEliminado", (object)polizaModelo.IsEliminado);
-                    mySqlCommand.Parameters.AddWithValue("@NumeroModelo", (object)polizaModelo.NumeroModelo);
-                    mySqlCommand.Parameters.AddWithValue("@IsNomina", (object)polizaModelo.IsNomina);
-                    mySqlCommand.Parameters.AddWithValue("@ElementoCFDI", (object)polizaModelo.ElementoCfdi);
-                    mySqlCommand.Parameters.AddWithValue("@CodigoItem", (object)polizaModelo.CodigoItem);
-                    mySqlCommand.Parameters.AddWithValue("@MetodoPago", (object)polizaModelo.MetodoPago);
-                    mySqlCommand.Parameters.AddWithValue("@ElementoCFDIKey", (object)polizaModelo.ElementoCfdiKey);
-                    mySqlCommand.Parameters.AddWithValue("@FechaRegistro", (object)polizaModelo.FechaRegistro);
-                    mySqlCommand.Parameters.AddWithValue("@FechaUltimoUso", (object)polizaModelo.FechaUltimoUso);
-                    mySqlCommand.Parameters.AddWithValue("@IsEmitida", (object)polizaModelo.IsEmitida);
-                    mySqlCommand.Parameters.AddWithValue("@TipoCfdi", (object)polizaModelo.TipoCfdi);
-                    mySqlCommand.Parameters.AddWithValue("@IsResumida", (object)polizaModelo.IsResumida);
+                    mySqlCommand.Parameters.AddWithValue("@IdPolizaModelo", polizaModelo.IdPolizaModelo);
+                    mySqlCommand.Parameters.AddWithValue("@TipoPoliza", polizaModelo.TipoPoliza);
+                    mySqlCommand.Parameters.AddWithValue("@RFC", polizaModelo.Rfc);
+                    mySqlCommand.Parameters.AddWithValue("@Descripcion", polizaModelo.Descripcion);
+                    mySqlCommand.Parameters.AddWithValue("@TipoMovimiento", polizaModelo.TipoMovimiento);
+                    mySqlCommand.Parameters.AddWithValue("@Cuenta", polizaModelo.Cuenta);
+                    mySqlCommand.Parameters.AddWithValue("@IsEliminado", polizaModelo.IsEliminado);
+                    mySqlCommand.Parameters.AddWithValue("@NumeroModelo", polizaModelo.NumeroModelo);
+                    mySqlCommand.Parameters.AddWithValue("@IsNomina", polizaModelo.IsNomina);
+                    mySqlCommand.Parameters.AddWithValue("@ElementoCFDI", polizaModelo.ElementoCfdi);
+                    mySqlCommand.Parameters.AddWithValue("@CodigoItem", polizaModelo.CodigoItem);
+                    mySqlCommand.Parameters.AddWithValue("@MetodoPago", polizaModelo.MetodoPago);
+                    mySqlCommand.Parameters.AddWithValue("@ElementoCFDIKey", polizaModelo.ElementoCfdiKey);
+                    mySqlCommand.Parameters.AddWithValue("@FechaRegistro", polizaModelo.FechaRegistro);
+                    mySqlCommand.Parameters.AddWithValue("@FechaUltimoUso", polizaModelo.FechaUltimoUso);
+                    mySqlCommand.Parameters.AddWithValue("@IsEmitida", polizaModelo.IsEmitida);
+                    mySqlCommand.Parameters.AddWithValue("@TipoCfdi", polizaModelo.TipoCfdi);
+                    mySqlCommand.Parameters.AddWithValue("@IsResumida", polizaModelo.IsResumida);
                     // A caller's connection is assumed to be open already; only a connection
                     // created here is opened.
                     if (connection == null)
