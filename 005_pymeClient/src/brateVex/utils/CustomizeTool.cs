@@ -44,16 +44,16 @@ namespace brateVex.utils
                     EstadoManagement estadomgt = new EstadoManagement();
                     while ((input = reader.ReadLine()) != null)
                     {
-                        string[] strArray = input.Split(new char[] { ',' });
-                        if (strArray.Length == 2)
+                        string[] campos = input.Split(new char[] { ',' });
+                        if (campos.Length == 2)
                         {
-                            estado = estadomgt.ToSelectDesconectadoByNombreEstado(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[1].ToString());
+                            estado = estadomgt.ToSelectDesconectadoByNombreEstado(EmpresaSingleton.GetConnectionStringMYSQL(), campos[1].ToString());
                             if (estado != null)
                             {
-                                if (ciudadmngmnt.ToSelectDesconectadobyNombre(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[0].ToString()) == null)
+                                if (ciudadmngmnt.ToSelectDesconectadobyNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString()) == null)
                                 {
                                     Ciudad item = new Ciudad();
-                                    item.Nombre = strArray[0].ToString();
+                                    item.Nombre = campos[0].ToString();
                                     item.Estado = estado;
                                     item.IsEliminado = false;
                                     ciudadmngmnt.toSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), item);
@@ -82,16 +82,16 @@ namespace brateVex.utils
                     EstadoManagement estadomgt = new EstadoManagement();
                     while ((input = reader.ReadLine()) != null)
                     {
-                        string[] strArray = input.Split(new char[] { ',' });
-                        if (strArray.Length == 2)
+                        string[] campos = input.Split(new char[] { ',' });
+                        if (campos.Length == 2)
                         {
-                            Pais pais = paismgt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[1].ToString());
+                            Pais pais = paismgt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[1].ToString());
                             if (pais != null)
                             {
-                                if (estadomgt.ToSelectDesconectado(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[0].ToString(), pais.IdPais) == null)
+                                if (estadomgt.ToSelectDesconectado(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString(), pais.IdPais) == null)
                                 {
                                     estado = new Estado();
-                                    estado.Nombre = strArray[0].ToString();
+                                    estado.Nombre = campos[0].ToString();
                                     estado.Pais = pais;
                                     estado.IsEliminado = false;
                                     estadomgt.toSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), estado);
@@ -100,12 +100,12 @@ namespace brateVex.utils
                             else
                             {
                                 pais = new Pais();
-                                pais.Nombre = strArray[1].ToString();
+                                pais.Nombre = campos[1].ToString();
                                 pais.IsEliminado = false;
                                 if (paismgt.ToSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), pais) > 0L)
                                 {
                                     estado = new Estado();
-                                    estado.Nombre = strArray[0].ToString();
+                                    estado.Nombre = campos[0].ToString();
                                     estado.Pais = pais;
                                     estado.IsEliminado = false;
                                     estadomgt.toSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), estado);
@@ -134,16 +134,16 @@ namespace brateVex.utils
                     LocalidadManagement localidadmngmnt = new LocalidadManagement();
                     while ((input = reader.ReadLine()) != null)
                     {
-                        string[] strArray = input.Split(new char[] { ',' });
-                        if (strArray.Length == 2)
+                        string[] campos = input.Split(new char[] { ',' });
+                        if (campos.Length == 2)
                         {
-                            ciudad = ciudadmngmnt.ToSelectDesconectadobyNombre(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[1].ToString());
+                            ciudad = ciudadmngmnt.ToSelectDesconectadobyNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[1].ToString());
                             if (ciudad != null)
                             {
-                                if (localidadmngmnt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[0].ToString()) == null)
+                                if (localidadmngmnt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString()) == null)
                                 {
                                     Localidad item = new Localidad();
-                                    item.Nombre = strArray[0].ToString();
+                                    item.Nombre = campos[0].ToString();
                                     item.Ciudad = ciudad;
                                     item.IsEliminado = false;
                                     localidadmngmnt.toSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), item);
@@ -171,16 +171,16 @@ namespace brateVex.utils
                     PerfilManagement perfilmgt = new PerfilManagement();
                     while ((input = reader.ReadLine()) != null)
                     {
-                        string[] strArray = input.Split(new char[] { ',' });
-                        if (strArray.Length == 2)
+                        string[] campos = input.Split(new char[] { ',' });
+                        if (campos.Length == 2)
                         {
                             perfil = new Perfil();
-                            perfil = perfilmgt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), strArray[0].ToString());
+                            perfil = perfilmgt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString());
                             if (perfil == null)
                             {
                                 perfil = new Perfil();
-                                perfil.Nombre = strArray[0].ToString();
-                                perfil.Descripcion = strArray[1].ToString();
+                                perfil.Nombre = campos[0].ToString();
+                                perfil.Descripcion = campos[1].ToString();
                                 perfil.Eliminado = false;
                                 perfilmgt.ToSaveSQL(EmpresaSingleton.GetConnectionStringMYSQL(), perfil);
                             }
