@@ -151,8 +151,8 @@ namespace PresupuestoGobierno
         {
             List<MySqlParameter> parameters = new List<MySqlParameter>();
             parameters.Add(new MySqlParameter("@IdFuentefinanciamiento", idFuentefinanciamiento));
-            List<FuenteFinanciamiento> roles = ToSelectAll(connectionString, pymeClient.RecursosCg.script_selectbyid_fuentesfinanciamiento, BindEntityClass, pageSize, parameters.ToArray(), connection, transaction);
-            return roles;
+            List<FuenteFinanciamiento> fuentes = ToSelectAll(connectionString, pymeClient.RecursosCg.script_selectbyid_fuentesfinanciamiento, BindEntityClass, pageSize, parameters.ToArray(), connection, transaction);
+            return fuentes;
         }
         public List<FuenteFinanciamiento> ToSelectAllByClavefuentefinanciamiento(string connectionString,
             string clavefuentefinanciamiento,
@@ -162,8 +162,8 @@ namespace PresupuestoGobierno
         {
             List<MySqlParameter> parameters = new List<MySqlParameter>();
             parameters.Add(new MySqlParameter("@Clavefuentesfinanciamiento", clavefuentefinanciamiento));
-            List<FuenteFinanciamiento> roles = ToSelectAll(connectionString, pymeClient.RecursosCg.script_selectbyclave_fuentesfinanciamiento, BindEntityClass, pageSize, parameters.ToArray(), connection, transaction);
-            return roles;
+            List<FuenteFinanciamiento> fuentes = ToSelectAll(connectionString, pymeClient.RecursosCg.script_selectbyclave_fuentesfinanciamiento, BindEntityClass, pageSize, parameters.ToArray(), connection, transaction);
+            return fuentes;
         }
 
         public static List<FuenteFinanciamiento> ListaFuntesFinanciamientos(MySqlConnection connection = null, MySqlTransaction transaction = null)
@@ -217,8 +217,8 @@ namespace PresupuestoGobierno
         {
             List<MySqlParameter> parameters = new List<MySqlParameter>();
             parameters.Add(new MySqlParameter("@Clavefuentesfinanciamiento", clavefuentefinanciamiento));
-            List<FuenteFinanciamiento> roles = ToSelectAll(connectionString, pymeClient.RecursosCg.script_selectbyclave_fuentesfinanciamientolike, BindEntityClass, pageSize, parameters.ToArray(), connection, transaction);
-            return roles;
+            List<FuenteFinanciamiento> fuentes = ToSelectAll(connectionString, pymeClient.RecursosCg.script_selectbyclave_fuentesfinanciamientolike, BindEntityClass, pageSize, parameters.ToArray(), connection, transaction);
+            return fuentes;
         }
     }
 }
