@@ -31,7 +31,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
         /// </summary>
         private void XrFacturaGralCfdi_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            xrPictureBoxZallalin.Image = (Image)ResourceImg.sofi;
+            xrPictureBoxZallalin.Image = ResourceImg.sofi;
 
             // With no report name given, the name becomes the issuer RFC and the UUID joined by an
             // underscore, as "<EmisorRfc>_<UUID>".
