@@ -498,13 +498,13 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             let.SeparadorDecimalSalida = "pesos";
             let.ApocoparUnoParteEntera = true;
 
-            decimal tG = new decimal();
+            decimal importe = new decimal();
             // The total round-trips through a string. ToString and TryParse both use the current
-            // culture, so they agree. If parsing fails, tG stays 0.
-            decimal.TryParse(_CFDIProcess.Total + "", out tG);
+            // culture, so they agree. If parsing fails, importe stays 0.
+            decimal.TryParse(_CFDIProcess.Total + "", out importe);
 
             // A total of zero or below is always written as zero in words.
-            string totalLetra = _CFDIProcess.Total > 0 ? let.ToCustomCardinal(tG).ToUpper() : let.ToCustomCardinal(0).ToUpper();
+            string totalLetra = _CFDIProcess.Total > 0 ? let.ToCustomCardinal(importe).ToUpper() : let.ToCustomCardinal(0).ToUpper();
             if (!string.IsNullOrEmpty(_CFDIProcess.ComprobanteV33.Moneda))
             {
                 // Only the exact, case-sensitive code "USD" switches the currency words. Any other

@@ -49,8 +49,8 @@ namespace DrateLin.SofiCOnecta.Rest
                 var datosMensaje = resultContent.Trim().Split('=');
                 if (datosMensaje.Length >= 2)
                 {
-                    var permsg = int.TryParse(datosMensaje[0], out codigo);
-                    if (permsg)
+                    var esCodigo = int.TryParse(datosMensaje[0], out codigo);
+                    if (esCodigo)
                         throw new ExceptionSofiApi(datosMensaje[1], codigo);
 
                     // A first part that is not an integer keeps the whole text with code -1.

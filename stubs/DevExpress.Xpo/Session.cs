@@ -97,9 +97,9 @@ namespace DevExpress.Xpo
 
         internal static bool TakeLoadingFlag()
         {
-            bool flag = _constructingForLoad;
+            bool constructingForLoad = _constructingForLoad;
             _constructingForLoad = false;
-            return flag;
+            return constructingForLoad;
         }
 
         internal void RegisterNewObject(PersistentBase obj)

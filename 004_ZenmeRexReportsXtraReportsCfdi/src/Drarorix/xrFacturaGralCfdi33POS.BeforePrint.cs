@@ -452,13 +452,13 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             NumALetras.MascaraSalidaDecimal = "00/100 M.N.";
             NumALetras.SeparadorDecimalSalida = "pesos";
             NumALetras.ApocoparUnoParteEntera = true;
-            decimal num = 0;
-            // Total is turned into text and parsed back. If parsing fails, num stays 0 and the
+            decimal importe = 0;
+            // Total is turned into text and parsed back. If parsing fails, importe stays 0 and the
             // amount in words reads zero.
-            decimal.TryParse(_CFDIProcess.Total + "", out num);
+            decimal.TryParse(_CFDIProcess.Total + "", out importe);
             string total16Letras = "";
             // A total of zero or less is always written as zero in words.
-            total16Letras = _CFDIProcess.Total > 0 ? NumALetras.ToCustomCardinal(num).ToUpper() : NumALetras.ToCustomCardinal(0).ToUpper();
+            total16Letras = _CFDIProcess.Total > 0 ? NumALetras.ToCustomCardinal(importe).ToUpper() : NumALetras.ToCustomCardinal(0).ToUpper();
             if (!String.IsNullOrEmpty(_CFDIProcess.ComprobanteV33.Moneda))
             {
                 // The pesos wording is swapped only for Moneda exactly "USD", because Equals is
