@@ -12,8 +12,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // GDI+ needs the source stream open for the image's whole life, so it is not disposed
             // here.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         

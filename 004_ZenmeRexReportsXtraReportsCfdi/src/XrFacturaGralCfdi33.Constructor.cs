@@ -40,8 +40,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // The stream is left open because GDI+ keeps reading from it for the lifetime of an
             // image built with Image.FromStream.
             MemoryStream msIn = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(msIn);
-            return returnImage;
+            return Image.FromStream(msIn);
         }
 
         /// <summary>

@@ -42,8 +42,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // The stream stays open because GDI+ reads from it for as long as the returned image
             // lives.
             System.IO.MemoryStream ms = new System.IO.MemoryStream(byteArrayIn);
-            Image img = Image.FromStream(ms);
-            return img;
+            return Image.FromStream(ms);
         }
 
         public void SetTextWatermark(string mensaje, float fontSize)

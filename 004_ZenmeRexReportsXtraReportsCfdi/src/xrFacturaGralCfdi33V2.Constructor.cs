@@ -46,8 +46,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             // The stream is left open because an image loaded by Image.FromStream needs its stream
             // for as long as the image is used. A null array throws here.
             var ms = new MemoryStream(byteArrayIn);
-            var returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         /// <summary>

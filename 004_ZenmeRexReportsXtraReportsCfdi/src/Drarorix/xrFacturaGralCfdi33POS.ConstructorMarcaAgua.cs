@@ -39,8 +39,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             // The stream is left open because GDI+ reads from it for as long as the returned Image
             // lives.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         public void SetTextWatermark(string mensaje, float fontSize)

@@ -71,8 +71,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             // the stream must not be disposed here. A null array throws in the MemoryStream
             // constructor, and bytes that are not a valid image throw in FromStream.
             MemoryStream mStrim = new MemoryStream(byteArrayIn);
-            Image imReturn = Image.FromStream(mStrim);
-            return imReturn;
+            return Image.FromStream(mStrim);
         }
 
         public void SetTextWatermark(string mensaje, float fontSize)
