@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using system = System;
 using MySql.Data.MySqlClient;
 using System.Data;
 using System.Transactions;
