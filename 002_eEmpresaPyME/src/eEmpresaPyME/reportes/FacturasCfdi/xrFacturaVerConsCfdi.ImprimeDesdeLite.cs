@@ -11,7 +11,6 @@ using eEmpresaPyME.entities.XpoDbLite;
 using System.Xml.Serialization;
 using System.IO;
 using ExceptionUtil = eEmpresaPyME.utils.ExceptionUtil;
-using imUit = eEmpresaPyME.entities.dataset.dsArticulos;
 using ZenmeRex.Utilerias;
 
 namespace eEmpresaPyME.reportes.FacturasCfdi
