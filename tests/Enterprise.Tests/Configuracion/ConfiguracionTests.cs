@@ -159,6 +159,56 @@ namespace Enterprise.Tests.Configuracion
             }
         }
 
+        /// <summary>
+        /// A configuration with what a configured company keeps in it (its regimes, the CODE-ID session with its
+        /// features and payment date) is written by the program's writers and read back whole by their readers: the
+        /// company's file (002) and pymeClient's own file.
+        /// </summary>
+        [Fact]
+        public void UnaConfiguracionCompletaSeLeeComoSeEscribio()
+        {
+            var configuracion = new DatosConfiguracion
+            {
+                RfcEmpresa = "CFG010101AAA", NombreRazonSocial = "EMPRESA DE PRUEBA", PuertoBD = 3306, TipoSoft = 3,
+                ListaRegimenes = new List<global::entities.orm.empresarial.EmpresaTieneRegimenesFiscales>
+                {
+                    new global::entities.orm.empresarial.EmpresaTieneRegimenesFiscales { IdRegimenFiscal = 601, NombreRegimenFiscal = "GENERAL DE LEY" }
+                },
+                CodeAuth = new pymeClient.Brokers.Rest.Auth.CodeAuth
+                {
+                    CodeId = "CODE-1", VigenciaReferenciaPago = new DateTime(2030, 1, 31),
+                    FuncionalidadesAutorizadas = new List<pymeClient.Brokers.Rest.Devices.FuncionalidadResponse>
+                    {
+                        new pymeClient.Brokers.Rest.Devices.FuncionalidadResponse { UuidFuncionalidad = Guid.NewGuid(), NombreFuncionalidad = "NOMINA", FechaFin = new DateTime(2030, 1, 31) }
+                    }
+                }
+            };
+            Action<DatosConfiguracion> igual = leida =>
+            {
+                Assert.NotNull(leida);
+                Assert.Equal(new object[] { "CFG010101AAA", 3306, "GENERAL DE LEY", "CODE-1", new DateTime(2030, 1, 31), "NOMINA" },
+                    new object[] { leida.RfcEmpresa, leida.PuertoBD, leida.ListaRegimenes.Single().NombreRegimenFiscal, leida.CodeAuth.CodeId,
+                        leida.CodeAuth.VigenciaReferenciaPago, leida.CodeAuth.FuncionalidadesAutorizadas.Single().NombreFuncionalidad });
+            };
+
+            var archivoEmpresa = Path.Combine(Application.StartupPath, "CFG010101AAA_cfdi.eEmpresa");
+            var archivoPyme = global::entities.orm.empresarial.EmpresaSingleton.GetAbsoluteExecutablePath() + "CFG010101AAA.eempresa";
+            try
+            {
+                Assert.True((bool)typeof(Config).Assembly.GetType("eEmpresaPyME.utils.LeerEscribirArchivoConfiguracion")
+                    .GetMethod("WriteFileSerialize").MakeGenericMethod(typeof(DatosConfiguracion)).Invoke(null, new object[] { archivoEmpresa, configuracion }));
+                igual(Lee(archivoEmpresa));
+
+                Assert.True(pymeClient.utils.LeerEscribirArchivos.SerializaDatosConfiguracion(archivoPyme, configuracion, false, true));
+                igual(pymeClient.utils.LeerEscribirArchivos.DeserializarDatosConfiguracion(archivoPyme));
+            }
+            finally
+            {
+                File.Delete(archivoEmpresa);
+                File.Delete(archivoPyme);
+            }
+        }
+
         private static Tuple<Func<bool>, Action> Paso(Func<bool> listo, Action accion)
         {
             return Tuple.Create(listo, accion);

@@ -56,7 +56,7 @@ namespace eEmpresaPyME.utils
                     BinaryFormatter bf = new BinaryFormatter();
                     bf.AssemblyFormat = FormatterAssemblyStyle.Simple;
 
-                    bf.Binder = new PreMergeToMergedDeserializationBinder();
+                    bf.Binder = new pymeClient.utils.PreMergeToMergedDeserializationBinder();
 
                     result = (T)bf.Deserialize(memoryStream);
                 }

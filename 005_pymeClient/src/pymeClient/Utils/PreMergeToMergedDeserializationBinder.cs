@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 namespace pymeClient.utils
 {
-    internal sealed class PreMergeToMergedDeserializationBinder : SerializationBinder
+    public sealed class PreMergeToMergedDeserializationBinder : SerializationBinder
     {
         public override Type BindToType(string assemblyName, string typeName)
         {
