@@ -147,6 +147,45 @@ namespace Enterprise.Tests.Bodega
         }
 
         /// <summary>
+        /// Productos > Distribuir (DistribucionAlm) on the product's stock still to distribute, with the branches loaded
+        /// and the given one chosen.
+        /// </summary>
+        private static DistribucionAlm AbreDistribucion(EmpresaBodega empresa, ItemXpo item, string sucursal)
+        {
+            var forma = new DistribucionAlm(empresa.Sesion) { ItemSel = item, CantDist = item.CantidadDisp };
+            forma.Show();
+            var sucursales = Ventanas.Campo<ComboBoxEdit>(forma, "cbeSucursales");
+            Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerSucursales").IsBusy && sucursales.Enabled);
+            sucursales.SelectedItem = sucursales.Properties.Items.Cast<object>().OfType<SucursalXpo>().Single(s => s.Nombre == sucursal);
+            return forma;
+        }
+
+        /// <summary>
+        /// Distributing to a branch that has no warehouse for the product yet, by a user who may not change prices: a
+        /// new price asks for an authorization, and refused, no warehouse is saved there.
+        /// </summary>
+        [Fact]
+        public void DistribuirAUnaSucursalNuevaPideAutorizacionParaCambiarElPrecio()
+        {
+            using (var empresa = new EmpresaBodega("distribuye_precio"))
+            using (var ventanas = new Ventanas())
+            {
+                var item = Producto(empresa, "CAF-250", 10m);
+                item.CantidadDisp = 4m;
+                new SucursalXpo(empresa.Sesion) { Nombre = "NORTE" };
+                empresa.Sesion.CommitChanges();
+                using (var forma = AbreDistribucion(empresa, item, "NORTE"))
+                {
+                    Ventanas.Campo<SpinEdit>(forma, "sePrecioUnitario").Value = 90m;
+                    Ventanas.Campo<SimpleButton>(forma, "sbGuardar").PerformClick();
+                }
+                Assert.Equal(new[] { "Ventana: FAutoriza Autorizar cambio de precio" }, ventanas.Mensajes);
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(new[] { "MATRIZ" }, sesion.Query<AlmacenXpo>().Select(a => a.Sucursal.Nombre).ToArray());
+            }
+        }
+
+        /// <summary>
         /// The products file (one row a product, comma separated): each new product is saved with its taxes and its
         /// stock in the chosen branch; a row whose code exists is left out.
         /// </summary>

@@ -192,6 +192,9 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
 
         private void Guardar()
         {
+            // As in Modificar, permissions are checked before the new record is built.
+            if (!VerificaPermisos()) return;
+
             #region [Guardar]
 
             var nuevoAlmacen = new AlmacenXpo(_session)
@@ -442,13 +445,16 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
         }
 
         /// <summary>
-        /// Compares the editors with the stored branch record. It returns false only when an
-        /// authorization dialog is refused, after restoring the stored value and marking the
-        /// editor.
+        /// Compares the editors with the stored branch record, or with the product's values the
+        /// editors were loaded with when the branch has no record yet. It returns false only when
+        /// an authorization dialog is refused, after restoring that value and marking the editor.
         /// </summary>
         private bool VerificaPermisos()
         {
-            if (_almSel.PrecioUnitario != sePrecioUnitario.Value)
+            var precio = _almSel != null ? _almSel.PrecioUnitario : Decimal.Round(ItemSel.PrecioUnitario, 2);
+            var descuento = _almSel != null ? _almSel.Descuento : ItemSel.Descuento;
+
+            if (precio != sePrecioUnitario.Value)
             {
                 // A user whose profile has CambioPre returns straight away, without the
                 // authorization dialog.
@@ -465,7 +471,7 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
                 {
                     // On refusal, the editor goes back to the stored price rounded to two places.
                     // That matches how the price was shown when the branch was selected.
-                    sePrecioUnitario.Value = Decimal.Round(_almSel.PrecioUnitario, 2);
+                    sePrecioUnitario.Value = Decimal.Round(precio, 2);
                     epValida.SetError(sePrecioUnitario, "* No cuenta con permisos para cambiar el precio de productos.");
                     sePrecioUnitario.Focus();
                     sePrecioUnitario.SelectAll();
@@ -473,8 +479,9 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
                 }
             }
 
-            // A discount change is compared against the branch's stored value.
-            if (_almSel.Descuento != seDescuento.Value)
+            // A discount change is compared against the branch's stored value, or the product's
+            // when the branch has no record yet.
+            if (descuento != seDescuento.Value)
             {
                 if (entities.orm.empresarial.EmpresaSingleton.UsuarioXpoLogueado.Perfil.Menus.CambioPre)
                 {
