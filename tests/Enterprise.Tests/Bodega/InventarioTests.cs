@@ -186,6 +186,36 @@ namespace Enterprise.Tests.Bodega
         }
 
         /// <summary>
+        /// A user who may change prices but not discounts changes the discount of the branch's warehouse, first alone and
+        /// then with its price: each time the discount's authorization is asked for, and refused, the warehouse stays.
+        /// </summary>
+        [Fact]
+        public void DistribuirPideAutorizacionParaCambiarElDescuentoAunqueSePuedaCambiarElPrecio()
+        {
+            using (var empresa = new EmpresaBodega("distribuye_descuento"))
+            using (var ventanas = new Ventanas())
+            {
+                var item = Producto(empresa, "CAF-250", 10m);
+                item.CantidadDisp = 4m;
+                empresa.Usuario.Perfil.Menus.CambioPre = true;
+                empresa.Sesion.CommitChanges();
+                using (var forma = AbreDistribucion(empresa, item, "MATRIZ"))
+                    foreach (var precio in new[] { 80m, 90m })
+                    {
+                        Ventanas.Campo<SpinEdit>(forma, "sePrecioUnitario").Value = precio;
+                        Ventanas.Campo<SpinEdit>(forma, "seDescuento").Value = 0.10m;
+                        Ventanas.Campo<SimpleButton>(forma, "sbGuardar").PerformClick();
+                    }
+                Assert.Equal(Enumerable.Repeat("Ventana: FAutoriza Autorizar cambio en porcentaje de descuento", 2), ventanas.Mensajes);
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var almacen = sesion.Query<AlmacenXpo>().Single(a => a.Producto.IdItem == item.IdItem);
+                    Assert.Equal(new[] { 0m, 80m, 10m }, new[] { almacen.Descuento, almacen.PrecioUnitario, almacen.Cantidad });
+                }
+            }
+        }
+
+        /// <summary>
         /// The products file (one row a product, comma separated): each new product is saved with its taxes and its
         /// stock in the chosen branch; a row whose code exists is left out.
         /// </summary>

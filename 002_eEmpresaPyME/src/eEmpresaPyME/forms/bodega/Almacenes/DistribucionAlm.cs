@@ -454,15 +454,10 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
             var precio = _almSel != null ? _almSel.PrecioUnitario : Decimal.Round(ItemSel.PrecioUnitario, 2);
             var descuento = _almSel != null ? _almSel.Descuento : ItemSel.Descuento;
 
-            if (precio != sePrecioUnitario.Value)
+            // A user whose profile has CambioPre gets no authorization dialog for the price; the
+            // discount is still checked below.
+            if (precio != sePrecioUnitario.Value && !entities.orm.empresarial.EmpresaSingleton.UsuarioXpoLogueado.Perfil.Menus.CambioPre)
             {
-                // A user whose profile has CambioPre returns straight away, without the
-                // authorization dialog.
-                if (entities.orm.empresarial.EmpresaSingleton.UsuarioXpoLogueado.Perfil.Menus.CambioPre)
-                {
-                    return true;
-                }
-
                 var autoriza = new essentials.FAutoriza(_session, "CambioPre");
                 autoriza.TituloVentana = "Autorizar cambio de precio";
                 autoriza.ShowDialog();
@@ -483,7 +478,7 @@ namespace eEmpresaPyME.forms.bodega.Almacenes
             // when the branch has no record yet.
             if (descuento != seDescuento.Value)
             {
-                if (entities.orm.empresarial.EmpresaSingleton.UsuarioXpoLogueado.Perfil.Menus.CambioPre)
+                if (entities.orm.empresarial.EmpresaSingleton.UsuarioXpoLogueado.Perfil.Menus.Descuentos)
                 {
                     return true;
                 }
