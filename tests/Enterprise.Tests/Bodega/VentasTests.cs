@@ -215,5 +215,42 @@ namespace Enterprise.Tests.Bodega
                 }
             }
         }
+
+        /// <summary>
+        /// Orders checked for invoicing in the orders report (FRepPedido) must share their rates: with an order at 5 al
+        /// millar 0.5 % checked, one at 0.2 % (same IVA and lodging rates) is refused for its 5 al millar rate, and one
+        /// at 0.5 % is added.
+        /// </summary>
+        [Fact]
+        public void PedidosAFacturarRechazanOtraTasaCincoAlMillar()
+        {
+            using (var empresa = new EmpresaBodega("pedidos_cinco_millar", "REPORTES-04-04-05"))
+            using (var ventanas = new Ventanas())
+            {
+                var cliente = new ClienteXpo(empresa.Sesion) { Nombre = "JUAN", NombreCompleto = "JUAN PEREZ", RFC = "PELJ800101AB1", FechaReg = DateTime.Now };
+                var pedidos = new[] { 0.005m, 0.002m, 0.005m }.Select((tasa, i) => new PedidoXpo(empresa.Sesion)
+                {
+                    Cliente = cliente, Sucursal = empresa.Sucursal, Usuario = empresa.Usuario, FechaExpedicion = DateTime.Now.AddMinutes(-i), Subtotal = 80m,
+                    Iva = 12.80m, Total = 92.80m, Tasaiva = 0.16m, TasaHospedaje = 0.03m, TasaCincoMillar = tasa
+                }).ToList();
+                empresa.Sesion.CommitChanges();
+                using (var forma = new eEmpresaPyME.forms.empresarial.facturacion.PedidoForms.FRepPedido())
+                {
+                    forma.Show();
+                    var grid = Ventanas.Campo<GridControl>(forma, "gridControlPedido");
+                    Ventanas.Espera(() => grid.Enabled && !Ventanas.Campo<BackgroundWorker>(forma, "workerPedido").IsBusy
+                        && !Ventanas.Campo<BackgroundWorker>(forma, "workerSucursales").IsBusy && grid.DataSource != null);
+                    var vista = Ventanas.Campo<DevExpress.XtraGrid.Views.Grid.GridView>(forma, "gridViewPedido");
+                    foreach (var pedido in pedidos)
+                    {
+                        vista.FocusedRowHandle = Enumerable.Range(0, pedidos.Count).Single(h => ((PedidoXpo)vista.GetRow(h)).IdPedido == pedido.IdPedido);
+                        Ventanas.Invoca(forma, "RibeFacturarCheckedChanged", new CheckEdit { Checked = true }, EventArgs.Empty);
+                    }
+                    Assert.Equal(new[] { pedidos[0].IdPedido, pedidos[2].IdPedido },
+                        Ventanas.Campo<List<PedidoXpo>>(forma, "_listaPedidosSeleccionados").Select(p => p.IdPedido));
+                }
+                Assert.StartsWith("No se puede agregar este pedido ya que la tasa de Impuesto 5 al Millar es diferente.", ventanas.Mensajes.Single());
+            }
+        }
     }
 }

@@ -681,10 +681,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PedidoForms
                     }
 
                     if (_tasa5Millar == 0)
-                        _tasa5Millar = pedidoXpo.TasaHospedaje;
+                        _tasa5Millar = pedidoXpo.TasaCincoMillar;
                     else
                     {
-                        if (_tasa5Millar != pedidoXpo.TasaHospedaje && pedidoXpo.TasaHospedaje != decimal.Zero)
+                        if (_tasa5Millar != pedidoXpo.TasaCincoMillar && pedidoXpo.TasaCincoMillar != decimal.Zero)
                         {
                             XtraMessageBox.Show("No se puede agregar este pedido ya que la tasa de Impuesto 5 al Millar es diferente.\nLa Impuesto 5 al Millar actual es de: " + _tasa5Millar.ToString("p2"), "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             cheEdit.Checked = false;
