@@ -204,7 +204,12 @@ namespace eEmpresaPyME.forms.login
                                     {
                                         if (XtraMessageBox.Show("NO SE REALIZO EL ENVIO DEL CORREO. ¿DESEA INTENTARLO NUEVAMENTE?", "Notificación", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                         {
-                                            break;
+                                            //la nueva contraseña no llego al usuario, se conserva la anterior
+                                            resultado.Password = resultado.PasswordOld;
+                                            resultado.Save();
+                                            _sesion.CommitChanges();
+                                            XtraMessageBox.Show("NO SE ENVIARON SUS NUEVAS CREDENCIALES, SU CONTRASEÑA NO CAMBIO. INTENTELO NUEVAMENTE.", "Notificación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                            return;
                                         }
                                     }
 
