@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DevExpress.XtraEditors;
+using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial.proveedor;
 using Enterprise.Tests.Bodega;
@@ -52,6 +53,29 @@ namespace Enterprise.Tests.Empresarial
                     Assert.Equal(600m, retiro.Monto);
                     Assert.Equal(TypeRetiroEfectivo.PAGO_PROVEEDDOR, retiro.TypeRetiroEfectivo);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The purchases manager made without a session opens its own: it lists the supplier's purchases of 500 and 300
+        /// on credit that still owe, the older first.
+        /// </summary>
+        [Fact]
+        public void ComprasConSaldoSeListanSinSesionDada()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_comprassaldo"))
+            {
+                var proveedor = new ProveedorXpo(empresa.Sesion) { Rfc = "PRO010101AA1", NombreCompleto = "ABARROTES DEL NORTE", DeudaAct = 800m, FechaReg = DateTime.Now };
+                foreach (var compra in new[] { Tuple.Create(new DateTime(2024, 2, 10), 300m), Tuple.Create(new DateTime(2024, 1, 10), 500m) })
+                    new CompraXpoV2(empresa.Sesion)
+                    {
+                        Proveedor = proveedor, Fecha = compra.Item1, FechaRegistro = compra.Item1, Total = compra.Item2, Saldo = compra.Item2, IsCredito = true,
+                        SucursalCompra = empresa.Sucursal, UsuarioRegistro = empresa.Usuario, FormaDePago = "99 Por definir", MetodoDePago = "PPD"
+                    };
+                empresa.Sesion.CommitChanges();
+
+                var compras = new CompraManagementXpoV2(null).ToSelectAllByProvWithSaldo(proveedor.IdPersona);
+                Assert.Equal(new[] { 500m, 300m }, compras.Select(c => c.Saldo).ToArray());
             }
         }
     }

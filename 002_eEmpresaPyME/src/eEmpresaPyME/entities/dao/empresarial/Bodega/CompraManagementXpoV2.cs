@@ -30,14 +30,15 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
 
         /// <summary>
         /// The session passed in is kept as the working unit of work for every method in this
-        /// class.
+        /// class; a null or disconnected one is replaced by a new session from the company
+        /// configuration, which is kept instead.
         /// </summary>
         public CompraManagementXpoV2(UnitOfWork session) {
             this._sesion = session;
 
             bool nueva = session == null || (!session.IsConnected);
             if (nueva)
-                session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
+                this._sesion = session = Config.ConectarNuevo(EmpresaSingleton.Configuracion);
 
             // The underlying connection is opened if it exists but is closed, so the first query
             // does not fail on a closed connection.
@@ -45,8 +46,6 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
             {
                 session.Connection.Open();
             }
-            if (nueva)
-                session.Dispose();
         }
         
         public CompraXpoV2 ToSaveXpo(ProveedorXpo proveedor, DateTime fechaCompra, bool actualizarAlmacenes, decimal subTotal, decimal descuento, decimal ipes, decimal iva, decimal total,
