@@ -222,5 +222,31 @@ namespace Enterprise.Tests.Bodega
                 }
             }
         }
+
+        /// <summary>
+        /// Productos > Mod. globales: 12.5 % more on every product raises a price of 200.00 to 225.00, on the item and in
+        /// the branch.
+        /// </summary>
+        [Fact]
+        public void ModificacionGlobalSubeUnPorcentajeConDecimales()
+        {
+            using (var empresa = new EmpresaBodega("mod_globales_decimales"))
+            using (var ventanas = new Ventanas())
+            {
+                var agua = VentaTpvTests.Existencia(empresa, "AGU-1L", 200m, 5m);
+                using (var forma = new FModificacionesGlobales(empresa.Sesion))
+                {
+                    forma.Show();
+                    Ventanas.Campo<SpinEdit>(forma, "sePorcentaje").Value = 12.5m;
+                    Ventanas.Invoca(forma, "SbAplicarClick", forma, EventArgs.Empty);
+                }
+                Assert.Contains("Los precios se modificaron correctamente.", ventanas.Mensajes);
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    Assert.Equal(225m, sesion.GetObjectByKey<ItemXpo>(agua.Producto.IdItem).PrecioUnitario);
+                    Assert.Equal(225m, sesion.GetObjectByKey<AlmacenXpo>(agua.IdAlmacen).PrecioUnitario);
+                }
+            }
+        }
     }
 }

@@ -463,17 +463,17 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                 // adds.
                 String criterio = (esDescuento) ? "-" : "+";
                 String valor = String.Empty;
-                // The percentage becomes a fraction written with two decimals. For example, 15
-                // becomes 0.15 and a price of 200 rises to 230. When a percentage is given it wins
-                // over the fixed amount.
+                // The percentage becomes a fraction, written in the SQL with all its decimals. For
+                // example, 12.5 becomes 0.125 and a price of 200 rises to 225. When a percentage is
+                // given it wins over the fixed amount.
                 porcentaje = porcentaje/100;
                 if (porcentaje > 0) valor = "(preciounitario*" + porcentaje.ToString("n2") + ")"; 
                 if (monto > 0) valor = monto.ToString("n2");
 
                 
-                String queryActPrecItem = "UPDATE item  SET preciounitario=preciounitario" + criterio + ((porcentaje>0)? "(preciounitario*" + porcentaje.ToString("n2") + ")":monto.ToString("F2")) + ",preciopublico=preciopublico" + criterio + ((porcentaje > 0) ? "(preciopublico*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                String queryActPrecItem = "UPDATE item  SET preciounitario=preciounitario" + criterio + ((porcentaje>0)? "(preciounitario*" + porcentaje.ToString() + ")":monto.ToString("F2")) + ",preciopublico=preciopublico" + criterio + ((porcentaje > 0) ? "(preciopublico*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
 
-                if (cambioPreComp) queryActPrecItem += ",preciodecompra=preciodecompra" + criterio + ((porcentaje > 0) ? "(preciodecompra*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2")) + ",preciodecompraiva=preciodecompraiva" + criterio + ((porcentaje > 0) ? "(preciodecompraiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                if (cambioPreComp) queryActPrecItem += ",preciodecompra=preciodecompra" + criterio + ((porcentaje > 0) ? "(preciodecompra*" + porcentaje.ToString() + ")" : monto.ToString("F2")) + ",preciodecompraiva=preciodecompraiva" + criterio + ((porcentaje > 0) ? "(preciodecompraiva*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                 // The WHERE clause appears only when some filter is set. With none, every item row
                 // is changed.
                 if (tipoPro > 0 || suc!=null || depto!=null) queryActPrecItem += " WHERE iditem>0";
@@ -490,17 +490,17 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     // changed. Afterwards any price pushed below zero is set to zero in all rows
                     // of those tables, not only the changed ones.
                     sesion.ExecuteQuery(queryActPrecItem); //actualizamos los items
-                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                     if (suc != null) queryActPrecAlma += " WHERE sucursal=" + suc.IdSucursal;
                     if (depto != null) queryActPrecAlma += (suc != null ? " AND" : " WHERE") + " producto IN (SELECT iditem FROM item WHERE categoria=@categoria)";
                     sesion.ExecuteQuery(queryActPrecAlma, new[] { "@categoria" }, new object[] { depto != null ? depto.IdCategoria : 0 });
                     
                     //itemcomp
-                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                     if(cambioPreComp) 
                      {
-                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString("n2")+ ")" : monto.ToString("F2"));
-                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString()+ ")" : monto.ToString("F2"));
+                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                      }
                     sesion.ExecuteQuery(queryActPrecItemCom);
 
@@ -524,7 +524,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                     // Products change item prices and branch prices, and only branch prices are
                     // floored at zero here.
                     sesion.ExecuteQuery(queryActPrecItem); //actualizamos los items
-                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                    String queryActPrecAlma = "UPDATE almacen SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                     if (suc != null) queryActPrecAlma += " WHERE sucursal=" + suc.IdSucursal;
                     if (depto != null) queryActPrecAlma += (suc != null ? " AND" : " WHERE") + " producto IN (SELECT iditem FROM item WHERE categoria=@categoria)";
                     sesion.ExecuteQuery(queryActPrecAlma, new[] { "@categoria" }, new object[] { depto != null ? depto.IdCategoria : 0 });
@@ -546,11 +546,11 @@ namespace eEmpresaPyME.entities.dao.empresarial.Bodega
                 {
                     // Packages change only the component table. The item query built above is not
                     // run for this type.
-                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                    String queryActPrecItemCom = "UPDATE itemcomp SET precioventa=precioventa" + criterio + ((porcentaje > 0) ? "(precioventa*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                     if (cambioPreComp)
                     {
-                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
-                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString("n2") + ")" : monto.ToString("F2"));
+                        queryActPrecItemCom += ",costo=costo" + criterio + ((porcentaje > 0) ? "(costo*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
+                        queryActPrecItemCom += ",costoiva=costoiva" + criterio + ((porcentaje > 0) ? "(costoiva*" + porcentaje.ToString() + ")" : monto.ToString("F2"));
                     }
                     sesion.ExecuteQuery(queryActPrecItemCom);
 
