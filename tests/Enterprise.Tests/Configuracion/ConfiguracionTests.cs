@@ -14,13 +14,14 @@ using eEmpresaPyME.utils;
 using Enterprise.Tests.Bodega;
 using NominaKernel.entities.orm;
 using pymeClient.entities.orm.essentials;
+using Torrivia.eEmpresaPyMEKernel.utils;
 using Xunit;
 
 namespace Enterprise.Tests.Configuracion
 {
     /// <summary>
     /// Configuración (FConfiguracion): a setting written to the company's configuration file; the setup wizard
-    /// (FPrimerosPasos) taken to its end by a new user.
+    /// (FPrimerosPasos) taken to its end by a new user; an object kept in an XML file (ClassToXml).
     /// </summary>
     public class ConfiguracionTests
     {
@@ -207,6 +208,21 @@ namespace Enterprise.Tests.Configuracion
                 File.Delete(archivoEmpresa);
                 File.Delete(archivoPyme);
             }
+        }
+
+        /// <summary>
+        /// A list saved to an XML file, then another saved to it with append: the file keeps the first and still reads
+        /// back, and the second save fails.
+        /// </summary>
+        [Fact]
+        public void UnArchivoXmlConservaSuObjetoAlAgregarOtro()
+        {
+            var archivo = Path.Combine(Path.GetTempPath(), "test_configuracion_xml", "sucursales.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(archivo));
+            File.Delete(archivo);
+            ClassToXml.WriteToXmlFile(archivo, new List<string> { "MATRIZ" });
+            Assert.Throws<IOException>(() => ClassToXml.WriteToXmlFile(archivo, new List<string> { "NORTE" }, true));
+            Assert.Equal(new[] { "MATRIZ" }, ClassToXml.ReadFromXmlFile<List<string>>(archivo));
         }
 
         private static Tuple<Func<bool>, Action> Paso(Func<bool> listo, Action accion)

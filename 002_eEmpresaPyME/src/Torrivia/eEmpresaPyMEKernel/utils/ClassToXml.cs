@@ -17,7 +17,7 @@ namespace Torrivia.eEmpresaPyMEKernel.utils
         /// <typeparam name="T">El tipo de la clase que se quiere guardar en el xml. Debe de tener el serializable al principo del encabezado.</typeparam>
         /// <param name="filePath">La ruta física del archivo xml.</param>
         /// <param name="objectToWrite">La clase que desea guradar en el xml.</param>
-        /// <param name="append">En caso de ser true el archivo se conservará, en caso de ser false se sobreescribe.</param>
+        /// <param name="append">En caso de ser true el archivo se conservará (si ya existe no se escribe y se lanza IOException), en caso de ser false se sobreescribe.</param>
         public static void WriteToXmlFile<T>(string filePath, T objectToWrite, bool append = false) where T : new()
         {
             TextWriter writer = null;
@@ -26,7 +26,7 @@ namespace Torrivia.eEmpresaPyMEKernel.utils
                 var serializer = new XmlSerializer(typeof (T));
                 // The serializer is built before the file is opened, so a type that cannot be
                 // serialized fails without creating or truncating the file.
-                writer = new StreamWriter(filePath, append);
+                writer = new StreamWriter(new FileStream(filePath, append ? FileMode.CreateNew : FileMode.Create, FileAccess.Write));
                 serializer.Serialize(writer, objectToWrite);
             }
             finally
