@@ -20,7 +20,8 @@ namespace Enterprise.Tests.Catalogos
 {
     /// <summary>
     /// Catálogos > Unidades de medida, Impuestos, Usuarios and Productos compuestos, driven as a user does: two
-    /// items of one's own saved, shown again when the window is opened anew, and one mistake refused.
+    /// items of one's own saved, shown again when the window is opened anew, and one mistake refused; and whether a
+    /// unit is in use.
     /// </summary>
     public class CatalogosTests
     {
@@ -91,6 +92,27 @@ namespace Enterprise.Tests.Catalogos
                     var uc = AbreUnidades(forma);
                     Assert.Equal(new[] { "KG KGM", "PZA H87", "SERV E48" }, Columna(uc, "gvUnidadesDeMedida", "Signo")
                         .Zip(Columna(uc, "gvUnidadesDeMedida", "ClaveUnidadSat"), (signo, clave) => signo + " " + clave).OrderBy(x => x).ToArray());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Of two units, the one a product is sold in is in use and the one no product has is not, as the units' DAO
+        /// tells before a unit is removed.
+        /// </summary>
+        [Fact]
+        public void UnidadDeMedidaEstaEnUsoSoloSiUnProductoLaTiene()
+        {
+            using (var empresa = new EmpresaBodega("catalogo_unidad_uso"))
+            {
+                var kilo = new UnidaddemedidaXpo(empresa.Sesion) { Signo = "KG", Descripcion = "KILOGRAMO", ClaveUnidadSat = "KGM" };
+                new ItemXpo(empresa.Sesion) { Codigo = "CAF-1", Nombre = "CAFÉ DE OLLA 500 G", TipoItem = 1, UnidadMedida = empresa.Unidad, FechaRegistro = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+
+                using (var sesion = empresa.NuevaSesion())
+                {
+                    var unidades = new global::entities.dao.empresarial.Bodega.UnidadDeMedidaManagementXpo(sesion);
+                    Assert.Equal(new[] { true, false }, new[] { unidades.IsUtilizada(empresa.Unidad.IdUnidadDeMedida, sesion), unidades.IsUtilizada(kilo.IdUnidadDeMedida, sesion) });
                 }
             }
         }

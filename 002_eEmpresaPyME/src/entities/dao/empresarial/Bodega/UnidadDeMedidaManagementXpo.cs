@@ -136,9 +136,8 @@ namespace entities.dao.empresarial.Bodega
 
         public bool IsUtilizada(long id, UnitOfWork  session)
         {
-            // This looks up the unit's own table by its id, not the tables that reference the
-            // unit.
-            var data = session.ExecuteQuery("select id from unidaddemedida where IdUnidadDeMedida=" + id);
+            // A unit is in use when any item refers to it.
+            var data = session.ExecuteQuery("select IdItem from item where UnidadMedida=@id", new[] { "@id" }, new object[] { id });
             var rows = data.ResultSet[0].Rows;
             return !rows.Length.Equals(0);
         }
