@@ -1,17 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial;
+using eEmpresaPyME.forms.essentials;
 using Enterprise.Tests.Bodega;
+using Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares;
 using Xunit;
 
 namespace Enterprise.Tests.Empresarial
 {
     /// <summary>
-    /// Catálogos > Clientes (RegistrarClientes): a client found by name; Reportes > Clientes > Pagar deuda
-    /// (FLiquidarDeuda): a client's whole debt settled with one payment.
+    /// Catálogos > Clientes (RegistrarClientes): a client found by name; Importar clientes (FImportaCat): a file's clients
+    /// saved; Reportes > Clientes > Pagar deuda (FLiquidarDeuda): a client's whole debt settled with one payment.
     /// </summary>
     public class ClientesTests
     {
@@ -43,6 +48,54 @@ namespace Enterprise.Tests.Empresarial
                     Ventanas.Espera(() => listados() != null);
                     Assert.Equal(new[] { "COMERCIAL MARINA SA DE CV" }, listados().Select(c => c.NombreCompleto));
                 }
+            }
+        }
+
+        /// <summary>
+        /// Importar clientes (FImportaCat) with a file of two clients, the second with a postal code that is not a number:
+        /// the first is saved and the log says the second is not valid to save. The window's controls are touched only
+        /// on their own thread, as Windows checks it.
+        /// </summary>
+        [Fact]
+        public void ImportarClientesGuardaElValidoYAnotaElQueNoLoEs()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_importacli"))
+            using (var ventanas = new Ventanas())
+            {
+                var archivo = Path.Combine(Path.GetTempPath(), "test_importa_clientes.csv");
+                File.WriteAllLines(archivo, new[]
+                {
+                    "Clave,RFC,RazonSocial,Correo,Calle,Colonia,NoExt,CP,Estado,Ciudad,Localidad,Telefono,Deuda,Limite",
+                    "CLI-1,GOML800101AB1,LUIS GOMEZ MARTINEZ,luis@example.com,HIDALGO,CENTRO,10,45000,,,,,0,0",
+                    "CLI-2,CMA950612QW3,COMERCIAL MARINA SA DE CV,,JUAREZ,CENTRO,5,CP45,,,,,0,0"
+                });
+                var verifica = Control.CheckForIllegalCrossThreadCalls;
+                using (var forma = new FImportaCat(Enums.TypeImport.CLIENTES))
+                {
+                    forma.Show();
+                    var pestanas = Ventanas.Campo<DevExpress.XtraTab.XtraTabControl>(forma, "xtcGeneral");
+                    Ventanas.Espera(() => pestanas.Enabled);
+                    // The file as the file dialog hands it over, with Clientes chosen.
+                    Ventanas.Invoca(forma, "CargaCliente", true, ',', archivo);
+                    Ventanas.Campo<RadioGroup>(forma, "radioGroupOpcImportacion").SelectedIndex = 0;
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
+                    {
+                        Ventanas.Invoca(forma, "SbGuardarClientesClick", forma, EventArgs.Empty);
+                        Ventanas.Espera(() => pestanas.Enabled);
+                    }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = verifica;
+                    }
+                    Assert.Empty(ventanas.Mensajes);
+                    var log = Ventanas.Campo<MemoEdit>(forma, "meLogClientes").Text;
+                    Assert.Contains("2 - COMERCIAL MARINA SA DE CV (CMA950612QW3) - Cliente no valio para guardar.", log);
+                    Assert.Contains("1 - GOML800101AB1 - Cliente agregado correctamente.", log);
+                }
+                File.Delete(archivo);
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal(new[] { "GOML800101AB1" }, new XPCollection<ClienteXpo>(sesion).Select(c => c.RFC).Where(r => r != "XAXX010101000" && r != "XEXX010101000"));
             }
         }
 

@@ -371,12 +371,12 @@ namespace eEmpresaPyME.forms.essentials
 					var conteoAux = conteo;
 					if (!cliAux.IsValidForStore)
 					{
-						meLogClientes.Text += conteo + " - " + cliAux.RazonSocial + " (" + cliAux.Rfc + ") - Cliente no valio para guardar." + Environment.NewLine;
+						pbCarga.Invoke(new Action(() => meLogClientes.Text += conteoAux + " - " + cliAux.RazonSocial + " (" + cliAux.Rfc + ") - Cliente no valio para guardar." + Environment.NewLine));
 						continue;
 					}
 					if (cliAux.IsStored)
 					{
-						meLogClientes.Text += conteo + " - " + cliAux.RazonSocial + " (" + cliAux.Rfc + ") - Cliente ya almacenado." + Environment.NewLine;
+						pbCarga.Invoke(new Action(() => meLogClientes.Text += conteoAux + " - " + cliAux.RazonSocial + " (" + cliAux.Rfc + ") - Cliente ya almacenado." + Environment.NewLine));
 						continue;
 					}
 					pbCarga.Invoke(new Action(() => pbCarga.Text = conteoAux + "/" + max + " Buscando RFC cliente ..."));
