@@ -19,7 +19,8 @@ namespace Enterprise.Tests.XpoClasses
     /// <summary>
     /// A client, a product with stock in the branch's warehouse and a cash sale note with two items and a payment,
     /// saved through the 002 DAOs that the catalog and point-of-sale windows call, read back through them, and found
-    /// by the code's raw SQL that the sold-products report and the invoicing of sale notes run.
+    /// by the code's raw SQL that the sold-products report and the invoicing of sale notes run; and a sold line's profit
+    /// as the sold products of a period give it.
     /// </summary>
     public class SaleTests
     {
@@ -103,6 +104,33 @@ namespace Enterprise.Tests.XpoClasses
                     Assert.Equal(new object[] { "CAF-1", 2m, 100m, 18m }, new object[] { fila.Codigo, fila.TotalProductos, fila.Importe, fila.EnStock });
                 }
                 Assert.Empty(ventanas.Mensajes);
+            }
+        }
+
+        /// <summary>
+        /// The sold products of the day, as the sold-products report takes them from the DAO: a sale note's line of 2
+        /// coffees bought at 30 and sold at 50 keeps its profit of 40, once, and no loss.
+        /// </summary>
+        [Fact]
+        public void ProductosVendidosDelPeriodoDanLaUtilidadDeLaLineaUnaVez()
+        {
+            using (var empresa = new EmpresaBodega("xpoclases_utilidad"))
+            {
+                var sesion = empresa.Sesion;
+                var nota = new RemisionXpo(sesion) { Sucursal = empresa.Sucursal, FechaExpedicion = DateTime.Now, CuentaCorte = true, IsPagado = true };
+                new ProductovendidoXpo(sesion)
+                {
+                    Comprobante = nota, Codigo = "CAF-1", Nombre = "CAFÉ DE OLLA 500 G", TipoItem = (int)ItemType.PRODUCTO, TotalProductos = 2m, PrecioUnitario = 50m,
+                    Importe = 100m, PrecioCompra = 30m, Utilidad = 40m
+                };
+                sesion.CommitChanges();
+
+                using (var lectura = empresa.NuevaSesion())
+                {
+                    var linea = Assert.Single(new ProductovendidoManagementXpo(lectura).ToSelectAllProductoVendidoBySucursalXpo(empresa.Sucursal.IdSucursal, 0, 0,
+                        DateTime.Today, DateTime.Today.AddDays(1), (int)ItemType.PRODUCTO, lectura));
+                    Assert.Equal(new object[] { "CAF-1", 40m, 0m }, new object[] { linea.Codigo, linea.Utilidad, linea.Perdida });
+                }
             }
         }
     }

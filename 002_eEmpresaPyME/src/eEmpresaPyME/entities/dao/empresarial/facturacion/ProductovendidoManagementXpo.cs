@@ -332,7 +332,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
 
                     // A negative profit is stored as a positive loss, so -15 adds 15 to Perdida.
                     if (pv.Utilidad > 0)
-                        pvAux.Utilidad += pv.Utilidad;
+                        pvAux.Utilidad = pv.Utilidad;
                     else
                         pvAux.Perdida += pv.Utilidad * -1;
                     pvaux.Add(pvAux);
