@@ -166,7 +166,9 @@ namespace Enterprise.Tests.Bodega
                 using (var forma = new FCompraV2(empresa.Sesion, Torrivia.eEmpresaPyMEKernel.utils.ClasesAuxiliares.Enums.TypeCompraAccion.NUEVA, null, null))
                 {
                     forma.Show();
-                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy);
+                    // The branches are put in the combo when the worker has completed, a little after it stops being busy.
+                    Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy
+                        && Ventanas.Campo<ComboBoxEdit>(forma, "comboSucursal").Properties.Items.Count > 1);
                     Ventanas.Campo<SearchLookUpEdit>(forma, "comboProveedor").EditValue = proveedor.IdPersona;
                     Ventanas.Campo<TextEdit>(forma, "txtCodigoProv").Text = "TE100";
                     Ventanas.Campo<SearchLookUpEdit>(forma, "comboItems").EditValue = almacen.Producto.IdItem;
