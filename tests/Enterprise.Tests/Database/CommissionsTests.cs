@@ -26,6 +26,17 @@ namespace Enterprise.Tests.Database
             };
         }
 
+        /// <summary>The employee ANA RUIZ of FINANZAS, as the payroll module writes it.</summary>
+        private static NomEmpleado Empleado(TestDatabase db)
+        {
+            db.Query("INSERT INTO nom_departamento (Nombre, Codigo, IsEliminado) VALUES ('FINANZAS', 'FIN', 0);"
+                + " INSERT INTO nom_puesto (Descripcion, Nivel, Posicion, IsEliminado) VALUES ('CONTADOR', 2, 1, 0);"
+                + " INSERT INTO nom_persona (Nombre, ApellidoPaterno, NombreCompleto, CURP, IsEliminado) VALUES ('ANA', 'RUIZ', 'ANA RUIZ', 'RUXA800101MDFZZN09', 0);"
+                + " INSERT INTO nom_empleado (IdPersona, Codigo, Nss, RFC, Departamento, Puesto, SalarioDiario, IsActivo)"
+                + " VALUES (LAST_INSERT_ID(), 'E-7', '12345678901', 'RUXA800101AB1', 1, 1, 450.5, 1)");
+            return new NomEmpleadoManagment().ToSelectById(db.ConnectionString, 1);
+        }
+
         [Fact]
         public void ACommissionIsSavedForAnEmployeeAndReadBack()
         {
@@ -55,6 +66,30 @@ namespace Enterprise.Tests.Database
                 var repetida = Assert.Throws<CodeException>(() => dao.ToSave(db.ConnectionString, Comision(empleado, "OF-118")));
                 Assert.Equal("BK_10_VIAT_001", repetida.Codigo);
                 Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM viat_comisiones")));
+            }
+        }
+
+        /// <summary>
+        /// A commission read back and updated without its receipts (Comprobantes null): the responsable added to it
+        /// is stored, as the save path stores them.
+        /// </summary>
+        [Fact]
+        public void ACommissionUpdatedWithoutReceiptsKeepsItsNewResponsable()
+        {
+            using (var db = TestDatabase.Empresa("commissions_responsables"))
+            {
+                NomEmpleado empleado = Empleado(db);
+                var dao = new ComisionesManagment();
+                Assert.True(dao.ToSave(db.ConnectionString, Comision(empleado, "OF-119")) > 0);
+                var leidas = new List<Comision>();
+                dao.ToSelectAll(db.ConnectionString, (porcentaje, pagina) => leidas.AddRange(pagina));
+                Comision leida = Assert.Single(leidas);
+
+                leida.Comprobantes = null;
+                leida.Responsables.Add(new Responsable { Empleado = empleado, IdEmpleado = empleado.IdPersona, IsComisionado = true });
+                Assert.True(dao.ToUpdate(db.ConnectionString, leida));
+
+                Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM viat_responsables WHERE Comision = " + leida.IdComision + " AND IsComisionado = 1")));
             }
         }
     }

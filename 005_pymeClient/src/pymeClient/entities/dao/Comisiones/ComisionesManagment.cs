@@ -304,9 +304,6 @@ namespace pymeClient.entities.dao.Comisiones
                     }
                 }
 
-                // In this method responsables are saved only inside the Comprobantes branch, so a
-                // comision whose Comprobantes list is null keeps its stored responsables
-                // unchanged.
                 if (comision.Comprobantes != null)
                 {
                     ComprobantesManagment comprobantesManagment = new ComprobantesManagment();
@@ -317,13 +314,14 @@ namespace pymeClient.entities.dao.Comisiones
                         else
                             comprobantesManagment.ToUpdate(connectionString, comprobante, conn, transaction);
                     }
-                    // SaveResponsables runs on the same connection and transaction as the header,
-                    // so a responsable failure rolls back the header and any concepts already
-                    // written.
-                    if (comision.Responsables != null)
-                        SaveResponsables(connectionString, comision, conn, transaction);
-
                 }
+                // As in ToSave, responsables are saved also when the Comprobantes list is null.
+                // SaveResponsables runs on the same connection and transaction as the header,
+                // so a responsable failure rolls back the header and any concepts already
+                // written.
+                if (comision.Responsables != null)
+                    SaveResponsables(connectionString, comision, conn, transaction);
+
                 // Commit is the only step that sets resultado to true; every error path returns
                 // false.
                 if (transaction != null)
