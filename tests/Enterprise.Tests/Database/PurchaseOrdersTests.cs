@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using pymeClient.entities.dao.OrdenesCompra;
+using pymeClient.entities.orm.OrdenesCompra;
 using pymeClient.entities.orm.empresarial.OrdenesCompra;
 using Xunit;
 
@@ -78,6 +79,62 @@ namespace Enterprise.Tests.Database
                 Assert.True(dao.ToSave(db.ConnectionString, orden) > 0);
                 Assert.True(dao.ToCancel(db.ConnectionString, orden));
                 Assert.True(dao.ToSelectById(db.ConnectionString, orden.IdOrdenPago).IsCancelada);
+            }
+        }
+
+        /// <summary>
+        /// A payment of an order's whole receipt line is spread on that line and saved; cancelled by the logged-in user,
+        /// the payment keeps that user's id and name as its canceller.
+        /// </summary>
+        [Fact]
+        public void APaymentCancelledByTheLoggedUserKeepsTheUsersName()
+        {
+            using (var db = TestDatabase.Empresa("purchase_payments"))
+            {
+                var ordenPago = new OrdenPago
+                {
+                    NumeroOrdenPago = "OP-2018-002", Importe = 1160m, Anio = 2018, FechaRegistro = new DateTime(2018, 4, 3),
+                    UnidadAdministrativa = new UnidadAdministrativa { IdUnidadAdministrativa = 1 }
+                };
+                Assert.True(new OrdenPagoManagment().ToSave(db.ConnectionString, ordenPago) > 0);
+                var comprobante = new OrdenCompraComprobante
+                {
+                    RfcBeneficiario = "AAA010101AAA", RazonSocialBeneficiario = "PAPELERA DEL CENTRO", SubTotalBuenoPor = 1000m, BuenoPor = 1160m,
+                    TotalBuenoPor = 1160m, FechaExpedicion = new DateTime(2018, 4, 2), DescripcionComprobante = "PAPELERIA", Op = "OP-2018-002", OrdenPago = ordenPago
+                };
+                comprobante.Partidas.Add(new ComprobantePartida { Importe = 1160m, CodigoPresupuestal = "2111" });
+                var orden = new OrdenCompra
+                {
+                    Oc = "OC-2018-004", FechaElaboracion = new DateTime(2018, 4, 3), Total = 1160m, IdUsuarioRegistro = 1, NombreUsuarioRegistro = "admin",
+                    Estatus = TypeEstatusOrdenCompra.Por_Pagar
+                };
+                orden.Comprobantes.Add(comprobante);
+                Assert.True(new OrdenCompraManagment().Persists(db.ConnectionString, new List<OrdenCompra> { orden }, porcentaje => { }));
+
+                global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado = new global::entities.orm.essentials.Usuario
+                {
+                    IdPersona = 7, NombreCompleto = "ADMINISTRADOR DEL SISTEMA"
+                };
+                try
+                {
+                    var pago = new Pago
+                    {
+                        Oc = "OC-2018-004", OrdenCompra = orden, Importe = 1160m, FechaPago = new DateTime(2018, 4, 5), ReferenciaPago = "REF-1",
+                        NumeroTransferenciaBancaria = "TR-1", RfcBeneficiario = "AAA010101AAA"
+                    };
+                    var dao = new PagoManagment();
+                    Assert.True(dao.ToSave(db.ConnectionString, pago) > 0);
+                    Assert.Equal(1160m, Assert.Single(pago.PartidaPagos).Abono);
+
+                    pago.ObservacionesCancelacion = "Pago duplicado";
+                    Assert.True(dao.ToCancel(db.ConnectionString, pago));
+                    object[] cancelado = Assert.Single(db.Query("SELECT IsCancelado, IdUsuarioCancelo, NombreUsuarioCancelo FROM cg_pagos"));
+                    Assert.Equal(new object[] { true, 7L, "ADMINISTRADOR DEL SISTEMA" }, new object[] { Convert.ToBoolean(cancelado[0]), Convert.ToInt64(cancelado[1]), cancelado[2] });
+                }
+                finally
+                {
+                    global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado = null;
+                }
             }
         }
     }

@@ -301,12 +301,11 @@ namespace pymeClient.entities.dao.OrdenesCompra
                 // The cancellation time is taken from the local clock at the moment of the call.
                 items.Add(new MySqlParameter("@fechaCancelacion", DateTime.Now));
                 items.Add(new MySqlParameter("@idUsuarioCancelo", global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado == null ? null : (long?)global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado.IdPersona));
-                items.Add(new MySqlParameter("@nombreUsuarioCancelo", global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado == null ? null : (long?)global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado.IdPersona));
+                items.Add(new MySqlParameter("@nombreUsuarioCancelo", global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado == null ? null : global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado.NombreCompleto));
                 cmd = new MySqlCommand("  update cg_pagos set IsCancelado=true, ObservacionesCancelacion=@observacionesCancelacion," +
                    " FechaCancelacion=@fechaCancelacion, IdUsuarioCancelo=@idUsuarioCancelo, NombreUsuarioCancelo=@nombreUsuarioCancelo where IdPago=@idPago; " +
                    "update cg_pagos_partida set IsCancelada=true where Pago=@idPago; ", conn, trans);
                 cmd.Parameters.AddRange(items.ToArray<MySqlParameter>());
-                cmd.Prepare();
                 cmd.ExecuteNonQuery();
                 _result = true;
                 if (transaction == null && trans != null)
