@@ -102,6 +102,8 @@ namespace Enterprise.Tests.Pyme
                 });
                 var guardado = transacciones.ToSave(venta);
                 Assert.True(guardado.IsDone, guardado.Message + " " + guardado.ExceptionReport);
+                // 250 paid against a total of 232 gives 18 back to the customer.
+                Assert.Equal(18m, venta.Cambio);
 
                 using (var otro = new TransaccionSalidaBc(new EntityContext(empresa.ConnectionString)))
                 {

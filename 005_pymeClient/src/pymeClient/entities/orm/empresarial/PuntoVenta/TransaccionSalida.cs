@@ -40,10 +40,10 @@ namespace pymeClient.entities.orm.empresarial.PuntoVenta
         public decimal Total { get; set; }
         public decimal Pago { get; set; }
         /// <summary>
-        /// Cambio is Total - Pago, so an overpayment gives a negative value, e.g. 100 - 150 = -50.
+        /// Cambio is Pago - Total, so an overpayment gives the change owed back, e.g. 150 - 100 = 50.
         /// A negative Pago gives 0.
         /// </summary>
-        public decimal Cambio => (Pago >= 0) ? (Total - Pago) : 0;
+        public decimal Cambio => (Pago >= 0) ? (Pago - Total) : 0;
         public long EntornoRefId { get; set; }
         public EntornoTransaccion Entorno { get; set; }
         public long? CfdiRefId { get; set; }
