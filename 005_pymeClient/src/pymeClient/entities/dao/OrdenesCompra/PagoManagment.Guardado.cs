@@ -132,7 +132,6 @@ namespace pymeClient.entities.dao.OrdenesCompra {
                         decimal faltante = importeOrigen-efectivamenteAbonado;
                         // A zero share or a negative remainder stops the spread for this pass.
                         if (faltante >= 0 && efectivamenteAbonado > 0) {
-                            efectivamenteAplicado += efectivamenteAbonado;//acumulamos todo lo aplicado
                             //el objeto tiene todos los datos necesarios para registrar la partida del pago
                             PagoPartida partida = new PagoPartida();
                             // The dynamic row must supply these fields with types that these casts
@@ -157,7 +156,9 @@ namespace pymeClient.entities.dao.OrdenesCompra {
                             partida.RazonSocialBeneficiario = (string)r.RazonSocialBeneficiario;
                             if (!string.IsNullOrEmpty(pago.RfcBeneficiario) && !string.IsNullOrEmpty(partida.RfcBeneficiario) && pago.RfcBeneficiario.ToLower().Trim().Equals(partida.RfcBeneficiario.ToLower().Trim()) == false)
                                 continue;//si son diferentes rfc continuar con la siguiente partida
-                            // Only shares that are saved reduce the amount left to spread.
+                            // Only shares that are saved reduce the amount left to spread and
+                            // count as applied.
+                            efectivamenteAplicado += efectivamenteAbonado;//acumulamos todo lo aplicado
                             importeOrigen -= efectivamenteAbonado;
                             var partidaPagoManagment = new PartidaPagoManagment();
                             partida.IdPagoPartida=partidaPagoManagment.ToSave(connectionString, partida, myConnection, myTransaction);
