@@ -92,5 +92,27 @@ namespace Enterprise.Tests.Database
                 Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM viat_responsables WHERE Comision = " + leida.IdComision + " AND IsComisionado = 1")));
             }
         }
+
+        /// <summary>
+        /// A commission saved with a responsable and then updated as it is (another place): the responsable that the
+        /// save wrote is updated, not written a second time.
+        /// </summary>
+        [Fact]
+        public void ACommissionSavedAndUpdatedKeepsOneRowForItsResponsable()
+        {
+            using (var db = TestDatabase.Empresa("commissions_resp_unico"))
+            {
+                NomEmpleado empleado = Empleado(db);
+                var dao = new ComisionesManagment();
+                var comision = Comision(empleado, "OF-120");
+                comision.Responsables.Add(new Responsable { Empleado = empleado, IdEmpleado = empleado.IdPersona });
+                Assert.True(dao.ToSave(db.ConnectionString, comision) > 0);
+
+                comision.Lugar = "SALTILLO";
+                Assert.True(dao.ToUpdate(db.ConnectionString, comision));
+
+                Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM viat_responsables WHERE Comision = " + comision.IdComision)));
+            }
+        }
     }
 }

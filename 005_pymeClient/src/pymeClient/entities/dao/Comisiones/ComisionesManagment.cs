@@ -237,10 +237,10 @@ namespace pymeClient.entities.dao.Comisiones
             foreach (pymeClient.entities.orm.empresarial.Comisiones.Responsable responsable in comision.Responsables)
             {
                 responsable.IdComision = comision.IdComision;
-                // A responsable with IdResponsable 0 is inserted and any other is updated, and
-                // either way it is first linked to the current comision.
+                // A responsable with IdResponsable 0 is inserted and receives its new key, and any
+                // other is updated; either way it is first linked to the current comision.
                 if (responsable.IdResponsable == 0)
-                    responsableManagment.ToSave(connectionString, responsable, connection, transaction);
+                    responsable.IdResponsable = responsableManagment.ToSave(connectionString, responsable, connection, transaction);
                 else
                     responsableManagment.ToUpdate(connectionString, responsable, connection, transaction);
             }
