@@ -30,7 +30,8 @@ namespace Enterprise.Tests.EntityFramework
 
         /// <summary>
         /// A point-of-sale item saved through ItemV2Bc, read in pages with a filter, updated, and deleted: the
-        /// deletion marks it IsEliminado (InterceptorEliminar) and the stamps come from InterceptorCrearModificar.
+        /// deletion marks it IsEliminado (InterceptorEliminar), so queries no longer return it, and the stamps come
+        /// from InterceptorCrearModificar.
         /// </summary>
         [Fact]
         public void ArticuloDeVentaSeGuardaPaginaActualizaYSeMarcaEliminado()
@@ -60,8 +61,9 @@ namespace Enterprise.Tests.EntityFramework
                 using (var otro = new EntityContext(db.ConnectionString))
                 {
                     Assert.Equal(99.99m, otro.Set<ItemV2>().Single(a => a.CodigoInterno == "R3").ValorUnitario);
-                    Assert.True(otro.Set<ItemV2>().Single(a => a.CodigoInterno == "R1").IsEliminado);
-                    Assert.Equal(5, otro.Set<ItemV2>().Count());
+                    Assert.Equal(1L, otro.Database.SqlQuery<long>("SELECT COUNT(*) FROM tpv_itemsv2 WHERE CodigoInterno = 'R1' AND IsEliminado = 1").Single());
+                    Assert.Null(otro.Set<ItemV2>().SingleOrDefault(a => a.CodigoInterno == "R1"));
+                    Assert.Equal(4, otro.Set<ItemV2>().Count());
                     Assert.All(otro.Set<ItemV2>().ToList(), a => Assert.True(a.FechaRegistro > DateTime.Now.AddHours(-1)));
                 }
             }
@@ -137,7 +139,7 @@ namespace Enterprise.Tests.EntityFramework
                     Assert.Equal("Piso 2", otro.Set<CaActivo>().Single(a => a.ClaveInventario == "INV-002").UbicacionFisica);
                     // The asset's registering user, the admin that the company database was made with.
                     Assert.Equal("admin", otro.Set<CaActivo>().Include(a => a.UsuarioRegistro).Single(a => a.ClaveInventario == "INV-001").UsuarioRegistro.Login);
-                    Assert.True(otro.Set<CaActivo>().Single(a => a.ClaveInventario == "INV-003").IsEliminado);
+                    Assert.Equal(1L, otro.Database.SqlQuery<long>("SELECT COUNT(*) FROM ca_activos WHERE ClaveInventario = 'INV-003' AND IsEliminado = 1").Single());
                 }
             }
         }

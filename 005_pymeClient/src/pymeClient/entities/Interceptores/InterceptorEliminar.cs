@@ -9,8 +9,8 @@ using System.Linq;
 namespace pymeClient.entities.Interceptores
 {
     /// <summary>
-    /// Intercepts SoftDelete command trees and transforms them from deletions
-    /// to updates where the 'IsDeletedColumnName' is set to true.
+    /// Intercepts SoftDelete command trees: filters rows marked deleted out of queries and
+    /// transforms deletions to updates where the 'IsDeletedColumnName' is set to true.
     /// </summary>
     public class InterceptorEliminar : IDbCommandTreeInterceptor
     {
@@ -31,8 +31,14 @@ namespace pymeClient.entities.Interceptores
                 return;
             }
 
-            // Only deletes are rewritten. Inserts and updates go through unchanged, and query
-            // trees are not sent to HandleQueryCommand here.
+            // Queries get the IsEliminado filter and deletes are rewritten. Inserts and updates go
+            // through unchanged.
+            var queryCommand = interceptionContext.Result as DbQueryCommandTree;
+            if (queryCommand != null)
+            {
+                interceptionContext.Result = HandleQueryCommand(queryCommand);
+            }
+
             var deleteCommand = interceptionContext.OriginalResult as DbDeleteCommandTree;
             if (deleteCommand != null)
             {
