@@ -138,11 +138,12 @@ namespace PresupuestoGobierno
 
                 List<MySqlParameter> parameters = new List<MySqlParameter>();
 
-                // Only the id and the two digit strings are sent. IsEliminada is not among the
-                // parameters.
+                // The id, the two digit strings and IsEliminada, so the deletion flag set by
+                // ToDelete is stored.
                 parameters.Add(new MySqlParameter("@IdCuentapartida", entityClass.IdCuentapartida));
                 parameters.Add(new MySqlParameter("@Digitoscuenta", entityClass.Digitoscuenta));
                 parameters.Add(new MySqlParameter("@Digitospartida", entityClass.Digitospartida));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminada));
 
                 MySqlCommand command = new MySqlCommand(RecursosCg.script_update_cuentaspartidas, localConnection, localTransaction);
 

@@ -137,12 +137,12 @@ namespace PresupuestoGobierno
 
                 List<MySqlParameter> parameters = new List<MySqlParameter>();
 
-                // IsEliminado is not sent, so the flag set by ToDelete only reaches the database
-                // if the update script reads it some other way.
+                // IsEliminado is sent as @IsEliminada, so the flag set by ToDelete is stored.
                 parameters.Add(new MySqlParameter("@IdDependencia", entityClass.IdDependencia));
                 parameters.Add(new MySqlParameter("@ClaveDependencia", entityClass.ClaveDependencia));
                 parameters.Add(new MySqlParameter("@NombreDependencia", entityClass.NombreDependencia));
                 parameters.Add(new MySqlParameter("@IdSector", entityClass.SectorRefId));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 MySqlCommand command = new MySqlCommand(RecursosCg.script_update_dependencias, localConnection, localTransaction);
 

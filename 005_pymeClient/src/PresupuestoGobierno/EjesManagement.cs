@@ -97,7 +97,7 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Runs the update script with the id, key and name. True means the statement ran without
+        /// Runs the update script with id, key, name and flag. True means the statement ran without
         /// error, not that a row matched the id. Failures are rethrown, never returned as false.
         /// </summary>
         public bool ToUpdate(string connectionString, Eje entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
@@ -115,6 +115,7 @@ namespace PresupuestoGobierno
                 customParameters.Add(new MySqlParameter("@IdEje", entityClass.IdEje));
                 customParameters.Add(new MySqlParameter("@ClaveEje", entityClass.ClaveEje));
                 customParameters.Add(new MySqlParameter("@NombreEje", entityClass.NombreEje));
+                customParameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
                 var mySqlCommand = new MySqlCommand(RecursosCg.script_update_ejes,
                     connection2, transaction2);
                 mySqlCommand.Parameters.AddRange(customParameters.ToArray());
@@ -144,9 +145,8 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Marks the object as deleted and then saves it through the update path. Whether the flag
-        /// reaches the table depends on the update script, since only id, key and name are passed
-        /// as parameters.
+        /// Marks the object as deleted and then saves it through the update path, which stores the
+        /// flag in the table.
         /// </summary>
         public bool ToDelete(string connectionString, Eje entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {

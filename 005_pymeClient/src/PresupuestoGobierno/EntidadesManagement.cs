@@ -93,7 +93,7 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Updates key and name by id. A true result only means no exception occurred; an id with
+        /// Updates key, name and flag by id. A true result only means no exception occurred; an id with
         /// no matching row still returns true.
         /// </summary>
         public bool ToUpdate(string connectionString, Entidad entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
@@ -111,6 +111,7 @@ namespace PresupuestoGobierno
                 customParameters.Add(new MySqlParameter("@IdEntidad", entityClass.IdEntidad));
                 customParameters.Add(new MySqlParameter("@ClaveEntidad", entityClass.ClaveEntidad));
                 customParameters.Add(new MySqlParameter("@NombreEntidad", entityClass.NombreEntidad));
+                customParameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
                 var mySqlCommand = new MySqlCommand(RecursosCg.script_update_entidades,
                     connection2, transaction2);
                 mySqlCommand.Parameters.AddRange(customParameters.ToArray());
@@ -140,8 +141,7 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Sets the in-memory deleted flag and saves through ToUpdate. The update parameters do not
-        /// include that flag.
+        /// Sets the deleted flag and saves through ToUpdate, which stores it in the table.
         /// </summary>
         public bool ToDelete(string connectionString, Entidad entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {

@@ -173,6 +173,7 @@ namespace PresupuestoGobierno
                 // The update script receives the same @IdDependencia name the insert uses.
                 parameters.Add(new MySqlParameter("@IdDependencia", entityClass.DependenciaRefId));
                 parameters.Add(new MySqlParameter("@IdSector", MySqlDbType.Decimal));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 MySqlCommand command = new MySqlCommand(RecursosCg.script_update_organismos, localConnection, localTransaction);
                 command.Parameters.AddRange(parameters.ToArray());

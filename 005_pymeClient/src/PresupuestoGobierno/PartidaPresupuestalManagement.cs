@@ -132,6 +132,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@ClavePartidapresupuestal", entityClass.ClavePartidapresupuestal));
                 parameters.Add(new MySqlParameter("@NombrePartidapresupuestal", entityClass.NombrePartidapresupuestal));               
                 parameters.Add(new MySqlParameter("@Tipo", entityClass.Tipo));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
         
                 
                 MySqlCommand sqlCommand = new MySqlCommand(RecursosCg.script_update_partidapresupuestal, _connection, _transaction);

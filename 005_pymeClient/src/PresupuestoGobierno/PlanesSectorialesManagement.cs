@@ -130,6 +130,7 @@ namespace PresupuestoGobierno
                 parametros.Add(new MySqlParameter("@IdPlansectorial", entityClass.IdPlansectorial));
                 parametros.Add(new MySqlParameter("@ClavePlansectorial", entityClass.ClavePlansectorial));
                 parametros.Add(new MySqlParameter("@NombrePlansectorial", entityClass.NombrePlansectorial));
+                parametros.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
  
                 MySqlCommand myCmd = new MySqlCommand(RecursosCg.script_update_planesSectoriales, lConnection, lTransaction);
                 myCmd.Parameters.AddRange(parametros.ToArray());

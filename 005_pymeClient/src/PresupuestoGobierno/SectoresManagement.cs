@@ -121,7 +121,8 @@ namespace PresupuestoGobierno
                 {
                     new MySqlParameter("@IdSector", entityClass.IdSector),
                     new MySqlParameter("@ClaveSector", entityClass.ClaveSector),
-                    new MySqlParameter("@NombreSector", entityClass.NombreSector)
+                    new MySqlParameter("@NombreSector", entityClass.NombreSector),
+                    new MySqlParameter("@IsEliminada", entityClass.IsEliminado)
                 };
                 
                 var cmd = new MySqlCommand(

@@ -128,7 +128,8 @@ namespace PresupuestoGobierno
                     new MySqlParameter("@IdSubprograma", entityClass.IdSubprograma),
                     new MySqlParameter("@ClaveSubprograma", entityClass.ClaveSubprograma),
                     new MySqlParameter("@NombreSubprograma", entityClass.NombreSubprograma),
-                    new MySqlParameter("@IdPrograma", entityClass.ProgramaRefId)
+                    new MySqlParameter("@IdPrograma", entityClass.ProgramaRefId),
+                    new MySqlParameter("@IsEliminada", entityClass.IsEliminado)
                 };
                 
                 var cmd = new MySqlCommand(

@@ -92,8 +92,8 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Updates a centre by its id. Sector and dependency are sent with no value, and the
-        /// IsEliminado flag is not among the parameters sent.
+        /// Updates a centre by its id. Sector and dependency are sent with no value; the
+        /// IsEliminado flag is sent, so a soft delete is stored.
         /// </summary>
         public Boolean ToUpdate(string connectionString, CentroTrabajo entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {
@@ -113,6 +113,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@IdSector", MySqlDbType.Decimal));
                 parameters.Add(new MySqlParameter("@IdDependencia", MySqlDbType.Decimal));
                 parameters.Add(new MySqlParameter("@IdOrganismo", entityClass.OrganismoRefId));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 MySqlCommand cmd = new MySqlCommand(RecursosCg.script_update_centrosTrabajos, con, tran);
                 cmd.Parameters.AddRange(parameters.ToArray());

@@ -58,6 +58,74 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>
+        /// A catalog row deleted through ToDelete is marked deleted in its table (IsEliminada = 1), so the lists, which keep only
+        /// IsEliminada = 0, no longer show it.
+        /// </summary>
+        [Fact]
+        public void ACatalogRowDeletedThroughToDeleteIsMarkedDeletedInItsTable()
+        {
+            using (var db = TestDatabase.Empresa("budget_delete"))
+            {
+                string cg = db.CreaPresupuesto();
+                var sector = new Sector { ClaveSector = "02", NombreSector = "DESARROLLO SOCIAL" };
+                new SectoresManagement().ToSave(cg, sector);
+                var dependencia = new Dependencia { ClaveDependencia = "011", NombreDependencia = "EDUCACION", SectorRefId = sector.IdSector };
+                new DependenciasManagement().ToSave(cg, dependencia);
+                var organismo = new Organismo { ClaveOrganismo = "05", NombreOrganismo = "SERVICIOS EDUCATIVOS", DependenciaRefId = dependencia.IdDependencia };
+                new OrganismosManagement().ToSave(cg, organismo);
+                var centro = new CentroTrabajo { ClaveCentroTrabajo = "101", NombreCentroTrabajo = "ESCUELA PRIMARIA 101", OrganismoRefId = organismo.IdOrganismo };
+                new CentrosTrabajosManagement().ToSave(cg, centro);
+                // CuentasPartidasManagement is internal to its assembly: reached through reflection.
+                var cuentaPartida = new CuentasPartidas { Digitoscuenta = "5111", Digitospartida = "1131" };
+                object cuentasPartidas = System.Activator.CreateInstance(typeof(CuentasPartidas).Assembly.GetType("PresupuestoGobierno.CuentasPartidasManagement"));
+                var firma = new[] { typeof(string), typeof(CuentasPartidas), typeof(MySqlConnection), typeof(MySqlTransaction) };
+                cuentasPartidas.GetType().GetMethod("ToSave", firma).Invoke(cuentasPartidas, new object[] { cg, cuentaPartida, null, null });
+                var eje = new Eje { ClaveEje = "1", NombreEje = "DESARROLLO HUMANO" };
+                new EjesManagement().ToSave(cg, eje);
+                var entidad = new Entidad { ClaveEntidad = "30", NombreEntidad = "VERACRUZ" };
+                new EntidadesManagement().ToSave(cg, entidad);
+                var partida = new PartidaPresupuestal { ClavePartidapresupuestal = "11301", NombrePartidapresupuestal = "SUELDOS BASE", Tipo = TypePartidaPresupuestal.P };
+                new PartidaPresupuestalManagement().ToSave(cg, partida);
+                var plan = new PlanSectorial { ClavePlansectorial = "PS1", NombrePlansectorial = "PROGRAMA SECTORIAL DE EDUCACION" };
+                new PlanesSectorialesManagement().ToSave(cg, plan);
+                var programa = new Programa { ClavePrograma = "E1", NombrePrograma = "EDUCACION BASICA" };
+                new ProgramasManagement().ToSave(cg, programa);
+                var subPrograma = new SubPrograma { ClaveSubprograma = "E11", NombreSubprograma = "PRIMARIA", ProgramaRefId = programa.IdPrograma };
+                new SubProgramasManagement().ToSave(cg, subPrograma);
+                var tipoOrganismo = new TipoOrganismo { ClaveTipoOrganismo = "D", NombreTipoOrganismo = "DESCENTRALIZADO" };
+                new TipoOrganismosManagement().ToSave(cg, tipoOrganismo);
+
+                Assert.True(new CentrosTrabajosManagement().ToDelete(cg, centro));
+                Assert.True(new OrganismosManagement().ToDelete(cg, organismo));
+                Assert.True(new DependenciasManagement().ToDelete(cg, dependencia));
+                Assert.True(new SectoresManagement().ToDelete(cg, sector));
+                Assert.True((bool)cuentasPartidas.GetType().GetMethod("ToDelete", firma).Invoke(cuentasPartidas, new object[] { cg, cuentaPartida, null, null }));
+                Assert.True(new EjesManagement().ToDelete(cg, eje));
+                Assert.True(new EntidadesManagement().ToDelete(cg, entidad));
+                Assert.True(new PartidaPresupuestalManagement().ToDelete(cg, partida));
+                Assert.True(new PlanesSectorialesManagement().ToDelete(cg, plan));
+                Assert.True(new SubProgramasManagement().ToDelete(cg, subPrograma));
+                Assert.True(new ProgramasManagement().ToDelete(cg, programa));
+                Assert.True(new TipoOrganismosManagement().ToDelete(cg, tipoOrganismo));
+
+                // Each table holds its one row; a table that still has it live is listed.
+                var activas = new List<string>();
+                using (var conexion = new MySqlConnection(cg))
+                {
+                    conexion.Open();
+                    foreach (string tabla in new[] { "centrostrabajos", "organismos", "dependencias", "sectores", "cuentaspartidas", "ejes", "entidades",
+                        "partidaspresupuestales", "planessectoriales", "subprogramas", "programas", "tipoorganismos" })
+                        if (System.Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM " + tabla + " WHERE IsEliminada = 0", conexion).ExecuteScalar()) > 0)
+                            activas.Add(tabla);
+                }
+                Assert.True(activas.Count == 0, "Rows still live in: " + string.Join(" ", activas));
+                var sectores = new List<Sector>();
+                new SectoresManagement().ToSelectAllCollection(cg, "02", null, (porcentaje, pagina) => sectores.AddRange(pagina));
+                Assert.Empty(sectores);
+            }
+        }
+
         /// <summary>A payment order's charge account for the items 491 and 464: 5271 and 5262, each its own.</summary>
         [Fact]
         public void APaymentOrderChargesItems491And464ToTheirOwnAccounts()
