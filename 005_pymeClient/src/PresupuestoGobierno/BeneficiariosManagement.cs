@@ -115,7 +115,7 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Updates key and name of a beneficiary. Returns true only when it committed its own
+        /// Updates key, name and deletion flag. Returns true only when it committed its own
         /// transaction, false inside a caller's transaction.
         /// </summary>
         public Boolean ToUpdate(string connectionString, Beneficiario entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
@@ -138,11 +138,11 @@ namespace PresupuestoGobierno
 
                 var parameters = new List<MySqlParameter>();
 
-                // Id, key and name are sent; there is no deletion flag, so the update script
-                // cannot see IsEliminado.
+                // Id, key, name and the deletion flag, sent as @IsEliminada.
                 parameters.Add(new MySqlParameter("@IdBeneficiario", entityClass.IdBeneficiario));
                 parameters.Add(new MySqlParameter("@ClaveBeneficiario", entityClass.ClaveBeneficiario));
                 parameters.Add(new MySqlParameter("@NombreBeneficiario", entityClass.NombreBeneficiario));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 var cmd = new MySqlCommand(RecursosCg.script_update_beneficiarios, conn, trans);
                 cmd.Parameters.AddRange(parameters.ToArray());
@@ -174,8 +174,8 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Sets the deletion flag on the entity and calls ToUpdate, which does not send the flag to
-        /// the database.
+        /// Sets the deletion flag on the entity and calls ToUpdate, which sends the flag to the
+        /// database.
         /// </summary>
         public Boolean ToDelete(string connectionString, Beneficiario entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {

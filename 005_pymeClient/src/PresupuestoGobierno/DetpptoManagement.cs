@@ -173,6 +173,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@Idic", entityClass.Idic));
                 parameters.Add(new MySqlParameter("@Ianualizado", entityClass.Ianualizado));
                 parameters.Add(new MySqlParameter("@Idtipogasto", entityClass.Idtipogasto));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminada));
 
 
                 MySqlCommand command = new MySqlCommand(RecursosCg.script_update_detppto, localConnection, localTransaction);
@@ -203,8 +204,8 @@ namespace PresupuestoGobierno
         }
 
         /// <summary>
-        /// Soft delete through ToUpdate. IsEliminada is set on the entity, but it is not among the
-        /// update parameters.
+        /// Soft delete through ToUpdate. IsEliminada is set on the entity and sent among the update
+        /// parameters.
         /// </summary>
         public bool ToDelete(string connectionString, Detppto entityClass, MySqlConnection connection = null, MySqlTransaction transaction = null)
         {

@@ -175,11 +175,12 @@ namespace PresupuestoGobierno
                 localTransaction = transaction ?? localConnection.BeginTransaction();
 
                 List<MySqlParameter> parameters = new List<MySqlParameter>();
-                // The id selects the row to change. Clave and nombre are the new values written to
-                // it.
+                // The id selects the row to change. Clave, nombre and the deletion flag are the new
+                // values written to it.
                 parameters.Add(new MySqlParameter("@IdModalidad", entityClass.IdModalidad));
                 parameters.Add(new MySqlParameter("@ClaveModalidad", entityClass.ClaveModalidad));
                 parameters.Add(new MySqlParameter("@NombreModalidad", entityClass.NombreModalidad));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 MySqlCommand command = new MySqlCommand(RecursosCg.script_update_modalidades, localConnection, localTransaction);
                 command.Parameters.AddRange(parameters.ToArray());

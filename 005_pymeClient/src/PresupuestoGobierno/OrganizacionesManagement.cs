@@ -138,11 +138,11 @@ namespace PresupuestoGobierno
                 _transaction = transaction ?? _connection.BeginTransaction();
 
                 List<MySqlParameter> parameters = new List<MySqlParameter>();
-                // IsEliminado is not among the parameters, so any effect of setting it depends on
-                // the update script.
+                // IsEliminado is sent as @IsEliminada, so a soft delete reaches the update script.
                 parameters.Add(new MySqlParameter("@IdOrganizacion", entityClass.IdOrganizacion));
                 parameters.Add(new MySqlParameter("@ClaveOrganizacion", entityClass.ClaveOrganizacion));
                 parameters.Add(new MySqlParameter("@NombreOrganizacion", entityClass.NombreOrganizacion));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
                                
                 
                 MySqlCommand sqlCommand = new MySqlCommand(RecursosCg.script_update_organizaciones, _connection, _transaction);

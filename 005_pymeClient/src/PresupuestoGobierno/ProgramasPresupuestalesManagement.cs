@@ -155,6 +155,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@IdProgramapresupuestal", entityClass.IdProgramaPresupuestal));
                 parameters.Add(new MySqlParameter("@ClaveProgramapresupuestal", entityClass.ClaveProgramaPresupuestal));
                 parameters.Add(new MySqlParameter("@NombreProgramapresupuestal", entityClass.NombreProgramaPresupuestal));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
                 var nonQuery = new MySqlCommand(pymeClient.RecursosCg.script_update_programaspresupuestales, connectionLocal, transactionLocal);
                 // El metodo AddRange recibe un arreglo, por ello se utiliza toarray
                 nonQuery.Parameters.AddRange(parameters.ToArray());
