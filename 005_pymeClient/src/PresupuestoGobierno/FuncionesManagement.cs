@@ -78,6 +78,7 @@ namespace PresupuestoGobierno
                 parameters.Add(new MySqlParameter("@IdFuncion", entityClass.IdFuncion));
                 parameters.Add(new MySqlParameter("@Clavefuncion", entityClass.ClaveFuncion));
                 parameters.Add(new MySqlParameter("@Nombrefuncion", entityClass.NombreFuncion));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
 
                 MySqlCommand command = new MySqlCommand(pymeClient.RecursosCg.script_update_funciones, mySqlConnection, mySqlTransaction);
                 command.Parameters.AddRange(parameters.ToArray());

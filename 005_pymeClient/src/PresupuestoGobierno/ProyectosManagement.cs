@@ -146,6 +146,7 @@ namespace PresupuestoGobierno
                 // As in ToSave, this parameter is built from a database type with no value set.
                 parameters.Add(new MySqlParameter("@IdPrograma", MySqlDbType.Decimal));
                 parameters.Add(new MySqlParameter("@IdSubprograma", entityClass.SubProgramaRefId));
+                parameters.Add(new MySqlParameter("@IsEliminada", entityClass.IsEliminado));
                 var nonQuery = new MySqlCommand(pymeClient.RecursosCg.script_update_proyectos, connectionLocal, transactionLocal);
                 // El metodo AddRange recibe un arreglo, por ello se utiliza toarray
                 nonQuery.Parameters.AddRange(parameters.ToArray());

@@ -95,6 +95,10 @@ namespace Enterprise.Tests.Database
                 new SubProgramasManagement().ToSave(cg, subPrograma);
                 var tipoOrganismo = new TipoOrganismo { ClaveTipoOrganismo = "D", NombreTipoOrganismo = "DESCENTRALIZADO" };
                 new TipoOrganismosManagement().ToSave(cg, tipoOrganismo);
+                var funcion = new Funcion { ClaveFuncion = "2", NombreFuncion = "DESARROLLO SOCIAL" };
+                new FuncionesManagement().ToSave(cg, funcion);
+                var proyecto = new Proyecto { ClaveProyecto = "P1", NombreProyecto = "ESCUELAS DE CALIDAD", SubProgramaRefId = subPrograma.IdSubprograma };
+                new ProyectosManagement().ToSave(cg, proyecto);
 
                 Assert.True(new CentrosTrabajosManagement().ToDelete(cg, centro));
                 Assert.True(new OrganismosManagement().ToDelete(cg, organismo));
@@ -108,6 +112,8 @@ namespace Enterprise.Tests.Database
                 Assert.True(new SubProgramasManagement().ToDelete(cg, subPrograma));
                 Assert.True(new ProgramasManagement().ToDelete(cg, programa));
                 Assert.True(new TipoOrganismosManagement().ToDelete(cg, tipoOrganismo));
+                Assert.True(new FuncionesManagement().ToDelete(cg, funcion));
+                Assert.True(new ProyectosManagement().ToDelete(cg, proyecto));
 
                 // Each table holds its one row; a table that still has it live is listed.
                 var activas = new List<string>();
@@ -115,7 +121,7 @@ namespace Enterprise.Tests.Database
                 {
                     conexion.Open();
                     foreach (string tabla in new[] { "centrostrabajos", "organismos", "dependencias", "sectores", "cuentaspartidas", "ejes", "entidades",
-                        "partidaspresupuestales", "planessectoriales", "subprogramas", "programas", "tipoorganismos" })
+                        "partidaspresupuestales", "planessectoriales", "subprogramas", "programas", "tipoorganismos", "funciones", "proyectos" })
                         if (System.Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM " + tabla + " WHERE IsEliminada = 0", conexion).ExecuteScalar()) > 0)
                             activas.Add(tabla);
                 }
