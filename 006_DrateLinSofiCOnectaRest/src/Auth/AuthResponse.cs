@@ -7,12 +7,14 @@ namespace DrateLin.SofiCOnecta.Rest.Auth
     /// </summary>
     public class AuthResponse
     {
+        private readonly DateTime _recibido = DateTime.Now;
+
         public string access_token { get; set; }
 
         public string token_type { get; set; }
 
         /// <summary>
-        /// Lifetime in seconds; zero gives an expiry equal to the moment of reading.
+        /// Lifetime in seconds; zero gives an expiry equal to the moment the reply was read.
         /// </summary>
         public int expires_in { get; set; }
 
@@ -25,8 +27,8 @@ namespace DrateLin.SofiCOnecta.Rest.Auth
         public string roleName { get; set; }
 
         /// <summary>
-        /// Recomputed on every read from the current time, so it moves forward with each call.
+        /// Counted from when the reply was read (this object made), so it stays the same on each call.
         /// </summary>
-        public DateTime DateExpires => DateTime.Now.AddSeconds(expires_in);
+        public DateTime DateExpires => _recibido.AddSeconds(expires_in);
     }
 }

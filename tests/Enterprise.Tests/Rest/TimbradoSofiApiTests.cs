@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Linq;
 using DrateLin.SofiCOnecta.Rest;
+using DrateLin.SofiCOnecta.Rest.Auth;
 using DrateLin.SofiCOnecta.Rest.Cancelar;
 using DrateLin.SofiCOnecta.Rest.Timbrar;
 using Xunit;
@@ -69,6 +70,20 @@ namespace Enterprise.Tests.Rest
             var error = Assert.Throws<ExceptionSofiApi>(() => timbrar.Timbrar(Convert.ToBase64String(Encoding.UTF8.GetBytes(cfdi)), false));
 
             Assert.Equal(codigo, error.Codigo);
+        }
+
+        /// <summary>
+        /// The token's expiry is its lifetime counted from when the reply came: read later, it is still that moment, so a
+        /// token read after its lifetime shows as expired.
+        /// </summary>
+        [Fact]
+        public void ElVencimientoDelTokenSeCuentaDesdeQueLlegaLaRespuesta()
+        {
+            var token = new AuthenticationSofiApi(_sofi.Url, ServidorSofiFixture.CodeId, ServidorSofiFixture.PasswordCodeId).TokenFactory();
+            var llegada = DateTime.Now;
+            System.Threading.Thread.Sleep(200);
+
+            Assert.True(token.DateExpires <= llegada.AddSeconds(token.expires_in), $"{token.DateExpires:o} > {llegada.AddSeconds(token.expires_in):o}");
         }
 
         private XDocument Timbrar(string sello)
