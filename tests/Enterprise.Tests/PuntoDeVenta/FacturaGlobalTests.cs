@@ -26,7 +26,7 @@ namespace Enterprise.Tests.PuntoDeVenta
     [Collection("SofiServer")]
     public class FacturaGlobalTests
     {
-        private static List<RemisionXpo> Notas(EmpresaBodega empresa, string noCertificado)
+        private static List<RemisionXpo> Notas(EmpresaBodega empresa, string noCertificado, bool pagadas = true)
         {
             MySQLI.UpdateSchemaeEmpresa();
             FacturaTpvTests.Facturacion(empresa, noCertificado);
@@ -43,8 +43,9 @@ namespace Enterprise.Tests.PuntoDeVenta
             var almacen = VentaTpvTests.Existencia(empresa, "R1", 25m, 20m);
             var notas = new[] { 1m, 2m, 3m, 4m }.Select(cantidad => FacturarRemisionesTests.Nota(empresa, cliente, almacen, cantidad)).ToList();
             // Each paid in cash, as the till records it: the global invoice takes its payment form from the payments.
-            foreach (var nota in notas)
-                new PagoXpo(empresa.Sesion) { Comprobante = nota, Monto = nota.Total, TipoPago = "Efectivo", TTipoPago = 1, ClaveSatMetodoPago = "01", Fecha = DateTime.Now };
+            if (pagadas)
+                foreach (var nota in notas)
+                    new PagoXpo(empresa.Sesion) { Comprobante = nota, Monto = nota.Total, TipoPago = "Efectivo", TTipoPago = 1, ClaveSatMetodoPago = "01", Fecha = DateTime.Now };
             empresa.Sesion.CommitChanges();
             return notas;
         }
@@ -156,6 +157,34 @@ namespace Enterprise.Tests.PuntoDeVenta
                 }
                 Assert.Equal(1, ventanas.Mensajes.Count(m => m.StartsWith("Factura global creada correctamente")));
                 Assert.Single(Filas("SELECT IdCfdi FROM cfds"));
+            }
+        }
+
+        /// <summary>
+        /// Notes with no payment give no payment form, and the voucher stops half built: the user is told, the half-built
+        /// voucher is not stamped (the account keeps its 100 stamps), nothing is stored in cfds and the notes stay uninvoiced.
+        /// </summary>
+        [Fact]
+        public void UnComprobanteQueNoSeTerminaDeArmarNoSeTimbra()
+        {
+            using (var empresa = new EmpresaBodega("factura_global_sin_pagos"))
+            using (var ventanas = new Ventanas())
+            {
+                var notas = Notas(empresa, "30001000000300023717", pagadas: false);
+                var emisor = new EmpresaXpo(empresa.Sesion) { RazonSocial = EmpresaPyme.RazonSocial, RFC = EmpresaPyme.Rfc };
+                using (var forma = new FFacturaGlobal2017(empresa.Sesion, empresa.Usuario, empresa.Sucursal, emisor) { ListaAFacturar = notas.Take(2).ToList() })
+                {
+                    forma.Show();
+                    var worker = Ventanas.Campo<BackgroundWorker>(forma, "workerFacturaCfdi");
+                    Ventanas.Campo<ComboBoxEdit>(forma, "comboSerie").EditValue = "F";
+                    Ventanas.Campo<SimpleButton>(forma, "sbAceptar").PerformClick();
+                    Ventanas.Espera(() => !worker.IsBusy && ventanas.Mensajes.Any(m => m.StartsWith("Factura global creada") || m.StartsWith("Ocurrio")), 120);
+                }
+                Assert.Equal(100, pymeClient.Brokers.Rest.Cfdi.DrateLinApiClient.GetTimbresDisponibles(empresa.Configuracion.CodeAuth));
+                Assert.True(ventanas.Mensajes.Any(m => m.StartsWith("Ocurrio un problema al generar la factura")), string.Join(" | ", ventanas.Mensajes));
+                Assert.Empty(Filas("SELECT IdCfdi FROM cfds"));
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.All(sesion.Query<RemisionXpo>().ToList(), r => Assert.Null(r.CfdsRefId));
             }
         }
 

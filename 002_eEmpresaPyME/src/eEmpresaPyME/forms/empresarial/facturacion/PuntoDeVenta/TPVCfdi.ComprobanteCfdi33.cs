@@ -490,10 +490,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
             }
             catch (Exception ex)
             {
-                // On any failure the error is handled here and the partly built voucher is
-                // returned, or null if construction had not started. Callers cannot tell a
-                // complete result from a partial one by the return value alone.
+                // On any failure the error is handled here and thrown again, so no partly built
+                // voucher reaches the callers: their own handlers stop the preview or the sale.
                 ExceptionUtilClient.HandleException(ex);
+                throw;
             }
 
 

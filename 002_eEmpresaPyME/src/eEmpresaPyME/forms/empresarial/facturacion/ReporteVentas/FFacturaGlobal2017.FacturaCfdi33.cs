@@ -569,9 +569,10 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
             }
             catch (Exception ex)
             {
-                // On failure the exception is reported and the partly filled item is returned to
-                // the caller, not null.
+                // On failure the exception is reported and thrown again, so the partly filled item
+                // never reaches the caller, which then neither stamps nor previews it.
                 ExceptionUtilClient.HandleException(ex);
+                throw;
             }
             return item;
         }
