@@ -156,9 +156,9 @@ namespace PresupuestoGobierno
             pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc lCodigoPresupuestalBc = new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc();
             CodigoPresupuestalManagement lCodigoPresupuestalManagement = new CodigoPresupuestalManagement();
             List<string[]> results = lista;
-            var lecturaArchivoCSV = new CodigoPresupuestalManagement.lecturaArchivoCSV();
-            List<CodigoPresupuestalManagement.lecturaArchivoCSV> ListaAmpliacion = new List<CodigoPresupuestalManagement.lecturaArchivoCSV>();
-            List<CodigoPresupuestalManagement.lecturaArchivoCSV> ListaReduccion = new List<CodigoPresupuestalManagement.lecturaArchivoCSV>();
+            var lecturaArchivoCSV = new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV();
+            List<pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV> ListaAmpliacion = new List<pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV>();
+            List<pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV> ListaReduccion = new List<pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV>();
             int cantidad = results.Count;
             decimal totalAmpliacion = 0;
             decimal totalReduccion = 0;
@@ -171,7 +171,7 @@ namespace PresupuestoGobierno
                 // Starts at 1 because row 0 of the spreadsheet is the header.
                 for (int i = 1; i < results.Count; i++)
                 {
-                    lecturaArchivoCSV = lCodigoPresupuestalManagement.RegresaStructura(results[i]);
+                    lecturaArchivoCSV = lCodigoPresupuestalBc.RegresaStructura(results[i]);
                     // se suma el cargo y el abono
                     if ((lecturaArchivoCSV.vCargo > 0) && (lecturaArchivoCSV.vAbono == 0))
                     {
@@ -195,9 +195,9 @@ namespace PresupuestoGobierno
                     // The bounds check keeps ListaAmpliacion[posicionCsv] in range. Example: with
                     // 5 increases and 2 reductions, the reduction side stops at index 1.
                     if (posicionCsv < ListaAmpliacion.Count)
-                        idCodigoAmpliacion = lCodigoPresupuestalManagement.BuscaCodigPresupuestal(new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV(), lCodigoPresupuestalBc.EntityContext);
+                        idCodigoAmpliacion = lCodigoPresupuestalManagement.BuscaCodigPresupuestal(ListaAmpliacion[posicionCsv], lCodigoPresupuestalBc.EntityContext);
                     if (posicionCsv < ListaReduccion.Count)
-                        idCodigoReduccion = lCodigoPresupuestalManagement.BuscaCodigPresupuestal(new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV(), lCodigoPresupuestalBc.EntityContext);
+                        idCodigoReduccion = lCodigoPresupuestalManagement.BuscaCodigPresupuestal(ListaReduccion[posicionCsv], lCodigoPresupuestalBc.EntityContext);
                     // primero la ampliacion
                     if (idCodigoAmpliacion > 0)
                     {                        

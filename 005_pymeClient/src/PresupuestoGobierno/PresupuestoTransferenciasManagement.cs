@@ -108,11 +108,11 @@ namespace PresupuestoGobierno
             var codigoPresupuestalManagement = new CodigoPresupuestalManagement();
 
             var data = lista;
-            CodigoPresupuestalManagement.lecturaArchivoCSV frmCarga;
-            frmCarga = new CodigoPresupuestalManagement.lecturaArchivoCSV();
+            pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV frmCarga;
+            frmCarga = new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV();
 
-            var estructuraArchivoInicialCargos = new List<CodigoPresupuestalManagement.lecturaArchivoCSV>();
-            var estructuraArchivoInicialAbonos = new List<CodigoPresupuestalManagement.lecturaArchivoCSV>();
+            var estructuraArchivoInicialCargos = new List<pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV>();
+            var estructuraArchivoInicialAbonos = new List<pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV>();
 
             try
             {
@@ -131,7 +131,7 @@ namespace PresupuestoGobierno
                 // and both totals stay 0.
                 for (var i = 1; i < data.Count; i++)
                 {
-                    frmCarga = codigoPresupuestalManagement.RegresaStructura(data[i]);
+                    frmCarga = codigoPresupuestalBc.RegresaStructura(data[i]);
 
                     if (frmCarga.vCargo > 0 && frmCarga.vAbono == 0)
                     {
@@ -167,10 +167,10 @@ namespace PresupuestoGobierno
                     // The lookup returns the budget code id for the charge side; 0 means nothing
                     // is booked for this index.
                     if (i < estructuraArchivoInicialCargos.Count)
-                        idTransferenciaLocal = codigoPresupuestalManagement.BuscaCodigPresupuestal(new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV(), codigoPresupuestalBc.EntityContext);
+                        idTransferenciaLocal = codigoPresupuestalManagement.BuscaCodigPresupuestal(estructuraArchivoInicialCargos[i], codigoPresupuestalBc.EntityContext);
 
                     if (i < estructuraArchivoInicialAbonos.Count)
-                        idTransferenciaExterna = codigoPresupuestalManagement.BuscaCodigPresupuestal(new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV(), codigoPresupuestalBc.EntityContext);
+                        idTransferenciaExterna = codigoPresupuestalManagement.BuscaCodigPresupuestal(estructuraArchivoInicialAbonos[i], codigoPresupuestalBc.EntityContext);
 
                     if (idTransferenciaLocal > 0)
                     {

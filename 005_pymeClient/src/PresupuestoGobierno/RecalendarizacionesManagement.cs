@@ -225,7 +225,7 @@ namespace PresupuestoGobierno
 
                         var id_codigoPresupuestal =
                             mmn.BuscaCodigPresupuestal(
-                                new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc.lecturaArchivoCSV(),
+                                bc.RegresaStructura(lista_one[i]),
                                 bc.EntityContext);
 
                         decimal monto_tmp = new decimal();
