@@ -451,7 +451,7 @@ namespace PresupuestoGobierno
                 _transaction = transaction ?? _connection.BeginTransaction();
 
              
-                MySqlCommand cmd = new MySqlCommand("DELETE FROM recalendarizaciones WHERE idrecalendarizacion=@idrecalendarizacion", _connection,
+                MySqlCommand cmd = new MySqlCommand("DELETE FROM presupuestorecalendarizaciones WHERE idrecalendarizacion=@idrecalendarizacion", _connection,
                     _transaction);
                 cmd.Parameters.Add(new MySqlParameter("@idrecalendarizacion", idrecalendarizacion));
 

@@ -132,6 +132,22 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>A rescheduling deleted by its id is gone from the budget's reschedulings; the others stay.</summary>
+        [Fact]
+        public void AReschedulingDeletedByItsIdIsGone()
+        {
+            using (var db = TestDatabase.Empresa("budget_recalendarizacion"))
+            {
+                string cg = db.CreaPresupuesto();
+                var recalendarizaciones = new RecalendarizacionesManagement();
+                long borrada = recalendarizaciones.ToSave(cg, new PresupuestoRecalendarizaciones { NumeroOficio = "RECA", Monto = 250m, Fecha = new System.DateTime(2018, 1, 15) });
+                long queda = recalendarizaciones.ToSave(cg, new PresupuestoRecalendarizaciones { NumeroOficio = "RECA", Monto = 100m, Fecha = new System.DateTime(2018, 2, 15) });
+
+                Assert.True(recalendarizaciones.ToDeleteBYidRecalendarizacion(cg, borrada));
+                Assert.Equal(queda, Assert.Single(recalendarizaciones.ToSelectAllByNumeroOficio(cg, "RECA")).IdRecalendarizacion);
+            }
+        }
+
         /// <summary>A payment order's charge account for the items 491 and 464: 5271 and 5262, each its own.</summary>
         [Fact]
         public void APaymentOrderChargesItems491And464ToTheirOwnAccounts()
