@@ -54,6 +54,36 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>The accounting query with its default CFDI type (All) gives the period's issued and received CFDI alike.</summary>
+        [Fact]
+        public void TheAccountingQueryWithItsDefaultTypeGivesIssuedAndReceivedCfdi()
+        {
+            using (var db = TestDatabase.Empresa("billing_contabilidad"))
+            {
+                var dao = new CfdManagment();
+                foreach (var folio in new[] { "31", "32" })
+                {
+                    var xml = Enterprise.Tests.Reports.FacturasDePrueba.Cfdi33();
+                    xml.SetAttributeValue("Folio", folio);
+                    CFD cfdi = Cfdi("7D1E2F30-0000-4B00-8000-0000000000" + folio);
+                    cfdi.CfdiStream.ContentBytes = Encoding.UTF8.GetBytes(xml.ToString());
+                    // The second one the company receives.
+                    if (folio == "32")
+                    {
+                        cfdi.EmisorRFC = "XAXX010101000";
+                        cfdi.ReceptorRFC = "EKU9003173C9";
+                    }
+                    Assert.True(dao.ToSave(db.ConnectionString, cfdi) > 0);
+                }
+
+                var folios = new System.Collections.Generic.List<string>();
+                new global::entities.dao.empresarial.facturacion.FacturaElectronicaManagement().ToSelectAllForContabilidad(db.ConnectionString,
+                    new DateTime(2018, 3, 1), new DateTime(2018, 3, 31, 23, 59, 59), (porcentaje, pagina) => folios.AddRange(System.Linq.Enumerable.Select(pagina, c => c.FolioString)));
+                folios.Sort();
+                Assert.Equal(new[] { "F31", "F32" }, folios);
+            }
+        }
+
         [Fact]
         public void PayrollDataIsStoredOnTheReceipt()
         {

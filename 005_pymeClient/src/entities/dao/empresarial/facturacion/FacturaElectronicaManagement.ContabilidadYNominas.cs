@@ -30,8 +30,8 @@ namespace entities.dao.empresarial.facturacion
             try
             {
                 CfdManagment FDAO = new CfdManagment();
-                // Only the three listed CFDI types are fetched; any other value, including the
-                // default All, matches no case and reports nothing.
+                // Only the three listed CFDI types are fetched, and the default All fetches each of
+                // them in turn; any other value matches no case and reports nothing.
                 switch (typeCfdi)
                 {
                     case CFDIType.NominaSellado:
@@ -87,6 +87,11 @@ namespace entities.dao.empresarial.facturacion
                             EmpresaSingleton.Configuracion.RfcEmpresa, fechaInicialPeriodo,
                             fechaFinalPeriodo,
                             pageSize);
+                        break;
+                    case CFDIType.All:
+                        foreach (var tipo in new[] { CFDIType.NominaSellado, CFDIType.Import, CFDIType.CfdiEFacturacion })
+                            ToSelectAllForContabilidad(connectionString, fechaInicialPeriodo, fechaFinalPeriodo, bindPolizasProcessProgress, pageSize,
+                                nombreColumnaIsCancelada, nombreColumnaAckCancelacion, nombreColumnaComprobante, nombreTablaCFD, nombreTablaFacturaElectronica, tipo);
                         break;
                 }
             }
