@@ -322,14 +322,9 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 
                 // Hidden first; it is shown only if some payment sets fl_pagoExtra.
                 DetailPagosDatosExtra.Visible = false;
-                var pagos_doctos = new List<PagosPagoDoctoRelacionado>();
                 var fl_pagoExtra = false;
                 foreach (var itemPago in pagos)
                 {
-                    // This list is replaced on every pass, so after the loop it holds only the
-                    // related documents of the last payment, and that list is what
-                    // DetailPagosDoctos shows.
-                    pagos_doctos = itemPago.DoctoRelacionado.ToList();
                     // Forms in the first group leave the flag as it is; any one payment with a
                     // form from the second group is enough to show the extra bank data section.
                     switch (itemPago.FormaDePagoP)
@@ -383,7 +378,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                 }
                 
 
-                DetailPagosDoctos.DataSource = pagos_doctos;
+                DetailPagosDoctos.DataMember = "DoctoRelacionado";
                 cellDoctoFolio.DataBindings.Add("Text", null, "Folio");
                 cellDoctoImporte.DataBindings.Add("Text", null, "ImpPagadoString");
                 cellDoctoInsoluto.DataBindings.Add("Text", null, "ImpSaldoInsolutoString");

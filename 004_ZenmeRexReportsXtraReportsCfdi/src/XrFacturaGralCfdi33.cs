@@ -1527,8 +1527,9 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
         private XRTableCell xrTableCell34;
         /// <summary>
         /// When one DetailReportBand sits inside another, it runs again for every record of the
-        /// outer band. The row count of an inner band such as DetailPagosDatosExtra or
-        /// DetailPagosDoctos is then multiplied by the number of outer records.
+        /// outer band. An inner band with a data source of its own, rather than a member of the
+        /// outer record such as DoctoRelacionado for DetailPagosDoctos, has its row count
+        /// multiplied by the number of outer records.
         /// </summary>
         private DetailReportBand DetailPagos;
         private DetailBand Detail72;

@@ -291,11 +291,9 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 
                 //Datos de los documentos relacioandos
                 this.DetailPagosDatosExtra.Visible = false;
-                List<PagosPagoDoctoRelacionado> Doctos = new List<PagosPagoDoctoRelacionado>();
                 bool mostrarDatosExtra = false;
                 foreach (PagosPago pago in Pagos)
                 {
-                    Doctos = pago.DoctoRelacionado.ToList();
                     switch (pago.FormaDePagoP)
                     {
                         case c_FormaPago.Item01:
@@ -342,7 +340,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                     this.cellPagoCadena.DataBindings.Add("Text", null, "");
                 }
 
-                this.DetailPagosDoctos.DataSource = Doctos;
+                this.DetailPagosDoctos.DataMember = "DoctoRelacionado";
                 this.cellDoctoFolio.DataBindings.Add("Text", null, "Folio");
                 this.cellDoctoImporte.DataBindings.Add("Text", null, "ImpPagadoString");
                 this.cellDoctoInsoluto.DataBindings.Add("Text", null, "ImpSaldoInsolutoString");

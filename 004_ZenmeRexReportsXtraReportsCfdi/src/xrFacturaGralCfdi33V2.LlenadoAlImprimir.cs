@@ -386,12 +386,9 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                 // Hidden by default. It is made visible below only when some pago qualifies.
                 this.DetailPagosDatosExtra.Visible = false;
 
-                ///// Report Pagos Doctos Rel
-                List<PagosPagoDoctoRelacionado> DoctoRelacionadoList = new List<PagosPagoDoctoRelacionado>();
                 bool pagoHasDatosExtra = false;
                 foreach (var pago in CfdiRelacionadosList)
                 {
-                    DoctoRelacionadoList = pago.DoctoRelacionado.ToList();
                     // Any pago whose payment form is in this list, or that has TipoCadPago
                     // specified, turns on the extra-data band. One match among all pagos is
                     // enough.
@@ -428,7 +425,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                     cellPagoCadena.DataBindings.Add("Text", null, "");
                 }
 
-                DetailPagosDoctos.DataSource = DoctoRelacionadoList;
+                ///// Report Pagos Doctos Rel
+                DetailPagosDoctos.DataMember = "DoctoRelacionado";
                 cellDoctoFolio.DataBindings.Add("Text", null, "Folio");
                 cellDoctoImporte.DataBindings.Add("Text", null, "ImpPagadoString");
                 cellDoctoInsoluto.DataBindings.Add("Text", null, "ImpSaldoInsolutoString");

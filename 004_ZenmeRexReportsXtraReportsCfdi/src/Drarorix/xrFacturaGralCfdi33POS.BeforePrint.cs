@@ -330,14 +330,12 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                 cellPagoTipoCambio.DataBindings.Add("Text", null, "TipoCambioP");
 
                 DetailPagosDatosExtra.Visible = false;
-                List<PagosPagoDoctoRelacionado> ListPagosDoctos = new List<PagosPagoDoctoRelacionado>();
                 bool DetallePagosExtra = false;
                 // Extra payer and beneficiary data is shown for the whole payment band when any
                 // single payment uses one of the forms listed in the second group, or has
                 // TipoCadPago specified. Forms in neither group leave the flag as it was.
                 foreach (var item in ListPagos)
                 {
-                    ListPagosDoctos = item.DoctoRelacionado.ToList();
                     switch (item.FormaDePagoP)
                     {
                         case c_FormaPago.Item01:
@@ -382,7 +380,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                     cellPagoCadena.DataBindings.Add("Text", null, "");
                 }
 
-                DetailPagosDoctos.DataSource = ListPagosDoctos;
+                DetailPagosDoctos.DataMember = "DoctoRelacionado";
                 cellDoctoFolio.DataBindings.Add("Text", null, "Folio");
                 cellDoctoImporte.DataBindings.Add("Text", null, "ImpPagadoString");
                 cellDoctoInsoluto.DataBindings.Add("Text", null, "ImpSaldoInsolutoString");

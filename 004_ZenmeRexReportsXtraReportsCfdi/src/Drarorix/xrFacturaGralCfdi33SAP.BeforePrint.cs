@@ -309,14 +309,9 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                 this.DetailPagosDatosExtra.Visible = false;
 
 
-                // doctos is reassigned on every payment. The related-documents band is bound after
-                // the loop, so it lists only the documents of the last payment in the list.
-                var doctos = new List<LandaNia.Complementos.Pagos.v10.PagosPagoDoctoRelacionado>();
                 bool datosExtra = false;
                 foreach (var p in pagos)
                 {
-                    doctos = p.DoctoRelacionado.ToList();
-
                     // Only the payment forms in the first case group turn datosExtra on; the
                     // second group and default change nothing. Once set, datosExtra stays true, so
                     // one qualifying payment shows the extra bank data band for the whole
@@ -368,7 +363,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
                     cellPagoCertificado.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "CertPago"));
                     cellPagoCadena.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "CadPago"));
                 }
-                this.DetailPagosDoctos.DataSource = doctos;
+                this.DetailPagosDoctos.DataMember = "DoctoRelacionado";
                 this.cellDoctoFolio.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "Folio"));
                 this.cellDoctoImporte.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "ImpPagadoString"));
                 this.cellDoctoInsoluto.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "ImpSaldoInsolutoString"));

@@ -119,6 +119,24 @@ namespace Enterprise.Tests.Reports
             Assert.Contains("2021-03-15T15:30:00", textos);
         }
 
+        [Theory]
+        [InlineData("estandar")]
+        [InlineData("ticket")]
+        [InlineData("v2")]
+        [InlineData("pos")]
+        [InlineData("sap")]
+        public void ElComplementoDePagoImprimeBajoCadaPagoSuDocumentoRelacionado(string formato)
+        {
+            const string uuid1 = "11111111-2222-3333-4444-555555555555", uuid2 = "66666666-7777-8888-9999-000000000000";
+            var cfdi = new CfdiDescriptor(FacturasDePrueba.Timbrar(_sofi, FacturasDePrueba.ComplementoDePago33(uuid1, uuid2)));
+
+            var textos = FacturasDePrueba.Textos(Formato(formato, cfdi));
+
+            Assert.Equal(new[] { "$600.00", uuid1, "$1,140.00", uuid2 },
+                textos.Where(t => t == "$600.00" || t == "$1,140.00" || t == uuid1 || t == uuid2).Distinct());
+            Assert.Equal(2, textos.Count(t => t == uuid1 || t == uuid2));
+        }
+
         [Fact]
         public void ElPdfDeCfdiReportTerminaEnSuFinDeArchivo()
         {

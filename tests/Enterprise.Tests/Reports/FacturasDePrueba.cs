@@ -59,6 +59,25 @@ namespace Enterprise.Tests.Reports
                     new XElement(Cfdi + "Traslados", Traslado33(null, "240.00"))));
         }
 
+        /// <summary>A payment complement (Pagos 1.0) with two payments, each paying its own invoice (the UUIDs given).</summary>
+        public static XElement ComplementoDePago33(string uuid1, string uuid2)
+        {
+            XNamespace pago10 = "http://www.sat.gob.mx/Pagos";
+            var cfdi = Cfdi33();
+            cfdi.SetAttributeValue("TipoDeComprobante", "P");
+            cfdi.Add(new XElement(Cfdi + "Complemento", new XElement(pago10 + "Pagos", new XAttribute(XNamespace.Xmlns + "pago10", pago10), new XAttribute("Version", "1.0"),
+                Pago10(pago10, "2021-03-20T12:00:00", "600.00", uuid1, "1020"), Pago10(pago10, "2021-03-25T12:00:00", "1140.00", uuid2, "1021"))));
+            return cfdi;
+        }
+
+        private static XElement Pago10(XNamespace pago10, string fecha, string monto, string uuid, string folio)
+        {
+            return new XElement(pago10 + "Pago", new XAttribute("FechaPago", fecha), new XAttribute("FormaDePagoP", "01"), new XAttribute("MonedaP", "MXN"), new XAttribute("Monto", monto),
+                new XElement(pago10 + "DoctoRelacionado", new XAttribute("IdDocumento", uuid), new XAttribute("Serie", "F"), new XAttribute("Folio", folio),
+                    new XAttribute("MonedaDR", "MXN"), new XAttribute("MetodoDePagoDR", "PPD"), new XAttribute("NumParcialidad", "1"),
+                    new XAttribute("ImpSaldoAnt", monto), new XAttribute("ImpPagado", monto), new XAttribute("ImpSaldoInsoluto", "0.00")));
+        }
+
         private static XElement Concepto33(string clave, string cantidad, string descripcion, string valorUnitario, string importe, string iva)
         {
             return new XElement(Cfdi + "Concepto", new XAttribute("ClaveProdServ", clave), new XAttribute("Cantidad", cantidad),
