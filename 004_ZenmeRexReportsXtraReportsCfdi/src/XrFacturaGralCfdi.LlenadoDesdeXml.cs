@@ -2552,7 +2552,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                 DetailIneEntidad.Visible = false;
             }
             // The payroll-independent INE v1.1 block runs after the v1.0 block. Its else branch
-            // sets the visibility of both INE bands at the end, whatever the v1.0 block set.
+            // hides both INE bands only when there is no v1.0 complement either.
             if (ine11 != null)
             {
                 DetailINE.Visible = true;
@@ -2585,7 +2585,7 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                     DetailIneEntidad.Visible = false;
                 }
             }
-            else
+            else if (ine == null)
             {
                 DetailINE.Visible = false;
                 DetailIneEntidad.Visible = false;

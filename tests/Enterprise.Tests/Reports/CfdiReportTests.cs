@@ -179,6 +179,21 @@ namespace Enterprise.Tests.Reports
         }
 
         [Fact]
+        public void ElFormato32ImprimeElComplementoIne10()
+        {
+            XNamespace ine = "http://www.sat.gob.mx/ine";
+            var xml = FacturasDePrueba.Cfdi32();
+            xml.Add(new XElement(xml.Name.Namespace + "Complemento", new XElement(ine + "INE", new XAttribute(XNamespace.Xmlns + "ine", ine),
+                new XAttribute("Version", "1.0"), new XAttribute("TipoProceso", "Ordinario"), new XAttribute("TipoComite", "Ejecutivo Nacional"), new XAttribute("IdContabilidad", "123456"))));
+
+            var textos = FacturasDePrueba.Textos(new XrFacturaGralCfdi(new CfdiDescriptor(FacturasDePrueba.Timbrar(_sofi, xml)), null, "", 2, "", false, false, "", false));
+
+            Assert.Contains("Complemento INE", textos);
+            Assert.Contains("Ordinario", textos);
+            Assert.Contains("123456", textos);
+        }
+
+        [Fact]
         public void ElReporteGeneralListaUnRenglonPorComprobante()
         {
             var comprobantes = new[] { new CfdiDescriptor(Cfdi33), new CfdiDescriptor(Cfdi32) };
