@@ -181,14 +181,14 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.PuntoDeVenta
                         Base = (pv.Importe - (pv.IsDescuentoExcento ? 0 : pv.DescuentoTotal)).ToXmlDecimal()
                     };
 
-                    // Any positive TasaIva is written as the fixed 0.160000 rate. The line's own
-                    // rate value is not carried into TasaOCuota.
+                    // Any positive TasaIva is written as the line's own rate, e.g. 8 becomes
+                    // 0.080000, as the IEPS rate below.
                     if (pv.TasaIva > 0)
                     {
 
                         impuestoIva.ImporteSpecified = true;
                         impuestoIva.TipoFactor = c_TipoFactor.Tasa;
-                        impuestoIva.TasaOCuota = c_TasaOCuota.Item0160000;
+                        impuestoIva.TasaOCuota = EnumUtils<c_TasaOCuota>.FromXmlNameAttributte((pv.TasaIva / 100).ToString("n6")).Value;
                         impuestoIva.TasaOCuotaSpecified = true;
                     }
 
