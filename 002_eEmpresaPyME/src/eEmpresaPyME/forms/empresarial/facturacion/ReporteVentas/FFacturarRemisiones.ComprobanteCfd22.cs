@@ -540,7 +540,7 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
 
                     // Recipients are joined with commas: client email, client CC, then company
                     // emails. An empty part leaves adjacent commas, as in "a,,c".
-                    var mailSend = new MailSend(cfdiProcess, _facElecCfdi.Cliente.CorreoElectronico + "," + _facElecCfdi.Cliente.CorreoCcp + "," + (_empresa != null ? _empresa.GetCorreos : string.Empty), _empresa.STelefonos, _empresa != null ? _empresa.GetCorreos : string.Empty);
+                    var mailSend = new MailSend(cfdiProcess, _facElecCfdi.Cliente.CorreoElectronico + "," + _facElecCfdi.Cliente.CorreoCcp + "," + (_empresa != null ? _empresa.GetCorreos : string.Empty), _empresa != null ? _empresa.STelefonos : string.Empty, _empresa != null ? _empresa.GetCorreos : string.Empty);
                     // The XML attachment is named after the invoice UUID.
                     mailSend.NombreXML = string.Format("COMPROBANTE_CFDI_{0}.xml", _facElecCfdi.UUID);
                     mailSend.ShowDialog();
