@@ -565,6 +565,9 @@ namespace eEmpresaPyME.forms.empresarial.facturacion.ReporteVentas
                     impuestosLocales.RetencionesLocales = _impuestosLocalesRetenidos.ToArray();
                 }
 
+                if (impuestosLocales != null)
+                    Cfdi33Serializer.AgregaComplementos(item, new System.Collections.Generic.List<object> { impuestosLocales });
+
                 #endregion
             }
             catch (Exception ex)
