@@ -1,10 +1,12 @@
 using System;
+using System.Data;
 using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.XpoDB;
 using eEmpresaPyME.forms.empresarial;
 using Enterprise.Tests.Bodega;
+using entities.dao.empresarial;
 using NominaKernel.entities.orm;
 using Xunit;
 
@@ -57,6 +59,33 @@ namespace Enterprise.Tests.Empresarial
                     Assert.Equal("NUEVO LEÓN", direccion.Estado.Nombre);
                     Assert.Equal("MONTERREY", direccion.Ciudad.Nombre);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The company brought from the earlier edition (Migración Plus a PyME) without a donation authorization date:
+        /// its data is saved all the same.
+        /// </summary>
+        [Fact]
+        public void EmpresaImportadaSinFechaDeDonativoSeGuarda()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_importada"))
+            using (new Ventanas())
+            {
+                new EmpresaXpo(empresa.Sesion) { RazonSocial = "EMPRESA DE PRUEBA", RFC = "AAA010101AAA" };
+                empresa.Sesion.CommitChanges();
+                var dt = new DataTable();
+                foreach (var columna in new[] { "RazonSocial", "InfoAdicional", "CorreoElectronico", "STelefonos", "CURP", "Estado", "Ciudad", "Localidad", "Calle", "Colonia",
+                    "NumeroInterior", "NumeroExterior", "CodigoPostal", "NoOficioAutorizacionDonativo", "FechaOficioAutorizacionDonativo", "LeyendasDonativos", "NumeroRegistroPatronal" })
+                    dt.Columns.Add(columna);
+                dt.Columns.Add("ImagenBytes", typeof(byte[]));
+                dt.Columns.Add("CedulaImagenDonativoBytes", typeof(byte[]));
+                var fila = dt.Rows.Add("ABARROTES LA ESPERANZA", "", "ventas@example.com", "8181234567", "", "NUEVO LEÓN", "MONTERREY", "", "AV. JUÁREZ", "CENTRO", "", "250", "64000");
+                fila["FechaOficioAutorizacionDonativo"] = DBNull.Value;
+
+                Assert.True(EmpresaManagementXpo.ToUpdateFromPlus(dt, empresa.Sesion, null));
+                using (var sesion = empresa.NuevaSesion())
+                    Assert.Equal("ABARROTES LA ESPERANZA", sesion.Query<EmpresaXpo>().Single().RazonSocial);
             }
         }
 

@@ -226,9 +226,9 @@ namespace entities.dao.empresarial
                         empresaOriginal.Imagen.Length       = empresaOriginal.Imagen.ContentBytes != null ? empresaOriginal.Imagen.ContentBytes.Length : 0;
                     }
                     empresaOriginal.NoAutorizacion     = dt.Rows[0]["NoOficioAutorizacionDonativo"].ToString();
-                    // DateTime.Parse throws on an empty or null column, which aborts the whole
-                    // import before the commit.
-                    empresaOriginal.FechaAutorizacion  = DateTime.Parse(dt.Rows[0]["FechaOficioAutorizacionDonativo"].ToString());
+                    // An empty or null column leaves the current authorization date untouched.
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["FechaOficioAutorizacionDonativo"].ToString()))
+                        empresaOriginal.FechaAutorizacion  = DateTime.Parse(dt.Rows[0]["FechaOficioAutorizacionDonativo"].ToString());
                     empresaOriginal.LeyendaDonataria   = dt.Rows[0]["LeyendasDonativos"].ToString();
                     if (empresaOriginal.ImagenCedula == null)
                         if(!dt.Rows[0].IsNull("CedulaImagenDonativoBytes"))
