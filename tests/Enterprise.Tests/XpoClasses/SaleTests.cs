@@ -133,5 +133,26 @@ namespace Enterprise.Tests.XpoClasses
                 }
             }
         }
+
+        /// <summary>
+        /// The sold products of the day asked for both kinds (3, as the DAO documents it): a sale note's coffee and its
+        /// grinding service both come back.
+        /// </summary>
+        [Fact]
+        public void ProductosVendidosDeAmbosTiposDanProductosYServicios()
+        {
+            using (var empresa = new EmpresaBodega("xpoclases_ambos"))
+            {
+                var sesion = empresa.Sesion;
+                var nota = new RemisionXpo(sesion) { Sucursal = empresa.Sucursal, FechaExpedicion = DateTime.Now, CuentaCorte = true, IsPagado = true };
+                new ProductovendidoXpo(sesion) { Comprobante = nota, Codigo = "CAF-1", Nombre = "CAFÉ DE OLLA 500 G", TipoItem = (int)ItemType.PRODUCTO, TotalProductos = 2m, PrecioUnitario = 50m, Importe = 100m };
+                new ProductovendidoXpo(sesion) { Comprobante = nota, Codigo = "SRV-1", Nombre = "MOLIDO", TipoItem = (int)ItemType.SERVICIO, TotalProductos = 1m, PrecioUnitario = 10m, Importe = 10m };
+                sesion.CommitChanges();
+
+                using (var lectura = empresa.NuevaSesion())
+                    Assert.Equal(new[] { "CAF-1", "SRV-1" }, new ProductovendidoManagementXpo(lectura).ToSelectAllProductoVendidoBySucursalXpo(empresa.Sucursal.IdSucursal, 0, 0,
+                        DateTime.Today, DateTime.Today.AddDays(1), 3, lectura).Select(p => p.Codigo).OrderBy(c => c));
+            }
+        }
     }
 }
