@@ -154,5 +154,32 @@ namespace Enterprise.Tests.XpoClasses
                         DateTime.Today, DateTime.Today.AddDays(1), 3, lectura).Select(p => p.Codigo).OrderBy(c => c));
             }
         }
+
+        /// <summary>
+        /// The sold products of the day taken from e-invoices, asked for products only (1, as the sold-products report
+        /// asks): the invoiced coffee comes back, the invoiced grinding service does not.
+        /// </summary>
+        [Fact]
+        public void ProductosVendidosPorFacturaDanSoloLosDelTipoPedido()
+        {
+            using (var empresa = new EmpresaBodega("xpoclases_cfdi"))
+            {
+                // The stored CFDI live in cfds, which the schema upgrade of the DAOs makes; none of these is cancelled.
+                using (var conexion = new MySql.Data.MySqlClient.MySqlConnection(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
+                {
+                    conexion.Open();
+                    var recursos = new System.Resources.ResourceManager("pymeClient.Recursos", typeof(DRATELIN.Process.CFDIProcess).Assembly);
+                    new MySql.Data.MySqlClient.MySqlScript(conexion, recursos.GetString("ScriptCreateTableCFDS")).Execute();
+                }
+                var sesion = empresa.Sesion;
+                new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "CAF-1", TipoItem = (int)ItemType.PRODUCTO, TotalProductos = 2m };
+                new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "SRV-1", TipoItem = (int)ItemType.SERVICIO, TotalProductos = 1m };
+                sesion.CommitChanges();
+
+                using (var lectura = empresa.NuevaSesion())
+                    Assert.Equal(new[] { "CAF-1" }, new ProductovendidoManagementXpo(lectura).ToSelectAllProductoVendidoBySucursalXpo(empresa.Sucursal.IdSucursal, 0, 0,
+                        DateTime.Today, DateTime.Today.AddDays(1), (int)ItemType.PRODUCTO, lectura).Select(p => p.Codigo));
+            }
+        }
     }
 }
