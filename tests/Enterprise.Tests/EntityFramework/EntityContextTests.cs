@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
 using entities.orm.empresarial.bodega;
 using entities.dao.essentials;
 using pymeClient.Bc.Cfd32;
@@ -26,6 +28,13 @@ namespace Enterprise.Tests.EntityFramework
             var paginas = new List<List<T>>();
             toSelectAll((float porcentaje, IEnumerable<T> pagina, ref bool detener, ref int total) => paginas.Add(pagina.ToList()));
             return paginas;
+        }
+
+        /// <summary>One page of the repository's Filter that counts its rows: from row index on, at most size rows.</summary>
+        private static List<T> Pagina<T>(RepositoryContext<T> dao, Expression<Func<T, object>> include, int index, int size) where T : class, new()
+        {
+            var filter = typeof(RepositoryContext<T>).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == "Filter" && m.GetParameters().Any(p => p.IsOut));
+            return ((IQueryable<T>)filter.Invoke(dao, new object[] { null, include, 0, index, size })).ToList();
         }
 
         /// <summary>
@@ -162,6 +171,26 @@ namespace Enterprise.Tests.EntityFramework
 
                 var paginas = Paginas<Folio>(bind => bc.ToSelectAll(f => f.Numero, bind, pageSize: 2));
                 Assert.Equal(new long[] { 1, 2, 3 }, paginas.SelectMany(p => p).Select(f => f.Numero).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Folios read through the repository's Filter in pages of two (rows 0 and 2 skipped): the page after the
+        /// first is read too, and the two pages hold every folio once.
+        /// </summary>
+        [Fact]
+        public void FoliosFiltradosEnPaginasTraenTambienLaSegunda()
+        {
+            using (var db = new EfDatabase("folios_filtro"))
+            using (var bc = new FolioBc(new EntityContext(db.ConnectionString)))
+            {
+                Assert.True(bc.ToSave(new List<Folio>
+                {
+                    new Folio { Serie = "A", Numero = 3, IsLibre = true }, new Folio { Serie = "B", Numero = 1, IsLibre = true },
+                    new Folio { Serie = "B", Numero = 2, IsLibre = true }
+                }).IsDone);
+
+                Assert.Equal(new[] { "A3", "B1", "B2" }, Pagina(bc.Dao, null, 0, 2).Concat(Pagina(bc.Dao, null, 2, 2)).Select(f => f.Serie + f.Numero).OrderBy(c => c).ToArray());
             }
         }
 

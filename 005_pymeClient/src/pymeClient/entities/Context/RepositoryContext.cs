@@ -152,6 +152,15 @@ namespace pymeClient.entities.Context
                 query = filter != null ? DbSet.Include(includeExpression).Where(filter) : DbSet;
             else
                 query = filter != null ? DbSet.Where(filter) : DbSet;
+            // Ordered by the entity's key, as Skip needs, so every page follows the same order.
+            var entity = Expression.Parameter(typeof(TEntity), "e");
+            var order = "OrderBy";
+            foreach (var key in ((IObjectContextAdapter)Context).ObjectContext.CreateObjectSet<TEntity>().EntitySet.ElementType.KeyMembers)
+            {
+                var property = Expression.Property(entity, key.Name);
+                query = query.Provider.CreateQuery<TEntity>(Expression.Call(typeof(Queryable), order, new[] { typeof(TEntity), property.Type }, query.Expression, Expression.Quote(Expression.Lambda(property, entity))));
+                order = "ThenBy";
+            }
             query = take == 0 ? query.Take(size) : query.Skip(take).Take(size);
             total = query.Count();
             return query;
