@@ -195,6 +195,27 @@ namespace Enterprise.Tests.EntityFramework
         }
 
         /// <summary>
+        /// An item with its photo, read through the repository's Filter with the photo as include and no filter:
+        /// the item comes with its photo.
+        /// </summary>
+        [Fact]
+        public void ArticuloSinFiltroLlegaConSuFotoIncluida()
+        {
+            using (var db = new EfDatabase("articulo_foto"))
+            {
+                using (var bc = new ItemV2Bc(new EntityContext(db.ConnectionString)))
+                    Assert.True(bc.ToSave(new ItemV2
+                    {
+                        Tipo = ItemType.Producto, Nombre = "Refresco", Descripcion = "Refresco de cola", CodigoInterno = "R1", ValorUnitario = 10.5m,
+                        Foto = new ItemImagenBase64 { ContentBase64 = "AQID", Path = "refresco.png" }
+                    }).IsDone);
+
+                using (var bc = new ItemV2Bc(new EntityContext(db.ConnectionString)))
+                    Assert.Equal("AQID", Assert.Single(Pagina(bc.Dao, a => a.Foto, 0, 50)).Foto?.ContentBase64);
+            }
+        }
+
+        /// <summary>
         /// Two contexts take the same free folio: the first save stamps a new RowVersion, so the second one's
         /// update matches no row and ToUpdate answers IsDone false with the concurrency exception.
         /// </summary>

@@ -149,7 +149,7 @@ namespace pymeClient.entities.Context
             int take = index;
             IQueryable<TEntity> query = null;
             if (includeExpression != null)
-                query = filter != null ? DbSet.Include(includeExpression).Where(filter) : DbSet;
+                query = filter != null ? DbSet.Include(includeExpression).Where(filter) : DbSet.Include(includeExpression);
             else
                 query = filter != null ? DbSet.Where(filter) : DbSet;
             // Ordered by the entity's key, as Skip needs, so every page follows the same order.
@@ -170,7 +170,7 @@ namespace pymeClient.entities.Context
             int take = index;
             IQueryable<TEntity> query = null;
             if (includeExpression != null)
-                query = filter != null ? DbSet.Include(includeExpression).Where(filter) : DbSet;
+                query = filter != null ? DbSet.Include(includeExpression).Where(filter) : DbSet.Include(includeExpression);
             else
                 query = filter != null ? DbSet.Where(filter) : DbSet;
             // Rows are always ordered by orderByExpression; with index 0 nothing is skipped.
