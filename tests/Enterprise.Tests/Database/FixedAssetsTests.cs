@@ -1,8 +1,10 @@
 using System;
+using entities.orm.empresarial;
 using entities.orm.empresarial.Afic;
 using entities.orm.empresarial.bodega;
 using entities.orm.essentials;
 using pymeClient.entities.dao.afic;
+using pymeClient.entities.dao.empresarial;
 using Xunit;
 
 namespace Enterprise.Tests.Database
@@ -41,6 +43,29 @@ namespace Enterprise.Tests.Database
                 var repetido = Assert.Throws<Exception>(() => dao.ToSaveSQL(db.ConnectionString, Activo("SILLA", "AF-0001")));
                 Assert.Contains("repetido", repetido.Message);
                 Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM controlactivo")));
+            }
+        }
+
+        /// <summary>
+        /// An asset's photo and an account catalogue's file, both linked to record 7: moving the asset's galleries to
+        /// record 8 moves the photo alone, and the catalogue keeps its file.
+        /// </summary>
+        [Fact]
+        public void MovingAnAssetsGalleriesLeavesTheCataloguesFile()
+        {
+            using (var db = TestDatabase.Empresa("asset_galleries"))
+            {
+                var dao = new GaleriasManagement();
+                foreach (var entidad in new[] { TypeEntidadGaleria.ControlActivo, TypeEntidadGaleria.SATCatalogoCuentas })
+                    Assert.True(dao.ToSaveSQL(db.ConnectionString, new Galerias
+                    {
+                        Stream = new Stream { Nombre = entidad + ".jpg", ContentBytes = new byte[] { 1, 2, 3 }, Length = 3 },
+                        IdTablaAsociacion = 7, NombreTablaAsociacion = entidad.ToString(), Posicion = 1, Tipo = TypeGaleria.Imagenes
+                    }) > 0);
+
+                Assert.True(dao.ToUpdateSQL(db.ConnectionString, 8, 7, TypeEntidadGaleria.ControlActivo));
+                Assert.Single(dao.ToSelectDesconectado(db.ConnectionString, 8, TypeEntidadGaleria.ControlActivo));
+                Assert.Single(dao.ToSelectDesconectado(db.ConnectionString, 7, TypeEntidadGaleria.SATCatalogoCuentas));
             }
         }
     }

@@ -395,20 +395,20 @@ namespace pymeClient.entities.dao.empresarial
         /// <param name="connectionString"> Cadena de conexión a la base de datos </param>
         /// <param name="idTablaActual"> Nuevo ID </param>
         /// <param name="idTablaAnterior"> Id Anterior </param>
+        /// <param name="tipoEntidad">Tipo de entidad galeria </param>
         /// <returns> bool </returns> 
-        public bool ToUpdateSQL(string connectionString, long idTablaActual, long idTablaAnterior)
+        public bool ToUpdateSQL(string connectionString, long idTablaActual, long idTablaAnterior, global::entities.orm.empresarial.TypeEntidadGaleria tipoEntidad)
         {
             bool success = false;
             MySqlCommand cmd = null;
             MySqlConnection cnx = null;
             
             StringBuilder sb = new StringBuilder();
-            // Every gallery row pointing at the old id is moved, whatever its
-            // NombreTablaAsociacion, type or deleted flag. This includes rows linked to other
-            // kinds of record that share the same numeric id.
+            // Every gallery row of this kind of record pointing at the old id is moved, whatever
+            // its type or deleted flag. Rows of other kinds of record with the same id stay.
             sb.Append("UPDATE Galerias SET ");
             sb.Append("IdTablaAsociacion = " + idTablaActual + " ");
-            sb.Append(" where IdTablaAsociacion = " + idTablaAnterior +";");
+            sb.Append(" where IdTablaAsociacion = " + idTablaAnterior +" AND NombreTablaAsociacion = @NombreTablaAsociacion;");
 
             MySqlTransaction trans = null;
 
@@ -416,6 +416,7 @@ namespace pymeClient.entities.dao.empresarial
             {
                 cnx = new MySqlConnection(connectionString);
                 cmd = new MySqlCommand(sb.ToString(), cnx);
+                cmd.Parameters.AddWithValue("@NombreTablaAsociacion", tipoEntidad.ToString());
                 cnx.Open();
                 trans = cnx.BeginTransaction();
 
