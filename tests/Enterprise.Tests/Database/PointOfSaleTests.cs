@@ -41,6 +41,20 @@ namespace Enterprise.Tests.Database
             }
         }
 
+        /// <summary>A till given the folios 102 to 103 of a range 101 to 105 takes those two; the others stay with their till.</summary>
+        [Fact]
+        public void ATillGivenPartOfARangeTakesOnlyThoseFolios()
+        {
+            using (var db = TestDatabase.Empresa("point_of_sale_subrange"))
+            {
+                var dao = new FolioManagement();
+                Assert.True(dao.ToSaveSQL(db.ConnectionString, Rango(101, 105), 1, progreso => { }));
+
+                Assert.Equal(2, dao.UpdateTPVFronRango(db.ConnectionString, "T", "2018", "1", 1, 102, 103, 8));
+                Assert.Equal("102 103", Convert.ToString(db.Scalar("SELECT GROUP_CONCAT(NFolio ORDER BY NFolio SEPARATOR ' ') FROM folio WHERE TPV = 8")));
+            }
+        }
+
         [Fact]
         public void UnderEFacturacionAnyTillTakesTheBranchFolios()
         {

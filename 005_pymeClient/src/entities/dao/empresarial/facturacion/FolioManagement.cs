@@ -2139,7 +2139,8 @@ namespace entities.dao.empresarial.facturacion
             return result;
         }
         /// <summary>
-        /// Assigns the terminal to every non-deleted folio of the given serie, approval and type.
+        /// Assigns the terminal to the non-deleted folios of the given serie, approval and type
+        /// numbered from rangoMenor to rangoMayor.
         /// Returns the number of rows changed, or 0 after a handled error.
         /// </summary>
         public int UpdateTPVFronRango(string connectionString, string Serie, string anioAprobacion, string numeroAprobacion, int tipoFolio, int rangoMenor, int rangoMayor, long tpv)
@@ -2161,11 +2162,14 @@ namespace entities.dao.empresarial.facturacion
                 script.Append(" and AnioAprobacion=@anioAprobacion");
                 script.Append(" and NumeroAprobacion=@numeroAprobacion");
                 script.Append(" and IFNULL(TipoFolio,0)=" + tipoFolio.ToString());
+                script.Append(" and NFolio between @rangoMenor and @rangoMayor");
                 script.Append(" and IsEliminado=false;");
 
                 command = new MySqlCommand(script.ToString(), connection);
                 command.Parameters.AddWithValue("@anioAprobacion", anioAprobacion);
                 command.Parameters.AddWithValue("@numeroAprobacion", numeroAprobacion);
+                command.Parameters.AddWithValue("@rangoMenor", rangoMenor);
+                command.Parameters.AddWithValue("@rangoMayor", rangoMayor);
                 connection.Open();
 
                  result = command.ExecuteNonQuery();
