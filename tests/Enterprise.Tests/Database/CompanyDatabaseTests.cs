@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using brateVex.utils;
 using entities.dao.essentials;
 using entities.orm.empresarial;
@@ -57,6 +58,38 @@ namespace Enterprise.Tests.Database
 
                 Assert.Equal(new object[] { "admin" }, db.Query("SELECT Login FROM usuario")[0]);
                 Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM usuario")));
+            }
+        }
+
+        /// <summary>
+        /// The address catalogs loaded from the files beside the program (Customize): a city named as one of
+        /// another state is stored for each of its states, and a locality named as one of another city for each city.
+        /// </summary>
+        [Fact]
+        public void APlaceNamedAsOneOfAnotherStateOrCityIsStoredForItsOwn()
+        {
+            using (var db = TestDatabase.Empresa("company_ciudades"))
+            {
+                string carpeta = Path.Combine(Path.GetTempPath(), db.Name);
+                Directory.CreateDirectory(Path.Combine(carpeta, "Customize"));
+                File.WriteAllText(Path.Combine(carpeta, "Customize", "Estados.csv"), "NUEVO LEON,Mexico\r\nZACATECAS,Mexico\r\n");
+                File.WriteAllText(Path.Combine(carpeta, "Customize", "Ciudades.csv"), "GUADALUPE,NUEVO LEON\r\nGUADALUPE,ZACATECAS\r\nMONTERREY,NUEVO LEON\r\n");
+                File.WriteAllText(Path.Combine(carpeta, "Customize", "Localidades.csv"), "CENTRO,GUADALUPE\r\nCENTRO,MONTERREY\r\n");
+                string actual = Environment.CurrentDirectory;
+                try
+                {
+                    Environment.CurrentDirectory = carpeta;
+                    CustomizeTool.CompruebaCatalogosDireccion();
+                    typeof(CustomizeTool).GetMethod("LoadCSVLocalidades", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = actual;
+                    Directory.Delete(carpeta, true);
+                }
+
+                Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(DISTINCT Estado) FROM ciudad WHERE Nombre = 'GUADALUPE'")));
+                Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(DISTINCT Ciudad) FROM localidad WHERE Nombre = 'CENTRO'")));
             }
         }
     }

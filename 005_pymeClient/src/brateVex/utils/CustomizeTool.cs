@@ -50,7 +50,7 @@ namespace brateVex.utils
                             estado = estadomgt.ToSelectDesconectadoByNombreEstado(EmpresaSingleton.GetConnectionStringMYSQL(), campos[1].ToString());
                             if (estado != null)
                             {
-                                if (ciudadmngmnt.ToSelectDesconectadobyNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString()) == null)
+                                if (ciudadmngmnt.ToSelectDesconectado(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString(), estado.IdEstado) == null)
                                 {
                                     Ciudad item = new Ciudad();
                                     item.Nombre = campos[0].ToString();
@@ -140,7 +140,7 @@ namespace brateVex.utils
                             ciudad = ciudadmngmnt.ToSelectDesconectadobyNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[1].ToString());
                             if (ciudad != null)
                             {
-                                if (localidadmngmnt.ToSelectDesconectadoByNombre(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString()) == null)
+                                if (localidadmngmnt.ToSelectDesconectado(EmpresaSingleton.GetConnectionStringMYSQL(), campos[0].ToString(), ciudad.IdCiudad) == null)
                                 {
                                     Localidad item = new Localidad();
                                     item.Nombre = campos[0].ToString();
