@@ -167,6 +167,7 @@ namespace eEmpresaPyME.forms.bodega {
             teTitulo.Text = _titulo;
 
             if (ccGrafica.Series != null) ccGrafica.Series.Clear();
+            if (ccGrafica.AnnotationRepository != null) ccGrafica.AnnotationRepository.Clear();
             var datos = new DataTable("NoVentas");
             datos.Columns.Add("Día", typeof(String));
             datos.Columns.Add("Cantidad", typeof (Decimal));
