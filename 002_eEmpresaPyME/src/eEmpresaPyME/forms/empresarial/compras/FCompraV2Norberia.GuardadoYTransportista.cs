@@ -379,21 +379,40 @@ namespace eEmpresaPyME.forms.empresarial.compras
         {
             try
             {
-                SucursalXpo sucursalSeleccionada = searchSucursal.SelectedItem as SucursalXpo;
+                SucursalXpo sucursalSeleccionada = null;
+                bool actualizarExistencia = false;
+                decimal subtotal = 0, descuento = 0, ieps = 0, iva = 0, total = 0, totalPagado = 0;
+                string formaDePago = null, metodoDePago = null, pathOtro = null, matricula = null, serie = null, cuentaDeposito = null;
+                DateTime fechaCompra = DateTime.MinValue;
                 if (workerGuardar.CancellationPending) return;
-                // DoWork runs on a background thread, so UI changes go through Invoke.
+                // DoWork runs on a background thread, so UI changes and control reads go through Invoke.
                 pbCarga.Invoke(new Action(() =>
                 {
                     pbCarga.Text = "Almacenando cambios ...";
+                    sucursalSeleccionada = searchSucursal.SelectedItem as SucursalXpo;
+                    actualizarExistencia = checkEditActualizarExistencia.Checked;
+                    subtotal = spinSubtotal.Value;
+                    descuento = spinDescuento.Value;
+                    ieps = spinIeps.Value;
+                    iva = spinIva.Value;
+                    total = spinTotal.Value;
+                    totalPagado = spinTotalPagado.Value;
+                    formaDePago = comboFormaDePago.Text.Trim();
+                    metodoDePago = comboMetodoDePago.Text.Trim();
+                    pathOtro = txtPathOtro.Text.Trim();
+                    matricula = txtMatricula.Text.Trim();
+                    serie = comboSerie.Text.Trim();
+                    cuentaDeposito = txtNumeroCuentaDeposito.Text.Trim();
+                    fechaCompra = dateEditFechaCompra.DateTime;
                 }));
                 if (_accion == TypeCompraAccion.NUEVA)
                 {
                     // Shrinkage is applied to inventory when no module configuration exists.
-                    compraGuardada = new CompraManagementXpoV2(_sesion).ToSaveXpoPysal(_proveedorSeleccionado, DateTime.Now, checkEditActualizarExistencia.Checked, spinSubtotal.Value, spinDescuento.Value, spinIeps.Value, spinIva.Value, spinTotal.Value, comboFormaDePago.Text.Trim(), comboMetodoDePago.Text.Trim(), _cfdiCargado != null ? _cfdiCargado.ComprobanteV32?.NumCtaPago: "", spinTotalPagado.Value, _listaItemCompraNoPersistente, sucursalSeleccionada, _cfdiCargado, _otroComprobanteBytes, txtPathOtro.Text.Trim(), _configuracionModCompra == null || _configuracionModCompra.AplicarMermaInventario, _transportistaSeleccionado?.IdPersona ?? 0,txtMatricula.Text.Trim(), comboSerie.Text.Trim(), txtNumeroCuentaDeposito.Text.Trim());
+                    compraGuardada = new CompraManagementXpoV2(_sesion).ToSaveXpoPysal(_proveedorSeleccionado, DateTime.Now, actualizarExistencia, subtotal, descuento, ieps, iva, total, formaDePago, metodoDePago, _cfdiCargado != null ? _cfdiCargado.ComprobanteV32?.NumCtaPago: "", totalPagado, _listaItemCompraNoPersistente, sucursalSeleccionada, _cfdiCargado, _otroComprobanteBytes, pathOtro, _configuracionModCompra == null || _configuracionModCompra.AplicarMermaInventario, _transportistaSeleccionado?.IdPersona ?? 0,matricula, serie, cuentaDeposito);
                 }
                 if (_accion == TypeCompraAccion.EDICION)
                 {
-                    if (new CompraManagementXpoV2(_sesion).ToUpdatePysal(_compraSeleccionada, dateEditFechaCompra.DateTime, checkEditActualizarExistencia.Checked, spinSubtotal.Value, spinDescuento.Value, spinIeps.Value, spinIva.Value, spinTotal.Value, spinTotalPagado.Value, comboFormaDePago.Text.Trim(), comboMetodoDePago.Text.Trim(), _cfdiCargado != null ? _cfdiCargado.ComprobanteV32?.NumCtaPago:"", _listaItemCompraNoPersistente, _listaItemCompraEliminados, _proveedorSeleccionado, searchSucursal.SelectedItem as SucursalXpo, _cfdiCargado, _otroComprobanteBytes, txtPathOtro.Text.Trim(), _usuarioLogeado, _configuracionModCompra == null || _configuracionModCompra.AplicarMermaInventario, _transportistaSeleccionado?.IdPersona ?? 0, txtMatricula.Text.Trim(), txtNumeroCuentaDeposito.Text.Trim(), _usuarioAutorizaEdicion))
+                    if (new CompraManagementXpoV2(_sesion).ToUpdatePysal(_compraSeleccionada, fechaCompra, actualizarExistencia, subtotal, descuento, ieps, iva, total, totalPagado, formaDePago, metodoDePago, _cfdiCargado != null ? _cfdiCargado.ComprobanteV32?.NumCtaPago:"", _listaItemCompraNoPersistente, _listaItemCompraEliminados, _proveedorSeleccionado, sucursalSeleccionada, _cfdiCargado, _otroComprobanteBytes, pathOtro, _usuarioLogeado, _configuracionModCompra == null || _configuracionModCompra.AplicarMermaInventario, _transportistaSeleccionado?.IdPersona ?? 0, matricula, cuentaDeposito, _usuarioAutorizaEdicion))
                     {
                         compraGuardada = _compraSeleccionada;
                     }
@@ -405,7 +424,10 @@ namespace eEmpresaPyME.forms.empresarial.compras
             catch (Exception ex)
             {
                 ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
-                XtraMessageBox.Show("Ocurrio un problema al guardar los cambios. Detalles:" + Environment.NewLine + ex.Message);
+                pbCarga.Invoke(new Action(() =>
+                {
+                    XtraMessageBox.Show("Ocurrio un problema al guardar los cambios. Detalles:" + Environment.NewLine + ex.Message);
+                }));
             }
         }
 
