@@ -174,7 +174,7 @@ namespace DevExpress.XtraCharts
         private void Bind()
         {
             _bound = true;
-            var rows = _dataSource as IEnumerable;
+            var rows = _dataSource is IListSource ? ((IListSource)_dataSource).GetList() : _dataSource as IEnumerable;
             if (rows == null || string.IsNullOrEmpty(_argumentDataMember) || ValueDataMembers.Count == 0) return;
             _points.Clear();
             foreach (var row in rows)
@@ -182,7 +182,7 @@ namespace DevExpress.XtraCharts
                 var props = TypeDescriptor.GetProperties(row);
                 var arg = props.Find(_argumentDataMember, true);
                 var values = ValueDataMembers.Select(m => props.Find(m, true)).Where(p => p != null)
-                    .Select(p => Convert.ToDouble(p.GetValue(row) ?? 0, CultureInfo.InvariantCulture)).ToArray();
+                    .Select(p => (object)Convert.ToDouble(p.GetValue(row) ?? 0, CultureInfo.InvariantCulture)).ToArray();
                 _points.Add(new SeriesPoint(arg != null ? arg.GetValue(row) : null, values));
             }
         }
