@@ -8,6 +8,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using eEmpresaPyME.entities.XpoDB;
@@ -154,6 +156,48 @@ namespace Enterprise.Tests.Bodega
                     Assert.Empty(ventanas.Mensajes);
                     Assert.Equal(new[] { "CAFE AZU-1:3", "CAFE CAF-1:2", "PAQUETE PAQ-1:1" },
                         Enumerable.Range(0, filas.Count).Select(i => vista.GetRowCellValue(i, "Producto") + ":" + ((decimal)vista.GetRowCellValue(i, "Vendidos")).ToString("0")));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A sold product's rotation chart (FRotacion > Graficar), refreshed once drawn: it carries its own two annotations,
+        /// not those of the first drawing too.
+        /// </summary>
+        [Fact]
+        public void GraficaDeRotacionActualizadaLlevaSoloSusDosAnotaciones()
+        {
+            using (var empresa = new EmpresaBodega("rep_grafica"))
+            using (var ventanas = new Ventanas())
+            {
+                empresa.Configuracion.UsaIventarios = true;
+                new FormaPagoSatBc().CheckCatalogo();
+                Vende(empresa, "CAF-1", 2m);
+                using (var forma = new FRotacion(empresa.Sesion) { item = empresa.Sesion.Query<ItemXpo>().Single(i => i.Codigo == "CAF-1") })
+                {
+                    forma.Show();
+                    Espera(forma, "workerRotacion");
+                    // The chart, once drawn, is refreshed; once drawn again, its annotations are read and it is closed.
+                    List<TextAnnotation> primeras = null, anotaciones = null;
+                    ventanas.Dialogo = f =>
+                    {
+                        if (!(f is GraficarRotProducto)) return false;
+                        if (Ventanas.Campo<BackgroundWorker>(f, "workerSucursales").IsBusy || Ventanas.Campo<BackgroundWorker>(f, "workerRotacion").IsBusy
+                            || Ventanas.Campo<ComboBoxEdit>(f, "cbeSeries").Properties.Items.Count == 0) return true;
+                        var grafica = Ventanas.Campo<ChartControl>(f, "ccGrafica");
+                        if (primeras == null)
+                        {
+                            primeras = grafica.AnnotationRepository.ToList();
+                            Ventanas.Invoca(f, "SbActualizarClick", f, EventArgs.Empty);
+                            return true;
+                        }
+                        anotaciones = grafica.AnnotationRepository.ToList();
+                        f.Close();
+                        return true;
+                    };
+                    Ventanas.Invoca(forma, "btnGraficar_Click", forma, EventArgs.Empty);
+                    Assert.Equal(2, anotaciones.Count);
+                    Assert.Empty(anotaciones.Intersect(primeras));
                 }
             }
         }
