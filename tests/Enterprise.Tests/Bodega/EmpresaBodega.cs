@@ -71,6 +71,17 @@ namespace Enterprise.Tests.Bodega
             return Config.ConectarNuevo(Configuracion);
         }
 
+        /// <summary>The table of the stored CFDI (cfds), which the schema upgrade of the DAOs makes (ConnectionUtil, version 1.0).</summary>
+        public void CreaTablaCfds()
+        {
+            using (var conexion = new MySqlConnection(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
+            {
+                conexion.Open();
+                var recursos = new System.Resources.ResourceManager("pymeClient.Recursos", typeof(DRATELIN.Process.CFDIProcess).Assembly);
+                new MySqlScript(conexion, recursos.GetString("ScriptCreateTableCFDS")).Execute();
+            }
+        }
+
         private static string Variable(string nombre, string porDefecto)
         {
             return Environment.GetEnvironmentVariable("ENTERPRISE_DB_" + nombre) ?? porDefecto;

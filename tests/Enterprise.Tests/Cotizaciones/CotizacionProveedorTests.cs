@@ -44,13 +44,8 @@ namespace Enterprise.Tests.Cotizaciones
         {
             using (var empresa = new EmpresaBodega("cotizacion_cfdi"))
             {
-                // The stored CFDI live in cfds, which the schema upgrade of the DAOs makes (ConnectionUtil, version 1.0).
-                using (var conexion = new MySql.Data.MySqlClient.MySqlConnection(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
-                {
-                    conexion.Open();
-                    var recursos = new System.Resources.ResourceManager("pymeClient.Recursos", typeof(PolizaProcess).Assembly);
-                    new MySql.Data.MySqlClient.MySqlScript(conexion, recursos.GetString("ScriptCreateTableCFDS")).Execute();
-                }
+                // The stored CFDI live in cfds.
+                empresa.CreaTablaCfds();
                 // The login leaves the user also for the DAOs (Acceso2).
                 global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado = new global::entities.orm.essentials.Usuario
                 {

@@ -42,13 +42,8 @@ namespace Enterprise.Tests.PuntoDeVenta
             empresa.Sucursal.LlavePrivada = new StreamXpo(empresa.Sesion) { Nombre = "csd.key", ContentBytes = csd.Key };
             empresa.Sucursal.PasswordFactura = CertificadoSat.Password;
             empresa.Sesion.CommitChanges();
-            // The stored CFDI live in cfds, which the schema upgrade of the DAOs makes (ConnectionUtil, version 1.0).
-            using (var conexion = new MySqlConnection(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
-            {
-                conexion.Open();
-                var recursos = new System.Resources.ResourceManager("pymeClient.Recursos", typeof(CFDIProcess).Assembly);
-                new MySqlScript(conexion, recursos.GetString("ScriptCreateTableCFDS")).Execute();
-            }
+            // The stored CFDI live in cfds.
+            empresa.CreaTablaCfds();
             // The user logged in, as Acceso2 hands it to the business layer.
             global::entities.orm.empresarial.EmpresaSingleton.UsuarioLogueado = new global::entities.orm.essentials.Usuario
             {

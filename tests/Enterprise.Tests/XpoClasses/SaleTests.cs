@@ -164,13 +164,8 @@ namespace Enterprise.Tests.XpoClasses
         {
             using (var empresa = new EmpresaBodega("xpoclases_cfdi"))
             {
-                // The stored CFDI live in cfds, which the schema upgrade of the DAOs makes; none of these is cancelled.
-                using (var conexion = new MySql.Data.MySqlClient.MySqlConnection(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL()))
-                {
-                    conexion.Open();
-                    var recursos = new System.Resources.ResourceManager("pymeClient.Recursos", typeof(DRATELIN.Process.CFDIProcess).Assembly);
-                    new MySql.Data.MySqlClient.MySqlScript(conexion, recursos.GetString("ScriptCreateTableCFDS")).Execute();
-                }
+                // The stored CFDI live in cfds; none of these is cancelled.
+                empresa.CreaTablaCfds();
                 var sesion = empresa.Sesion;
                 new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "CAF-1", TipoItem = (int)ItemType.PRODUCTO, TotalProductos = 2m };
                 new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "SRV-1", TipoItem = (int)ItemType.SERVICIO, TotalProductos = 1m };
