@@ -137,6 +137,29 @@ namespace Enterprise.Tests.Reports
             Assert.Equal(2, textos.Count(t => t == uuid1 || t == uuid2));
         }
 
+        [Theory]
+        [InlineData("estandar", null)]
+        [InlineData("estandar", "Timbrado por el proveedor de pruebas")]
+        [InlineData("ticket", null)]
+        [InlineData("v2", null)]
+        [InlineData("pos", null)]
+        [InlineData("sap", null)]
+        [InlineData("3.2", null)]
+        public void ElFormatoImprimeLaCadenaOriginalDelTimbre(string formato, string leyenda)
+        {
+            var timbrado = XElement.Parse(Encoding.UTF8.GetString(formato == "3.2" ? Cfdi32 : Cfdi33));
+            var tfd = timbrado.Descendants(XName.Get("TimbreFiscalDigital", "http://www.sat.gob.mx/TimbreFiscalDigital")).Single();
+            tfd.SetAttributeValue("Leyenda", leyenda);
+            var campos = formato == "3.2" ? new[] { "version", "UUID", "FechaTimbrado", "selloCFD", "noCertificadoSAT" }
+                : new[] { "Version", "UUID", "FechaTimbrado", "RfcProvCertif", "Leyenda", "SelloCFD", "NoCertificadoSAT" };
+            var cadena = "||" + string.Join("|", campos.Select(c => (string)tfd.Attribute(c)).Where(v => v != null)) + "||";
+            var cfdi = new CfdiDescriptor(Encoding.UTF8.GetBytes(timbrado.ToString()));
+
+            var textos = FacturasDePrueba.Textos(formato == "3.2" ? new XrFacturaGralCfdi(cfdi, null, "", 2, "", false, false, "", false) : Formato(formato, cfdi));
+
+            Assert.Contains(cadena, textos);
+        }
+
         [Fact]
         public void ElPdfDeCfdiReportTerminaEnSuFinDeArchivo()
         {
