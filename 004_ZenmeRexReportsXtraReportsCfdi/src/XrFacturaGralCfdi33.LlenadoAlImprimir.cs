@@ -431,10 +431,10 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
 
             if(_CFDIProcess.TimbreFiscalV11 != null)
             {
-                // Stamp chain format: ||Version|UUID|FechaTimbrado|SelloCFD|NoCertificadoSAT||;
-                // only Version and UUID are trimmed. Without a stamp the cell keeps its designer
-                // text.
-                cellCadenaOriginal.Text = ("||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado + "|" + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||");
+                // Stamp chain format: ||Version|UUID|FechaTimbrado|RfcProvCertif|[Leyenda|]SelloCFD|NoCertificadoSAT||,
+                // FechaTimbrado as yyyy-MM-ddTHH:mm:ss; only Version and UUID are trimmed. Without a
+                // stamp the cell keeps its designer text.
+                cellCadenaOriginal.Text = ("||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado.ToString("yyyy-MM-ddTHH:mm:ss") + "|" + _CFDIProcess.TimbreFiscalV11.RfcProvCertif + "|" + (string.IsNullOrEmpty(_CFDIProcess.TimbreFiscalV11.Leyenda) ? "" : _CFDIProcess.TimbreFiscalV11.Leyenda + "|") + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||");
             }
             var numalet = new Numalet();
             numalet.MascaraSalidaDecimal = "00/100 M.N.";

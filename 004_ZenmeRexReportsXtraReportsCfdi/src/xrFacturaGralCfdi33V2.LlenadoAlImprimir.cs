@@ -484,10 +484,11 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
             {
                 // Builds the stamp's original string from the TimbreFiscal fields, wrapped in
                 // double pipes and separated by single pipes:
-                // "||version|uuid|fechaTimbrado|selloCFD|noCertificadoSAT||". Version and UUID are
-                // trimmed; the other fields are used as they are. When there is no stamp, the cell
-                // keeps its designer text.
-                cellCadenaOriginal.Text = "||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado + "|" + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||";
+                // "||version|uuid|fechaTimbrado|rfcProvCertif|[leyenda|]selloCFD|noCertificadoSAT||",
+                // with fechaTimbrado as yyyy-MM-ddTHH:mm:ss. Version and UUID are trimmed; the other
+                // fields are used as they are. When there is no stamp, the cell keeps its designer
+                // text.
+                cellCadenaOriginal.Text = "||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado.ToString("yyyy-MM-ddTHH:mm:ss") + "|" + _CFDIProcess.TimbreFiscalV11.RfcProvCertif + "|" + (string.IsNullOrEmpty(_CFDIProcess.TimbreFiscalV11.Leyenda) ? "" : _CFDIProcess.TimbreFiscalV11.Leyenda + "|") + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||";
             }
 
             Numalet let = new Numalet();

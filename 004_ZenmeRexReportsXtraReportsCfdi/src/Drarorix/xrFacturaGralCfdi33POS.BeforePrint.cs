@@ -437,12 +437,13 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             }            
 
             // The stamp's original string has the shape
-            // "||Version|UUID|FechaTimbrado|SelloCFD|NoCertificadoSAT||". Version and UUID are
-            // trimmed, so they must be non-null.
+            // "||Version|UUID|FechaTimbrado|RfcProvCertif|[Leyenda|]SelloCFD|NoCertificadoSAT||",
+            // FechaTimbrado as yyyy-MM-ddTHH:mm:ss. Version and UUID are trimmed, so they must be
+            // non-null.
             if (_CFDIProcess.TimbreFiscalV11 != null)
             {
                 //Cadena original del SAT
-                cellCadenaOriginal.Text = "||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado + "|" + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||";
+                cellCadenaOriginal.Text = "||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado.ToString("yyyy-MM-ddTHH:mm:ss") + "|" + _CFDIProcess.TimbreFiscalV11.RfcProvCertif + "|" + (String.IsNullOrEmpty(_CFDIProcess.TimbreFiscalV11.Leyenda) ? "" : _CFDIProcess.TimbreFiscalV11.Leyenda + "|") + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||";
             }
 
             

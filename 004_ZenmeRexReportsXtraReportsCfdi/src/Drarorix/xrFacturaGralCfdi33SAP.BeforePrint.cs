@@ -445,9 +445,10 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi.Drarorix
             if (_CFDIProcess.TimbreFiscalV11 != null)
             {
                 // The original chain of the stamp is built as
-                // "||Version|UUID|FechaTimbrado|SelloCFD|NoCertificadoSAT||". Without a stamp the
-                // cell keeps its designer text.
-                this.cellCadenaOriginal.Text = "||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado + "|" + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||";
+                // "||Version|UUID|FechaTimbrado|RfcProvCertif|[Leyenda|]SelloCFD|NoCertificadoSAT||",
+                // FechaTimbrado as yyyy-MM-ddTHH:mm:ss. Without a stamp the cell keeps its designer
+                // text.
+                this.cellCadenaOriginal.Text = "||" + _CFDIProcess.TimbreFiscalV11.Version.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.UUID.Trim() + "|" + _CFDIProcess.TimbreFiscalV11.FechaTimbrado.ToString("yyyy-MM-ddTHH:mm:ss") + "|" + _CFDIProcess.TimbreFiscalV11.RfcProvCertif + "|" + (String.IsNullOrEmpty(_CFDIProcess.TimbreFiscalV11.Leyenda) ? "" : _CFDIProcess.TimbreFiscalV11.Leyenda + "|") + _CFDIProcess.TimbreFiscalV11.SelloCFD + "|" + _CFDIProcess.TimbreFiscalV11.NoCertificadoSAT + "||";
             }
             #endregion
 
