@@ -1414,8 +1414,8 @@ namespace ZenmeRex.Reports.XtraReports.Cfdi
                 rowComprobanteGeneral.SelloDigitalSat = timbreFiscalDigitalV10.selloSAT;
                 // The original-string text is built as
                 // ||version|UUID|FechaTimbrado|selloCFD|noCertificadoSAT||. FechaTimbrado is
-                // concatenated using the default DateTime-to-string conversion.
-                rowComprobanteGeneral.CadenaOriginal = "||" + timbreFiscalDigitalV10.version.Trim() + "|" + timbreFiscalDigitalV10.UUID.Trim() + "|" + timbreFiscalDigitalV10.FechaTimbrado + "|" + timbreFiscalDigitalV10.selloCFD + "|" + timbreFiscalDigitalV10.noCertificadoSAT + "||";
+                // written as yyyy-MM-ddTHH:mm:ss, as in the stamp.
+                rowComprobanteGeneral.CadenaOriginal = "||" + timbreFiscalDigitalV10.version.Trim() + "|" + timbreFiscalDigitalV10.UUID.Trim() + "|" + timbreFiscalDigitalV10.FechaTimbrado.ToString("yyyy-MM-ddTHH:mm:ss") + "|" + timbreFiscalDigitalV10.selloCFD + "|" + timbreFiscalDigitalV10.noCertificadoSAT + "||";
                 noCertificadoSat = timbreFiscalDigitalV10.noCertificadoSAT;
                 fechaTimbrado = timbreFiscalDigitalV10.FechaTimbrado;
             }
