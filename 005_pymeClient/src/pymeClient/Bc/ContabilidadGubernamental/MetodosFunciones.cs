@@ -72,7 +72,8 @@ namespace pymeClient.Bc.ContabilidadGubernamental
            
             
             solicitudCuentacentrostrabajos = idctpropiedad;
-            // The second account id stays 0, so one side of each posting has no ledger account.
+            // The second account id stays 0, so one side of each posting has no ledger account
+            // and its save fails (fCargoAbonocentrostrabajos throws).
             // The sign of the amount decides which side takes the charge.
             if(tipoOdp == 17)
             {
@@ -92,7 +93,8 @@ namespace pymeClient.Bc.ContabilidadGubernamental
         /// <summary>
         /// Posts one charge row and one credit row of the same amount to the history of one budget
         /// code. Both rows share one entry number and one document reference. The return value is
-        /// that entry number as text. Callers parse it and add it to their own status codes.
+        /// that entry number as text. Callers parse it and add it to their own status codes. A row
+        /// that can't be saved throws the save's error.
         /// </summary>
         public string fCargoAbonocentrostrabajos(long idCuentaCargocentrostrabajos,long idCuentaAbonocentrostrabajos, decimal dMonto, int tipodoc, long vidodp, bool unSoloMovimiento, long codigop, int idcusuario, EntityContext contex, int mesAfectado, long anioActual, int mesActual, bool movimientopresupuestal = false)
         {
@@ -229,11 +231,15 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                     contable002.Poliza = Convert.ToInt64(cRsID);
                     contable002.CodigoPresupuestal = null;
                     contable002.CuentaContable = null;
-                    cuentaContableHistoricoBc.ToSave(contable002);
+                    resp2 = cuentaContableHistoricoBc.ToSave(contable002);
                 }
+                if (!resp2.IsDone)
+                    throw new Exception(resp2.Message, resp2.ExceptionReport);
             }
             catch (Exception)
-            { }
+            {
+                throw;
+            }
 
             return cRsID;
         }
@@ -411,7 +417,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
 
                         cuentasx += metodo.fCargoAbonocentrostrabajos(idctatotalCostocentrostrabajos, idctaiglisExento021, importe, tipodoc, idop, true, icodigopresupuestal, usuario, contex, mesAfectado, anioActual, mesActual);
                         // For type 13, the credit account id is 0, so this row has no credit
-                        // account. Every other type credits 822.
+                        // account and its save fails (the call throws). Every other type credits 822.
                         if (tipoODP == 13)
                             cuentasx += metodo.fCargoAbonocentrostrabajos(idctaiglisExento021, 0, importe, tipodoc, idop, true, icodigopresupuestal, usuario, contex, mesAfectado, anioActual, mesActual);
                         else
@@ -1478,8 +1484,7 @@ namespace pymeClient.Bc.ContabilidadGubernamental
                         // update shares the context of the postings above.
                         PresupuestoAmpliacionesBc presupuestoAmpliacionesBc = new PresupuestoAmpliacionesBc(codigoPresupuestalBc.EntityContext);
                         PresupuestoAmpliaciones PresupuestoAmpliaciones = presupuestoAmpliacionesBc.ToSelect(p => p.IdAmpliacion.Equals(idAOR));
-                        // The record is marked as processed even if some postings failed, because
-                        // fCargoAbonocentrostrabajos swallows its own errors.
+                        // Reached only when every posting above was saved: a failed one throws.
                         PresupuestoAmpliaciones.Estado = TypeEstadoMovimientoPresupuestal.Procesada;
                         presupuestoAmpliacionesBc.ToUpdate(PresupuestoAmpliaciones);
 
