@@ -157,6 +157,23 @@ namespace Enterprise.Tests.Database
             Assert.Equal("526200000000", metodos.ObtenCargoxCreaCargosC(1, "46400001", 1000m));
         }
 
+        /// <summary>
+        /// A charge/credit pair that can't be saved (its accounts and budget code are not there) fails with the save's
+        /// error, not with an entry number as if it were posted.
+        /// </summary>
+        [Fact]
+        public void AChargeAndCreditPairThatCannotBeSavedFailsWithTheSavesError()
+        {
+            using (var db = new Enterprise.Tests.EntityFramework.EfDatabase("cargoabono"))
+            using (var contexto = new pymeClient.entities.Context.EntityContext(db.ConnectionString))
+            {
+                var metodos = new pymeClient.Bc.ContabilidadGubernamental.MetodosFunciones();
+                var error = Assert.ThrowsAny<System.Exception>(() => metodos.fCargoAbonocentrostrabajos(1, 2, 100m,
+                    (int)TypeTipoDocumento.AMPLIACIÓN, 0, false, 1, 1, contexto, 1, 2018, 1));
+                Assert.IsAssignableFrom<System.Data.Entity.Infrastructure.DbUpdateException>(error.InnerException);
+            }
+        }
+
         [Fact]
         public void AGeneralBudgetNotYetAuthorizedIsReadWithItsFlagsOff()
         {
