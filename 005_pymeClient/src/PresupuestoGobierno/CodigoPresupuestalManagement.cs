@@ -338,8 +338,8 @@ namespace PresupuestoGobierno
             FuentesFinanciamientoManagement fuenteManager = new FuentesFinanciamientoManagement();
 
             var xProyecto = NominaKernel.utils.PredicateBuilder.True<CodigoPresupuestal>();
-            xProyecto = xProyecto.And(x => x.Proyecto.ClaveProyecto.Equals(listaleida.vPrograma.Substring(2, 3)));
-            xProyecto = xProyecto.And(x => x.Proyecto.ClaveProyecto.Equals(listaleida.vPrograma.Substring(0, 2)));
+            xProyecto = xProyecto.And(x => x.Proyecto.ClaveProyecto.Equals(listaleida.vPrograma.Substring(3, 3)));
+            xProyecto = xProyecto.And(x => x.Proyecto.SubPrograma.Programa.ClavePrograma.Equals(listaleida.vPrograma.Substring(0, 2)));
             xProyecto = xProyecto.And(x => x.Proyecto.ClaveProyecto.Substring(2, 1).Equals(listaleida.vPrograma.Substring(5, 1)));
             var codigoProyectoEntidad = new pymeClient.Bc.ContabilidadGubernamental.CodigoPresupuestalBc().ToSelect(xProyecto, null, true);
 
@@ -368,6 +368,7 @@ namespace PresupuestoGobierno
 
 
             codigopresupuestal.FuncionRefId = dependenciaEntidad[0].IdFuncion;
+            codigopresupuestal.ProyectoRefId = codigoProyectoEntidad.ProyectoRefId;
             codigopresupuestal.PartidapresupuestalRefId = partidapresupuestal[0].IdPartidapresupuestal;
 
             if (idFuenteDeEntidad.Count == 0)
