@@ -9,7 +9,10 @@ using Xunit;
 
 namespace Enterprise.Tests.Database
 {
-    /// <summary>Fixed assets: an asset registered with its item, read back; a second asset with the same code refused.</summary>
+    /// <summary>
+    /// Fixed assets: an asset registered with its item, read back and edited; a second asset with the same code refused; a work
+    /// centre's code found only when a row has it.
+    /// </summary>
     public class FixedAssetsTests
     {
         private static ControlActivo Activo(string nombre, string codigo)
@@ -17,7 +20,7 @@ namespace Enterprise.Tests.Database
             var fecha = new DateTime(2018, 2, 1);
             return new ControlActivo
             {
-                Item = new Item { Nombre = nombre, Codigo = codigo, TipoItem = 2 }, CodigoActivo = codigo, NoSerie = "SN-778", IdTipoActivo = 1,
+                Item = new Item { Nombre = nombre, Codigo = "IT-" + codigo, TipoItem = 2 }, CodigoActivo = codigo, NoSerie = "SN-778", IdTipoActivo = 1,
                 KeyDepartamento = 10, Departamento = "FINANZAS", KeyOficina = 3, Oficina = "DIRECCION", Marca = "OFFICEMAX", ValorFactura = 8500m,
                 TipoAccion = (int)TipoAccion.Creacion, FechaAdquisicion = fecha, FechaAsignacion = fecha, FechaMovimiento = fecha,
                 FechaInicioUso = fecha, FechaFinUso = fecha, DateSyncServer = fecha, DateSyncTerminal = fecha, IdUsuarioRegistro = 1,
@@ -36,6 +39,7 @@ namespace Enterprise.Tests.Database
 
                 ControlActivo leido = dao.ToSelect(db.ConnectionString, id);
                 Assert.Equal("AF-0001", leido.CodigoActivo);
+                Assert.Equal("IT-AF-0001", leido.Item.Codigo);
                 Assert.Equal("ESCRITORIO EJECUTIVO", leido.Item.Nombre);
                 Assert.Equal(8500m, leido.ValorFactura);
                 Assert.Equal(id, leido.IdActivoPadre);
@@ -43,6 +47,30 @@ namespace Enterprise.Tests.Database
                 var repetido = Assert.Throws<Exception>(() => dao.ToSaveSQL(db.ConnectionString, Activo("SILLA", "AF-0001")));
                 Assert.Contains("repetido", repetido.Message);
                 Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM controlactivo")));
+
+                // The edit of the asset read back is a new version of it on the same item.
+                long items = Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM item"));
+                leido.TipoAccion = (int)TipoAccion.Modificacion;
+                leido.Marca = "STEELCASE";
+                ControlActivo editado = dao.ToSelect(db.ConnectionString, dao.ToSaveSQL(db.ConnectionString, leido));
+                Assert.Equal("STEELCASE", editado.Marca);
+                Assert.Equal("AF-0001", editado.CodigoActivo);
+                Assert.Equal(items, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM item")));
+            }
+        }
+
+        [Fact]
+        public void AWorkCentresCodeExistsOnlyWhenARowHasIt()
+        {
+            using (var db = TestDatabase.Empresa("asset_work_centre"))
+            {
+                db.Query("INSERT INTO centrostrabajo (CveCentroTrabajo, NameCentroTrabajo) VALUES ('CT-01', 'ALMACEN CENTRAL')");
+                var dao = new CentrosTrabajoManagement();
+                string query = "SELECT IdCentroTrabajo, CveCentroTrabajo, NameCentroTrabajo, Id_UnidadPresupuestaria, IsEliminado FROM centrostrabajo " +
+                    "WHERE CveCentroTrabajo = @Cadena AND IdCentroTrabajo <> @Id";
+                Assert.True(dao.ExistByCodigo(db.ConnectionString, query, "CT-01", dao.BindEntityClass));
+                Assert.False(dao.ExistByCodigo(db.ConnectionString, query, "CT-02", dao.BindEntityClass));
+                Assert.False(dao.ExistByCodigoById(db.ConnectionString, query, "CT-02", dao.BindEntityClass));
             }
         }
 
