@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using entities.dao.empresarial;
+using entities.dao.essentials;
 using entities.orm.empresarial;
 using pymeClient.entities.dao.empresarial.facturacion;
 using pymeClient.entities.orm.empresarial.facturacion;
@@ -28,6 +29,8 @@ namespace Enterprise.Tests.Database
         {
             using (var db = TestDatabase.Empresa("billing_cfdi"))
             {
+                // A file stored before (the company's logo), so the XML's stream id is not the CFDI's id.
+                new StreamManagement().ToSaveSQL(db.ConnectionString, new global::entities.orm.essentials.Stream { Nombre = "logo.png", ContentBytes = new byte[] { 1 } });
                 var dao = new CfdManagment();
                 long id = dao.ToSave(db.ConnectionString, Cfdi("4A1B43E2-1183-4AD4-A3DE-C2DA787AE56A"));
                 Assert.True(id > 0);
@@ -38,6 +41,12 @@ namespace Enterprise.Tests.Database
                 Assert.Equal("<cfdi:Comprobante/>", Encoding.UTF8.GetString(leido.CfdiStream.ContentBytes));
                 Assert.Equal(id, dao.ToSelectByUuid(db.ConnectionString, "4A1B43E2-1183-4AD4-A3DE-C2DA787AE56A").IdCfdi);
                 Assert.Null(dao.ToSelectByUuid(db.ConnectionString, "00000000-0000-0000-0000-000000000000"));
+
+                // Read without its XML, it keeps its own id, and the stream only the XML's id.
+                dao.LoadStream = false;
+                CFD sinXml = dao.ToSelectById(db.ConnectionString, id);
+                Assert.Equal(id, sinXml.IdCfdi);
+                Assert.Equal(leido.Xml, sinXml.CfdiStream.IdStream);
             }
         }
 
