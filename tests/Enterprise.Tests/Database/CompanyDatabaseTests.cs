@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using brateVex.utils;
 using entities.dao.essentials;
@@ -10,7 +11,7 @@ namespace Enterprise.Tests.Database
 {
     /// <summary>
     /// A new company on an empty server, the way EmpresaSingleton.LoadSingleton installs it: the database with its
-    /// tables and the first user (admin / MD5 of 123456), who then logs in.
+    /// tables and the first user (admin / MD5 of 123456), who then logs in; and the files it reads in (CustomizeTool).
     /// </summary>
     public class CompanyDatabaseTests
     {
@@ -90,6 +91,23 @@ namespace Enterprise.Tests.Database
 
                 Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(DISTINCT Estado) FROM ciudad WHERE Nombre = 'GUADALUPE'")));
                 Assert.Equal(2L, Convert.ToInt64(db.Scalar("SELECT COUNT(DISTINCT Ciudad) FROM localidad WHERE Nombre = 'CENTRO'")));
+            }
+        }
+
+        /// <summary>The sales file of the till (CustomizeTool.ObtenerListaVentasCSV): a sale at 02:30:15 p.m. is read at 14:30:15, one at 09:10:05 a.m. at 09:10:05.</summary>
+        [Fact]
+        public void TheTillsSalesAreReadInTwentyFourHourTime()
+        {
+            string archivo = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(archivo, "admin,BEBIDAS,7501055300075,REFRESCO,25,2,PZA,58,8,0,02:30:15 p.m.,R-15,01/03/2018,16\r\n" +
+                    "admin,BEBIDAS,7501055300075,REFRESCO,25,1,PZA,29,4,0,09:10:05 a.m.,R-16,02/03/2018,16\r\n");
+                Assert.Equal(new[] { "14:30:15", "09:10:05" }, CustomizeTool.ObtenerListaVentasCSV(archivo).Select(venta => venta.Hora));
+            }
+            finally
+            {
+                File.Delete(archivo);
             }
         }
     }
