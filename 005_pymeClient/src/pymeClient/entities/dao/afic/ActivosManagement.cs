@@ -1294,9 +1294,7 @@ namespace pymeClient.entities.dao.afic
                         long.TryParse(dataset.Tables[0].Rows[i]["Comodato"].ToString(), out comodato);
                         nombre_activo = dataset.Tables[0].Rows[i]["Nombre"].ToString();
                         numero_serie = dataset.Tables[0].Rows[i]["NoSerie"].ToString();
-                        // Here the asset code is taken from the item's Codigo column, and the same
-                        // value fills both Item.Codigo and CodigoActivo.
-                        codigo_activo = dataset.Tables[0].Rows[i]["Codigo"].ToString();
+                        codigo_activo = dataset.Tables[0].Rows[i]["CodigoActivo"].ToString();
                         oficina = dataset.Tables[0].Rows[i]["Oficina"].ToString();
                         dependencia = dataset.Tables[0].Rows[i]["Dependencia"].ToString();
                         long.TryParse(dataset.Tables[0].Rows[i]["IdTipoActivo"].ToString(), out tipoActivo);
@@ -1328,7 +1326,7 @@ namespace pymeClient.entities.dao.afic
                             {
                                 Nombre = nombre_activo,
                                 Descripcion = dataset.Tables[0].Rows[i]["Descripcion"].ToString(),
-                                Codigo = codigo_activo,
+                                Codigo = dataset.Tables[0].Rows[i]["Codigo"].ToString(),
                                 PrecioUnitario = decimal.TryParse(dataset.Tables[0].Rows[i]["PrecioUnitario"].ToString(), out decimal precio) ? precio : 0,
                                 TipoItem = int.Parse(dataset.Tables[0].Rows[i]["TipoItem"].ToString()),
                                 Foto = new global::entities.dao.essentials.StreamManagement().ToSelectDesconectadoByIdStream(connectionString, id_foto, sqlConnection, sqlTransaction),
