@@ -1324,6 +1324,7 @@ namespace pymeClient.entities.dao.afic
                             IdControlActivo = idActivo,
                             Item = new global::entities.orm.empresarial.bodega.Item()
                             {
+                                IdItem = idItem,
                                 Nombre = nombre_activo,
                                 Descripcion = dataset.Tables[0].Rows[i]["Descripcion"].ToString(),
                                 Codigo = dataset.Tables[0].Rows[i]["Codigo"].ToString(),
