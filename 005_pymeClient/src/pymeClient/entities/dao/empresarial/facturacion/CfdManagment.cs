@@ -387,10 +387,9 @@ else
 temp.CfdiStream = streamManagement.ToSelectDesconectadoByIdStream ( EmpresaSingleton.GetConnectionStringMYSQL (), temp.Xml.Value, null, null );
 
 }else {
- // Without stream loading, an empty Stream is attached and IdCfdi is overwritten with the XML
- // stream id.
+ // Without stream loading, an empty Stream is attached that carries only the XML stream id.
  temp.CfdiStream = new global::entities.orm.essentials.Stream (  );
- temp.IdCfdi = temp.Xml.Value;
+ temp.CfdiStream.IdStream = temp.Xml.Value;
 }
 
 }
