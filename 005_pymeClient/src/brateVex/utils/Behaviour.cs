@@ -929,8 +929,8 @@ namespace brateVex.utils
         }
 
         /// <summary>
-        /// hasData turns true once the query and the commit finish without an exception. It does
-        /// not depend on how many rows matched.
+        /// hasData turns true once the query and the commit finish without an exception and at
+        /// least one row matched.
         /// </summary>
         public bool ExistByCodigo(string connectionString, string queryById, string cadena, BindEntity binder, long id = 0, MySqlConnection conexionCentral = null, MySqlTransaction transaccionCentral = null)
         {
@@ -988,7 +988,7 @@ namespace brateVex.utils
                     myTransac.Commit();
 
                 // Set after the commit, so a failure anywhere above leaves false.
-                hasData = true;
+                hasData = dataQueryPading.Tables.Count > 0 && dataQueryPading.Tables[0].Rows.Count > 0;
 
             }
             catch (Exception e)
@@ -1065,7 +1065,7 @@ namespace brateVex.utils
                 if (transaccionCentral == null && myTransac != null)
                     myTransac.Commit();
 
-                hasData = true;
+                hasData = dataQueryPading.Tables.Count > 0 && dataQueryPading.Tables[0].Rows.Count > 0;
 
             }
             catch (Exception e)
