@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -318,7 +319,8 @@ namespace brateVex.utils
 							decimal.TryParse(datosColumnas[7].ToString(), out importeVenta);
 							decimal.TryParse(datosColumnas[8].ToString(), out importeIva);
 							decimal.TryParse(datosColumnas[9].ToString(), out importeExento);
-							hora = datosColumnas[10].ToString().Replace(" p.m.", string.Empty);
+							hora = datosColumnas[10].ToString().Replace(" p.m.", " PM").Replace(" a.m.", " AM");
+							hora = DateTime.TryParse(hora, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime horaLeida) ? horaLeida.ToString("HH:mm:ss", CultureInfo.InvariantCulture) : hora;
 							documento = datosColumnas[11].ToString();
 							fecha = datosColumnas[12].ToString();
 							decimal.TryParse(datosColumnas[13].ToString(), out tasaIVA);
