@@ -326,10 +326,10 @@ namespace DRATELIN.Utils
                 }
                 catch (Exception e)
                 {
-                    // A signing failure is only logged and not rethrown. Serialization still runs,
-                    // so the returned bytes can carry an empty or null sello. Callers that need a
-                    // signed document must check factura.sello themselves.
+                    // A signing failure is logged and rethrown, so that, as in the pre-2011 branch,
+                    // it reaches the caller and no unsigned document is serialized.
                     EmpresaSingleton.ReportInLogSingle(Utility.ELogLevel.ERROR, "0", e.Message, e);
+                    throw;
                 }
             }
 
