@@ -2474,7 +2474,7 @@ namespace DRATELIN.Utils
                 ciieps.Add(traslado);
                 impuestos.Traslados = ciieps.ToArray();
                 impuestos.totalImpuestosTrasladadosSpecified = true;
-                impuestos.totalImpuestosTrasladados = decimal.Parse(facturaElectronica.IVA.ToString("#,0.00"));
+                impuestos.totalImpuestosTrasladados = ciieps.Sum(e => e.importe);
             }
 
             LandaNia.Cfdi.v32.ComprobanteImpuestosRetencionesRetencion retisr = null;
