@@ -1972,9 +1972,8 @@ namespace DRATELIN.Utils
             pagoFiscal.CadPago = pago.CadPago;
             if (pago.SelloPago != null) pagoFiscal.SelloPago = Convert.ToBase64String(pago.SelloPago);
 
-            // The null-conditional gives null when DoctoRelacionado is missing, and foreach then
-            // throws NullReferenceException.
-            foreach (var doctoRel in pago?.DoctoRelacionado)
+            // DoctoRelacionado is optional in Pagos 1.0; a payment without it adds no documents.
+            foreach (var doctoRel in pago?.DoctoRelacionado ?? new LandaNia.Complementos.Pagos.v10.PagosPagoDoctoRelacionado[0])
             {
                 DoctoRelacionado doctoRelacionadoFiscal = new DoctoRelacionado();
                 doctoRelacionadoFiscal.IdDocumento = doctoRel.IdDocumento;
