@@ -53,10 +53,16 @@ namespace Enterprise.Tests.Pyme
 
                 var cfdi = new CFDIProcess(xml, true, true, null, false);
                 Assert.Equal("30001000000300023708", cfdi.ComprobanteV32.noCertificado);
-                Assert.Equal(232m, cfdi.ComprobanteV32.total);
-                Assert.Equal(32m, cfdi.ComprobanteV32.Impuestos.totalImpuestosTrasladados);
+                Assert.Equal(240m, cfdi.ComprobanteV32.total);
+                // IVA 32 plus the cookies' IEPS 8 (8% of 100).
+                Assert.Equal(40m, cfdi.ComprobanteV32.Impuestos.totalImpuestosTrasladados);
                 Assert.True(CfdiUtil.ValidaSello(cfdi));
                 Assert.StartsWith("||3.2|2017-05-04T10:30:00|ingreso|", CfdiUtil.GeneraCadenaOriginalCFDIV3_2(cfdi.ComprobanteV32, null));
+
+                // With a wrong password no XML comes back: the key's error reaches the caller.
+                var error = Assert.Throws<Org.BouncyCastle.Crypto.CryptoException>(() => CfdiUtil.CrearCFDIXMLV3_2(comprobante, "A1", csd.Key, "otra", false, 0, 0, 0, 0, 0, 0,
+                    false, null, DateTime.Now, null, AppDomain.CurrentDomain.BaseDirectory));
+                Assert.StartsWith("No fue posible abrir la llave privada (.key)", error.Message);
             }
         }
 
@@ -144,6 +150,16 @@ namespace Enterprise.Tests.Pyme
             }
         }
 
+        /// <summary>A payment of a payment complement may come with no related documents (optional in Pagos 1.0).</summary>
+        [Fact]
+        public void UnPagoSinDocumentosRelacionadosSeLeeSinEllos()
+        {
+            var pago = CfdiUtil.ParserFromComprobante33ToPagoFiscal(new LandaNia.Complementos.Pagos.v10.PagosPago { FechaPago = new DateTime(2021, 3, 20), Monto = 600 });
+
+            Assert.Equal(600m, pago.Monto);
+            Assert.Empty(pago.DoctoRelacionado);
+        }
+
         internal static Comprobante Comprobante33()
         {
             return new Comprobante
@@ -221,7 +237,7 @@ namespace Enterprise.Tests.Pyme
                 ProductosVendidos = new List<ProductoVendido>
                 {
                     new ProductoVendido { Codigo = "R1", Descripcion = "REFRESCO DE COLA", UnidadMedida = "PIEZA", TotalProductos = 4, PrecioUnitario = 25, TasaIVA = 16 },
-                    new ProductoVendido { Codigo = "G1", Descripcion = "GALLETAS", UnidadMedida = "PAQUETE", TotalProductos = 2, PrecioUnitario = 50, TasaIVA = 16 }
+                    new ProductoVendido { Codigo = "G1", Descripcion = "GALLETAS", UnidadMedida = "PAQUETE", TotalProductos = 2, PrecioUnitario = 50, TasaIVA = 16, TasaIEPS = 8 }
                 }
             };
             factura.CalcularTotales();
