@@ -157,7 +157,7 @@ namespace Enterprise.Tests.XpoClasses
 
         /// <summary>
         /// The sold products of the day taken from e-invoices, asked for products only (1, as the sold-products report
-        /// asks): the invoiced coffee comes back, the invoiced grinding service does not.
+        /// asks): the invoiced coffee comes back, the invoiced grinding service does not, nor a deleted coffee line.
         /// </summary>
         [Fact]
         public void ProductosVendidosPorFacturaDanSoloLosDelTipoPedido()
@@ -169,6 +169,7 @@ namespace Enterprise.Tests.XpoClasses
                 var sesion = empresa.Sesion;
                 new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "CAF-1", TipoItem = (int)ItemType.PRODUCTO, TotalProductos = 2m };
                 new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "SRV-1", TipoItem = (int)ItemType.SERVICIO, TotalProductos = 1m };
+                new ProductovendidoXpo(sesion) { CfdsRefId = 1, FechaExpedicionCfdi = DateTime.Now, IdSucursal = empresa.Sucursal.IdSucursal, Codigo = "CAF-2", TipoItem = (int)ItemType.PRODUCTO, TotalProductos = 1m, IsEliminado = true };
                 sesion.CommitChanges();
 
                 using (var lectura = empresa.NuevaSesion())

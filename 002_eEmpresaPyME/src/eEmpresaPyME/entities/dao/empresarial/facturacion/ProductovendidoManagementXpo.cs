@@ -225,8 +225,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                 var pvs = queryBaseProductovendido.ToList();
 
                 // Rows made from e-invoices have no comprobante or pedido, so they are filtered by
-                // the type, date, branch, user and customer stored on the row itself.
-                var qbfc = new XPCollection<ProductovendidoXpo>(session, session.Query<ProductovendidoXpo>().Where(x => x.CfdsRefId.HasValue && x.CfdsRefId.Value > 0L && x.FechaExpedicionCfdi.HasValue && x.FechaExpedicionCfdi >= fechaInicio && x.FechaExpedicionCfdi <= fechaFin && (tipoItem == 3 || x.TipoItem == tipoItem)));
+                // the deleted flag, type, date, branch, user and customer stored on the row itself.
+                var qbfc = new XPCollection<ProductovendidoXpo>(session, session.Query<ProductovendidoXpo>().Where(x => !x.IsEliminado && x.CfdsRefId.HasValue && x.CfdsRefId.Value > 0L && x.FechaExpedicionCfdi.HasValue && x.FechaExpedicionCfdi >= fechaInicio && x.FechaExpedicionCfdi <= fechaFin && (tipoItem == 3 || x.TipoItem == tipoItem)));
                 if (idSucursal > 0L)
                     qbfc.CriteriaString += " AND " + session.Query<ProductovendidoXpo>().Where(x => x.IdSucursal.HasValue && x.IdSucursal.Value == idSucursal).ToString();
                 if (idUsuario > 0L)
