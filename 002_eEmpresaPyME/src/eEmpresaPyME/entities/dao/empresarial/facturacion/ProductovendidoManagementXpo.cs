@@ -412,8 +412,8 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                         // Only IVA transfers at the 16% rate are summed. When the concept has no
                         // taxes the value is null and IVA falls back to 0.
                         var tasaIva = impuestoConcepto?.Traslados.Where(x=>x.TasaOCuota==LandaNia.Cfdi.v33.c_TasaOCuota.Item0160000 && x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Iva).Sum(x=>x.Importe);
-                        // This is null when the concept has no taxes, and then both the exempt
-                        // flag and the zero-rate flag become false.
+                        // This is null when the concept has no taxes, and then the exempt flag
+                        // becomes false.
                         var exentoIva =comprobanteV33Concepto.Impuestos?.Traslados.Where(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Iva && x.TipoFactor==LandaNia.Cfdi.v33.c_TipoFactor.Exento)?.Any();
                         var tasaIeps =comprobanteV33Concepto.Impuestos?.Traslados.Where(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Ieps).Sum(x=>x.Importe);
                         // When no customer matches the receiver RFC, the row gets customer 0.
@@ -452,7 +452,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                             IdUsuario = itemCfd.IdUsuario,
                             Importe = comprobanteV33Concepto.Importe,
                             IsIvaExcento = exentoIva ?? false,
-                            IsIvaTasa0 = !exentoIva ?? false,
+                            IsIvaTasa0 = impuestoConcepto?.Traslados.Any(x=>x.Impuesto==LandaNia.Cfdi.v33.c_Impuesto.Iva && x.TipoFactor==LandaNia.Cfdi.v33.c_TipoFactor.Tasa && x.TasaOCuota==LandaNia.Cfdi.v33.c_TasaOCuota.Item0000000) ?? false,
                             TotalIeps = tasaIeps ?? 0,
                             Nombre = comprobanteV33Concepto.Descripcion,
                             PrecioCompra = item.PrecioDeCompra,
