@@ -478,7 +478,7 @@ namespace eEmpresaPyME.entities.dao.empresarial.facturacion
                             TipoImpuesto = "",
                             TotalDescuentoUnitario = item.TotalDescuentoUnitario,
                             TotalIepsUnitario = item.TotalIepsUnitario,
-                            TotalIsh = item.TasaIsh,
+                            TotalIsh = item.AplicaIsh ? decimal.Round((comprobanteV33Concepto.Importe - comprobanteV33Concepto.Descuento) * item.TasaIsh / 100, 2) : 0,
                             TotalIsrRetUnitario = item.TotalIsrRetUnitario,
                             TotalIvaRet = 0,
                             TotalIvaRetUnitario = item.TotalIvaRetUnitario,
