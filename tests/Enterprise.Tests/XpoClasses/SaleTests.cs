@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using eEmpresaPyME.entities.dao.empresarial.Bodega;
 using eEmpresaPyME.entities.dao.empresarial.facturacion;
@@ -175,6 +176,39 @@ namespace Enterprise.Tests.XpoClasses
                 using (var lectura = empresa.NuevaSesion())
                     Assert.Equal(new[] { "CAF-1" }, new ProductovendidoManagementXpo(lectura).ToSelectAllProductoVendidoBySucursalXpo(empresa.Sucursal.IdSucursal, 0, 0,
                         DateTime.Today, DateTime.Today.AddDays(1), (int)ItemType.PRODUCTO, lectura).Select(p => p.Codigo));
+            }
+        }
+
+        /// <summary>
+        /// The sold products made from the stored invoices that count for the cut (the schema's step 2.2): the CFDI 3.3 of
+        /// 8 soft drinks for 200 with IVA at 16 %, of a product that bears the lodging tax at 3 %, gives a line that is
+        /// not at IVA rate 0 and whose lodging tax is 6.
+        /// </summary>
+        [Fact]
+        public void ProductosVendidosDeUnaFacturaGuardadaLlevanSuIvaYSuHospedaje()
+        {
+            using (var empresa = new EmpresaBodega("xpoclases_pv_cfdi"))
+            {
+                empresa.CreaTablaCfds();
+                var sesion = empresa.Sesion;
+                new ItemXpo(sesion) { Codigo = "R1", Nombre = "REFRESCO DE COLA", TipoItem = (int)ItemType.PRODUCTO, PrecioUnitario = 25m, PrecioDeCompra = 15m,
+                    Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad, AplicaIsh = true, TasaIsh = 3m };
+                sesion.CommitChanges();
+                new pymeClient.entities.dao.empresarial.facturacion.CfdManagment().ToSave(global::entities.orm.empresarial.EmpresaSingleton.GetConnectionStringMYSQL(), new pymeClient.entities.orm.empresarial.facturacion.CFD
+                {
+                    Version = "3.3", Serie = "V", Folio = "1", FechaExpedicion = DateTime.Now, Subtotal = 200m, Total = 232m, TipoDeComprobante = "I",
+                    EmisorRFC = "AAA010101AAA", ReceptorRFC = "XAXX010101000", Uuid = Guid.NewGuid().ToString(), Sucursal = empresa.Sucursal.IdSucursal,
+                    IdUsuario = empresa.Usuario.IdPersona, CfdiType = (int)pymeClient.entities.orm.empresarial.facturacion.CFDIType.CfdiEmitidoAplicaCorte,
+                    CfdiStream = new global::entities.orm.essentials.Stream { Nombre = "V1.xml", ContentBytes = LandaNia.Cfdi.v33.Cfdi33Serializer.Serialize(Pyme.CfdiPymeTests.Comprobante33()) }
+                });
+
+                ProductovendidoManagementXpo.CrearPvFromCfdi();
+
+                using (var lectura = empresa.NuevaSesion())
+                {
+                    var linea = Assert.Single(lectura.Query<ProductovendidoXpo>());
+                    Assert.Equal(new object[] { "R1", false, 6m }, new object[] { linea.Codigo, linea.IsIvaTasa0, linea.TotalIsh });
+                }
             }
         }
     }
