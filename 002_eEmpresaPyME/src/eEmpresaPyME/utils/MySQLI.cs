@@ -177,16 +177,17 @@ namespace eEmpresaPyME.utils
                 // distribution 2000, applies the next step and records it, until a version with no
                 // case reaches default and returns. A step that returns false saves nothing, and
                 // the loop then returns, so the step is tried again on the next run. The cases
-                // "1.1" and from "1.3" onward record nothing on false, while "0", "1.0" and "1.2"
+                // "0", "1.1" and from "1.3" onward record nothing on false, while "1.0" and "1.2"
                 // always record.
                 string actualVersion = versionManagment.MaxVersionDBByDist(EmpresaSingleton.GetConnectionStringMYSQL(), 2000);
                 Version version = null;
                 switch (actualVersion)
                 {
                     case "0":
-                        // ExecuteVersionDB_1_0 returns void and catches its own errors, so version
-                        // 1.0 is recorded even if the schema step failed or returned early.
-                        ExecuteVersionDB_1_0();
+                        // 1.0 is recorded only when the accounting schema and the type rename
+                        // succeed.
+                        if (!ExecuteVersionDB_1_0())
+                            break;
                         version = new Version();
                         version.Name = "DRATELIN_2000";
                         version.VersionApp = "1.1.0.3";
@@ -455,9 +456,9 @@ namespace eEmpresaPyME.utils
         /// Renames the XPO type names stored in xpobjecttype so that persisted objects map to the
         /// renamed namespace. The two UPDATEs run in order: first 'Xpo' is added to pymeClient.*
         /// names, then pymeClient is replaced with eEmpresaPyME. Example: 'pymeClient.X' becomes
-        /// 'pymeClient.XXpo' and then 'eEmpresaPyME.XXpo'.
+        /// 'pymeClient.XXpo' and then 'eEmpresaPyME.XXpo'. It returns false when either step fails.
         /// </summary>
-        private static void ExecuteVersionDB_1_0()
+        private static bool ExecuteVersionDB_1_0()
         {
 
             MySQLUtil mysqlUtil = new MySQLUtil();
@@ -470,7 +471,7 @@ namespace eEmpresaPyME.utils
                 // renaming the types.
                 if (!ConnectionUtil.CreateSchemaContabilidad(config.IpServidorBD, config.PuertoBD, config.NombreBD,
                                                          config.UsuarioBD, config.PasswordBD))
-                    return;
+                    return false;
 
                 mysqlUtil.ConectaMySqlFromCSB(EmpresaSingleton.GetMySqlConnectionStringBuilder);
                 if (mysqlUtil.Conexion == null)
@@ -482,6 +483,7 @@ namespace eEmpresaPyME.utils
                 comando.ExecuteNonQuery();
                 mysqlUtil.Libera();
 
+                return true;
             }
             catch (Exception ex)
             {
@@ -492,6 +494,8 @@ namespace eEmpresaPyME.utils
             {
                 mysqlUtil.Libera();
             }
+
+            return false;
         }
 
         /// <summary>
