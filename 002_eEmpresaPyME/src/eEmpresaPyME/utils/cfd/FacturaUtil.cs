@@ -45,19 +45,13 @@ namespace eEmpresaPyME.utils.cfd
         }
 
         /// <summary>
-        /// Escapes the five XML special characters. The ampersand is replaced first, because doing
-        /// it after the others would turn "&amp;lt;" into "&amp;amp;lt;". For example
-        /// "A&amp;B&lt;C" becomes "A&amp;amp;B&amp;lt;C". A null argument throws, and the callers
-        /// catch that and skip the field.
+        /// Gives the text as it is. The XmlSerializer that writes the invoice escapes the XML
+        /// special characters itself, and the original string is read back from that XML, so
+        /// "A&amp;B" is written as "A&amp;amp;B" and stays "A&amp;B" in the original string. A
+        /// null field stays null.
         /// </summary>
         private static string StringAnexo20(string cadena) 
         {
-            cadena = cadena.Replace("&", "&amp;");
-            cadena = cadena.Replace("\"", "&quot;");
-            cadena = cadena.Replace("<", "&lt;");
-            cadena = cadena.Replace(">", "&gt;");
-            cadena = cadena.Replace("'", "&apos;");
-
             return cadena;
         }
 
@@ -755,7 +749,7 @@ namespace eEmpresaPyME.utils.cfd
         }
 
         /// <summary>
-        /// Full invoice pipeline without local taxes. It escapes the text fields, optionally adds
+        /// Full invoice pipeline without local taxes. It takes the text fields, optionally adds
         /// the donation complement, and writes the XML under Facturas in the startup folder. It
         /// builds the original string from that file, then deletes the file. It signs, validates,
         /// attaches the branch certificate, writes the XML again and returns its bytes. It returns
@@ -766,7 +760,7 @@ namespace eEmpresaPyME.utils.cfd
 
             #region CONVERSIÓN A METODO STRINGS COMPATIBLE CON ESQUEMA
 
-            // Each field is escaped in its own try, so a null field or a null parent such as
+            // Each field is taken in its own try, so a null field or a null parent such as
             // ExpedidoEn skips only that field and the rest are still processed.
             try {
                 factura.metodoDePago = FacturaUtil.StringAnexo20(factura.metodoDePago);
@@ -1198,8 +1192,8 @@ namespace eEmpresaPyME.utils.cfd
 
         /// <summary>
         /// Same pipeline as the first overload, but it first replaces the complement with the ISH
-        /// local-tax element and skips the donation complement. The escape block here leaves
-        /// Emisor.rfc, Receptor.rfc and concepto unidad unchanged.
+        /// local-tax element and skips the donation complement. The block of text fields here
+        /// leaves out Emisor.rfc, Receptor.rfc and concepto unidad.
         /// </summary>
         public static byte[] CrearFacturaAnexo20(Schemas.Comprobante factura, string nameFile, byte[] keyblob, string password, bool tieneImpuestosLocales, decimal porcentaeHospedeje, decimal importeHospedaje, ref FacturaelectronicaXpo facturaelectronicaPersistente)
         {
@@ -1609,7 +1603,7 @@ namespace eEmpresaPyME.utils.cfd
         public static byte[] CrearFacturaAnexo20(Schemas.Comprobante factura, string nameFile, byte[] keyblob, string password, bool tieneImpuestosLocales, decimal p2Millar, decimal d2Millar, decimal p5Millar, decimal d5Millar, ref FacturaelectronicaXpo facturaelectronicaPersistente)
         {
             // The withholding complement replaces any existing Complemento.Any before the fields
-            // are escaped and serialized.
+            // are taken and serialized.
             string cadenaImpuestos = FacturaUtil.AgregaImpuestoLocal2Y5Millar(ref factura, p2Millar, d2Millar, p5Millar, d5Millar);
 
             byte[] s = null;
