@@ -328,12 +328,15 @@ namespace Torrivia.eEmpresaPyMEKernel.forms.empresarial.compras
             }
 
             // The permission check comes after the already-cancelled test, so no authorization is
-            // requested for a row that cannot be cancelled.
+            // requested for a row that cannot be cancelled. A user with the permission authorizes
+            // the cancellation himself; otherwise the supervisor who authorized it is stored.
+            _idUsuarioAutorizoCancelarConcentradoCompra = _usuarioLogeado.IdPersona;
             if (!_usuarioLogeado.TienePermiso("REPORTES-04-15-03"))
             {
                 var f = new FAutoriza(_session,"Autoriza Cancelar");
                 f.ShowDialog();
                 if (!f.Autorizo) return;
+                _idUsuarioAutorizoCancelarConcentradoCompra = f.UsuAutorizo.IdPersona;
             }
 
             if (XtraMessageBox.Show(@"¿Desea cancelar el concentrado " + concentrado.IdConcentradoCompra + @"-"
