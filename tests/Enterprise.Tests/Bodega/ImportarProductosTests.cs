@@ -15,8 +15,8 @@ namespace Enterprise.Tests.Bodega
     public class ImportarProductosTests
     {
         /// <summary>
-        /// Importar with no branch chosen is refused as the window says; with SUCURSAL NORTE chosen, the file's two products
-        /// are made with their stock in that branch and none in MATRIZ.
+        /// The file, once read, is left free; Importar with no branch chosen is refused as the window says; with SUCURSAL
+        /// NORTE chosen, the file's two products are made with their stock in that branch and none in MATRIZ.
         /// </summary>
         [Fact]
         public void LosProductosDelArchivoEntranALaSucursalElegida()
@@ -29,12 +29,13 @@ namespace Enterprise.Tests.Bodega
                 // The SAT's product keys, as the program loads its catalogs at the start (MySQLI).
                 new pymeClient.Bc.Cfd33.ClaveProdServSatBc().CheckCatalogo();
                 var archivo = Path.Combine(Path.GetTempPath(), "test_importa_productos.csv");
-                File.WriteAllLines(archivo, new[]
+                var lineas = new[]
                 {
                     "Codigo,Nombre,Unidad,Departamento,PrecioCompra,PrecioSinIva,Iva,Ieps,Descuento,Cantidad,ClaveSat",
                     "IMP-AGUA,AGUA NATURAL 1 L,PZA,BEBIDAS,5,10,16,0,0,12,50202306",
                     "IMP-REFRESCO,REFRESCO DE COLA 600 ML,PZA,BEBIDAS,8,14,16,0,0,30,50202306"
-                });
+                };
+                File.WriteAllLines(archivo, lineas);
 
                 using (var forma = new FImportaCat(Enums.TypeImport.PRODUCTOS))
                 {
@@ -43,6 +44,8 @@ namespace Enterprise.Tests.Bodega
                     Ventanas.Espera(() => !Ventanas.Campo<BackgroundWorker>(forma, "workerInicial").IsBusy && sucursales.Properties.Items.Count == 2);
                     // What its file dialog does with the file chosen.
                     Ventanas.Invoca(forma, "CargaProducto", true, ',', archivo);
+                    // The file read is free: the user may save it again, corrected, while the window stays open.
+                    File.WriteAllLines(archivo, lineas);
 
                     Ventanas.Invoca(forma, "SbImporProClick", forma, EventArgs.Empty);
                     Assert.Equal(new[] { "Seleccione una Sucursal para distribuir los productos" }, ventanas.Mensajes);

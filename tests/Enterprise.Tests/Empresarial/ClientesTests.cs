@@ -53,8 +53,8 @@ namespace Enterprise.Tests.Empresarial
 
         /// <summary>
         /// Importar clientes (FImportaCat) with a file of two clients, the second with a postal code that is not a number:
-        /// the first is saved and the log says the second is not valid to save. The window's controls are touched only
-        /// on their own thread, as Windows checks it.
+        /// the file, once read, is left free; the first is saved and the log says the second is not valid to save. The
+        /// window's controls are touched only on their own thread, as Windows checks it.
         /// </summary>
         [Fact]
         public void ImportarClientesGuardaElValidoYAnotaElQueNoLoEs()
@@ -63,12 +63,13 @@ namespace Enterprise.Tests.Empresarial
             using (var ventanas = new Ventanas())
             {
                 var archivo = Path.Combine(Path.GetTempPath(), "test_importa_clientes.csv");
-                File.WriteAllLines(archivo, new[]
+                var lineas = new[]
                 {
                     "Clave,RFC,RazonSocial,Correo,Calle,Colonia,NoExt,CP,Estado,Ciudad,Localidad,Telefono,Deuda,Limite",
                     "CLI-1,GOML800101AB1,LUIS GOMEZ MARTINEZ,luis@example.com,HIDALGO,CENTRO,10,45000,,,,,0,0",
                     "CLI-2,CMA950612QW3,COMERCIAL MARINA SA DE CV,,JUAREZ,CENTRO,5,CP45,,,,,0,0"
-                });
+                };
+                File.WriteAllLines(archivo, lineas);
                 var verifica = Control.CheckForIllegalCrossThreadCalls;
                 using (var forma = new FImportaCat(Enums.TypeImport.CLIENTES))
                 {
@@ -77,6 +78,8 @@ namespace Enterprise.Tests.Empresarial
                     Ventanas.Espera(() => pestanas.Enabled);
                     // The file as the file dialog hands it over, with Clientes chosen.
                     Ventanas.Invoca(forma, "CargaCliente", true, ',', archivo);
+                    // The file read is free: the user may save it again, corrected, while the window stays open.
+                    File.WriteAllLines(archivo, lineas);
                     Ventanas.Campo<RadioGroup>(forma, "radioGroupOpcImportacion").SelectedIndex = 0;
                     Control.CheckForIllegalCrossThreadCalls = true;
                     try

@@ -46,12 +46,13 @@ namespace eEmpresaPyME.forms.essentials
 		{
 			_listaProductosAux = new List<ProductoAux>();
 			string resultAux = string.Empty;
+			StreamReader sr = null;
 			try
 			{
 				// Loaded once per file so each row's IEPS rate is checked in memory; only
 				// transferred IEPS rate entries are taken, capped at 200.
 				var listaTasaCuotaSat = new TasaCuotaSatBc().ToSelectAllList(c => c.IdTasaCuotaSat, c => c.Factor.Equals("Tasa") && c.Traslado.Equals("SI") && c.Impuesto.Equals("IEPS"), false, 200);
-				var sr = new StreamReader(rutaArchivo, Encoding.Default);
+				sr = new StreamReader(rutaArchivo, Encoding.Default);
 				var cont = 0;
 				string stream;
 				while ((stream = sr.ReadLine()) != null)
@@ -264,6 +265,11 @@ namespace eEmpresaPyME.forms.essentials
 			catch (Exception exception)
 			{
 				ExceptionUtilKernel.HandleKernelException(exception);
+			}
+			finally
+			{
+				// The file is released once read, so it can be edited and loaded again.
+				if (sr != null) sr.Close();
 			}
 
 			// On an unexpected exception the text gathered so far is still returned, and the

@@ -257,10 +257,11 @@ namespace eEmpresaPyME.forms.essentials {
 			// rows.
 			_listaClientesAux = new List<ClienteAux>();
 			string resultadoAccion = string.Empty;
+			StreamReader objReader = null;
 			try {
 				// The file is decoded with the system's default ANSI code page, so files saved in
 				// another encoding may show wrong accented characters.
-				StreamReader objReader = new StreamReader(rutaArchivo, Encoding.Default);
+				objReader = new StreamReader(rutaArchivo, Encoding.Default);
 				string sLine;
 				int numLinea = 0;
 				while((sLine = objReader.ReadLine()) != null) {
@@ -394,6 +395,10 @@ namespace eEmpresaPyME.forms.essentials {
 				// before the failure, and the partial log text is still returned.
 				ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
 			}
+			finally {
+				// The file is released once read, so it can be edited and loaded again.
+				if(objReader != null) objReader.Close();
+			}
 			return resultadoAccion;
 		}
 
@@ -404,8 +409,9 @@ namespace eEmpresaPyME.forms.essentials {
 			// The supplier list is replaced on each load, just as the customer list is.
 			_listaProveedoresAux = new List<ProveedorAux>();
 			string resultadoAccion = string.Empty;
+			StreamReader objReader = null;
 			try {
-				StreamReader objReader = new StreamReader(rutaArchivo, Encoding.Default);
+				objReader = new StreamReader(rutaArchivo, Encoding.Default);
 				string sLine;
 				int numLinea = 0;
 
@@ -555,6 +561,10 @@ namespace eEmpresaPyME.forms.essentials {
 			}
 			catch(Exception ex) {
 				ExceptionUtilKernel.HandleKernelException(ex, true, true, false);
+			}
+			finally {
+				// The file is released once read, so it can be edited and loaded again.
+				if(objReader != null) objReader.Close();
 			}
 			return resultadoAccion;
 		}
