@@ -225,6 +225,55 @@ namespace Enterprise.Tests.Empresarial
         }
 
         /// <summary>
+        /// On the offline point of sale, once the cashier cancels the sale on screen (which puts the generic customer
+        /// back), a bread sold on credit asks for a customer instead of going on to its payment.
+        /// </summary>
+        [Fact]
+        public void VentaACreditoSinConexionPideElClienteTrasCancelarLaVenta()
+        {
+            using (var empresa = new EmpresaBodega("empresarial_tpvoffline_credito"))
+            using (var ventanas = new Ventanas())
+            {
+                new ItemXpo(empresa.Sesion)
+                {
+                    Codigo = "OFF-PAN", Nombre = "PAN DULCE", TipoItem = 1, Impuesto = empresa.Iva, UnidadMedida = empresa.Unidad, PrecioDeCompra = 15m,
+                    PrecioUnitario = 30m, PrecioPublico = 34.80m, ClaveProdServSat = "50201708", FechaRegistro = DateTime.Now, FechaCompra = DateTime.Now
+                };
+                new ClienteXpo(empresa.Sesion) { NombreCompleto = "Venta al público en general.", RFC = "XAXX010101000", FechaReg = DateTime.Now };
+                empresa.Sesion.CommitChanges();
+                empresa.Configuracion.RfcEmpresa = "OFC010101AAA";
+                var archivo = ConfigLite.GetPathDatabase(empresa.Configuracion.RfcEmpresa).Replace('\\', '/');
+                Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                if (File.Exists(archivo)) File.Delete(archivo);
+                try
+                {
+                    OfflineSync.GenerarCopiaOffline(empresa.Configuracion);
+                    var sesionLite = ConfigLite.ConectarNuevo(empresa.Configuracion);
+                    // The cashier entered as the offline access leaves him.
+                    eEmpresaPyME.entities.orm.empresarial.EmpresaSingleton.UsuarioLogueadoLite = new XPCollection<UsuarioLiteXpo>(sesionLite).Single(u => u.Login == "admin");
+                    using (var tpv = new FTpvOffLine(null, sesionLite))
+                    {
+                        tpv.Show();
+                        Ventanas.Espera(() => Ventanas.Campo<object>(tpv, "_sucSel") != null && Ventanas.Campo<SimpleButton>(tpv, "sbTerminaVenta").Enabled);
+                        Ventanas.Invoca(tpv, "SbCancelarClick", tpv, EventArgs.Empty);
+                        var producto = Ventanas.Campo<TextEdit>(tpv, "teProductoSer");
+                        producto.Text = "OFF-PAN";
+                        Ventanas.Invoca(tpv, "TeProductoSerKeyDown", producto, new KeyEventArgs(Keys.Return));
+                        Ventanas.Campo<ComboBoxEdit>(tpv, "cbeTipoVenta").SelectedIndex = 1;
+                        Ventanas.Invoca(tpv, "SbTerminaVentaClick", tpv, EventArgs.Empty);
+                        Assert.Equal(new[] { "Desea cancelar la venta actual.", "Debe seleccionar un cliente para poder finalizar esta venta." }, ventanas.Mensajes);
+                        tpv.Close();
+                    }
+                }
+                finally
+                {
+                    Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                    if (File.Exists(archivo)) File.Delete(archivo);
+                }
+            }
+        }
+
+        /// <summary>
         /// The main window's start, as the login opens it, until its start workers have ended; an error of its offline
         /// work (which the window drops) fails the test.
         /// </summary>

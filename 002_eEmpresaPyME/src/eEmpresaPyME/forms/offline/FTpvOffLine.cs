@@ -802,7 +802,7 @@ namespace eEmpresaPyME.forms.offline
                 teProductoSer.Focus();
                 return false;
             }
-            if (cbeTipoVenta.SelectedIndex > 0 && _clienteSeleccionado == null)
+            if (cbeTipoVenta.SelectedIndex > 0 && (_clienteSeleccionado == null || _clienteSeleccionado == _clienteDefault))
             {
                 XtraMessageBox.Show("Debe seleccionar un cliente para poder finalizar esta venta.", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 teClienteRfc.Focus();
